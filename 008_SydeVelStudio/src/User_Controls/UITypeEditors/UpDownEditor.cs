@@ -1,0 +1,3 @@
+namespace SydeVel.Studio.User_Controls.UITypeEditors
+{
+}
