@@ -204,7 +204,18 @@ namespace ILMetaEngine
         {
             // Dispose runs the finalizer logic itself and then suppresses it, so cleanup happens
             // only once.
-            this.Finalize();
+            // No finalizer is declared here, so the cleanup a tlbimp finalizer does runs inline:
+            // every sink is unadvised and the connection point released.
+            lock (this)
+            {
+                if (null != this.m_ConnectionPoint)
+                {
+                    foreach (__IMetaDataQuery_SinkHelper helper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }

@@ -357,7 +357,16 @@ namespace ScanControlCOMProxy {
         }
         
         public void Dispose() {
-            this.Finalize();
+            // No finalizer is declared here, so the cleanup a tlbimp finalizer does runs inline:
+            // every sink is unadvised and the connection point released.
+            lock(this) {
+                if ((this.m_ConnectionPoint != null)) {
+                    foreach (__iScanner_SinkHelper tmpSinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -462,5 +471,15 @@ namespace ScanControlCOMProxy {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
         public virtual extern object CreateServer([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string ProgId);
+        
+        public virtual extern event __iScanner_ObjectCountEventHandler ObjectCount;
+        
+        public virtual extern event __iScanner_ProgressPercentEventHandler ProgressPercent;
+        
+        public virtual extern event __iScanner_ResetProgressEventHandler ResetProgress;
+        
+        public virtual extern event __iScanner_ProgressMessageEventHandler ProgressMessage;
+        
+        public virtual extern event __iScanner_cRaiseErrorEventHandler cRaiseError;
     }
 }

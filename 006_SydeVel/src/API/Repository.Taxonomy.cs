@@ -50,7 +50,7 @@ namespace SydeVel.API
                     txtSQLStatement += " AND Deleted ='1'";
                 }
 
-                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetNotDeletedOnly)
+                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
                 {
                     txtSQLStatement += " AND Deleted ='0'";
                 }
@@ -106,7 +106,7 @@ namespace SydeVel.API
                     txtSQLStatement += " AND Deleted ='1'";
                 }
 
-                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetNotDeletedOnly)
+                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
                 {
                     txtSQLStatement += " AND Deleted ='0'";
                 }
@@ -188,7 +188,7 @@ namespace SydeVel.API
                     txtSQLStatement += " AND MetadataOrganicObjects.Deleted ='1'";
                 }
 
-                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetNotDeletedOnly)
+                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
                 {
                     txtSQLStatement += " AND MetadataOrganicObjects.Deleted ='0'";
                 }
@@ -202,7 +202,7 @@ namespace SydeVel.API
                     txtSQLStatement += " AND ObjectTypes.Deleted ='1'";
                 }
 
-                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetNotDeletedOnly)
+                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
                 {
                     txtSQLStatement += " AND ObjectTypes.Deleted ='0'";
                 }
@@ -230,7 +230,7 @@ namespace SydeVel.API
                     txtSQLStatement += " AND A.Deleted ='1'";
                 }
 
-                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetNotDeletedOnly)
+                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
                 {
                     txtSQLStatement += " AND A.Deleted ='0'";
                 }
@@ -248,7 +248,7 @@ namespace SydeVel.API
                     txtSQLStatement += " AND B.deleted ='1')";
                 }
 
-                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetNotDeletedOnly)
+                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
                 {
                     txtSQLStatement += " AND B.deleted ='0')";
                 }
@@ -263,7 +263,7 @@ namespace SydeVel.API
                     txtSQLStatement += " AND ObjectTypes.Deleted ='1'";
                 }
 
-                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetNotDeletedOnly)
+                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
                 {
                     txtSQLStatement += " AND ObjectTypes.Deleted ='0'";
                 }
@@ -379,7 +379,7 @@ namespace SydeVel.API
                     txtSQLStatement += " AND W.Deleted ='1'";
                 }
 
-                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetNotDeletedOnly)
+                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
                 {
                     txtSQLStatement += " AND W.Deleted ='0'";
                 }
@@ -402,7 +402,7 @@ namespace SydeVel.API
                     txtSQLStatement += " AND MetadataOrganicObjects.Deleted ='1'";
                 }
 
-                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetNotDeletedOnly)
+                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
                 {
                     txtSQLStatement += " AND MetadataOrganicObjects.Deleted ='0'";
                 }
@@ -415,7 +415,7 @@ namespace SydeVel.API
                     txtSQLStatement += " AND ObjectTypes.Deleted ='1'";
                 }
 
-                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetNotDeletedOnly)
+                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
                 {
                     txtSQLStatement += " AND ObjectTypes.Deleted ='0'";
                 }
@@ -435,7 +435,7 @@ namespace SydeVel.API
                     txtSQLStatement += " AND W.Deleted ='1'";
                 }
 
-                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetNotDeletedOnly)
+                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
                 {
                     txtSQLStatement += " AND W.Deleted ='0'";
                 }
@@ -455,7 +455,7 @@ namespace SydeVel.API
                     txtSQLStatement += " AND A.Deleted ='1'";
                 }
 
-                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetNotDeletedOnly)
+                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
                 {
                     txtSQLStatement += " AND A.Deleted ='0'";
                 }
@@ -472,7 +472,7 @@ namespace SydeVel.API
                     txtSQLStatement += " AND B.deleted ='1')";
                 }
 
-                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetNotDeletedOnly)
+                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
                 {
                     txtSQLStatement += " AND B.deleted ='0')";
                 }
@@ -487,7 +487,7 @@ namespace SydeVel.API
                     txtSQLStatement += " AND ObjectTypes.Deleted ='1'";
                 }
 
-                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetNotDeletedOnly)
+                if (QueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
                 {
                     txtSQLStatement += " AND ObjectTypes.Deleted ='0'";
                 }

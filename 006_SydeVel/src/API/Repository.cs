@@ -1832,7 +1832,7 @@ namespace SydeVel.API
         public void AgeOff(int numDays)
         {
             string sqlString = "delete FROM  MetadataObjectsMart where CAST(SnapShot AS datetime) < getdate()- " + numDays;
-            SqlOLEDBHelper.ExecuteNonQ(ConfigurationRunningValues.RepositoryConnectionString, sqlString);
+            SqlOLEDBHelper.ExecuteNonQ(sqlString, ConfigurationRunningValues.RepositoryConnectionString);
         }
 
 

@@ -36,7 +36,7 @@ namespace SydeVel.API
 		{	
 			string szSQL = "";
 
-			if (mode == SearchMode.Deep)
+			if (mode == SearchMode.ImpactAnalysis)
 			{
 				szSQL = "Select Distinct Serogate, MetadataCatalogName, MetadataSourceName, ObjectName, ObjectType, Parent, Description, Comments, Location " +
 					" from MetadataMasterView " +
@@ -77,7 +77,7 @@ namespace SydeVel.API
 		{
 			string szSQL;
 				
-			if ( mode == SearchMode.Deep )
+			if ( mode == SearchMode.ImpactAnalysis )
 			{
 				szSQL = "Select Distinct Serogate, MetadataCatalogName, MetadataSourceName, ObjectName, ObjectTypeId, ObjectType, Parent, Description, Comments, Location " +
 					" from MetadataMasterView " +

@@ -9,7 +9,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Data.OleDb;
 using SydeVel.Security;
-using SydeVel.Database;
 using System.Xml.Serialization;
 using System.IO;
 using Microsoft.Win32;

@@ -5,12 +5,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
 using SydeVel.API;
-using SydeVel.Data;
-using SydeVel.DBAdapters;
-using SydeVel.ExceptionHandling;
 using SydeVel.Logging;
 using SydeVel.MetaModel;
-using SydeVel.AdapterFramework.Classic;
 using SydeVel.ApplicationFramework;
 
 namespace SydeVel.DataAccess
@@ -105,7 +101,7 @@ namespace SydeVel.DataAccess
 				szSQLString += " AND Deleted ='1'";
 			}
 				
-			if(QueryResultArgs.DeletedResultsBehavior==RepositoryQueryResultArgs.DeletedMode.DoNotGetDeleted)
+			if(QueryResultArgs.DeletedResultsBehavior==RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
 			{
 				szSQLString += " AND Deleted ='0'";
 			}
@@ -129,7 +125,7 @@ namespace SydeVel.DataAccess
 					szSQLString += " AND a.Deleted ='1'";
 				}
 				
-				if(QueryResultArgs.DeletedResultsBehavior==RepositoryQueryResultArgs.DeletedMode.DoNotGetDeleted)
+				if(QueryResultArgs.DeletedResultsBehavior==RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
 				{
 					szSQLString += " AND a.Deleted ='0'";
 				}
@@ -149,7 +145,7 @@ namespace SydeVel.DataAccess
 					szSQLString += " AND Deleted ='1'";
 				}
 				
-				if(QueryResultArgs.DeletedResultsBehavior==RepositoryQueryResultArgs.DeletedMode.DoNotGetDeleted)
+				if(QueryResultArgs.DeletedResultsBehavior==RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
 				{
 					szSQLString += " AND Deleted ='0'";
 				}
@@ -178,7 +174,7 @@ namespace SydeVel.DataAccess
 				szSQLString += " AND Deleted ='1'";
 			}
 				
-			if(QueryResultArgs.DeletedResultsBehavior==RepositoryQueryResultArgs.DeletedMode.DoNotGetDeleted)
+			if(QueryResultArgs.DeletedResultsBehavior==RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
 			{
 				szSQLString += " AND Deleted ='0'";
 			}
@@ -353,7 +349,7 @@ namespace SydeVel.DataAccess
 				szSQLString += " AND A.Deleted ='1'";
 			}
 				
-			if(QueryResultArgsArgs.DeletedResultsBehavior==RepositoryQueryResultArgs.DeletedMode.DoNotGetDeleted)
+			if(QueryResultArgsArgs.DeletedResultsBehavior==RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
 			{
 				szSQLString += " AND A.Deleted ='0'";
 			}
@@ -779,7 +775,7 @@ namespace SydeVel.DataAccess
 				SQLString += " AND Deleted ='1'";
 			}
 				
-			if(QueryResultArgsArgs.DeletedResultsBehavior==RepositoryQueryResultArgs.DeletedMode.DoNotGetDeleted)
+			if(QueryResultArgsArgs.DeletedResultsBehavior==RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)
 			{
 				SQLString += " AND Deleted ='0'";
 			}

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using SydeVel.ApplicationFramework.Configuration;
+using static SydeVel.ApplicationFramework.Configuration;
 
 namespace SydeVel.Licensing
 {

@@ -4,8 +4,6 @@ namespace SydeVel.Logging
 
 	using System;
 	using System.Windows.Forms;
-	using SydeVel.Globals;
-	using SydeVel.Exceptions;
 	using SydeVel.DataAccess;
 	using System.Runtime.InteropServices;
 

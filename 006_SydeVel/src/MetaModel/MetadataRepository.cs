@@ -1,6 +1,5 @@
 namespace SydeVel.MetaModel 
 {
-	using SydeVel.Exceptions;
 	using SydeVel.DataAccess;
 	using System.Runtime.CompilerServices;
 
@@ -161,7 +160,8 @@ namespace SydeVel.MetaModel
 		KeywordComments				= 16,
 		CatalogMapping				= 17,
 		CategoryMapping				= 18,
-		MetadataSourceMapping		= 19
+		MetadataSourceMapping		= 19,
+		EntireSet					= -1	// no property type filter
 	}
 
 	/// <summary>

@@ -10,9 +10,6 @@ using SydeVel.DataAccess;
 using SydeVel.MetaModel.Data;
 using SydeVel.ApplicationFramework;
 using SydeVel.ScanEngine;
-using SydeVel.CacheStorage;
-using SydeVel.EventSystem;
-using SydeVel.Utility;
 
 namespace SydeVel.MetadataRepository
 {

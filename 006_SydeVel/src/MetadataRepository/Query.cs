@@ -2,7 +2,6 @@
 
 using System.Xml.Serialization;
 using SydeVel.Logging;
-using SydeVel.Exceptions;
 using SydeVel.DataAccess;
 using System.Xml.Schema;
 

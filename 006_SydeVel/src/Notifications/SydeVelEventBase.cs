@@ -29,21 +29,21 @@ namespace SydeVel.Notifications {
             // add or remove is lost. The plain read needs no lock, as a stale value only costs one
             // more pass.
             add {
-                ObjectCountEventHandler ObjectCountEventHandlerCopy ;
+                ObjectCountEventHandler ObjectCountEventHandlerCopy, ObjectCountEventHandlerWork;
                 do {
                     ObjectCountEventHandlerCopy = ObjectCountEvent ;
                     ObjectCountEventHandler ObjectCountEventHandlerSwap = (ObjectCountEventHandler)System.Delegate.Combine( ObjectCountEventHandlerCopy, value);
-                    ObjectCountEventHandler ObjectCountEventHandlerWork = Interlocked.CompareExchange<ObjectCountEventHandler>(ref this.objectCountEvent, ObjectCountEventHandlerSwap, ObjectCountEventHandlerCopy );
+                    ObjectCountEventHandlerWork = Interlocked.CompareExchange<ObjectCountEventHandler>(ref this.objectCountEvent, ObjectCountEventHandlerSwap, ObjectCountEventHandlerCopy );
                 } while ( ObjectCountEventHandlerWork != ObjectCountEventHandlerCopy );
             }
             // Removing a handler that is not subscribed returns the same list, so the exchange
             // succeeds and nothing changes. Removing the last handler sets the field to null.
             remove {
-                ObjectCountEventHandler  ObjectCountEventHandlerCopy;
+                ObjectCountEventHandler  ObjectCountEventHandlerCopy, ObjectCountEventHandlerWork;
                 do {
                     ObjectCountEventHandlerCopy = ObjectCountEvent ;
                     ObjectCountEventHandler ObjectCountEventHandlerSwap = (ObjectCountEventHandler)System.Delegate.Remove( ObjectCountEventHandlerCopy, value );
-                    ObjectCountEventHandler ObjectCountEventHandlerWork =  Interlocked.CompareExchange<ObjectCountEventHandler>(ref this.objectCountEvent, ObjectCountEventHandlerSwap, ObjectCountEventHandlerCopy );
+                    ObjectCountEventHandlerWork =  Interlocked.CompareExchange<ObjectCountEventHandler>(ref this.objectCountEvent, ObjectCountEventHandlerSwap, ObjectCountEventHandlerCopy );
                 } while ( ObjectCountEventHandlerWork != ObjectCountEventHandlerCopy );
                 
             }
@@ -63,19 +63,19 @@ namespace SydeVel.Notifications {
         /// </summary>
         public event ProgressPercentEventHandler ProgressPercent {
             add {
-                ProgressPercentEventHandler progressEventHandlerCopy ;
+                ProgressPercentEventHandler progressEventHandlerCopy, progressEventHandlerWork;
                 do {
                     progressEventHandlerCopy = progressPercentEvent ;
                     ProgressPercentEventHandler progressEventHandlerSwap = (ProgressPercentEventHandler)System.Delegate.Combine( progressEventHandlerCopy, value );
-                    ProgressPercentEventHandler progressEventHandlerWork = Interlocked.CompareExchange<ProgressPercentEventHandler>(ref this.progressPercentEvent, progressEventHandlerSwap, progressEventHandlerCopy);
+                    progressEventHandlerWork = Interlocked.CompareExchange<ProgressPercentEventHandler>(ref this.progressPercentEvent, progressEventHandlerSwap, progressEventHandlerCopy);
                 } while ( progressEventHandlerWork != progressEventHandlerCopy ) ;
             }
             remove {
-                ProgressPercentEventHandler  progressEventHandlerCopy;
+                ProgressPercentEventHandler  progressEventHandlerCopy, progressEventHandlerWork;
                 do {
                     progressEventHandlerCopy = progressPercentEvent;
                     ProgressPercentEventHandler progressEventHandlerSwap = (ProgressPercentEventHandler)System.Delegate.Remove( progressEventHandlerCopy, value );
-                    ProgressPercentEventHandler progressEventHandlerWork = Interlocked.CompareExchange <ProgressPercentEventHandler>(ref this.progressPercentEvent, progressEventHandlerSwap, progressEventHandlerCopy);
+                    progressEventHandlerWork = Interlocked.CompareExchange <ProgressPercentEventHandler>(ref this.progressPercentEvent, progressEventHandlerSwap, progressEventHandlerCopy);
                 } while ( progressEventHandlerWork != progressEventHandlerCopy );
                 
             }
@@ -90,19 +90,19 @@ namespace SydeVel.Notifications {
         /// </summary>
         public event ResetProgressEventHandler ResetProgress {
             add {
-                ResetProgressEventHandler ResetProgressEventHandlerCopy ;
+                ResetProgressEventHandler ResetProgressEventHandlerCopy, ResetProgressEvenHandlerWork;
                 do {
                     ResetProgressEventHandlerCopy = resetProgressEvent ;
                     ResetProgressEventHandler ResetProgressEventHandlerSwap = (ResetProgressEventHandler)System.Delegate.Combine( ResetProgressEventHandlerCopy,value);
-                    ResetProgressEventHandler ResetProgressEvenHandlerWork = Interlocked.CompareExchange<ResetProgressEventHandler>(ref this.resetProgressEvent,ResetProgressEventHandlerSwap , ResetProgressEventHandlerCopy );
+                    ResetProgressEvenHandlerWork = Interlocked.CompareExchange<ResetProgressEventHandler>(ref this.resetProgressEvent,ResetProgressEventHandlerSwap , ResetProgressEventHandlerCopy );
                 } while ( ResetProgressEvenHandlerWork != ResetProgressEventHandlerCopy ) ;
             }
             remove {
-                ResetProgressEventHandler  ResetProgressEventHandlerCopy;
+                ResetProgressEventHandler  ResetProgressEventHandlerCopy, ResetProgressEvenHandlerWork;
                 do {
                     ResetProgressEventHandlerCopy = resetProgressEvent;
                     ResetProgressEventHandler ResetProgressEventHandlerSwap = (ResetProgressEventHandler)System.Delegate.Remove( ResetProgressEventHandlerCopy, value );
-                    ResetProgressEventHandler ResetProgressEvenHandlerWork = Interlocked.CompareExchange <ResetProgressEventHandler>(ref this.resetProgressEvent, ResetProgressEventHandlerSwap, ResetProgressEventHandlerCopy);
+                    ResetProgressEvenHandlerWork = Interlocked.CompareExchange <ResetProgressEventHandler>(ref this.resetProgressEvent, ResetProgressEventHandlerSwap, ResetProgressEventHandlerCopy);
                 } while ( ResetProgressEvenHandlerWork != ResetProgressEventHandlerCopy ) ;
                 
             }
@@ -117,19 +117,19 @@ namespace SydeVel.Notifications {
         /// </summary>
         public event ProgressMessageEventHandler ProgressMessage {
             add {
-                ProgressMessageEventHandler ProgressMessageEventHandlerCopy ;
+                ProgressMessageEventHandler ProgressMessageEventHandlerCopy, ProgressMessageEventHandlerWork;
                 do {
                     ProgressMessageEventHandlerCopy = progressMessageEvent ;
                     ProgressMessageEventHandler ProgressMessageEventHandlerSwap = (ProgressMessageEventHandler)System.Delegate.Combine( ProgressMessageEventHandlerCopy, value );
-                    ProgressMessageEventHandler ProgressMessageEventHandlerWork = Interlocked.CompareExchange<ProgressMessageEventHandler>(ref this.progressMessageEvent, ProgressMessageEventHandlerSwap, ProgressMessageEventHandlerCopy);
+                    ProgressMessageEventHandlerWork = Interlocked.CompareExchange<ProgressMessageEventHandler>(ref this.progressMessageEvent, ProgressMessageEventHandlerSwap, ProgressMessageEventHandlerCopy);
                 } while ( ProgressMessageEventHandlerWork != ProgressMessageEventHandlerCopy );
             }
             remove {
-                ProgressMessageEventHandler  ProgressMessageEventHandlerCopy;
+                ProgressMessageEventHandler  ProgressMessageEventHandlerCopy, ProgressMessagEventHandlerWork;
                 do {
                     ProgressMessageEventHandlerCopy = progressMessageEvent;
                     ProgressMessageEventHandler ProgressMessageEventHandlerSwap = (ProgressMessageEventHandler)System.Delegate.Remove( ProgressMessageEventHandlerCopy, value );
-                    ProgressMessageEventHandler ProgressMessagEventHandlerWork = Interlocked.CompareExchange <ProgressMessageEventHandler>(ref this.progressMessageEvent, ProgressMessageEventHandlerSwap, ProgressMessageEventHandlerCopy);
+                    ProgressMessagEventHandlerWork = Interlocked.CompareExchange <ProgressMessageEventHandler>(ref this.progressMessageEvent, ProgressMessageEventHandlerSwap, ProgressMessageEventHandlerCopy);
                 } while ( ProgressMessagEventHandlerWork != ProgressMessageEventHandlerCopy );
                 
             }
@@ -145,19 +145,19 @@ namespace SydeVel.Notifications {
         /// </summary>
         public event cRaiseErrorEventHandler cRaiseError {
             add {
-                cRaiseErrorEventHandler cRaiseErrorEventHandlerCopy ;
+                cRaiseErrorEventHandler cRaiseErrorEventHandlerCopy, cRaiseErrorEventHandlerWork;
                 do {
                     cRaiseErrorEventHandlerCopy = cRaiseErrorEvent ;
                     cRaiseErrorEventHandler cRaiseErrorEventHandlerswap = (cRaiseErrorEventHandler)System.Delegate.Combine( cRaiseErrorEventHandlerCopy, value );
-                    cRaiseErrorEventHandler cRaiseErrorEventHandlerWork = Interlocked.CompareExchange<cRaiseErrorEventHandler>(ref this.raiseErrorDelegate, cRaiseErrorEventHandlerswap, cRaiseErrorEventHandlerCopy);
+                    cRaiseErrorEventHandlerWork = Interlocked.CompareExchange<cRaiseErrorEventHandler>(ref this.raiseErrorDelegate, cRaiseErrorEventHandlerswap, cRaiseErrorEventHandlerCopy);
                 } while ( cRaiseErrorEventHandlerWork != cRaiseErrorEventHandlerCopy );
             }
             remove {
-                cRaiseErrorEventHandler cRaiseErrorEventHandlerCopy;
+                cRaiseErrorEventHandler cRaiseErrorEventHandlerCopy, cRaiseErrorEventHandlerWork;
                 do {
                     cRaiseErrorEventHandlerCopy = cRaiseErrorEvent;
                     cRaiseErrorEventHandler cRaiseErrorEventHandlerswap = (cRaiseErrorEventHandler)System.Delegate.Remove( cRaiseErrorEventHandlerCopy, value );
-                    cRaiseErrorEventHandler cRaiseErrorEventHandlerWork = Interlocked.CompareExchange<cRaiseErrorEventHandler>(ref this.raiseErrorDelegate, cRaiseErrorEventHandlerswap, cRaiseErrorEventHandlerCopy);
+                    cRaiseErrorEventHandlerWork = Interlocked.CompareExchange<cRaiseErrorEventHandler>(ref this.raiseErrorDelegate, cRaiseErrorEventHandlerswap, cRaiseErrorEventHandlerCopy);
                 } while ( cRaiseErrorEventHandlerWork != cRaiseErrorEventHandlerCopy ) ;
                 
             }

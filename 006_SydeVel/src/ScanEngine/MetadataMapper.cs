@@ -15,7 +15,6 @@ using System.Workflow.Activities.Rules;
 
 using SydeVel.MetaModel.Generics;
 
-using oFile = SydeVel.MetaModel.File;
 
 namespace SydeVel.ScanEngine
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SydeVel.Notifications;
-using SydeVel.Metadata;
 using System.Reflection;
 using System.IO;
 using System.Windows.Forms;

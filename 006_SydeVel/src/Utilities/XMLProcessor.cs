@@ -322,7 +322,7 @@ namespace SydeVel.Utilities
 								arrXMLBadNodes.Add(m_objXMLScanner);
 								arrXMLNamedBadNodePos.Add(nIndex);
 								arrXMLMetadataStack.RemoveAt(nElementListCount - 1);
-								arrXMLNameStack.RemoveAt(nElementListCount - 1);
+								arrXMLNameStack.RemoveAt(nElementListCount);
 							}
 						}
 						m_nElementID++;

@@ -6,7 +6,6 @@ using SydeVel.MetaModel;
 using SydeVel.MetaModel.Data;
 using SydeVel.DataAccess;
 using SydeVel.Security;
-using SydeVel.Exceptions;
 using SydeVel.ScanEngine;
 using SydeVel.API;
 using System.Collections.Generic;
