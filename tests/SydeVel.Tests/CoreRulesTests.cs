@@ -54,17 +54,17 @@ namespace SydeVel.Tests
         [Fact]
         public void XmlProcessorGivesEachElementItsParentName()
         {
-            XMLParser[] nodes = Parse("<root>\n<table>\n<column/>\n</table>\n</root>");
+            XMLParser[] nodes = Parse("<root name=\"r\">\n<table name=\"t\">\n<column name=\"c\"/>\n</table>\n</root>");
 
             Assert.Equal("Catalog", nodes.First(n => n.TagName == "root").ParentName);
-            Assert.Equal("root", nodes.First(n => n.TagName == "table").ParentName);
-            Assert.Equal("table", nodes.First(n => n.TagName == "column").ParentName);
+            Assert.Equal("r", nodes.First(n => n.TagName == "table").ParentName);
+            Assert.Equal("t", nodes.First(n => n.TagName == "column").ParentName);
         }
 
         [Fact]
         public void XmlProcessorKeepsTheCatalogNameAfterAMismatchedEndTag()
         {
-            XMLParser[] nodes = Parse("<root>\n<table>\n</other>\n<column/>\n</root>");
+            XMLParser[] nodes = Parse("<root name=\"r\">\n<table name=\"t\">\n</other>\n<column name=\"c\"/>\n</root>");
 
             Assert.Equal("Catalog", nodes.First(n => n.TagName == "column").ParentName);
         }

@@ -13,7 +13,7 @@ namespace SydeVel.ApplicationFramework
 
 			// Reads from the per-user key that VB's SaveSetting uses; a missing key or value
 			// yields an empty string, and found values are trimmed.
-			mainKey = Registry.CurrentUser.OpenSubKey("Software\\VB and VBA Program Settings\\" + app + "\\" + section + "\\");
+			mainKey = Registry.CurrentUser.OpenSubKey("Software\\VB and VBA Program Settings\\" + app + "\\" + section);
 			if (mainKey != null)
 			{
 				Object setting = mainKey.GetValue(key);
