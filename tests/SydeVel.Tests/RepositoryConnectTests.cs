@@ -1,0 +1,20 @@
+using SydeVel.API;
+using SydeVel.ApplicationFramework;
+using Xunit;
+
+namespace SydeVel.Tests
+{
+    public class RepositoryConnectTests
+    {
+        [Fact]
+        public void ConfiguredRepositoryOpensAndAMissingOneDoesNot()
+        {
+            string connect = TestRepository.Create();
+
+            Assert.True(Configuration.TestConnectionString(connect));
+            Assert.True(ConfigurationRunningValues.CurrentConnectionOk);
+            Assert.NotNull(new Repository().DbManager);
+            Assert.False(Configuration.TestConnectionString(connect.Replace("Initial Catalog=Repository", "Initial Catalog=Missing")));
+        }
+    }
+}
