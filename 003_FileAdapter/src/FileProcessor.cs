@@ -128,13 +128,13 @@ namespace FileAdapter
                 {
                     long pathNewKey = Repository.GetNextKey;
                     RepositoryMapper.ResetWorkingObject(ScanArgs);
-                    RepositoryMapper.MapBaseProperties(pathNewKey.ToString(), MetadataMapper.BaseProperties.ElementID);
-                    RepositoryMapper.MapBaseProperties(directory, MetadataMapper.BaseProperties.Name);
-                    RepositoryMapper.MapBaseProperties(otPath.ID.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                    RepositoryMapper.MapBaseProperties(pathNewKey.ToString(), MetadataMapper.BaseProperties.ElementId);
+                    RepositoryMapper.MapBaseProperties(directory, MetadataMapper.BaseProperties.ObjectName);
+                    RepositoryMapper.MapBaseProperties(otPath.ID.ToString(), MetadataMapper.BaseProperties.ObjectType);
                     RepositoryMapper.MapBaseProperties(otPath.Name, MetadataMapper.BaseProperties.ObjectType);
-                    RepositoryMapper.MapBaseProperties(Guid.NewGuid().ToString(), MetadataMapper.BaseProperties.GlobalID);
-                    RepositoryMapper.MapBaseProperties(mMetadataCatalog, MetadataMapper.BaseProperties.ParentID);
-                    RepositoryMapper.MapBaseProperties("1", MetadataMapper.BaseProperties.ParentObjectTypeID);
+                    RepositoryMapper.MapBaseProperties(Guid.NewGuid().ToString(), MetadataMapper.BaseProperties.GUID);
+                    RepositoryMapper.MapBaseProperties(mMetadataCatalog, MetadataMapper.BaseProperties.ObjectParent);
+                    RepositoryMapper.MapBaseProperties("1", MetadataMapper.BaseProperties.ObjectParentID);
 
                     metaObjects.Add(RepositoryMapper.CurrentWorkingObject);
                     dirObject = RepositoryMapper.CurrentWorkingObject;
@@ -156,30 +156,30 @@ namespace FileAdapter
                 long parentID = dirObject.ID;
                 string parentElement = dirObject.ElementID;
                 RepositoryMapper.ResetWorkingObject(ScanArgs);
-                RepositoryMapper.MapBaseProperties(newKey.ToString(), MetadataMapper.BaseProperties.ElementID);
-                RepositoryMapper.MapBaseProperties(fileName, MetadataMapper.BaseProperties.Name);
-                RepositoryMapper.MapBaseProperties(otFile.ID.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                RepositoryMapper.MapBaseProperties(newKey.ToString(), MetadataMapper.BaseProperties.ElementId);
+                RepositoryMapper.MapBaseProperties(fileName, MetadataMapper.BaseProperties.ObjectName);
+                RepositoryMapper.MapBaseProperties(otFile.ID.ToString(), MetadataMapper.BaseProperties.ObjectType);
                 RepositoryMapper.MapBaseProperties(otFile.Name, MetadataMapper.BaseProperties.ObjectType);
-                RepositoryMapper.MapBaseProperties(parentElement, MetadataMapper.BaseProperties.Parent);
-                RepositoryMapper.MapBaseProperties(directory, MetadataMapper.BaseProperties.ParentID);
-                RepositoryMapper.MapBaseProperties(parentID.ToString(), MetadataMapper.BaseProperties.ParentObjectTypeID);
+                RepositoryMapper.MapBaseProperties(parentElement, MetadataMapper.BaseProperties.ParentElementId);
+                RepositoryMapper.MapBaseProperties(directory, MetadataMapper.BaseProperties.ObjectParent);
+                RepositoryMapper.MapBaseProperties(parentID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
-                RepositoryMapper.MapProperty("File Path", filePath, PropertyTypes.STG);
+                RepositoryMapper.MapProperty("File Path", filePath, PropertyTypes.SourceProperty);
 
                 FileInfo fileInfo = new FileInfo(filePath);
-                RepositoryMapper.MapProperty("Length", fileInfo.Length.ToString(), PropertyTypes.STG);
+                RepositoryMapper.MapProperty("Length", fileInfo.Length.ToString(), PropertyTypes.SourceProperty);
 
                 if (mMapFileLocalTimes || mMapFileBothTimes)
                 {
-                    RepositoryMapper.MapProperty("Creation Time", fileInfo.CreationTime.ToString(), PropertyTypes.STG);
-                    RepositoryMapper.MapProperty("Last Access Time", fileInfo.LastAccessTime.ToString(), PropertyTypes.STG);
-                    RepositoryMapper.MapProperty("Last Write Time", fileInfo.LastWriteTime.ToString(), PropertyTypes.STG);
+                    RepositoryMapper.MapProperty("Creation Time", fileInfo.CreationTime.ToString(), PropertyTypes.SourceProperty);
+                    RepositoryMapper.MapProperty("Last Access Time", fileInfo.LastAccessTime.ToString(), PropertyTypes.SourceProperty);
+                    RepositoryMapper.MapProperty("Last Write Time", fileInfo.LastWriteTime.ToString(), PropertyTypes.SourceProperty);
                 }
                 if (mMapFileUTCTimes || mMapFileBothTimes)
                 {
-                    RepositoryMapper.MapProperty("Last Access Time Utc", fileInfo.LastAccessTimeUtc.ToString(), PropertyTypes.STG);
-                    RepositoryMapper.MapProperty("Creation Time Utc", fileInfo.CreationTimeUtc.ToString(), PropertyTypes.STG);
-                    RepositoryMapper.MapProperty("Last Write Time Utc", fileInfo.LastWriteTimeUtc.ToString(), PropertyTypes.STG);
+                    RepositoryMapper.MapProperty("Last Access Time Utc", fileInfo.LastAccessTimeUtc.ToString(), PropertyTypes.SourceProperty);
+                    RepositoryMapper.MapProperty("Creation Time Utc", fileInfo.CreationTimeUtc.ToString(), PropertyTypes.SourceProperty);
+                    RepositoryMapper.MapProperty("Last Write Time Utc", fileInfo.LastWriteTimeUtc.ToString(), PropertyTypes.SourceProperty);
                 }
 
                 // Attributes start as null; concatenating onto null yields just the appended text.
@@ -193,18 +193,18 @@ namespace FileAdapter
                 if (!String.IsNullOrWhiteSpace(attributes))
                 {
                     attributes = attributes.Substring(0, attributes.Length - 3);
-                    RepositoryMapper.MapProperty("File Attribute(s)", attributes, PropertyTypes.STG);
+                    RepositoryMapper.MapProperty("File Attribute(s)", attributes, PropertyTypes.SourceProperty);
                 }
                 else
                 {
-                    RepositoryMapper.MapProperty("File Attribute(s)", "None", PropertyTypes.STG);
+                    RepositoryMapper.MapProperty("File Attribute(s)", "None", PropertyTypes.SourceProperty);
                 }
 
                 //
                 // map the file content
                 //
                 string fileContent = File.ReadAllText(filePath);
-                RepositoryMapper.MapBaseProperties(fileContent, MetadataMapper.BaseProperties.RTF);
+                RepositoryMapper.MapBaseProperties(fileContent, MetadataMapper.BaseProperties.ObjectBody);
 
                 // Stamping must follow all MapProperty calls, because only properties already in
                 // the collection receive ModifiedBy.

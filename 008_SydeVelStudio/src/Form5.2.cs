@@ -65,7 +65,7 @@ namespace SydeVel.Studio
 
             this.dataGridViewMappings.Rows.Clear();
             // Verbs are fetched once and bound to every verb combo in both loops.
-            DataSet dSetVerbs = new DataAccessLayer().FetchMetadataVerbs(DomainMappingTypes.Language);
+            DataSet dSetVerbs = new DataAccessLayer().FetchMetadataVerbs(DomainMappingTypes.LineageVerbs);
 
 
             OProps = REPOS.GetProperties(oobject.ID, oobject.ObjectTypeID, Entities.PropertyTypes.TargetMapping, false, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
@@ -97,7 +97,7 @@ namespace SydeVel.Studio
                 cc.ValueMember = "Serogate";
                 cc.DisplayMember = "VocabularyTerm";
 
-                Entities.Vocabularies ovocabs = REPOS.GetVocabularies(DomainMappingTypes.Language, OProps[i].ID);
+                Entities.Vocabularies ovocabs = REPOS.GetVocabularies(DomainMappingTypes.LineageVerbs, OProps[i].ID);
                 if (ovocabs.Count > 0)
                 {
                     cc.Value = ovocabs[0].VocabularyTerm;
@@ -173,7 +173,7 @@ namespace SydeVel.Studio
                 cc.ValueMember = "Serogate";
                 cc.DisplayMember = "VocabularyTerm";
 
-                Entities.Vocabularies ovocabs = REPOS.GetVocabularies(DomainMappingTypes.Language, OProps[i].ID);
+                Entities.Vocabularies ovocabs = REPOS.GetVocabularies(DomainMappingTypes.LineageVerbs, OProps[i].ID);
                 if (ovocabs.Count > 0)
                 {
                     cc.Value = ovocabs[0].VocabularyTerm;
@@ -280,7 +280,7 @@ namespace SydeVel.Studio
                     d.Add(OProp.ID, OProp.Vocabularies[0].VocabularyId);
                 }
             }
-            REPOS.UpdateControlledVocabularyVerbs(DomainMappingTypes.Language, d);
+            REPOS.UpdateControlledVocabularyVerbs(DomainMappingTypes.LineageVerbs, d);
             // Reloads so the grid shows the repository's state after the save.
             InitializeMappings();
         }
@@ -445,7 +445,7 @@ namespace SydeVel.Studio
 
 
 
-                DataSet dSetVerbs = new DataAccessLayer().FetchMetadataVerbs(DomainMappingTypes.Language);
+                DataSet dSetVerbs = new DataAccessLayer().FetchMetadataVerbs(DomainMappingTypes.LineageVerbs);
 
                 Entities.Property OProp = new Entities.Property();
 

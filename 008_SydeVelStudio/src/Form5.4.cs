@@ -741,7 +741,7 @@ namespace SydeVel.Studio
             changeInfo1.GUID = null;
             changeInfo1.IndexKey = ((long)(0));
             changeInfo1.NewItem = null;
-            changeInfo1.Status = SydeVel.MetaModel.ChangeInfo.ChangeStatus.Pending;
+            changeInfo1.Status = SydeVel.MetaModel.ChangeInfo.ChangeStatus.StatusPending;
             changeInfo1.TimeStamp = "3/5/2014 1:05:09 AM";
             metadataObject1.Change_Info = changeInfo1;
             metadataObject1.ChangedBy = null;
@@ -776,7 +776,7 @@ namespace SydeVel.Studio
             objectType1.RuleSet = ((System.Collections.Generic.List<string>)(resources.GetObject("objectType1.RuleSet")));
             objectType1.Tag = null;
             metadataObject1.TaxonomyParentObjectType = objectType1;
-            versionInfo1.Build = SydeVel.MetaModel.VersionInfo.VersionBuild.Release;
+            versionInfo1.Build = SydeVel.MetaModel.VersionInfo.VersionBuild.Production;
             versionInfo1.CheckSum = null;
             versionInfo1.Description = "This Object is un-versioned.";
             versionInfo1.GUID = null;

@@ -23,16 +23,15 @@ namespace CallaRia
 
             switch (LicenseChecker.CurrentRunningMode)
             {
-                case (LicenseChecker.RunningMode.Trial):
+                case (LicenseChecker.RunningMode.Evaluation):
                     // ts.Days truncates toward zero, so 2.9 days left gives 2. A past expiry date
                     // gives a negative number.
                     DateTime expiryDate = Convert.ToDateTime(WindowsRegistry.GetInternalSetting("IL30", "Expiry", "Expiry Date"));
                     TimeSpan ts = expiryDate - DateTime.Now;
                     int remainingDays = ts.Days;
                     break;
-                case (LicenseChecker.RunningMode.Evaluation):
                 case (LicenseChecker.RunningMode.Expired):
-                case (LicenseChecker.RunningMode.Unregistered):
+                case (LicenseChecker.RunningMode.NotRegistered):
                     break;
             }
         }

@@ -138,7 +138,7 @@ namespace QuavoDexService
                 aProperty.Name = propertyContract.Name;
                 aProperty.Value = propertyContract.Value;
                 aProperty.ChangedBy = propertyContract.Source;
-                aProperty.PropertyType = SydeVel.MetaModel.PropertyTypes.IsText;
+                aProperty.PropertyType = SydeVel.MetaModel.PropertyTypes.SourceProperty;
                 propertyCollection.Add(aProperty);
             }           
             return metaDataObject;
@@ -221,7 +221,7 @@ namespace QuavoDexService
                         orgObject.ParentId,
                         "ProgramId",
                         aProperty.Value,
-                        SydeVel.MetaModel.PropertyTypes.IsText);
+                        SydeVel.MetaModel.PropertyTypes.SourceProperty);
                 }
             }
             if (null != exists)

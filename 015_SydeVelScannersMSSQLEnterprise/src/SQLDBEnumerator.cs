@@ -113,13 +113,13 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                 //This maps the name of the SQL Server Instance 
                 Mapper.MapBaseProperties(sqlServer.Name, MetadataMapper.BaseProperties.ObjectName);
 
-                Mapper.MapBaseProperties(ScanArgs.Catalog, MetadataMapper.BaseProperties.ParentName);
+                Mapper.MapBaseProperties(ScanArgs.Catalog, MetadataMapper.BaseProperties.ObjectParent);
 
 
                 // The instance is written under parent id 1, which the rest of this file treats as
                 // the scan root.
-                Mapper.MapBaseProperties("1", MetadataMapper.BaseProperties.ParentID);
-                Mapper.MapBaseProperties(SQLServerEnumerator.SQLServerInstanceTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                Mapper.MapBaseProperties("1", MetadataMapper.BaseProperties.ObjectParentID);
+                Mapper.MapBaseProperties(SQLServerEnumerator.SQLServerInstanceTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
                 try
                 {
@@ -130,12 +130,12 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                         objValue = "(Null)";
                         if (prop.Value != null)
                             objValue = prop.Value.ToString();
-                        Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String); 
+                        Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty); 
                     }
                 }
                 catch (Exception)
                 {
-                    Mapper.MapProperty("Server Properties", "Unable to Retrieve Server Properties", PropertyTypes.String);
+                    Mapper.MapProperty("Server Properties", "Unable to Retrieve Server Properties", PropertyTypes.SourceProperty);
                 }
       
                 //Map the Return Value from this SQL Server Instance can be used to parent all top level DB Objects like 
@@ -155,25 +155,25 @@ namespace SydeVel.Scanners.MSSQLEnterprise
 
                     Mapper.MapBaseProperties(db.Name, MetadataMapper.BaseProperties.ObjectName);
 
-                    Mapper.MapBaseProperties(sqlServer.Name, MetadataMapper.BaseProperties.ParentName);
+                    Mapper.MapBaseProperties(sqlServer.Name, MetadataMapper.BaseProperties.ObjectParent);
 
-                    Mapper.MapBaseProperties(_SQLServerInstanceNodeId.ToString(), MetadataMapper.BaseProperties.ParentID);
+                    Mapper.MapBaseProperties(_SQLServerInstanceNodeId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
-                    Mapper.MapBaseProperties(SQLServerEnumerator.SQLServerLinkedServerTypeID.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                    Mapper.MapBaseProperties(SQLServerEnumerator.SQLServerLinkedServerTypeID.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
-                    Mapper.MapProperty("Catalog", db.Catalog, PropertyTypes.String);
+                    Mapper.MapProperty("Catalog", db.Catalog, PropertyTypes.SourceProperty);
 
-                    Mapper.MapProperty("Data Source", db.DataSource, PropertyTypes.String);
+                    Mapper.MapProperty("Data Source", db.DataSource, PropertyTypes.SourceProperty);
 
-                    Mapper.MapProperty("Location", db.Location, PropertyTypes.String);
+                    Mapper.MapProperty("Location", db.Location, PropertyTypes.SourceProperty);
 
-                    Mapper.MapProperty("Product Name", db.ProductName, PropertyTypes.String);
+                    Mapper.MapProperty("Product Name", db.ProductName, PropertyTypes.SourceProperty);
 
-                    Mapper.MapProperty("Provider Name", db.ProviderName, PropertyTypes.String);
+                    Mapper.MapProperty("Provider Name", db.ProviderName, PropertyTypes.SourceProperty);
 
-                    Mapper.MapProperty("Link Server Urn", db.Urn, PropertyTypes.String);
+                    Mapper.MapProperty("Link Server Urn", db.Urn, PropertyTypes.SourceProperty);
 
-                    Mapper.MapProperty("Provider String", db.ProviderString, PropertyTypes.String);
+                    Mapper.MapProperty("Provider String", db.ProviderString, PropertyTypes.SourceProperty);
 
                     LinkedServerObjectId= Mapper.UpdateObjectInRepository();
 
@@ -186,7 +186,7 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                     // scanned gives 0 and the mapping is still attempted with that id.
                     long MappedServer = GetObjectId(SQLServerEnumerator.SQLServerInstanceTypeId, ScanArgs.DataSource, ScanArgs.Catalog, db.DataSource, ScanArgs.Catalog, 1);
 
-                    Mapper.CreateMapping(MappedServer, LinkedServerObjectId, MetadataMapper.MappingTypes.ExecutedIn, "Linked Server Data Source");
+                    Mapper.CreateMapping(MappedServer, LinkedServerObjectId, MetadataMapper.MappingTypes.SourceToTarget, "Linked Server Data Source");
                 }
 
                 result = true;
@@ -219,18 +219,18 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                 //Reset the Mapper to prepair for enumeration
                 Mapper.ResetWorkingObject(ScanArgs);
                 Mapper.MapBaseProperties(sqlDatabase.Name, MetadataMapper.BaseProperties.ObjectName);
-                Mapper.MapBaseProperties(sqlServer.Name, MetadataMapper.BaseProperties.ParentName);
-                Mapper.MapBaseProperties(_SQLServerInstanceNodeId.ToString(), MetadataMapper.BaseProperties.ParentID);
+                Mapper.MapBaseProperties(sqlServer.Name, MetadataMapper.BaseProperties.ObjectParent);
+                Mapper.MapBaseProperties(_SQLServerInstanceNodeId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
 
-                Mapper.MapBaseProperties(ReposSQLTypes.SQLServerDatabaseTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID); 
+                Mapper.MapBaseProperties(ReposSQLTypes.SQLServerDatabaseTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType); 
 
                 foreach (Property prop in sqlDatabase.Properties)
                 {
                     objValue = "(Null)";
                     if (prop.Value != null)
                         objValue = prop.Value.ToString();
-                    Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String); 
+                    Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty); 
                 }
 
                 // Every extended property is written under StringLim and then again as String
@@ -240,15 +240,15 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                 {
                     // ep.Value.ToString() throws on a null extended-property value, which ends the
                     // whole scan through the outer catch.
-                    Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                    Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                     if (ep.Name == "MS_Description")
                     {
-                        Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                        Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                     }
                     else
                     {
-                        Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                        Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                     }
@@ -288,22 +288,22 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                         // stored as the comment instead.
                         if (sp.IsEncrypted)
                         {
-                            Mapper.MapBaseProperties("THIS STORED PROCEDURE IS ENCRYPTED!", MetadataMapper.BaseProperties.Comment);
+                            Mapper.MapBaseProperties("THIS STORED PROCEDURE IS ENCRYPTED!", MetadataMapper.BaseProperties.ObjectBody);
 
 
                         }
                         else
                         {
-                            Mapper.MapBaseProperties(sp.TextBody, MetadataMapper.BaseProperties.Comment);
+                            Mapper.MapBaseProperties(sp.TextBody, MetadataMapper.BaseProperties.ObjectBody);
                         }
 
 
                         Mapper.MapBaseProperties(sp.Schema + "." + sp.Name, MetadataMapper.BaseProperties.ObjectName);
-                        Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ParentName);
-                        Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ParentID);
+                        Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ObjectParent);
+                        Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
 
-                        Mapper.MapBaseProperties(ReposSQLTypes.SQLServerStoredProcTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                        Mapper.MapBaseProperties(ReposSQLTypes.SQLServerStoredProcTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
 
                         foreach (Property prop in sp.Properties)
@@ -319,7 +319,7 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                             // stored a second time as properties.
                             if (prop.Name != "TextBody" && prop.Name != "Text")
                             {
-                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String); 
+                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty); 
                             }
 
  
@@ -327,15 +327,15 @@ namespace SydeVel.Scanners.MSSQLEnterprise
 
                         foreach (ExtendedProperty ep in sp.ExtendedProperties)
                         {
-                            Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                            Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                             if (ep.Name == "MS_Description")
                             {
-                                Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                                Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                             }
                             else
                             {
-                                Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                                Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                             }
@@ -355,10 +355,10 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                             Mapper.ResetWorkingObject(ScanArgs);
 
                             Mapper.MapBaseProperties(spArg.Name, MetadataMapper.BaseProperties.ObjectName);
-                            Mapper.MapBaseProperties(sp.Schema + "." + sp.Name, MetadataMapper.BaseProperties.ParentName);
-                            Mapper.MapBaseProperties(MappedStoreProcObjectID.ToString(), MetadataMapper.BaseProperties.ParentID);
+                            Mapper.MapBaseProperties(sp.Schema + "." + sp.Name, MetadataMapper.BaseProperties.ObjectParent);
+                            Mapper.MapBaseProperties(MappedStoreProcObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
-                            Mapper.MapBaseProperties(ReposSQLTypes.SQLServerStoredProcParamTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                            Mapper.MapBaseProperties(ReposSQLTypes.SQLServerStoredProcParamTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
                             foreach (Property prop in spArg.Properties)
                             {
@@ -368,20 +368,20 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                                     objValue = prop.Value.ToString();
                                 }
 
-                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String);
+                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty);
                             }
 
                             foreach (ExtendedProperty ep in spArg.ExtendedProperties)
                             {
-                                Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                                Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                                 if (ep.Name == "MS_Description")
                                 {
-                                    Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                                    Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                                 }
                                 else
                                 {
-                                    Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                                    Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                                 }
@@ -412,23 +412,23 @@ namespace SydeVel.Scanners.MSSQLEnterprise
 
                         if (sqlView.IsEncrypted)
                         {
-                            Mapper.MapBaseProperties("THIS VIEW IS ENCRYPTED!", MetadataMapper.BaseProperties.Comment);
+                            Mapper.MapBaseProperties("THIS VIEW IS ENCRYPTED!", MetadataMapper.BaseProperties.ObjectBody);
 
 
                         }
                         else
                         {
-                            Mapper.MapBaseProperties(sqlView.TextBody, MetadataMapper.BaseProperties.Comment);
+                            Mapper.MapBaseProperties(sqlView.TextBody, MetadataMapper.BaseProperties.ObjectBody);
                         }
 
 
                         Mapper.MapBaseProperties(sqlView.Schema + "." + sqlView.Name, MetadataMapper.BaseProperties.ObjectName);
-                        Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ParentName);
-                        Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ParentID);
+                        Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ObjectParent);
+                        Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
 
 
-                        Mapper.MapBaseProperties(ReposSQLTypes.SQLServerViewTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                        Mapper.MapBaseProperties(ReposSQLTypes.SQLServerViewTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
                         foreach (Property prop in sqlView.Properties)
                         {
@@ -441,7 +441,7 @@ namespace SydeVel.Scanners.MSSQLEnterprise
 
                             if (prop.Name != "TextBody" && prop.Name != "Text")
                             {
-                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String);
+                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty);
                             }
 
 
@@ -449,15 +449,15 @@ namespace SydeVel.Scanners.MSSQLEnterprise
 
                         foreach (ExtendedProperty ep in sqlView.ExtendedProperties)
                         {
-                            Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                            Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                             if (ep.Name == "MS_Description")
                             {
-                                Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                                Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                             }
                             else
                             {
-                                Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                                Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                             }
@@ -475,10 +475,10 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                             Mapper.ResetWorkingObject(ScanArgs);
 
                             Mapper.MapBaseProperties(column.Name, MetadataMapper.BaseProperties.ObjectName);
-                            Mapper.MapBaseProperties(sqlView.Schema + "." + sqlView.Name, MetadataMapper.BaseProperties.ParentName);
-                            Mapper.MapBaseProperties(MappedViewObjectID.ToString(), MetadataMapper.BaseProperties.ParentID); 
+                            Mapper.MapBaseProperties(sqlView.Schema + "." + sqlView.Name, MetadataMapper.BaseProperties.ObjectParent);
+                            Mapper.MapBaseProperties(MappedViewObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID); 
 
-                            Mapper.MapBaseProperties(ReposSQLTypes.SQLServerViewColumnTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                            Mapper.MapBaseProperties(ReposSQLTypes.SQLServerViewColumnTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
                             foreach (Property prop in column.Properties)
                             {
@@ -489,20 +489,20 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                                     objValue = prop.Value.ToString();
                                 }
 
-                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String);
+                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty);
                             }
 
                             foreach (ExtendedProperty ep in column.ExtendedProperties)
                             {
-                                Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                                Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                                 if (ep.Name == "MS_Description")
                                 {
-                                    Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                                    Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                                 }
                                 else
                                 {
-                                    Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                                    Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                                 }
@@ -535,10 +535,10 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                         Mapper.ResetWorkingObject(ScanArgs);
 
                         Mapper.MapBaseProperties(sqlTable.Schema + "." + sqlTable.Name, MetadataMapper.BaseProperties.ObjectName);
-                        Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ParentName);
-                        Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ParentID);
+                        Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ObjectParent);
+                        Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
-                        Mapper.MapBaseProperties(ReposSQLTypes.SQLServerTableTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                        Mapper.MapBaseProperties(ReposSQLTypes.SQLServerTableTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
                         foreach (Property prop in sqlTable.Properties)
                         {
@@ -549,20 +549,20 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                                 objValue = prop.Value.ToString();
                             }
 
-                            Mapper.MapProperty(prop.Name , objValue, PropertyTypes.String);
+                            Mapper.MapProperty(prop.Name , objValue, PropertyTypes.SourceProperty);
                         }
 
                         foreach (ExtendedProperty ep in sqlTable.ExtendedProperties)
                         {
-                            Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                            Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                             if (ep.Name == "MS_Description")
                             {
-                                Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                                Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                             }
                             else
                             {
-                                Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                                Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                             }
@@ -582,10 +582,10 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                             Mapper.ResetWorkingObject(ScanArgs);
 
                             Mapper.MapBaseProperties(column.Name, MetadataMapper.BaseProperties.ObjectName);
-                            Mapper.MapBaseProperties(sqlTable.Schema + "." + sqlTable.Name, MetadataMapper.BaseProperties.ParentName);
-                            Mapper.MapBaseProperties(MappedTableObjectID.ToString(), MetadataMapper.BaseProperties.ParentID);
+                            Mapper.MapBaseProperties(sqlTable.Schema + "." + sqlTable.Name, MetadataMapper.BaseProperties.ObjectParent);
+                            Mapper.MapBaseProperties(MappedTableObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
                             
-                            Mapper.MapBaseProperties(ReposSQLTypes.SQLServerTableColumnTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                            Mapper.MapBaseProperties(ReposSQLTypes.SQLServerTableColumnTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
                             foreach (Property prop in column.Properties)
                             {
@@ -596,20 +596,20 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                                     objValue = prop.Value.ToString();
                                 }
 
-                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String);
+                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty);
                             }
 
                             foreach (ExtendedProperty ep in column.ExtendedProperties)
                             {
-                                Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                                Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                                 if (ep.Name == "MS_Description")
                                 {
-                                    Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                                    Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                                 }
                                 else
                                 {
-                                    Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                                    Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                                 }
@@ -627,13 +627,13 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                             Mapper.ResetWorkingObject(ScanArgs);
 
                             Mapper.MapBaseProperties(sqlTrigger.Name, MetadataMapper.BaseProperties.ObjectName);
-                            Mapper.MapBaseProperties(sqlTable.Schema + "." + sqlTable.Name, MetadataMapper.BaseProperties.ParentName);
-                            Mapper.MapBaseProperties(MappedTableObjectID.ToString(), MetadataMapper.BaseProperties.ParentID);
+                            Mapper.MapBaseProperties(sqlTable.Schema + "." + sqlTable.Name, MetadataMapper.BaseProperties.ObjectParent);
+                            Mapper.MapBaseProperties(MappedTableObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
-                            Mapper.MapBaseProperties(ReposSQLTypes.SQLServerTriggerTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                            Mapper.MapBaseProperties(ReposSQLTypes.SQLServerTriggerTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
                             // Trigger bodies are stored without an encryption check, unlike
                             // procedures and views.
-                            Mapper.MapBaseProperties(sqlTrigger.TextBody, MetadataMapper.BaseProperties.Comment);
+                            Mapper.MapBaseProperties(sqlTrigger.TextBody, MetadataMapper.BaseProperties.ObjectBody);
 
                             foreach (Property prop in sqlTrigger.Properties)
                             {
@@ -648,21 +648,21 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                                 // as a property.
                                 if (prop.Name != "TextBody")
                                 {
-                                    Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String);
+                                    Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty);
                                 }
                             }
 
                             foreach (ExtendedProperty ep in sqlTrigger.ExtendedProperties)
                             {
-                                Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                                Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                                 if (ep.Name == "MS_Description")
                                 {
-                                    Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                                    Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                                 }
                                 else
                                 {
-                                    Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                                    Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                                 }
@@ -681,11 +681,11 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                             Mapper.ResetWorkingObject(ScanArgs);
 
                             Mapper.MapBaseProperties(sqlForeKey.Name, MetadataMapper.BaseProperties.ObjectName);
-                            Mapper.MapBaseProperties(sqlTable.Schema + "." + sqlTable.Name, MetadataMapper.BaseProperties.ParentName);
-                            Mapper.MapBaseProperties(MappedTableObjectID.ToString(), MetadataMapper.BaseProperties.ParentID);
+                            Mapper.MapBaseProperties(sqlTable.Schema + "." + sqlTable.Name, MetadataMapper.BaseProperties.ObjectParent);
+                            Mapper.MapBaseProperties(MappedTableObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
 
-                            Mapper.MapBaseProperties(ReposSQLTypes.SQLServerForeignKeyTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                            Mapper.MapBaseProperties(ReposSQLTypes.SQLServerForeignKeyTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
                             foreach (Property prop in sqlForeKey.Properties)
                             {
@@ -696,20 +696,20 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                                     objValue = prop.Value.ToString();
                                 }
 
-                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String);
+                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty);
                             }
 
                             foreach (ExtendedProperty ep in sqlForeKey.ExtendedProperties)
                             {
-                                Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                                Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                                 if (ep.Name == "MS_Description")
                                 {
-                                    Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                                    Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                                 }
                                 else
                                 {
-                                    Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                                    Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                                 }
@@ -727,10 +727,10 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                             Mapper.ResetWorkingObject(ScanArgs);
 
                             Mapper.MapBaseProperties(sqlIndex.Name, MetadataMapper.BaseProperties.ObjectName);
-                            Mapper.MapBaseProperties(sqlTable.Schema + "." + sqlTable.Name, MetadataMapper.BaseProperties.ParentName);
-                            Mapper.MapBaseProperties(MappedTableObjectID.ToString(), MetadataMapper.BaseProperties.ParentID);
+                            Mapper.MapBaseProperties(sqlTable.Schema + "." + sqlTable.Name, MetadataMapper.BaseProperties.ObjectParent);
+                            Mapper.MapBaseProperties(MappedTableObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
-                            Mapper.MapBaseProperties(ReposSQLTypes.SQLServerIndexTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                            Mapper.MapBaseProperties(ReposSQLTypes.SQLServerIndexTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
                             foreach (Property prop in sqlIndex.Properties)
                             {
@@ -741,20 +741,20 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                                     objValue = prop.Value.ToString();
                                 }
 
-                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String);
+                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty);
                             }
 
                             foreach (ExtendedProperty ep in sqlIndex.ExtendedProperties)
                             {
-                                Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                                Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                                 if (ep.Name == "MS_Description")
                                 {
-                                    Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                                    Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                                 }
                                 else
                                 {
-                                    Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                                    Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                                 }
@@ -776,10 +776,10 @@ namespace SydeVel.Scanners.MSSQLEnterprise
 
 
                             Mapper.MapBaseProperties(sqlCheck.Name, MetadataMapper.BaseProperties.ObjectName);
-                            Mapper.MapBaseProperties(sqlTable.Schema + "." + sqlTable.Name, MetadataMapper.BaseProperties.ParentName);
-                            Mapper.MapBaseProperties(MappedTableObjectID.ToString(), MetadataMapper.BaseProperties.ParentID);
+                            Mapper.MapBaseProperties(sqlTable.Schema + "." + sqlTable.Name, MetadataMapper.BaseProperties.ObjectParent);
+                            Mapper.MapBaseProperties(MappedTableObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
-                            Mapper.MapBaseProperties(ReposSQLTypes.SQLServerCheckConstraintTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                            Mapper.MapBaseProperties(ReposSQLTypes.SQLServerCheckConstraintTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
 
                             foreach (Property prop in sqlCheck.Properties)
@@ -791,20 +791,20 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                                     objValue = prop.Value.ToString();
                                 }
 
-                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String);
+                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty);
                             }
 
                             foreach (ExtendedProperty ep in sqlCheck.ExtendedProperties)
                             {
-                                Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                                Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                                 if (ep.Name == "MS_Description")
                                 {
-                                    Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                                    Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                                 }
                                 else
                                 {
-                                    Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                                    Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                                 }
@@ -830,11 +830,11 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                     Mapper.ResetWorkingObject(ScanArgs);
 
                     Mapper.MapBaseProperties(sqlSynonym.Schema + "." + sqlSynonym.Name, MetadataMapper.BaseProperties.ObjectName);
-                    Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ParentName);
-                    Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ParentID);
+                    Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ObjectParent);
+                    Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
 
-                    Mapper.MapBaseProperties(ReposSQLTypes.SQLServerSynonymTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                    Mapper.MapBaseProperties(ReposSQLTypes.SQLServerSynonymTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
                     foreach (Property prop in sqlSynonym.Properties)
                     {
@@ -845,20 +845,20 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                             objValue = prop.Value.ToString();
                         }
 
-                        Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String);
+                        Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty);
                     }
 
                     foreach (ExtendedProperty ep in sqlSynonym.ExtendedProperties)
                     {
-                        Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                        Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                         if (ep.Name == "MS_Description")
                         {
-                            Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                            Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                         }
                         else
                         {
-                            Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                            Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                         }
@@ -883,12 +883,12 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                         Mapper.ResetWorkingObject(ScanArgs);
 
                         // Function bodies are stored without an encryption check.
-                        Mapper.MapBaseProperties(udf.TextBody, MetadataMapper.BaseProperties.Comment);
+                        Mapper.MapBaseProperties(udf.TextBody, MetadataMapper.BaseProperties.ObjectBody);
                         Mapper.MapBaseProperties(udf.Schema + "." + udf.Name, MetadataMapper.BaseProperties.ObjectName);
-                        Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ParentName);
-                        Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ParentID);
+                        Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ObjectParent);
+                        Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
-                        Mapper.MapBaseProperties(ReposSQLTypes.SQLServerUserDefinedFunctionTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                        Mapper.MapBaseProperties(ReposSQLTypes.SQLServerUserDefinedFunctionTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
                         foreach (Property prop in udf.Properties)
                         {
@@ -898,22 +898,22 @@ namespace SydeVel.Scanners.MSSQLEnterprise
 
                             if ((prop.Name != "TextBody") && (prop.Name != "Text"))
                             {
-                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String);
+                                Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty);
                             }
 
                         }
 
                         foreach (ExtendedProperty ep in udf.ExtendedProperties)
                         {
-                            Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                            Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                             if (ep.Name == "MS_Description")
                             {
-                                Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                                Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                             }
                             else
                             {
-                                Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                                Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                             }
@@ -937,12 +937,12 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                     //Reset the Mapper to prepair for enumeration
                     Mapper.ResetWorkingObject(ScanArgs);
 
-                    Mapper.MapBaseProperties(dr.TextBody, MetadataMapper.BaseProperties.Comment);
+                    Mapper.MapBaseProperties(dr.TextBody, MetadataMapper.BaseProperties.ObjectBody);
                     Mapper.MapBaseProperties(dr.Schema + "." + dr.Name, MetadataMapper.BaseProperties.ObjectName);
-                    Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ParentName);
-                    Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ParentID);
+                    Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ObjectParent);
+                    Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
-                    Mapper.MapBaseProperties(ReposSQLTypes.SQLServerRuleTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                    Mapper.MapBaseProperties(ReposSQLTypes.SQLServerRuleTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
                     foreach (Property prop in dr.Properties)
                     {
@@ -952,21 +952,21 @@ namespace SydeVel.Scanners.MSSQLEnterprise
 
                         if ((prop.Name != "TextBody") && (prop.Name != "Text"))
                         {
-                            Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String);
+                            Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty);
                         }
                     }
 
                     foreach (ExtendedProperty ep in dr.ExtendedProperties)
                     {
-                        Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                        Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                         if (ep.Name == "MS_Description")
                         {
-                            Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                            Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                         }
                         else
                         {
-                            Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                            Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                         }
@@ -991,10 +991,10 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                         Mapper.ResetWorkingObject(ScanArgs);
 
                         Mapper.MapBaseProperties(edp.Schema + "." + edp.Name, MetadataMapper.BaseProperties.ObjectName);
-                        Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ParentName);
-                        Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ParentID);
+                        Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ObjectParent);
+                        Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
-                        Mapper.MapBaseProperties(ReposSQLTypes.SQLServerExtendedProcTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeID);
+                        Mapper.MapBaseProperties(ReposSQLTypes.SQLServerExtendedProcTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
                         foreach (Property prop in edp.Properties)
                         {
@@ -1002,20 +1002,20 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                             if (prop.Value != null)
                                 objValue = prop.Value.ToString();
 
-                            Mapper.MapProperty(prop.Name, objValue, PropertyTypes.String);
+                            Mapper.MapProperty(prop.Name, objValue, PropertyTypes.SourceProperty);
                         }
 
                         foreach (ExtendedProperty ep in edp.ExtendedProperties)
                         {
-                            Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.StringLim);
+                            Mapper.MapProperty(ep.Name.ToString(), ep.Value.ToString(), PropertyTypes.SourceProperty);
 
                             if (ep.Name == "MS_Description")
                             {
-                                Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.Description);
+                                Mapper.MapBaseProperties(ep.Value.ToString(), MetadataMapper.BaseProperties.ObjectDescription);
                             }
                             else
                             {
-                                Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.String);
+                                Mapper.MapProperty(ep.Name, ep.Value.ToString(), PropertyTypes.SourceProperty);
 
 
                             }
@@ -1212,7 +1212,7 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                                 // Direction here is table to dependent object with FiredAgainst;
                                 // the view, procedure and function passes below put the referenced
                                 // object first and use ExecutedIn.
-                                Mapper.CreateMapping(FromObjectId, ToObjectId, MetadataMapper.MappingTypes.FiredAgainst, "Table Target Dependancy");
+                                Mapper.CreateMapping(FromObjectId, ToObjectId, MetadataMapper.MappingTypes.SourceToTarget, "Table Target Dependancy");
                             }
 
                             DependancyNode = DependancyNode.NextSibling;
@@ -1333,7 +1333,7 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                             {
                                 // The discovered object is the source, so it goes first and the
                                 // view being walked is the target.
-                                Mapper.CreateMapping(ToObjectId, FromObjectId, MetadataMapper.MappingTypes.ExecutedIn, "View Source Dependancy");
+                                Mapper.CreateMapping(ToObjectId, FromObjectId, MetadataMapper.MappingTypes.SourceToTarget, "View Source Dependancy");
                             }
 
                             DependancyNode = DependancyNode.NextSibling;
@@ -1455,7 +1455,7 @@ namespace SydeVel.Scanners.MSSQLEnterprise
 
                                     if (ToObjectId > 0)
                                     {
-                                        Mapper.CreateMapping(ToObjectId, FromObjectId, MetadataMapper.MappingTypes.ExecutedIn, "Procedure Source Dependancy");
+                                        Mapper.CreateMapping(ToObjectId, FromObjectId, MetadataMapper.MappingTypes.SourceToTarget, "Procedure Source Dependancy");
                                     }
 
                                     DependancyNode = DependancyNode.NextSibling;
@@ -1580,7 +1580,7 @@ namespace SydeVel.Scanners.MSSQLEnterprise
 
                             if (ToObjectId > 0)
                             {
-                                Mapper.CreateMapping(ToObjectId, FromObjectId, MetadataMapper.MappingTypes.ExecutedIn, "Function Source Dependancy");
+                                Mapper.CreateMapping(ToObjectId, FromObjectId, MetadataMapper.MappingTypes.SourceToTarget, "Function Source Dependancy");
                             }
 
                             DependancyNode = DependancyNode.NextSibling;
@@ -1803,7 +1803,7 @@ namespace SydeVel.Scanners.MSSQLEnterprise
             long mSourceObject = repository.GetMetadataObject(SQLServerRelationalObjectTypeId, ScanArgs.DataSource, ScanArgs.Catalog, ObjectName, Database, mDatabase);
 
             // The mapping label is "Source " followed by the repository type name.
-            Mapper.CreateMapping(mSourceObject, oobject.ID, MetadataMapper.MappingTypes.ExecutedIn, "Source " + repository.GetObjectTypeNameFromObjectTypeID(SQLServerRelationalObjectTypeId)); 
+            Mapper.CreateMapping(mSourceObject, oobject.ID, MetadataMapper.MappingTypes.SourceToTarget, "Source " + repository.GetObjectTypeNameFromObjectTypeID(SQLServerRelationalObjectTypeId)); 
         }
     }
 }

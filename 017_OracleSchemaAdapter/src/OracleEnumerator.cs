@@ -73,7 +73,7 @@ namespace OracleSchemaAdapter
 		/// </summary>
         public bool EnumerateOracleDatabase(IProcessingEvents ICallerProcessingEvents)
         {
-			DBManager mgr = new DBManager(DataProvider.ODPNET, CurrentDbConnection);
+			DBManager mgr = new DBManager(DataProvider.Oracle, CurrentDbConnection);
             mgr.Open();
             DataSet foDataSet = new DataSet();
 
@@ -108,12 +108,12 @@ namespace OracleSchemaAdapter
             // The working object is reset before every object so that properties from the previous
             // object are not saved onto the next one.
             Mapper.ResetWorkingObject(ScanArgs);
-            Mapper.MapBaseProperties(loOracleServerName, MetadataMapper.BaseProperties.Name);
-            Mapper.MapBaseProperties(ScanArgs.Catalog, MetadataMapper.BaseProperties.Catalog);
+            Mapper.MapBaseProperties(loOracleServerName, MetadataMapper.BaseProperties.ObjectName);
+            Mapper.MapBaseProperties(ScanArgs.Catalog, MetadataMapper.BaseProperties.ObjectParent);
             // The server node takes the fixed owner id "1". Every other node takes its owner id
             // from an earlier UpdateObjectInRepository call.
-            Mapper.MapBaseProperties(Convert.ToInt64(1).ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
-            Mapper.MapBaseProperties(ReposSQLTypes.OracleInstanceTypeId.ToString(), MetadataMapper.BaseProperties.TypeId);
+            Mapper.MapBaseProperties(Convert.ToInt64(1).ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+            Mapper.MapBaseProperties(ReposSQLTypes.OracleInstanceTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
             // temporary gigantic functions for mapping Oracle instance properties
             MapInstanceProperties(mgr);
@@ -123,10 +123,10 @@ namespace OracleSchemaAdapter
 
             CallerEvents.ProgressMessageEvent.Invoke("Gathering schema metadata...");
             Mapper.ResetWorkingObject(ScanArgs);
-            Mapper.MapBaseProperties(loSchemaName, MetadataMapper.BaseProperties.Name);
-            Mapper.MapBaseProperties(loOracleServerName, MetadataMapper.BaseProperties.Catalog);
-            Mapper.MapBaseProperties(mOracleListenerNodeId.ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
-            Mapper.MapBaseProperties(ReposSQLTypes.OracleDatabaseTypeId.ToString(), MetadataMapper.BaseProperties.TypeId);
+            Mapper.MapBaseProperties(loSchemaName, MetadataMapper.BaseProperties.ObjectName);
+            Mapper.MapBaseProperties(loOracleServerName, MetadataMapper.BaseProperties.ObjectParent);
+            Mapper.MapBaseProperties(mOracleListenerNodeId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+            Mapper.MapBaseProperties(ReposSQLTypes.OracleDatabaseTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
 
             // temporary gigantic functions for mapping schema properties
             MapSchemaProperties(mgr);
@@ -171,11 +171,11 @@ namespace OracleSchemaAdapter
                     }
 
                     Mapper.ResetWorkingObject(ScanArgs);
-                    Mapper.MapBaseProperties(loRow["NAME"].ToString(), MetadataMapper.BaseProperties.Name);
-                    Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.Catalog);
-                    Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
-                    Mapper.MapBaseProperties(loProcName, MetadataMapper.BaseProperties.Content);
-                    Mapper.MapBaseProperties(ReposSQLTypes.OracleStoredProcTypeId.ToString(), MetadataMapper.BaseProperties.TypeId);
+                    Mapper.MapBaseProperties(loRow["NAME"].ToString(), MetadataMapper.BaseProperties.ObjectName);
+                    Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.ObjectParent);
+                    Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                    Mapper.MapBaseProperties(loProcName, MetadataMapper.BaseProperties.ObjectBody);
+                    Mapper.MapBaseProperties(ReposSQLTypes.OracleStoredProcTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
                     Mapper.UpdateObjectInRepository();
 
                     lnProcCount = lnProcCount + 1;
@@ -200,11 +200,11 @@ namespace OracleSchemaAdapter
                 foreach (DataRow loRow in foDataSet.Tables[0].Rows)
                 {
                     Mapper.ResetWorkingObject(ScanArgs);
-                    Mapper.MapBaseProperties(loRow["VIEW_NAME"].ToString(), MetadataMapper.BaseProperties.Name);
-                    Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.Catalog);
-                    Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
-                    Mapper.MapBaseProperties(loRow["TEXT"].ToString(), MetadataMapper.BaseProperties.Content);
-                    Mapper.MapBaseProperties(ReposSQLTypes.OracleViewTypeId.ToString(), MetadataMapper.BaseProperties.TypeId);
+                    Mapper.MapBaseProperties(loRow["VIEW_NAME"].ToString(), MetadataMapper.BaseProperties.ObjectName);
+                    Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.ObjectParent);
+                    Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                    Mapper.MapBaseProperties(loRow["TEXT"].ToString(), MetadataMapper.BaseProperties.ObjectBody);
+                    Mapper.MapBaseProperties(ReposSQLTypes.OracleViewTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
                     Mapper.UpdateObjectInRepository();
 
                     lnProcCount = lnProcCount + 1;
@@ -228,13 +228,13 @@ namespace OracleSchemaAdapter
                 foreach (DataRow loRow in foDataSet.Tables[0].Rows)
                 {
                     Mapper.ResetWorkingObject(ScanArgs);
-                    Mapper.MapBaseProperties(loRow["MVIEW_NAME"].ToString(), MetadataMapper.BaseProperties.Name);
-                    Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.Catalog);
-                    Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
+                    Mapper.MapBaseProperties(loRow["MVIEW_NAME"].ToString(), MetadataMapper.BaseProperties.ObjectName);
+                    Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.ObjectParent);
+                    Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
                     // QUERY holds the defining select of the materialized view and becomes its
                     // content.
-                    Mapper.MapBaseProperties(loRow["QUERY"].ToString(), MetadataMapper.BaseProperties.Content);
-                    Mapper.MapBaseProperties(ReposSQLTypes.OracleMaterializedViewTypeId.ToString(), MetadataMapper.BaseProperties.TypeId);
+                    Mapper.MapBaseProperties(loRow["QUERY"].ToString(), MetadataMapper.BaseProperties.ObjectBody);
+                    Mapper.MapBaseProperties(ReposSQLTypes.OracleMaterializedViewTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
                     Mapper.UpdateObjectInRepository();
 
                     lnProcCount = lnProcCount + 1;
@@ -256,11 +256,11 @@ namespace OracleSchemaAdapter
                 foreach (DataRow loRow in foDataSet.Tables[0].Rows)
                 {
                     Mapper.ResetWorkingObject(ScanArgs);
-                    Mapper.MapBaseProperties(loRow["TABLE_NAME"].ToString(), MetadataMapper.BaseProperties.Name);
-                    Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.Catalog);
-                    Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
-                    Mapper.MapBaseProperties(ReposSQLTypes.OracleTableTypeId.ToString(), MetadataMapper.BaseProperties.TypeId);
-                    Mapper.MapProperty("Table Comments", loRow["COMMENTS"].ToString(), PropertyTypes.String);
+                    Mapper.MapBaseProperties(loRow["TABLE_NAME"].ToString(), MetadataMapper.BaseProperties.ObjectName);
+                    Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.ObjectParent);
+                    Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                    Mapper.MapBaseProperties(ReposSQLTypes.OracleTableTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
+                    Mapper.MapProperty("Table Comments", loRow["COMMENTS"].ToString(), PropertyTypes.SourceProperty);
                     Mapper.UpdateObjectInRepository();
                 }
             }
@@ -281,19 +281,19 @@ namespace OracleSchemaAdapter
                 foreach (DataRow loRow in foDataSet.Tables[0].Rows)
                 {
                     Mapper.ResetWorkingObject(ScanArgs);
-                    Mapper.MapBaseProperties(loRow["TABLE_NAME"].ToString(), MetadataMapper.BaseProperties.Name);
-                    Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.Catalog);
-                    Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
-                    Mapper.MapBaseProperties(ReposSQLTypes.OracleTableTypeId.ToString(), MetadataMapper.BaseProperties.TypeId);
+                    Mapper.MapBaseProperties(loRow["TABLE_NAME"].ToString(), MetadataMapper.BaseProperties.ObjectName);
+                    Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.ObjectParent);
+                    Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                    Mapper.MapBaseProperties(ReposSQLTypes.OracleTableTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
                     // A NULL column such as NUM_ROWS on an unanalysed table comes back as DBNull.
                     // DBNull.ToString gives an empty string, so the property is stored empty
                     // rather than failing.
-                    Mapper.MapProperty("Number of Rows", loRow["NUM_ROWS"].ToString(), PropertyTypes.String);
-                    Mapper.MapProperty("Percent Free", loRow["PCT_FREE"].ToString(), PropertyTypes.String);
-                    Mapper.MapProperty("Average Row Length", loRow["AVG_ROW_LEN"].ToString(), PropertyTypes.String);
-                    Mapper.MapProperty("Table Space Name", loRow["TABLESPACE_NAME"].ToString(), PropertyTypes.String);
-                    Mapper.MapProperty("Max Extents", loRow["MAX_EXTENTS"].ToString(), PropertyTypes.String);
-                    Mapper.MapProperty("Blocks", loRow["BLOCKS"].ToString(), PropertyTypes.String);
+                    Mapper.MapProperty("Number of Rows", loRow["NUM_ROWS"].ToString(), PropertyTypes.SourceProperty);
+                    Mapper.MapProperty("Percent Free", loRow["PCT_FREE"].ToString(), PropertyTypes.SourceProperty);
+                    Mapper.MapProperty("Average Row Length", loRow["AVG_ROW_LEN"].ToString(), PropertyTypes.SourceProperty);
+                    Mapper.MapProperty("Table Space Name", loRow["TABLESPACE_NAME"].ToString(), PropertyTypes.SourceProperty);
+                    Mapper.MapProperty("Max Extents", loRow["MAX_EXTENTS"].ToString(), PropertyTypes.SourceProperty);
+                    Mapper.MapProperty("Blocks", loRow["BLOCKS"].ToString(), PropertyTypes.SourceProperty);
                     //Map the table structure
                     long lnTableId = Mapper.UpdateObjectInRepository();
                     string lsTableName = loRow["TABLE_NAME"].ToString();
@@ -309,17 +309,17 @@ namespace OracleSchemaAdapter
                         CallerEvents.ProgressMessageEvent.Invoke("Processing Column");
 
                         Mapper.ResetWorkingObject(ScanArgs);
-                        Mapper.MapBaseProperties(loColumnRow["COLUMN_NAME"].ToString(), MetadataMapper.BaseProperties.Name);
-                        Mapper.MapBaseProperties(lsTableName, MetadataMapper.BaseProperties.Catalog);
-                        Mapper.MapBaseProperties(lnTableId.ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
-                        Mapper.MapBaseProperties(ReposSQLTypes.OracleTableColumnTypeId.ToString(), MetadataMapper.BaseProperties.TypeId);
-                        Mapper.MapProperty("Data Type", loColumnRow["DATA_TYPE"].ToString(), PropertyTypes.String);
-                        Mapper.MapProperty("Data Length", loColumnRow["DATA_LENGTH"].ToString(), PropertyTypes.String);
-                        Mapper.MapProperty("Data Precision", loColumnRow["DATA_PRECISION"].ToString(), PropertyTypes.String);
-                        Mapper.MapProperty("Data Scale", loColumnRow["DATA_SCALE"].ToString(), PropertyTypes.String);
-                        Mapper.MapProperty("Default Length", loColumnRow["DEFAULT_LENGTH"].ToString(), PropertyTypes.String);
-                        Mapper.MapProperty("Character Set Name", loColumnRow["CHARACTER_SET_NAME"].ToString(), PropertyTypes.String);
-                        Mapper.MapProperty("Column Position", loColumnRow["COLUMN_ID"].ToString(), PropertyTypes.String);
+                        Mapper.MapBaseProperties(loColumnRow["COLUMN_NAME"].ToString(), MetadataMapper.BaseProperties.ObjectName);
+                        Mapper.MapBaseProperties(lsTableName, MetadataMapper.BaseProperties.ObjectParent);
+                        Mapper.MapBaseProperties(lnTableId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                        Mapper.MapBaseProperties(ReposSQLTypes.OracleTableColumnTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
+                        Mapper.MapProperty("Data Type", loColumnRow["DATA_TYPE"].ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty("Data Length", loColumnRow["DATA_LENGTH"].ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty("Data Precision", loColumnRow["DATA_PRECISION"].ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty("Data Scale", loColumnRow["DATA_SCALE"].ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty("Default Length", loColumnRow["DEFAULT_LENGTH"].ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty("Character Set Name", loColumnRow["CHARACTER_SET_NAME"].ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty("Column Position", loColumnRow["COLUMN_ID"].ToString(), PropertyTypes.SourceProperty);
                         string loColumnName = loColumnRow["COLUMN_NAME"].ToString();
                         lnColCount = lnColCount + 1;
                         mObjectCount++;
@@ -333,7 +333,7 @@ namespace OracleSchemaAdapter
                         // comes after this loop.
                         foreach (DataRow loColumnSpecificsRow in loColumnSpecificsDataSet.Tables[0].Rows)
                         {
-                            Mapper.MapProperty("Column Comments", loColumnSpecificsRow["COMMENTS"].ToString(), PropertyTypes.String);
+                            Mapper.MapProperty("Column Comments", loColumnSpecificsRow["COMMENTS"].ToString(), PropertyTypes.SourceProperty);
                         }
 
                         // Saving here ends the column object. The index and constraint objects
@@ -373,15 +373,15 @@ namespace OracleSchemaAdapter
                                 }
 
                                 Mapper.ResetWorkingObject(ScanArgs);
-                                Mapper.MapBaseProperties(loIndexRow["INDEX_NAME"].ToString(), MetadataMapper.BaseProperties.Name);
-                                Mapper.MapBaseProperties(lsTableName, MetadataMapper.BaseProperties.Catalog);
-                                Mapper.MapBaseProperties(lnTableId.ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
-                                Mapper.MapBaseProperties(ReposSQLTypes.OracleIndexTypeId.ToString(), MetadataMapper.BaseProperties.TypeId);
-                                Mapper.MapProperty("Index Columns", lsIndexColumns, PropertyTypes.String);
-                                Mapper.MapProperty("Index Type", loIndexRow["INDEX_TYPE"].ToString(), PropertyTypes.String);
-                                Mapper.MapProperty("Uniqueness", loIndexRow["UNIQUENESS"].ToString(), PropertyTypes.String);
-                                Mapper.MapProperty("Number of Rows", loIndexRow["NUM_ROWS"].ToString(), PropertyTypes.String);
-                                Mapper.MapProperty("TableSpace Name", loIndexRow["TABLESPACE_NAME"].ToString(), PropertyTypes.String);
+                                Mapper.MapBaseProperties(loIndexRow["INDEX_NAME"].ToString(), MetadataMapper.BaseProperties.ObjectName);
+                                Mapper.MapBaseProperties(lsTableName, MetadataMapper.BaseProperties.ObjectParent);
+                                Mapper.MapBaseProperties(lnTableId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                                Mapper.MapBaseProperties(ReposSQLTypes.OracleIndexTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
+                                Mapper.MapProperty("Index Columns", lsIndexColumns, PropertyTypes.SourceProperty);
+                                Mapper.MapProperty("Index Type", loIndexRow["INDEX_TYPE"].ToString(), PropertyTypes.SourceProperty);
+                                Mapper.MapProperty("Uniqueness", loIndexRow["UNIQUENESS"].ToString(), PropertyTypes.SourceProperty);
+                                Mapper.MapProperty("Number of Rows", loIndexRow["NUM_ROWS"].ToString(), PropertyTypes.SourceProperty);
+                                Mapper.MapProperty("TableSpace Name", loIndexRow["TABLESPACE_NAME"].ToString(), PropertyTypes.SourceProperty);
                                 Mapper.UpdateObjectInRepository();
 
                                 lnIndexCount = lnIndexCount + 1;
@@ -415,21 +415,21 @@ namespace OracleSchemaAdapter
                                 }
 
                                 Mapper.ResetWorkingObject(ScanArgs);
-                                Mapper.MapBaseProperties(loConstraintRow["CONSTRAINT_NAME"].ToString(), MetadataMapper.BaseProperties.Name);
-                                Mapper.MapBaseProperties(lsTableName, MetadataMapper.BaseProperties.Catalog);
-                                Mapper.MapBaseProperties(lnTableId.ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
-                                Mapper.MapBaseProperties(ReposSQLTypes.OracleConstraintTypeID.ToString(), MetadataMapper.BaseProperties.TypeId);
-                                Mapper.MapProperty("Constraint Columns", lsConstraintColumns, PropertyTypes.String);
-                                Mapper.MapProperty("Constraint Type", loConstraintRow["CONSTRAINT_TYPE"].ToString(), PropertyTypes.String);
+                                Mapper.MapBaseProperties(loConstraintRow["CONSTRAINT_NAME"].ToString(), MetadataMapper.BaseProperties.ObjectName);
+                                Mapper.MapBaseProperties(lsTableName, MetadataMapper.BaseProperties.ObjectParent);
+                                Mapper.MapBaseProperties(lnTableId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                                Mapper.MapBaseProperties(ReposSQLTypes.OracleConstraintTypeID.ToString(), MetadataMapper.BaseProperties.ObjectType);
+                                Mapper.MapProperty("Constraint Columns", lsConstraintColumns, PropertyTypes.SourceProperty);
+                                Mapper.MapProperty("Constraint Type", loConstraintRow["CONSTRAINT_TYPE"].ToString(), PropertyTypes.SourceProperty);
                                 // R_CONSTRAINT_NAME and DELETE_RULE are set only for foreign keys.
                                 // For other constraint types these properties are stored as empty
                                 // strings.
-                                Mapper.MapProperty("Remote Contraint Name", loConstraintRow["R_CONSTRAINT_NAME"].ToString(), PropertyTypes.String);
-                                Mapper.MapProperty("Delete Rule", loConstraintRow["DELETE_RULE"].ToString(), PropertyTypes.String);
-                                Mapper.MapProperty("Status", loConstraintRow["STATUS"].ToString(), PropertyTypes.String);
+                                Mapper.MapProperty("Remote Contraint Name", loConstraintRow["R_CONSTRAINT_NAME"].ToString(), PropertyTypes.SourceProperty);
+                                Mapper.MapProperty("Delete Rule", loConstraintRow["DELETE_RULE"].ToString(), PropertyTypes.SourceProperty);
+                                Mapper.MapProperty("Status", loConstraintRow["STATUS"].ToString(), PropertyTypes.SourceProperty);
                                 // SEARCH_CONDITION is a LONG column in the dictionary. Its text is
                                 // stored as read.
-                                Mapper.MapProperty("Search Condition", loConstraintRow["SEARCH_CONDITION"].ToString(), PropertyTypes.String);
+                                Mapper.MapProperty("Search Condition", loConstraintRow["SEARCH_CONDITION"].ToString(), PropertyTypes.SourceProperty);
                                 Mapper.UpdateObjectInRepository();
 
                                 lnConstraintCount = lnConstraintCount + 1;
@@ -475,14 +475,14 @@ namespace OracleSchemaAdapter
             foreach (DataRow sqlrow in foDataSet.Tables[0].Rows)
             {
                 Mapper.ResetWorkingObject(ScanArgs);
-                Mapper.MapBaseProperties(sqlrow["TRIGGER_NAME"].ToString(), MetadataMapper.BaseProperties.Name);
-                Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.Catalog);
-                Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
-                Mapper.MapBaseProperties(ReposSQLTypes.OracleTriggerTypeId.ToString(), MetadataMapper.BaseProperties.TypeId);
-                Mapper.MapProperty("When Clause", sqlrow["When_clause"].ToString(), PropertyTypes.String);
-                Mapper.MapProperty("Referencing Names", sqlrow["Referencing_Names"].ToString(), PropertyTypes.String);
-                Mapper.MapProperty("Triggering Event", sqlrow["triggering_event"].ToString(), PropertyTypes.String);
-                Mapper.MapProperty("Trigger Type", sqlrow["trigger_type"].ToString(), PropertyTypes.String);
+                Mapper.MapBaseProperties(sqlrow["TRIGGER_NAME"].ToString(), MetadataMapper.BaseProperties.ObjectName);
+                Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.ObjectParent);
+                Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                Mapper.MapBaseProperties(ReposSQLTypes.OracleTriggerTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
+                Mapper.MapProperty("When Clause", sqlrow["When_clause"].ToString(), PropertyTypes.SourceProperty);
+                Mapper.MapProperty("Referencing Names", sqlrow["Referencing_Names"].ToString(), PropertyTypes.SourceProperty);
+                Mapper.MapProperty("Triggering Event", sqlrow["triggering_event"].ToString(), PropertyTypes.SourceProperty);
+                Mapper.MapProperty("Trigger Type", sqlrow["trigger_type"].ToString(), PropertyTypes.SourceProperty);
                 Mapper.UpdateObjectInRepository();
                 lnProcCount = lnProcCount + 1;
                 mObjectCount++;
@@ -503,16 +503,16 @@ namespace OracleSchemaAdapter
             foreach (DataRow loRow in foDataSet.Tables[0].Rows)
             {
                 Mapper.ResetWorkingObject(ScanArgs);
-                Mapper.MapBaseProperties(loRow["SEQUENCE_NAME"].ToString(), MetadataMapper.BaseProperties.Name);
-                Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.Catalog);
-                Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
-                Mapper.MapBaseProperties(ReposSQLTypes.OracleSequenceTypeID.ToString(), MetadataMapper.BaseProperties.TypeId);
-                Mapper.MapProperty("Minimum Value", loRow["MIN_VALUE"].ToString(), PropertyTypes.String);
-                Mapper.MapProperty("Maximum Value", loRow["MAX_VALUE"].ToString(), PropertyTypes.String);
-                Mapper.MapProperty("Increment By", loRow["INCREMENT_BY"].ToString(), PropertyTypes.String);
-                Mapper.MapProperty("Cycle Flag", loRow["CYCLE_FLAG"].ToString(), PropertyTypes.String);
-                Mapper.MapProperty("Order Flag", loRow["ORDER_FLAG"].ToString(), PropertyTypes.String);
-                Mapper.MapProperty("Cache Size", loRow["CACHE_SIZE"].ToString(), PropertyTypes.String);
+                Mapper.MapBaseProperties(loRow["SEQUENCE_NAME"].ToString(), MetadataMapper.BaseProperties.ObjectName);
+                Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.ObjectParent);
+                Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                Mapper.MapBaseProperties(ReposSQLTypes.OracleSequenceTypeID.ToString(), MetadataMapper.BaseProperties.ObjectType);
+                Mapper.MapProperty("Minimum Value", loRow["MIN_VALUE"].ToString(), PropertyTypes.SourceProperty);
+                Mapper.MapProperty("Maximum Value", loRow["MAX_VALUE"].ToString(), PropertyTypes.SourceProperty);
+                Mapper.MapProperty("Increment By", loRow["INCREMENT_BY"].ToString(), PropertyTypes.SourceProperty);
+                Mapper.MapProperty("Cycle Flag", loRow["CYCLE_FLAG"].ToString(), PropertyTypes.SourceProperty);
+                Mapper.MapProperty("Order Flag", loRow["ORDER_FLAG"].ToString(), PropertyTypes.SourceProperty);
+                Mapper.MapProperty("Cache Size", loRow["CACHE_SIZE"].ToString(), PropertyTypes.SourceProperty);
                 Mapper.UpdateObjectInRepository();
                 lnProcCount = lnProcCount + 1;
                 mObjectCount++;
@@ -531,14 +531,14 @@ namespace OracleSchemaAdapter
             foreach (DataRow sqlrow in foDataSet.Tables[0].Rows)
             {
                 Mapper.ResetWorkingObject(ScanArgs);
-                Mapper.MapBaseProperties(sqlrow["SYNONYM_NAME"].ToString(), MetadataMapper.BaseProperties.Name);
-                Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.Catalog);
-                Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
-                Mapper.MapBaseProperties(ReposSQLTypes.OracleSynonymTypeId.ToString(), MetadataMapper.BaseProperties.TypeId);
-                Mapper.MapProperty("Table Name", sqlrow["TABLE_NAME"].ToString(), PropertyTypes.String);
-                Mapper.MapProperty("Table Owner", sqlrow["TABLE_OWNER"].ToString(), PropertyTypes.String);
+                Mapper.MapBaseProperties(sqlrow["SYNONYM_NAME"].ToString(), MetadataMapper.BaseProperties.ObjectName);
+                Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.ObjectParent);
+                Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                Mapper.MapBaseProperties(ReposSQLTypes.OracleSynonymTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
+                Mapper.MapProperty("Table Name", sqlrow["TABLE_NAME"].ToString(), PropertyTypes.SourceProperty);
+                Mapper.MapProperty("Table Owner", sqlrow["TABLE_OWNER"].ToString(), PropertyTypes.SourceProperty);
                 // DB_LINK is empty for local synonyms and names the database link for remote ones.
-                Mapper.MapProperty("DB Link", sqlrow["DB_LINK"].ToString(), PropertyTypes.String);
+                Mapper.MapProperty("DB Link", sqlrow["DB_LINK"].ToString(), PropertyTypes.SourceProperty);
                 Mapper.UpdateObjectInRepository();
                 lnProcCount = lnProcCount + 1;
                 mObjectCount++;
@@ -571,11 +571,11 @@ namespace OracleSchemaAdapter
                 }
 
                 Mapper.ResetWorkingObject(ScanArgs);
-                Mapper.MapBaseProperties(loRow["NAME"].ToString(), MetadataMapper.BaseProperties.Name);
-                Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.Catalog);
-                Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
-                Mapper.MapBaseProperties(ReposSQLTypes.OracleUserDefinedFunctionTypeId.ToString(), MetadataMapper.BaseProperties.TypeId);
-                Mapper.MapBaseProperties(loUDFName, MetadataMapper.BaseProperties.Content);
+                Mapper.MapBaseProperties(loRow["NAME"].ToString(), MetadataMapper.BaseProperties.ObjectName);
+                Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.ObjectParent);
+                Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                Mapper.MapBaseProperties(ReposSQLTypes.OracleUserDefinedFunctionTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
+                Mapper.MapBaseProperties(loUDFName, MetadataMapper.BaseProperties.ObjectBody);
                 Mapper.UpdateObjectInRepository();
 
                 lnProcCount = lnProcCount + 1;
@@ -609,11 +609,11 @@ namespace OracleSchemaAdapter
                 }
 
                 Mapper.ResetWorkingObject(ScanArgs);
-                Mapper.MapBaseProperties(loRow["NAME"].ToString(), MetadataMapper.BaseProperties.Name);
-                Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.Catalog);
-                Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.OwnerNodeId);
-                Mapper.MapBaseProperties(ReposSQLTypes.OraclePackageTypeID.ToString(), MetadataMapper.BaseProperties.TypeId);
-                Mapper.MapBaseProperties(loPackageName, MetadataMapper.BaseProperties.Content);
+                Mapper.MapBaseProperties(loRow["NAME"].ToString(), MetadataMapper.BaseProperties.ObjectName);
+                Mapper.MapBaseProperties(loOwnerName, MetadataMapper.BaseProperties.ObjectParent);
+                Mapper.MapBaseProperties(lnSchemaId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                Mapper.MapBaseProperties(ReposSQLTypes.OraclePackageTypeID.ToString(), MetadataMapper.BaseProperties.ObjectType);
+                Mapper.MapBaseProperties(loPackageName, MetadataMapper.BaseProperties.ObjectBody);
                 Mapper.UpdateObjectInRepository();
 
                 lnProcCount = lnProcCount + 1;
@@ -649,16 +649,16 @@ namespace OracleSchemaAdapter
                         lsVersion = lsVersion + lrRow[0].ToString() + Environment.NewLine;
                     }
                 }
-                Mapper.MapProperty("Version Information", lsVersion, PropertyTypes.Text);
+                Mapper.MapProperty("Version Information", lsVersion, PropertyTypes.SourceProperty);
 
                 loDataSet = mgr.ExecuteDataSet(CommandType.Text, "select * from v$instance");
                 if (loDataSet.Tables[0].Rows.Count > 0)
                 {
                     foreach (DataRow lrRow in loDataSet.Tables[0].Rows)
                     {
-                        Mapper.MapProperty("Instance Name", lrRow["INSTANCE_NAME"].ToString(), PropertyTypes.String);
-                        Mapper.MapProperty("Host Name", lrRow["HOST_NAME"].ToString(), PropertyTypes.String);
-                        Mapper.MapProperty("Startup Time", lrRow["STARTUP_TIME"].ToString(), PropertyTypes.String);
+                        Mapper.MapProperty("Instance Name", lrRow["INSTANCE_NAME"].ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty("Host Name", lrRow["HOST_NAME"].ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty("Startup Time", lrRow["STARTUP_TIME"].ToString(), PropertyTypes.SourceProperty);
                     }
                 }
 
@@ -673,11 +673,11 @@ namespace OracleSchemaAdapter
                 {
                     foreach (DataRow lrRow in loDataSet.Tables[0].Rows)
                     {
-                        Mapper.MapProperty("Memory Pool", lrRow["POOL"].ToString(), PropertyTypes.String);
+                        Mapper.MapProperty("Memory Pool", lrRow["POOL"].ToString(), PropertyTypes.SourceProperty);
                         // Converts bytes to kilobytes, so 2048 bytes becomes 2.
-                        Mapper.MapProperty("Total kb", (Convert.ToDouble(lrRow["VALUE"]) / 1024.0).ToString(), PropertyTypes.String);
-                        Mapper.MapProperty("Used kb", (Convert.ToDouble(lrRow["BYTES"]) / 1024.0).ToString(), PropertyTypes.String);
-                        Mapper.MapProperty("Percent Free", lrRow["PERCENTFREE"].ToString(), PropertyTypes.String);
+                        Mapper.MapProperty("Total kb", (Convert.ToDouble(lrRow["VALUE"]) / 1024.0).ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty("Used kb", (Convert.ToDouble(lrRow["BYTES"]) / 1024.0).ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty("Percent Free", lrRow["PERCENTFREE"].ToString(), PropertyTypes.SourceProperty);
                     }
                 }
             }
@@ -733,13 +733,13 @@ namespace OracleSchemaAdapter
                             lnTablespacetotal = Convert.ToDouble(foRow["BYTES"]);
                             lnTablespaceused = Convert.ToDouble(foRow["USED"]);
                         }
-                        Mapper.MapProperty(tbsname + "Space Used", lnTablespaceused.ToString(), PropertyTypes.String);
-                        Mapper.MapProperty(tbsname + "Space Used MB", Convert.ToDouble(lnTablespaceused / 1024.0).ToString(), PropertyTypes.String);
-                        Mapper.MapProperty(tbsname + "Index Space Usage", Convert.ToDouble(lnIndexTablespace / 1024.0).ToString(), PropertyTypes.String);
-                        Mapper.MapProperty(tbsname + "Catalog Size", lnTablespacetotal.ToString(), PropertyTypes.String);
-                        Mapper.MapProperty(tbsname + "Catalog Size MB", Convert.ToDouble(lnTablespacetotal / 1024.0).ToString(), PropertyTypes.String);
-                        Mapper.MapProperty(tbsname + "Space Available", Convert.ToDouble(lnTablespacetotal - lnTablespaceused).ToString(), PropertyTypes.String);
-                        Mapper.MapProperty(tbsname + "Space Available MB", Convert.ToDouble((lnTablespacetotal - lnTablespaceused) / 1024.0).ToString(), PropertyTypes.String);
+                        Mapper.MapProperty(tbsname + "Space Used", lnTablespaceused.ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty(tbsname + "Space Used MB", Convert.ToDouble(lnTablespaceused / 1024.0).ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty(tbsname + "Index Space Usage", Convert.ToDouble(lnIndexTablespace / 1024.0).ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty(tbsname + "Catalog Size", lnTablespacetotal.ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty(tbsname + "Catalog Size MB", Convert.ToDouble(lnTablespacetotal / 1024.0).ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty(tbsname + "Space Available", Convert.ToDouble(lnTablespacetotal - lnTablespaceused).ToString(), PropertyTypes.SourceProperty);
+                        Mapper.MapProperty(tbsname + "Space Available MB", Convert.ToDouble((lnTablespacetotal - lnTablespaceused) / 1024.0).ToString(), PropertyTypes.SourceProperty);
                     }
                 }
             }

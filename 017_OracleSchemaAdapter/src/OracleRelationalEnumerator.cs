@@ -24,7 +24,7 @@ namespace OracleSchemaAdapter
         /// <summary>
         /// Every type created in Initialize is filed under this single category.
         /// </summary>
-        SydeVel.MetaModel.Category SQLDatabaseCategory = new SydeVel.MetaModel.Category("Oracle Database Types", SydeVel.MetaModel.DomainMappingTypes.ObjectTypes, "Oracle Object Types", "Object Types created by the Oracle Adapter");
+        SydeVel.MetaModel.Category SQLDatabaseCategory = new SydeVel.MetaModel.Category("Oracle Database Types", SydeVel.MetaModel.DomainMappingTypes.ObjectType, "Oracle Object Types", "Object Types created by the Oracle Adapter");
 
         public long OracleInstanceTypeId { get; set; }
         public long OracleDatabaseTypeId { get; set; }
@@ -116,7 +116,7 @@ namespace OracleSchemaAdapter
             long ObjectId = repository.GetMetadataObject(OracleRelationalObjectTypeId, ScanArgs.DataSource, ScanArgs.Catalog, ObjectName, Parent, tableId);
             // The mapping runs from the Oracle source to the imported item. Its label is "Source "
             // plus the type name, e.g. "Source Oracle Table Column".
-            MetadataMapper.CreateMapping(ObjectId, ObjectID, Scan.MetadataMapper.MappingTypes.LineageMapping, "Source " + repository.GetObjectTypeNameFromObjectTypeID(OracleRelationalObjectTypeId));
+            MetadataMapper.CreateMapping(ObjectId, ObjectID, Scan.MetadataMapper.MappingTypes.SourceToTarget, "Source " + repository.GetObjectTypeNameFromObjectTypeID(OracleRelationalObjectTypeId));
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace OracleSchemaAdapter
             // The object is looked up with the database name as its parent name and the schema id
             // as its parent id.
             long ObjectId = repository.GetMetadataObject(OracleRelationalObjectTypeId, ScanArgs.DataSource, ScanArgs.Catalog, ObjectName, objectProperties.PropertyCollection["RelationalSourceDatabase"], OracleDatabaseId);
-            MetadataMapper.CreateMapping(ObjectId, ObjectID, Scan.MetadataMapper.MappingTypes.LineageMapping, "Source " + repository.GetObjectTypeNameFromObjectTypeID(OracleRelationalObjectTypeId));
+            MetadataMapper.CreateMapping(ObjectId, ObjectID, Scan.MetadataMapper.MappingTypes.SourceToTarget, "Source " + repository.GetObjectTypeNameFromObjectTypeID(OracleRelationalObjectTypeId));
         }
     }
 }

@@ -93,10 +93,10 @@ namespace WebServiceAdapter
             // create an object for the web service
             this.ProgressMessageEvent(string.Format("WSDL Adapter processing web service \"{0}\"", service.Name));
             mapper.ResetWorkingObject(ScanArgs);
-            mapper.MapBaseProperties(service.Name, MetadataMapper.BaseProperties.Name);
-            mapper.MapBaseProperties(this.ScanArgs.Catalog, MetadataMapper.BaseProperties.TaxonomyName);
-            mapper.MapBaseProperties("1", MetadataMapper.BaseProperties.TaxonomyLevel);
-            mapper.MapBaseProperties(soapObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeId);
+            mapper.MapBaseProperties(service.Name, MetadataMapper.BaseProperties.ObjectName);
+            mapper.MapBaseProperties(this.ScanArgs.Catalog, MetadataMapper.BaseProperties.ObjectParent);
+            mapper.MapBaseProperties("1", MetadataMapper.BaseProperties.ObjectParentID);
+            mapper.MapBaseProperties(soapObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
             long serviceId = mapper.UpdateObjectInRepository();
             mapper.ResetWorkingObject(ScanArgs);
 
@@ -105,26 +105,26 @@ namespace WebServiceAdapter
             foreach (Contract contract in service.Contracts)
             {
                 this.ProgressMessageEvent(string.Format("Processing Web Service Contract \"{0}\"", contract.Name));
-                mapper.MapBaseProperties(contract.Name, MetadataMapper.BaseProperties.Name);
-                mapper.MapBaseProperties(service.Name, MetadataMapper.BaseProperties.TaxonomyName);
-                mapper.MapBaseProperties(serviceId.ToString(), MetadataMapper.BaseProperties.TaxonomyLevel);
-                mapper.MapBaseProperties(contractObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeId);
+                mapper.MapBaseProperties(contract.Name, MetadataMapper.BaseProperties.ObjectName);
+                mapper.MapBaseProperties(service.Name, MetadataMapper.BaseProperties.ObjectParent);
+                mapper.MapBaseProperties(serviceId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                mapper.MapBaseProperties(contractObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
                 long contractId = mapper.UpdateObjectInRepository();
                 mapper.ResetWorkingObject(ScanArgs);
                 foreach (BaseMember member in contract.Members)
                 {
                     this.ProgressMessageEvent(string.Format("Processing Web Service Contract Member \"{0}\"", member.Name));
-                    mapper.MapBaseProperties(member.Name, MetadataMapper.BaseProperties.Name);
-                    mapper.MapBaseProperties(contract.Name, MetadataMapper.BaseProperties.TaxonomyName);
-                    mapper.MapBaseProperties(contractId.ToString(), MetadataMapper.BaseProperties.TaxonomyLevel);
-                    mapper.MapBaseProperties(memberObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeId);
+                    mapper.MapBaseProperties(member.Name, MetadataMapper.BaseProperties.ObjectName);
+                    mapper.MapBaseProperties(contract.Name, MetadataMapper.BaseProperties.ObjectParent);
+                    mapper.MapBaseProperties(contractId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                    mapper.MapBaseProperties(memberObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
                     long memberId = mapper.UpdateObjectInRepository();
                     mapper.ResetWorkingObject(ScanArgs);
 
-                    mapper.MapBaseProperties(member.Type.Name, MetadataMapper.BaseProperties.Name);
-                    mapper.MapBaseProperties(member.Name, MetadataMapper.BaseProperties.TaxonomyName);
-                    mapper.MapBaseProperties(memberId.ToString(), MetadataMapper.BaseProperties.TaxonomyLevel);
-                    mapper.MapBaseProperties(contractTypeObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeId);
+                    mapper.MapBaseProperties(member.Type.Name, MetadataMapper.BaseProperties.ObjectName);
+                    mapper.MapBaseProperties(member.Name, MetadataMapper.BaseProperties.ObjectParent);
+                    mapper.MapBaseProperties(memberId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                    mapper.MapBaseProperties(contractTypeObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
                     long contractTypeId = mapper.UpdateObjectInRepository();
                     mapper.ResetWorkingObject(ScanArgs);
                     foundObjectCount++;
@@ -136,36 +136,36 @@ namespace WebServiceAdapter
             foreach (Function function in service.Functions)
             {
                 this.ProgressMessageEvent(string.Format("Processing Web Service Function \"{0}\"", function.Name));
-                mapper.MapBaseProperties(function.Name, MetadataMapper.BaseProperties.Name);
-                mapper.MapBaseProperties(service.Name, MetadataMapper.BaseProperties.TaxonomyName);
-                mapper.MapBaseProperties(serviceId.ToString(), MetadataMapper.BaseProperties.TaxonomyLevel);
-                mapper.MapBaseProperties(functionObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeId);
+                mapper.MapBaseProperties(function.Name, MetadataMapper.BaseProperties.ObjectName);
+                mapper.MapBaseProperties(service.Name, MetadataMapper.BaseProperties.ObjectParent);
+                mapper.MapBaseProperties(serviceId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                mapper.MapBaseProperties(functionObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
                 long functionId = mapper.UpdateObjectInRepository();
                 foundObjectCount++;
                 mapper.ResetWorkingObject(ScanArgs);
 
-                mapper.MapBaseProperties(function.Return.Name, MetadataMapper.BaseProperties.Name);
-                mapper.MapBaseProperties(function.Name, MetadataMapper.BaseProperties.TaxonomyName);
-                mapper.MapBaseProperties(functionId.ToString(), MetadataMapper.BaseProperties.TaxonomyLevel);
-                mapper.MapBaseProperties(returnObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeId);
+                mapper.MapBaseProperties(function.Return.Name, MetadataMapper.BaseProperties.ObjectName);
+                mapper.MapBaseProperties(function.Name, MetadataMapper.BaseProperties.ObjectParent);
+                mapper.MapBaseProperties(functionId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                mapper.MapBaseProperties(returnObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
                 long returnId = mapper.UpdateObjectInRepository();
                 foundObjectCount++;
                 mapper.ResetWorkingObject(ScanArgs);
 
                 foreach (Parameter parameter in function.Parameters)
                 {
-                    mapper.MapBaseProperties(parameter.Name, MetadataMapper.BaseProperties.Name);
-                    mapper.MapBaseProperties(function.Name, MetadataMapper.BaseProperties.TaxonomyName);
-                    mapper.MapBaseProperties(functionId.ToString(), MetadataMapper.BaseProperties.TaxonomyLevel);
-                    mapper.MapBaseProperties(parameterObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeId);
+                    mapper.MapBaseProperties(parameter.Name, MetadataMapper.BaseProperties.ObjectName);
+                    mapper.MapBaseProperties(function.Name, MetadataMapper.BaseProperties.ObjectParent);
+                    mapper.MapBaseProperties(functionId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                    mapper.MapBaseProperties(parameterObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
                     foundObjectCount++;
                     long parameterId = mapper.UpdateObjectInRepository();
                     mapper.ResetWorkingObject(ScanArgs);
 
-                    mapper.MapBaseProperties(parameter.Type.Name, MetadataMapper.BaseProperties.Name);
-                    mapper.MapBaseProperties(parameter.Name, MetadataMapper.BaseProperties.TaxonomyName);
-                    mapper.MapBaseProperties(parameterId.ToString(), MetadataMapper.BaseProperties.TaxonomyLevel);
-                    mapper.MapBaseProperties(parameterTypeObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeId);
+                    mapper.MapBaseProperties(parameter.Type.Name, MetadataMapper.BaseProperties.ObjectName);
+                    mapper.MapBaseProperties(parameter.Name, MetadataMapper.BaseProperties.ObjectParent);
+                    mapper.MapBaseProperties(parameterId.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
+                    mapper.MapBaseProperties(parameterTypeObjectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
                     foundObjectCount++;
                     long parameterTypeId = mapper.UpdateObjectInRepository();
                     mapper.ResetWorkingObject(ScanArgs);

@@ -176,8 +176,8 @@ namespace XMLAdapter
                                     Mapper.MapBaseProperties("XML Metadata File", MetadataMapper.BaseProperties.ObjectTypeName);
                                     // A file object always hangs under parent key 1, whatever the
                                     // parser reports as its parent.
-                                    Mapper.MapBaseProperties("1", MetadataMapper.BaseProperties.ParentKey);                     
-                                    Mapper.MapBaseProperties(ScanArgs.Catalog.ToString(), MetadataMapper.BaseProperties.SpecificAssociativeID);
+                                    Mapper.MapBaseProperties("1", MetadataMapper.BaseProperties.ObjectParentID);                     
+                                    Mapper.MapBaseProperties(ScanArgs.Catalog.ToString(), MetadataMapper.BaseProperties.ObjectParent);
                                     MapGeneric(r, Mapper);
                                     mapXmlElement = true;
                                     break;
@@ -186,13 +186,13 @@ namespace XMLAdapter
                                     Mapper.MapBaseProperties("XML Element-Value", MetadataMapper.BaseProperties.ObjectTypeName);
                                     
                                     if (XMLScanCustomArguments.MapTextAsProperty)
-                                        Mapper.MapProperty("Inner Text Value", r.Value, PropertyTypes.ptDesignText);
+                                        Mapper.MapProperty("Inner Text Value", r.Value, PropertyTypes.SourceProperty);
 
                                     if (XMLScanCustomArguments.MapTextToDescription)
                                         Mapper.MapBaseProperties(r.Value, MetadataMapper.BaseProperties.ObjectDescription);
 
                                     if (XMLScanCustomArguments.MapTextToComments)
-                                        Mapper.MapBaseProperties(r.Value, MetadataMapper.BaseProperties.ObjectComment);
+                                        Mapper.MapBaseProperties(r.Value, MetadataMapper.BaseProperties.ObjectComments);
 
                                     if (XMLScanCustomArguments.MapTextToBody)
                                         Mapper.MapBaseProperties(r.Value, MetadataMapper.BaseProperties.ObjectBody);
@@ -283,17 +283,17 @@ namespace XMLAdapter
                 element.Key = this.Repository.GetNextKey;
             }
             
-            Mapper.MapBaseProperties(element.Key.ToString(), MetadataMapper.BaseProperties.ObjectKey);
+            Mapper.MapBaseProperties(element.Key.ToString(), MetadataMapper.BaseProperties.ObjectID);
             
             // Elements without a parent key are attached to key 1, the same parent that files use.
             if (element.ParentKey == 0) 
-                Mapper.MapBaseProperties("1", MetadataMapper.BaseProperties.ParentKey);
+                Mapper.MapBaseProperties("1", MetadataMapper.BaseProperties.ObjectParentID);
             else
-                Mapper.MapBaseProperties(element.ParentKey.ToString(), MetadataMapper.BaseProperties.ParentKey);
+                Mapper.MapBaseProperties(element.ParentKey.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
 
             //this allows for tree views rather than just containership trees..
-            Mapper.MapBaseProperties(element.ParentId, MetadataMapper.BaseProperties.SpecificName);
+            Mapper.MapBaseProperties(element.ParentId, MetadataMapper.BaseProperties.ParentElementId);
             Mapper.MapBaseProperties(element.Id, MetadataMapper.BaseProperties.ObjectName);
 
             // Qualified names longer than 255 characters are replaced by the parent value plus
@@ -301,19 +301,19 @@ namespace XMLAdapter
             if (element.FullyQualifiedValue.Length > 255)
             {
                 newRawValue = element.ParentValue + ".Long Text";
-                Mapper.MapBaseProperties(newRawValue, MetadataMapper.BaseProperties.GeneralName);
+                Mapper.MapBaseProperties(newRawValue, MetadataMapper.BaseProperties.ObjectName);
                 // element.Value is overwritten here, so the "Artifact Name" property below records
                 // the shortened name, not the original text.
                 element.Value = newRawValue;
 
                 if (XMLScanCustomArguments.MapTextAsProperty)
-                    Mapper.MapProperty("Inner Text Value", element.Value, PropertyTypes.ptDesignText);
+                    Mapper.MapProperty("Inner Text Value", element.Value, PropertyTypes.SourceProperty);
 
                 if (XMLScanCustomArguments.MapTextToDescription)
                     Mapper.MapBaseProperties("[Long Inner Text Value - Check Property or Body]", MetadataMapper.BaseProperties.ObjectDescription);
 
                 if (XMLScanCustomArguments.MapTextToComments)
-                    Mapper.MapBaseProperties("[Long Inner Text Value - Check Property or Body]", MetadataMapper.BaseProperties.ObjectComment);
+                    Mapper.MapBaseProperties("[Long Inner Text Value - Check Property or Body]", MetadataMapper.BaseProperties.ObjectComments);
 
                 else if (XMLScanCustomArguments.MapTextAsProperty == false)
                     Mapper.MapBaseProperties(element.Value, MetadataMapper.BaseProperties.ObjectBody);
@@ -321,7 +321,7 @@ namespace XMLAdapter
             }
             else
             {
-                Mapper.MapBaseProperties(element.FullyQualifiedValue.ToString(), MetadataMapper.BaseProperties.GeneralName);
+                Mapper.MapBaseProperties(element.FullyQualifiedValue.ToString(), MetadataMapper.BaseProperties.ObjectName);
             }
 
              //assuming the parent of each element is keyed via the ParentId
@@ -332,36 +332,36 @@ namespace XMLAdapter
                 if (element.FullyQualifiedParentValue.Length > 512)
                 {
                     newParentValue = element.ParentValue + ".Long Text";
-                    Mapper.MapBaseProperties(newParentValue, MetadataMapper.BaseProperties.SpecificAssociativeID);
+                    Mapper.MapBaseProperties(newParentValue, MetadataMapper.BaseProperties.ObjectParent);
                     element.ParentValue = newParentValue;
                 }
                 else
                 {
-                    Mapper.MapBaseProperties( element.FullyQualifiedParentValue, MetadataMapper.BaseProperties.SpecificAssociativeID);
+                    Mapper.MapBaseProperties( element.FullyQualifiedParentValue, MetadataMapper.BaseProperties.ObjectParent);
                 }
             }
             else // there is no parent name, map it to the file name
             {
                 if (element.ReadType == XmlReadType.FileStart)
-                    Mapper.MapBaseProperties(ScanArgs.Catalog, MetadataMapper.BaseProperties.SpecificAssociativeID);
+                    Mapper.MapBaseProperties(ScanArgs.Catalog, MetadataMapper.BaseProperties.ObjectParent);
             }
 
-            Mapper.MapBaseProperties(element.Id, MetadataMapper.BaseProperties.AltIdentifier1);
-            Mapper.MapBaseProperties(element.ParentId, MetadataMapper.BaseProperties.AltIdentifier2);
-            Mapper.MapBaseProperties(element.MD5, MetadataMapper.BaseProperties.AltIdentifier5);
+            Mapper.MapBaseProperties(element.Id, MetadataMapper.BaseProperties.ElementId);
+            Mapper.MapBaseProperties(element.ParentId, MetadataMapper.BaseProperties.ParentElementId);
+            Mapper.MapBaseProperties(element.MD5, MetadataMapper.BaseProperties.SourceChecksum);
 
             //if we didnt create a new name passed on the old, we need to map the orignal...
             if (Mapper.CurrentWorkingObject.ObjectTypeName != "XML Element-Value" || !XMLScanCustomArguments.MapTextToParentObject)
             {
-                Mapper.MapProperty("Artifact Name", element.Value.ToString(), PropertyTypes.ptDesignText);
+                Mapper.MapProperty("Artifact Name", element.Value.ToString(), PropertyTypes.SourceProperty);
                 if (element.ParentValue != null)
-                    Mapper.MapProperty("Parent Artifact Name", element.ParentValue.ToString(), PropertyTypes.ptDesignText);
+                    Mapper.MapProperty("Parent Artifact Name", element.ParentValue.ToString(), PropertyTypes.SourceProperty);
             }
                 
 
             foreach (KeyValuePair<string, string> att in element.Attributes)
             {
-                Mapper.MapProperty(att.Key.ToString(), att.Value.ToString(), PropertyTypes.ptDesignText);
+                Mapper.MapProperty(att.Key.ToString(), att.Value.ToString(), PropertyTypes.SourceProperty);
 
                 if (XMLScanCustomArguments.MapObjectNameFromAttribute)
                 {
@@ -375,7 +375,7 @@ namespace XMLAdapter
                         // attributes match, the last one mapped sets the name.
                         if (XMLScanCustomArguments.ObjectNameFromAttributeValue.Contains(att.Key, StringComparer.OrdinalIgnoreCase))
                         {
-                            Mapper.MapBaseProperties(att.Value.ToString(), MetadataMapper.BaseProperties.GeneralName);
+                            Mapper.MapBaseProperties(att.Value.ToString(), MetadataMapper.BaseProperties.ObjectName);
                         }
                     }
                 }

@@ -70,7 +70,15 @@ namespace SydeVel.MetaModel
 		BooleanCheckBox						= 6,
 		Numeric								= 7,
 		CategoriesMultiSelect				= 8,
-		CategoriesCrumbBar					= 9
+		CategoriesCrumbBar					= 9,
+		Base64ImageType						= 10,
+		ExtendedLookupProperty				= 11,
+		HTMLText							= 12,
+		OverrideableTimedSensitiveDateProperty	= 13,
+		alpha								= 14,
+		eightring							= 15,
+		email								= 16,
+		predefined							= 17
 	}
 
 	/// <summary>
@@ -110,7 +118,65 @@ namespace SydeVel.MetaModel
 		DomainSecurity						= 28,
 		DomainCatalogSecurity				= 29,
 		ControlledVocabulary				= 30,
-		LineageVerbs						= 31
+		LineageVerbs						= 31,
+		// Other names the Studio uses for the members above.
+		ArtifactsDomain						= MetadataObject,
+		BusinessMetadataContainer			= DomainBusinessSemantics,
+		CatalogDomain						= MetadataCatalog,
+		CatalogsDomain						= DomainAllMetadataSources,
+		Category							= DomainCategory,
+		CategoryType						= DomainCategory,
+		GlobalSecurityContainer				= DomainSecurity,
+		ObjectTypes							= DomainAllObjectTypes,
+		ObjectTypesContainer				= DomainAllObjectTypes,
+		RepositoryContainer					= Repository,
+		RolesDomain							= CatalogSecurityRoles,
+		SecureAllUsersFolderDomain			= SecurityGroups,
+		SecureCatalogUsersFolderDomain		= CatalogSecurityUsers,
+		SecureCatalogsFolderDomain			= CatalogSecurityRoles,
+		SecureRootUsersFolderDomain			= SecurityLogins,
+		SecurityContainer					= DomainCatalogSecurity,
+		SecurityRole						= SecurityLogins,
+		SecurityRoleGroup					= SecurityGroups,
+		Source								= MetadataSource,
+		THE_DOMAIN							= DomainAllObjectTypes,
+		TechnicalMetadataContainer			= DomainRepositoryMetadataSources,
+		UserDomain							= CatalogSecurityUsers,
+		// Tree node kinds of the Studio that no member above stands for.
+		AvailableCategories					= 32,
+		BusinessArea						= 33,
+		Category_ObjectModel				= 34,
+		Classification						= 35,
+		Classifier							= 36,
+		Config								= 37,
+		ConnectionManager					= 38,
+		Domain_Designer_ALL					= 39,
+		DummyNode							= 40,
+		Generic								= 41,
+		Global								= 42,
+		GlobalSecurityGroup					= 43,
+		History								= 44,
+		HistoryObject						= 45,
+		HTMLContent							= 46,
+		MetadataMappingFolder				= 47,
+		MetadataObjectRelationship			= 48,
+		MetadataVocabulary					= 49,
+		MSPkgVariable						= 50,
+		None								= 51,
+		ObjectClass							= 52,
+		OracleTable							= 53,
+		OrganizationUnit					= 54,
+		Plugins								= 55,
+		Preferences							= 56,
+		Property							= 57,
+		Reference							= 58,
+		RepositoryLinkage					= 59,
+		Security							= 60,
+		SecurityUser						= 61,
+		SimpleDomain						= 62,
+		Sources								= 63,
+		SqlServerSearch						= 64,
+		System								= 65
 	}
 	
 	public enum PublicationMode
@@ -137,7 +203,7 @@ namespace SydeVel.MetaModel
 	}
 
 	/// <summary>
-	/// Values run without gaps from 0 to 19.
+	/// Values run without gaps from 0 to 21.
 	/// </summary>
 	public enum PropertyTypes
 	{
@@ -161,6 +227,8 @@ namespace SydeVel.MetaModel
 		CatalogMapping				= 17,
 		CategoryMapping				= 18,
 		MetadataSourceMapping		= 19,
+		NoKeyword					= 20,
+		file						= 21,
 		EntireSet					= -1	// no property type filter
 	}
 
@@ -189,13 +257,22 @@ namespace SydeVel.MetaModel
 		BuiltInCategories			= 17,
 		UserDefinedCategories		= 18,
 		AdapterCategories			= 19,
-		LinkedLists                 = 20
+		LinkedLists                 = 20,
+		ArtifactSecurityToTimelessCategoryPairs = 21,
+		EntitySecurityToTimelessCategoryPairs = 22,
+		GroupSecurityToTimelessCategoryPairs = 23,
+		ProcessIDToTimelessCategoryPairs = 24,
+		TenantSecurityToTimelessCategoryPairs = 25,
+		UserSecurityToTimelessCategoryPairs = 26,
+		ICExtendedTaxonomy          = 27,
+		MSPkgVariable               = 28
 	}
 
 	public enum UserMode
 	{	ReadOnly    = (int) 0,
 		EditMode    = (int) 1,
-		AddNew      = (int) 2
+		AddNew      = (int) 2,
+		ExpertUser  = (int) 3
 	}
 	
 	/// <summary>

@@ -708,7 +708,7 @@ namespace SydeVel.Studio.Dialogs
                 UserManagement mgr = new UserManagement();
                 // The dialog is opened for the Windows identity of the current thread.
                 mgr.UserName = new Login(Thread.CurrentPrincipal.Identity.Name, null);
-                mgr.CurrentRoleType = RoleType.Catalog;
+                mgr.CurrentRoleType = RoleType.CatalogRole;
                 mgr.ShowDialog();
 
             }

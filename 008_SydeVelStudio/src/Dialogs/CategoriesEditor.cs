@@ -163,24 +163,24 @@ namespace SydeVel.Studio.Dialogs
             if (Mode == DisplayMode.MetadataSourceCategories ||
                 Mode == DisplayMode.MetadataSourceProperties)
             {
-                nCategories = r.GetItemsCategories(DomainMappingTypes.Item,
+                nCategories = r.GetItemsCategories(DomainMappingTypes.MetadataSource,
                                                    DataSource.ID,
                                                    new RepositoryQueryResultArgs(
-                                                       RepositoryQueryResultArgs.DeletedMode.NotDeleted));
+                                                       RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
             }
             else if (Mode == DisplayMode.TypeCategories)
             {
-                nCategories = r.GetItemsCategories(DomainMappingTypes.DomainObjectType,
+                nCategories = r.GetItemsCategories(DomainMappingTypes.ObjectType,
                                                    ObjectType.ID,
                                                    new RepositoryQueryResultArgs(
-                                                       RepositoryQueryResultArgs.DeletedMode.NotDeleted));
+                                                       RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
             }
             else if (Mode == DisplayMode.SemanticsCategories)
             {
-                nCategories = r.GetItemsCategories(DomainMappingTypes.Ontology,
+                nCategories = r.GetItemsCategories(DomainMappingTypes.Semantics,
                                                    DataSource.ID,
                                                    new RepositoryQueryResultArgs(
-                                                       RepositoryQueryResultArgs.DeletedMode.NotDeleted));
+                                                       RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
             }
 
             // Initialize the table and add item type rows
@@ -323,15 +323,15 @@ namespace SydeVel.Studio.Dialogs
             if (Mode == DisplayMode.MetadataSourceCategories ||
                 Mode == DisplayMode.MetadataSourceProperties)
             {
-                dlg.CategoryMappingType = DomainMappingTypes.Item;
+                dlg.CategoryMappingType = DomainMappingTypes.MetadataSource;
             }
             else if (Mode == DisplayMode.TypeCategories)
             {
-                dlg.CategoryMappingType = DomainMappingTypes.DomainObjectType;
+                dlg.CategoryMappingType = DomainMappingTypes.ObjectType;
             }
             else if (Mode == DisplayMode.SemanticsCategories)
             {
-                dlg.CategoryMappingType = DomainMappingTypes.Ontology;
+                dlg.CategoryMappingType = DomainMappingTypes.Semantics;
             }
 
             dlg.InitializeData();
@@ -351,14 +351,14 @@ namespace SydeVel.Studio.Dialogs
                     r.UpdateDomainMap(new ILDomainMap(dlg.SelectedCategory.ID,
                                                       dlg.SelectedCategory.Name,
                                                       DataSource.ID,
-                                                      DomainMappingTypes.Item,
+                                                      DomainMappingTypes.MetadataSource,
                                                       dlg.SelectedCategory.Guid));
                 }
                 else if (Mode == DisplayMode.TypeCategories)
                 {
                     r.UpdateDomainMap(new ILDomainMap(dlg.SelectedCategory.ID,
                                                       dlg.SelectedCategory.Name, ObjectType.ID,
-                                                      DomainMappingTypes.DomainObjectType,
+                                                      DomainMappingTypes.ObjectType,
                                                       dlg.SelectedCategory.Guid));
                 }
                 else if (Mode == DisplayMode.SemanticsCategories)
@@ -366,7 +366,7 @@ namespace SydeVel.Studio.Dialogs
                     r.UpdateDomainMap(new ILDomainMap(dlg.SelectedCategory.ID,
                                                       dlg.SelectedCategory.Name,
                                                       DataSource.ID,
-                                                      DomainMappingTypes.Ontology,
+                                                      DomainMappingTypes.Semantics,
                                                       dlg.SelectedCategory.Guid));
                 }
 
@@ -400,11 +400,11 @@ namespace SydeVel.Studio.Dialogs
             if (Mode == DisplayMode.MetadataSourceCategories ||
                 Mode == DisplayMode.MetadataSourceProperties)
             {
-                dlg.CategoryMappingType = DomainMappingTypes.Item;
+                dlg.CategoryMappingType = DomainMappingTypes.MetadataSource;
             }
             else if (Mode == DisplayMode.TypeCategories)
             {
-                dlg.CategoryMappingType = DomainMappingTypes.DomainObjectType;
+                dlg.CategoryMappingType = DomainMappingTypes.ObjectType;
             }
 
             dlg.InitializeData();

@@ -18,7 +18,7 @@ namespace SydeVel.Studio.Dialogs
 		// Variables ...
 		private Category _OOCategory;
 		private Categories _Categories;
-		public DomainMappingTypes CategoryMappingType = DomainMappingTypes.pwDefault;
+		public DomainMappingTypes CategoryMappingType = DomainMappingTypes.Custom;
 		public bool Multiselect = false;
 		private System.ComponentModel.IContainer components;
 		private DevComponents.DotNetBar.ButtonX buttonOK;
@@ -104,19 +104,19 @@ namespace SydeVel.Studio.Dialogs
 		{
 			switch (CategoryMappingType)
 			{
-				case DomainMappingTypes.ObjectMapping:
+				case DomainMappingTypes.ObjectType:
 				{
 					this.Icon = GDI.ImageToIcon((Image)ControlResources.TYPEMaster);
 					this.Text="Object Type Repository Categories";
 					break;
 				}
-				case DomainMappingTypes.MetadataMapping:
+				case DomainMappingTypes.MetadataSource:
 				{
 					this.Icon = GDI.ImageToIcon((Image)ControlResources.MetadataSourceIcon);
 					this.Text="Metadata Repository Categories";
 					break;
 				}
-				case DomainMappingTypes.BISemanticMapping:
+				case DomainMappingTypes.Semantics:
 				{
 					this.Icon = GDI.ImageToIcon((Image)ControlResources.MetadataSourceIcon);
 					this.Text="Business Semantics and Taxonomies Categories";
@@ -145,7 +145,7 @@ namespace SydeVel.Studio.Dialogs
 
 			// The label is overridden before it is copied to the root node, so the change shows in
 			// the tree.
-			if (CategoryMappingType == DomainMappingTypes.BISemanticMapping ) 
+			if (CategoryMappingType == DomainMappingTypes.Semantics ) 
 			{
 				oNode.Text = "Business Semantics Categories";
 			}

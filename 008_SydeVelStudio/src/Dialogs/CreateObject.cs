@@ -193,7 +193,7 @@ namespace SydeVel.Studio.Dialogs
 								// The map is written only when the source carries a named current
 								// category. Its result overwrites Key, but the dialog closes
 								// whatever the map update returns.
-								Key = rep.UpdateDomainMap(new ILDomainMap(((MetadataSource)ObjectToCreate).CurrentCategory.ID, ((MetadataSource)ObjectToCreate).CurrentCategory.Name, ((MetadataSource)ObjectToCreate).ID, DomainMappingTypes.DomainToMetadataMap, ((MetadataSource)ObjectToCreate).CurrentCategory.Guid));
+								Key = rep.UpdateDomainMap(new ILDomainMap(((MetadataSource)ObjectToCreate).CurrentCategory.ID, ((MetadataSource)ObjectToCreate).CurrentCategory.Name, ((MetadataSource)ObjectToCreate).ID, DomainMappingTypes.MetadataSource, ((MetadataSource)ObjectToCreate).CurrentCategory.Guid));
 
 							}
 							this.Close();
@@ -243,7 +243,7 @@ namespace SydeVel.Studio.Dialogs
                                 rep.UnDelete_ObjectType(ot.ID);
                                 // Update map data
 
-                                Key = rep.UpdateDomainMap(new ILDomainMap(((ObjectType)ObjectToCreate).CurrentCategory.ID, ((ObjectType)ObjectToCreate).CurrentCategory.Name, ot.ID, DomainMappingTypes.DomainToMetaObjectMap, ((ObjectType)ObjectToCreate).CurrentCategory.Guid));
+                                Key = rep.UpdateDomainMap(new ILDomainMap(((ObjectType)ObjectToCreate).CurrentCategory.ID, ((ObjectType)ObjectToCreate).CurrentCategory.Name, ot.ID, DomainMappingTypes.ObjectType, ((ObjectType)ObjectToCreate).CurrentCategory.Guid));
 
                                 MessageBox.Show("Object Type already exists and was previously deleted. Undeleted and added to current category Successfully!", Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 this.Close();
@@ -274,7 +274,7 @@ namespace SydeVel.Studio.Dialogs
 							{
 								// Unlike the restore path, this map entry passes the new object
 								// type's GUID, not the category's.
-								Key = rep.UpdateDomainMap(new ILDomainMap(((ObjectType)ObjectToCreate).CurrentCategory.ID, ((ObjectType)ObjectToCreate).CurrentCategory.Name, ((ObjectType)ObjectToCreate).ID, DomainMappingTypes.DomainToMetaObjectMap, ((ObjectType)ObjectToCreate).GUID));
+								Key = rep.UpdateDomainMap(new ILDomainMap(((ObjectType)ObjectToCreate).CurrentCategory.ID, ((ObjectType)ObjectToCreate).CurrentCategory.Name, ((ObjectType)ObjectToCreate).ID, DomainMappingTypes.ObjectType, ((ObjectType)ObjectToCreate).GUID));
 
 							}
 							this.Close();
@@ -403,7 +403,7 @@ namespace SydeVel.Studio.Dialogs
 					this.Icon = GDI.ImageToIcon(ControlResources.Folder_Closed);
 				}
 				// Sub Category
-				if (_DomainType == DomainTypes.SubCategory)
+				if (_DomainType == DomainTypes.DomainSubCategory)
 				{
 					this.Text = "Create New Sub-Category";
 					// Switching the domain type to Category lets the OK handler save a
@@ -451,7 +451,7 @@ namespace SydeVel.Studio.Dialogs
 				#endregion
 				#region RULE
 				// Business Rule
-				if (_DomainType == DomainTypes.Rule)
+				if (_DomainType == DomainTypes.BusinessRule)
 				{
 					this.Text = "Create New Busines Rule";
 				}

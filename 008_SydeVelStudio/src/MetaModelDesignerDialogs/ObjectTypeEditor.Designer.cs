@@ -625,7 +625,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
             changeInfo1.GUID = null;
             changeInfo1.IndexKey = ((long)(0));
             changeInfo1.NewItem = null;
-            changeInfo1.Status = SydeVel.MetaModel.ChangeInfo.ChangeStatus.Unchanged;
+            changeInfo1.Status = SydeVel.MetaModel.ChangeInfo.ChangeStatus.StatusApproved;
             changeInfo1.TimeStamp = "12/12/2013 4:59:02 PM";
             metadataObject1.Change_Info = changeInfo1;
             metadataObject1.ChangedBy = null;
@@ -660,7 +660,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
             objectType1.RuleSet = ((System.Collections.Generic.List<string>)(resources.GetObject("objectType1.RuleSet")));
             objectType1.Tag = null;
             metadataObject1.TaxonomyParentObjectType = objectType1;
-            versionInfo1.Build = SydeVel.MetaModel.VersionInfo.VersionBuild.Release;
+            versionInfo1.Build = SydeVel.MetaModel.VersionInfo.VersionBuild.Production;
             versionInfo1.CheckSum = null;
             versionInfo1.Description = "This Object is un-versioned.";
             versionInfo1.GUID = null;

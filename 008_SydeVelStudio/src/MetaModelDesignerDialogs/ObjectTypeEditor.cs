@@ -84,7 +84,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
                 checkBoxStronglyDefinedTaxonomy.Visible = true;
                 checkBoxStronglyDefinedTaxonomy.Checked = ObjectType.TaxonomyIsStronglyDefined;
             }
-            if (CurrentMode == UserMode.PowerUser)
+            if (CurrentMode == UserMode.EditMode)
             {
                 dataGridViewObjectTypeProperties.Columns[2].ReadOnly = false;
                 PopupObjectTypeProperties_Delete.Enabled = true;
@@ -150,10 +150,10 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
 
         private void LoadObjectTypeProperties()
         {
-            // Properties are re-read from the repository with DeletedMode.All and replace the
+            // Properties are re-read from the repository with DeletedMode.IncludeDeleted and replace the
             // type's collection. Any unsaved grid edits, order changes or Tag changes are lost on
             // every reload.
-            ObjectType.CustomProperties = REPOS.GetCustomProperties(0, _ObjectType.ID, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.All));
+            ObjectType.CustomProperties = REPOS.GetCustomProperties(0, _ObjectType.ID, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.IncludeDeleted));
 
             // Each row's Tag holds its CustomProperty. Selection, save, delete, details and
             // validation all cast Tag back to CustomProperty.
@@ -178,7 +178,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
                 else
                 {
                     dataGridViewObjectTypeProperties[1, l].Value = "Valid Values List";
-                    ((CustomProperty)dataGridViewObjectTypeProperties.Rows[l].Tag).CustomPropertyType = CustomPropertyTypes.ValidValuesTextProperty;
+                    ((CustomProperty)dataGridViewObjectTypeProperties.Rows[l].Tag).CustomPropertyType = CustomPropertyTypes.ValidValueListDropDown;
                 }
                 // Column 2, the description, is the only column not marked read-only in the
                 // designer. Save reads it back from this column.
@@ -453,7 +453,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
                             metadataPropertiesEditor1.CustomProperty = property;
                             metadataPropertiesEditor1.Initialize(MetadataPropertiesEditor.DomainPropertyTypesToDisplay.CustomProperties, SecurityDisableFlags.none);
                             break;
-                        case CustomPropertyTypes.Masked:
+                        case CustomPropertyTypes.TextPropertyWithMask:
                             metadataPropertiesEditor1.advPropertyGrid_PropertyEditor.PropertySettings.Clear();
                             PropertySettings ps2 = new PropertySettings("ValidValues");
                             ps2.ReadOnly = true;
@@ -469,7 +469,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
                             metadataPropertiesEditor1.CustomProperty = property;
                             metadataPropertiesEditor1.Initialize(MetadataPropertiesEditor.DomainPropertyTypesToDisplay.CustomProperties, SecurityDisableFlags.none);
                             break;
-                        case CustomPropertyTypes.ValidValuesTextProperty:
+                        case CustomPropertyTypes.ValidValueListDropDown:
                             metadataPropertiesEditor1.advPropertyGrid_PropertyEditor.PropertySettings.Clear();
                             PropertySettings ps3 = new PropertySettings("InputMask");
                             ps3.ReadOnly = true;
@@ -477,7 +477,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
                             metadataPropertiesEditor1.CustomProperty = property;
                             metadataPropertiesEditor1.Initialize(MetadataPropertiesEditor.DomainPropertyTypesToDisplay.CustomProperties, SecurityDisableFlags.none);
                             break;
-                        case CustomPropertyTypes.TimedSensitiveDate:
+                        case CustomPropertyTypes.CategoryList:
                             metadataPropertiesEditor1.advPropertyGrid_PropertyEditor.PropertySettings.Clear();
                             PropertySettings ps4 = new PropertySettings("InputMask");
                             ps4.ReadOnly = true;
@@ -522,7 +522,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
                             metadataPropertiesEditor1.CustomProperty = property;
                             metadataPropertiesEditor1.Initialize(MetadataPropertiesEditor.DomainPropertyTypesToDisplay.CustomProperties, SecurityDisableFlags.none);
                             break;
-                        case CustomPropertyTypes.Integer:
+                        case CustomPropertyTypes.Numeric:
                             metadataPropertiesEditor1.advPropertyGrid_PropertyEditor.PropertySettings.Clear();
                             PropertySettings p15 = new PropertySettings("ValidValues");
                             p15.ReadOnly = true;
@@ -585,17 +585,17 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
             CustomPropertyTypes cpType = ((CustomProperty)dataGridViewObjectTypeProperties.SelectedRows[0].Tag).CustomPropertyType;
             if (e.PropertyName == "DefaultValue")
             {
-                if (cpType == CustomPropertyTypes.TimedSensitiveDate)
+                if (cpType == CustomPropertyTypes.CategoryList)
                 {
                     e.UITypeEditor = new CategoriesPickerUIEditor();
                     e.EditorSpecified = true;
                 }
-                if (cpType == CustomPropertyTypes.Masked)
+                if (cpType == CustomPropertyTypes.TextPropertyWithMask)
                 {
                     e.UITypeEditor = new MaskedValueEditor();
                     e.EditorSpecified = true;
                 }
-                if (cpType == CustomPropertyTypes.ValidValuesTextProperty)
+                if (cpType == CustomPropertyTypes.ValidValueListDropDown)
                 {
                     e.UITypeEditor = new DropDownListPropertyEditor();
                     e.EditorSpecified = true;

@@ -73,7 +73,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
 			this.propertySummary1.PropertyDescription = this._Property.MetadataDescription;
 			this.propertySummary1.PropertyRequired = this._Property.ValueRequired;
 
-			if (_Property.CustomPropertyType ==  SydeVel.MetaModel.CustomPropertyTypes.TextMask)
+			if (_Property.CustomPropertyType ==  SydeVel.MetaModel.CustomPropertyTypes.TextPropertyWithMask)
 			{
 				textBox_Mask.Text = _Property.InputMask;
 				maskedTextBoxAdvPreview.Mask = _Property.InputMask;
@@ -82,7 +82,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
 			// The tab caption becomes the enum member name, which replaces the designer text.
 			this.tabPage2.Text = _Property.CustomPropertyType.ToString();
 
-			if (_Property.CustomPropertyType == SydeVel.MetaModel.CustomPropertyTypes.ValidValues)
+			if (_Property.CustomPropertyType == SydeVel.MetaModel.CustomPropertyTypes.ValidValueListDropDown)
 			{
 				this.comboBoxPropertyValidValuesPreview.Visible = true;
 				// Clearing removes the five sample items placed in the designer, so the list shows
@@ -101,7 +101,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
 				this.labelDropdown.Visible = true;
 			}
 
-			if (this._Property.CustomPropertyType == SydeVel.MetaModel.CustomPropertyTypes.TextMask)
+			if (this._Property.CustomPropertyType == SydeVel.MetaModel.CustomPropertyTypes.TextPropertyWithMask)
 			{
 				this.textBox_Mask.Visible = true;
 				this.maskedTextBoxAdvPreview.Visible = true;

@@ -211,7 +211,7 @@ namespace SydeVel.Studio.NavigationHandlers
 
                                 ObjectType_Creator.ObjectToCreate = new SydeVel.MetaModel.Category();
                                 ObjectType_Creator.DomainType = SydeVel.MetaModel.DomainTypes.Category_ObjectModel;
-                                ((SydeVel.MetaModel.Category)ObjectType_Creator.ObjectToCreate).Type = SydeVel.MetaModel.DomainMappingTypes.MetadataRepositoryCatalogObject;
+                                ((SydeVel.MetaModel.Category)ObjectType_Creator.ObjectToCreate).Type = SydeVel.MetaModel.DomainMappingTypes.ObjectType;
 
                                 // Launch Dialog...
                                 ObjectType_Creator.ShowDialog(_NavigationSelectedControl);
@@ -231,7 +231,7 @@ namespace SydeVel.Studio.NavigationHandlers
                                 }
 
                                 ObjectType_Creator.DomainType = SydeVel.MetaModel.DomainTypes.Category;
-                                ((SydeVel.MetaModel.Category)ObjectType_Creator.ObjectToCreate).Type = SydeVel.MetaModel.DomainMappingTypes.MetadataRepositoryCatalogObject;
+                                ((SydeVel.MetaModel.Category)ObjectType_Creator.ObjectToCreate).Type = SydeVel.MetaModel.DomainMappingTypes.ObjectType;
 
                                 // Launch Dialog...
                                 ObjectType_Creator.ShowDialog(_NavigationSelectedControl);
@@ -409,7 +409,7 @@ namespace SydeVel.Studio.NavigationHandlers
                     ObjectType_Editor.ObjectType = (SydeVel.MetaModel.ObjectType)CurrentSelectedObject;
 
                     ObjectType_Editor.Text = "Object Type - " + ((SydeVel.MetaModel.ObjectType)CurrentSelectedObject).Name;
-                    ObjectType_Editor.CurrentMode = SydeVel.MetaModel.UserMode.ViewOnly;
+                    ObjectType_Editor.CurrentMode = SydeVel.MetaModel.UserMode.ReadOnly;
                     ObjectType_Editor.ShowDialog(_NavigationSelectedControl);
 
                     break;

@@ -214,11 +214,11 @@ namespace SydeVel.Studio.Scanning
 		{
 			// Errors take precedence over warnings: any error count or a Failed job status shows
 			// the error box even when warnings were also raised.
-			if ( (this.ScanningControl.ScanErrors > 0) || ( this.ScanningControl.ScanJobStatus.ToString() == ScanControl.ScanJobStatusValues.Failed.ToString()))
+			if ( (this.ScanningControl.ScanErrors > 0) || ( this.ScanningControl.ScanJobStatus.ToString() == ScanControl.ScanJobStatusValues.Errors.ToString()))
 			{
                 MessageBox.Show(this._owner, "Scaning has completed with Errors! Check the Scanning Logs for more information.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
-			else if ((this.ScanningControl.ScanWarnings > 0) || (this.ScanningControl.ScanJobStatus.ToString() == ScanControl.ScanJobStatusValues.CompletedWarnings.ToString()))
+			else if ((this.ScanningControl.ScanWarnings > 0) || (this.ScanningControl.ScanJobStatus.ToString() == ScanControl.ScanJobStatusValues.Warnings.ToString()))
 			{
                 MessageBox.Show(this._owner, "Scaning has completed with Warnings! Check the Scanning Logs for more information.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}

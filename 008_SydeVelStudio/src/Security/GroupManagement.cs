@@ -111,14 +111,14 @@ namespace SydeVel.Studio.Security
 			Rights rights = new Rights();
 			// The group is read here without a null check, so group must be set before the form
 			// loads.
-			if (this._group.RoleType == RoleType.Security)
+			if (this._group.RoleType == RoleType.ApplicationRole)
 			{
-				rights = dal.GetRights(RightType.Security);
+				rights = dal.GetRights(RightType.ApplicationRight);
 				this.Text = "Security Roles Management";
 			}
-			else if (this._group.RoleType == RoleType.Catalog)
+			else if (this._group.RoleType == RoleType.CatalogRole)
 			{
-				rights = dal.GetRights(RightType.Catalog);
+				rights = dal.GetRights(RightType.CatalogRight);
 				this.Text = "Catalog Roles Management";
 				this.tabControl1.SelectedTab.Text = "Catalog Role";
 			}

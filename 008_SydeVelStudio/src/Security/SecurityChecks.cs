@@ -95,7 +95,7 @@ namespace SydeVel.Studio.Security
         }
 
         /// <summary>
-        /// Only rights or groups of RoleType.Item are considered, and names are compared ignoring
+        /// Only rights or groups of RoleType.CatalogRole are considered, and names are compared ignoring
         /// case. A global PrincipalPermission demand, by contrast, goes by whatever role check the
         /// principal itself makes.
         /// </summary>
@@ -104,7 +104,7 @@ namespace SydeVel.Studio.Security
             Groups Groups = new SydeVel.Security.Dal().GetUserCatalogRoles(User.LoginId, CatalogId);
             foreach (Group item in Groups)
             {
-                if (item.RoleType == SydeVel.Security.RoleType.Item && SecurityRoles.Contains(item.GroupName, StringComparer.OrdinalIgnoreCase))
+                if (item.RoleType == SydeVel.Security.RoleType.CatalogRole && SecurityRoles.Contains(item.GroupName, StringComparer.OrdinalIgnoreCase))
                 {
                     return true;
                 }
@@ -120,7 +120,7 @@ namespace SydeVel.Studio.Security
             Rights Rights = new SydeVel.Security.Dal().GetUserCatalogPermissions(User.LoginId, CatalogId);
             foreach (Right item in Rights)
             {
-                if (item.RightType == SydeVel.Security.RightType.Item)
+                if (item.RightType == SydeVel.Security.RightType.CatalogRight)
                 {
                     // A deny-all entry returns false at once, but only if it comes before a
                     // matching right in the returned order. A match listed earlier still grants

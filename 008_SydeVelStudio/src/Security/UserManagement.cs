@@ -228,12 +228,12 @@ namespace SydeVel.Studio.Security
                 _UserName = new Login();
             }
 
-            if (_CurrentRoleType == RoleType.User)
+            if (_CurrentRoleType == RoleType.ApplicationRole)
             {
                 buttonAddUser.Visible = false;
                 buttonBrowseDirectoryServices.Visible = true;
             }
-            else if (_CurrentRoleType == RoleType.Catalog)
+            else if (_CurrentRoleType == RoleType.CatalogRole)
             {
                 buttonAddUser.Visible = true;
                 buttonAddUser.Location = buttonBrowseDirectoryServices.Location;
@@ -314,7 +314,7 @@ namespace SydeVel.Studio.Security
             }
 
 
-            if (_CurrentRoleType == RoleType.User)
+            if (_CurrentRoleType == RoleType.ApplicationRole)
             {
                 // Load the catalogs
 				List<Catalog> catalogs = DAL.GetLoginSecuredCatalogs(_UserName.LoginId);
@@ -413,7 +413,7 @@ namespace SydeVel.Studio.Security
 		/// </summary>
 		private void LoadUsers(long CatalogId)
 		{
-			Logins Logins = DAL.GetLoginsUsers(RoleType.User, 0);
+			Logins Logins = DAL.GetLoginsUsers(RoleType.ApplicationRole, 0);
 
             advTreeCatalogUsers.Nodes.Clear();
             foreach (Login login in Logins)
@@ -521,7 +521,7 @@ namespace SydeVel.Studio.Security
         private void buttonAddUser_Click(object sender, EventArgs e)
         {
             UserPicker dlg = new UserPicker();
-            dlg.RoleType = RoleType.User;
+            dlg.RoleType = RoleType.ApplicationRole;
             dlg.MultiSelect = false;
             dlg.ShowDialog(this);
 
@@ -549,7 +549,7 @@ namespace SydeVel.Studio.Security
             SydeVel.Security.Dal DAL = new SydeVel.Security.Dal();
 
             Login l = new Login(this.textBoxUserName.Text, this.textBoxPassword1.Text);
-            LoginType loginType = radioButtonSydeVel.Checked ? LoginType.SydeVel : LoginType.Nt;
+            LoginType loginType = radioButtonSydeVel.Checked ? LoginType.SydeVel : LoginType.Windows;
 
             Groups groups = new Groups();
             SydeVel.Security.Group g = new SydeVel.Security.Group();
@@ -567,7 +567,7 @@ namespace SydeVel.Studio.Security
 
             switch (_CurrentRoleType)
             {
-                case RoleType.User:
+                case RoleType.ApplicationRole:
 
                     if (radioButtonWindows.Checked)
                     {
@@ -587,7 +587,7 @@ namespace SydeVel.Studio.Security
 					DAL.UpdateLogin(l, loginType, groups, 0);
                     this.Close();
                     break;
-                case RoleType.Catalog:
+                case RoleType.CatalogRole:
 					DAL.Environment = Services.Context.LocalEnvironment.Name;
 					// Catalog logins save the login chosen through buttonAddUser, together with
 					// its ParentCatalog. User logins build a new Login from the text boxes and

@@ -109,11 +109,11 @@ namespace SydeVel.Studio.Security
             }
 
             // Role types other than these two keep the designer title "Security Logins".
-            if (_RoleType == RoleType.RoleCatalog)
+            if (_RoleType == RoleType.CatalogRole)
             {
                 this.Text = "Select Catalog User(s)";
             }
-            else if (_RoleType == RoleType.AdminApplicationLogins)
+            else if (_RoleType == RoleType.ApplicationRole)
             {
                 this.Text = "Select Application Login(s)";
             }

@@ -105,8 +105,8 @@ namespace SydeVel.Studio.User_Controls
 
             dataGridViewMappings.Rows.Clear();
 
-            System.Data.DataSet ds = new DataAccess.DataAccessLayer().FetchMetadataVerbs(DomainMappingTypes.BIDataMapping);
-            Mappings = Repository.GetProperties(oobject.ID, oobject.ObjectTypeID, PropertyTypes.TargetMap, false, new API.RepositoryQueryResultArgs(default(API.RepositoryQueryResultArgs.DeletedMode)));
+            System.Data.DataSet ds = new DataAccess.DataAccessLayer().FetchMetadataVerbs(DomainMappingTypes.LineageVerbs);
+            Mappings = Repository.GetProperties(oobject.ID, oobject.ObjectTypeID, PropertyTypes.TargetMapping, false, new API.RepositoryQueryResultArgs(default(API.RepositoryQueryResultArgs.DeletedMode)));
 
             for (int i = 0; i < Mappings.Count; i++)
             {
@@ -137,7 +137,7 @@ namespace SydeVel.Studio.User_Controls
                 cell2.ValueMember = "Serogate";
                 cell2.DisplayMember = "VocabularyTerm";
 
-                Vocabularies vocabularies = Repository.GetVocabularies(DomainMappingTypes.BIDataMapping, (long)Mappings[i].ID);
+                Vocabularies vocabularies = Repository.GetVocabularies(DomainMappingTypes.LineageVerbs, (long)Mappings[i].ID);
 
                 if (vocabularies.Count > 0)
                 {
@@ -194,7 +194,7 @@ namespace SydeVel.Studio.User_Controls
 
             int CellCount = dataGridViewMappings.RowCount;
 
-            Mappings = Repository.GetProperties(oobject.ID, oobject.ObjectTypeID, PropertyTypes.SourceMap, false, new API.RepositoryQueryResultArgs(default(API.RepositoryQueryResultArgs.DeletedMode)));
+            Mappings = Repository.GetProperties(oobject.ID, oobject.ObjectTypeID, PropertyTypes.SourceMapping, false, new API.RepositoryQueryResultArgs(default(API.RepositoryQueryResultArgs.DeletedMode)));
 
             for (int i = 0; i < Mappings.Count; i++)
             {
@@ -222,7 +222,7 @@ namespace SydeVel.Studio.User_Controls
                 cell2.DataSource = ds.Tables[0];
                 cell2.ValueMember = "Serogate";
                 cell2.DisplayMember = "VocabularyTerm";
-                Vocabularies vocabularies = Repository.GetVocabularies(DomainMappingTypes.BIDataMapping, (long)Mappings[i].ID);
+                Vocabularies vocabularies = Repository.GetVocabularies(DomainMappingTypes.LineageVerbs, (long)Mappings[i].ID);
 
                 if (vocabularies.Count > 0)
                 {
@@ -341,7 +341,7 @@ namespace SydeVel.Studio.User_Controls
                 node.Invalidate();
 
 
-                DataSet ds = new DataAccess.DataAccessLayer().FetchMetadataVerbs(DomainMappingTypes.BIDataMapping);
+                DataSet ds = new DataAccess.DataAccessLayer().FetchMetadataVerbs(DomainMappingTypes.LineageVerbs);
 
                 SydeVel.MetaModel.Property Mapping = new MetaModel.Property();
 
@@ -352,7 +352,7 @@ namespace SydeVel.Studio.User_Controls
 
                 if (node.Name == "TargetMap")
                 {
-                    Mapping.PropertyType = PropertyTypes.TargetMap;
+                    Mapping.PropertyType = PropertyTypes.TargetMapping;
 
                     DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
                     cell.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
@@ -371,7 +371,7 @@ namespace SydeVel.Studio.User_Controls
                 }
                 else if (node.Name == "SrcMap")
                 {
-                    Mapping.PropertyType = PropertyTypes.SourceMap;
+                    Mapping.PropertyType = PropertyTypes.SourceMapping;
 
                     DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
                     cell.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
@@ -460,7 +460,7 @@ namespace SydeVel.Studio.User_Controls
                 node.Invalidate();
 
 
-                DataSet ds = new DataAccess.DataAccessLayer().FetchMetadataVerbs(DomainMappingTypes.BIDataMapping);
+                DataSet ds = new DataAccess.DataAccessLayer().FetchMetadataVerbs(DomainMappingTypes.LineageVerbs);
 
                 SydeVel.MetaModel.Property Mapping = new MetaModel.Property();
 
@@ -472,7 +472,7 @@ namespace SydeVel.Studio.User_Controls
                 if (node.Name == "TargetMap")
                 {
 
-                    Mapping.PropertyType = PropertyTypes.TargetMap;
+                    Mapping.PropertyType = PropertyTypes.TargetMapping;
 
                     DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
                     cell.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
@@ -491,7 +491,7 @@ namespace SydeVel.Studio.User_Controls
                 }
                 else if (node.Name == "SrcMap")
                 {
-                    Mapping.PropertyType = PropertyTypes.SourceMap;
+                    Mapping.PropertyType = PropertyTypes.SourceMapping;
 
                     DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
                     cell.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;

@@ -161,7 +161,7 @@ namespace SydeVel.Studio.User_Controls
                 if (NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior ==
                     RepositoryQueryResultArgs.DeletedMode.IncludeDeleted ||
                     NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior ==
-                    RepositoryQueryResultArgs.DeletedMode.DeletedOnly)
+                    RepositoryQueryResultArgs.DeletedMode.GetDeletedOnly)
                 {
                 }
                 else
@@ -262,7 +262,7 @@ namespace SydeVel.Studio.User_Controls
                     ((SydeVel.MetaModel.Domain)catProps.DomainCategory).Description = "Built In Domain";
                     catProps.ShowDialog();
                     break;
-                case DomainTypes.Lineage:
+                case DomainTypes.LineageRootGroup:
                     catProps.DomainCategory = (SydeVel.MetaModel.Domain)((SydeVel.Studio.User_Controls.TreeHelpers.AdvTreeTagItem)treeObjectHeirarchy.SelectedNode.Tag).oObject;
                     ((SydeVel.MetaModel.Domain)catProps.DomainCategory).Description = "Built In Domain";
                     catProps.ShowDialog();
@@ -306,7 +306,7 @@ namespace SydeVel.Studio.User_Controls
                 if (NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior ==
                     RepositoryQueryResultArgs.DeletedMode.IncludeDeleted ||
                     NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior ==
-                    RepositoryQueryResultArgs.DeletedMode.DeletedOnly)
+                    RepositoryQueryResultArgs.DeletedMode.GetDeletedOnly)
                 {
                 }
                 else
@@ -620,7 +620,7 @@ namespace SydeVel.Studio.User_Controls
             this.buttonItemDeletedOnly.Checked = true;
             this.buttonItemExcludeDeleted.Checked = false;
 
-            this.NavigatorRepositoryQueryResultArgs = new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.DeletedOnly);
+            this.NavigatorRepositoryQueryResultArgs = new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.GetDeletedOnly);
             Reinitialize();
         }
 

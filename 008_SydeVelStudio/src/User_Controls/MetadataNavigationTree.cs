@@ -112,7 +112,7 @@ namespace SydeVel.Studio.User_Controls
 
             mainTree.Nodes.Clear();
             mainTree.DeepSort = true;
-            mainTree.Nodes.Add(NavigationTreeHandlers.GetRootCategoriesTreeNode(DomainMappingTypes.OracleTable, NavigatorRepositoryQueryResultArgs,Readonly));
+            mainTree.Nodes.Add(NavigationTreeHandlers.GetRootCategoriesTreeNode(DomainMappingTypes.MetadataSource, NavigatorRepositoryQueryResultArgs,Readonly));
            
             mainTree.Nodes[0].Expand();
             if (!Readonly)
@@ -136,7 +136,7 @@ namespace SydeVel.Studio.User_Controls
                 n.Text = "Linked Lists";
                 n.Tag = new AdvTreeTagItem(new Domain("Linked Lists", "Linked tables/Queries from Database or Services",
                                                       "Linked Lists from Databases or Queries such as code sets.",
-                                                      DomainMappingTypes.SqlServerSearch,
+                                                      DomainMappingTypes.LinkedLists,
                                                       "{FEB4369B-59E9-4005-A380-DC977104B5C5}"),
                                            DomainTypes.SimpleDomain);
                 mainTree.Nodes.Add(n);
@@ -282,7 +282,7 @@ namespace SydeVel.Studio.User_Controls
                                     // The "User Defined" category allows new sub-categories and
                                     // metadata sources beneath it, but cannot be renamed or
                                     // deleted.
-                                    if (oCategory.Type == DomainMappingTypes.HTMLContent && oCategory.Name == "User Defined")
+                                    if (oCategory.Type == DomainMappingTypes.Semantics && oCategory.Name == "User Defined")
                                     {
                                         PopupDomain_NewMetadataSource.Visible = true;
                                         PopupDomain_NewCategory.Visible = true;
@@ -504,7 +504,7 @@ namespace SydeVel.Studio.User_Controls
                             #endregion
 
                             #region  CatalogRoleGroup
-                            case DomainTypes.CatalogRoleGroup:
+                            case DomainTypes.SecurityGroup:
                                 PopupGroup_Delete.Enabled = false;
                                 PopupGroup_Delete.Text = "Delete Role";
                                 PopupGroup_New.Enabled = false;
@@ -557,7 +557,7 @@ namespace SydeVel.Studio.User_Controls
                             #endregion
 
                             #region Catalog Role
-                            case DomainTypes.CatalogRole:
+                            case DomainTypes.CatalogSecurityRole:
                                 PopupGroup_Delete.Enabled = false;
                                 PopupGroup_Delete.Text = "Delete Catalog Role";
                                 PopupGroup_New.Enabled = false;
@@ -620,7 +620,7 @@ namespace SydeVel.Studio.User_Controls
             this.buttonItemIncludeDeleted.Checked = false;
             this.buttonItemDeletedOnly.Checked = true;
             this.buttonItemExcludeDeleted.Checked = false;
-            NavigatorRepositoryQueryResultArgs = new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.DeletedOnly);
+            NavigatorRepositoryQueryResultArgs = new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.GetDeletedOnly);
             toolStripNavigatorButton_Refresh_Click(this, EventArgs.Empty);
 
         }
@@ -652,14 +652,14 @@ namespace SydeVel.Studio.User_Controls
                         _navigation.ExecuteNavigationAction(Navigation.NavigationAction.Navigator_NewObject, DomainTypes.CategoryType, null);
                         break;
                     case DomainTypes.HTMLContent:
-                        var oMetadataCategoryNew = new Category(4, "Business Metadata", DomainMappingTypes.HTMLContent, 0, 0);
+                        var oMetadataCategoryNew = new Category(4, "Business Metadata", DomainMappingTypes.Semantics, 0, 0);
 
-                        _navigation.ExecuteNavigationAction(Navigation.NavigationAction.Navigator_NewObject, DomainTypes.SqlServerSearch, oMetadataCategoryNew);
+                        _navigation.ExecuteNavigationAction(Navigation.NavigationAction.Navigator_NewObject, DomainTypes.DomainCategory, oMetadataCategoryNew);
                         break;
                     case DomainTypes.CategoryType:
                         {
 
-                            _navigation.ExecuteNavigationAction(Navigation.NavigationAction.Navigator_NewObject, DomainTypes.SqlServerSearch, (Category)((AdvTreeTagItem)mainTree.SelectedNode.Tag).oObject);
+                            _navigation.ExecuteNavigationAction(Navigation.NavigationAction.Navigator_NewObject, DomainTypes.DomainCategory, (Category)((AdvTreeTagItem)mainTree.SelectedNode.Tag).oObject);
                             break;
                         }
                 }
@@ -727,7 +727,7 @@ namespace SydeVel.Studio.User_Controls
             {
                 _navigation.ExecuteNavigationAction(Navigation.NavigationAction.Navigator_DeleteObject, DomainTypes.CategoryType, (Category)((AdvTreeTagItem)mainTree.SelectedNode.Tag).oObject);
                 if (NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.IncludeDeleted ||
-                    NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.DeletedOnly)
+                    NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetDeletedOnly)
                     RefreshParentNode();
                 else
                     mainTree.SelectedNode.Remove();
@@ -812,7 +812,7 @@ namespace SydeVel.Studio.User_Controls
             {
                 _navigation.ExecuteNavigationAction(Navigation.NavigationAction.Navigator_DeleteObject, DomainTypes.MetadataSource, (MetadataSource)((AdvTreeTagItem)mainTree.SelectedNode.Tag).oObject);
                 if (NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.IncludeDeleted ||
-                    NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.DeletedOnly)
+                    NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetDeletedOnly)
                     RefreshParentNode();
                 else
                     mainTree.SelectedNode.Remove();
@@ -862,7 +862,7 @@ namespace SydeVel.Studio.User_Controls
             {
                 _navigation.ExecuteNavigationAction(Navigation.NavigationAction.Navigator_DeleteObject, DomainTypes.MetadataCatalog, (Catalog)((AdvTreeTagItem)mainTree.SelectedNode.Tag).oObject);
                 if (NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.IncludeDeleted ||
-                    NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.DeletedOnly)
+                    NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetDeletedOnly)
                     return;
                 else
                     mainTree.SelectedNode.Remove();
@@ -921,7 +921,7 @@ namespace SydeVel.Studio.User_Controls
             {
                 _navigation.ExecuteNavigationAction(Navigation.NavigationAction.Navigator_DeleteObject, DomainTypes.MetadataObject, (MetadataObject)((AdvTreeTagItem)mainTree.SelectedNode.Tag).oObject);
                 if (NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.IncludeDeleted ||
-                    NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.DeletedOnly)
+                    NavigatorRepositoryQueryResultArgs.DeletedResultsBehavior == RepositoryQueryResultArgs.DeletedMode.GetDeletedOnly)
                     return;
                 else
                     mainTree.SelectedNode.Remove();
@@ -1001,7 +1001,7 @@ namespace SydeVel.Studio.User_Controls
                 var oUserManager = new UserManagement();
                 if (((AdvTreeTagItem)mainTree.SelectedNode.Tag).DomainType == DomainTypes.SecurityRole)
                 {
-                    oUserManager.CurrentRoleType = RoleType.SecurityRole;
+                    oUserManager.CurrentRoleType = RoleType.ApplicationRole;
 
                 }
                 else if (((AdvTreeTagItem)mainTree.SelectedNode.Tag).DomainType == DomainTypes.UserDomain)
@@ -1036,7 +1036,7 @@ namespace SydeVel.Studio.User_Controls
                 {
                     oSecurityGroup.group = new Group();
                     oSecurityGroup.ActivateMode = GroupManagement.LaunchMode.New;
-                    oSecurityGroup.group.RoleType = RoleType.SecurityRole;
+                    oSecurityGroup.group.RoleType = RoleType.ApplicationRole;
                     
 
                 }
@@ -1081,7 +1081,7 @@ namespace SydeVel.Studio.User_Controls
                     oDomainCategory.DomainCategory.Description = "Built In Catalog Security Roles ";
                     oDomainCategory.ShowDialog();
                 }
-                else if (((AdvTreeTagItem)mainTree.SelectedNode.Tag).DomainType == DomainTypes.CatalogRoleGroup)
+                else if (((AdvTreeTagItem)mainTree.SelectedNode.Tag).DomainType == DomainTypes.SecurityGroup)
                 {
                     var group = (Group)((AdvTreeTagItem)mainTree.SelectedNode.Tag).oObject;
                     oSecurityGroup.group = group;
@@ -1090,7 +1090,7 @@ namespace SydeVel.Studio.User_Controls
 
                 }
                 else if (((AdvTreeTagItem)mainTree.SelectedNode.Tag).DomainType ==
-                       DomainTypes.CatalogRole)
+                       DomainTypes.CatalogSecurityRole)
                     {
                         var group = (Group)((AdvTreeTagItem)mainTree.SelectedNode.Tag).oObject;
                         oSecurityGroup.ActivateMode = GroupManagement.LaunchMode.Edit;
@@ -1131,7 +1131,7 @@ namespace SydeVel.Studio.User_Controls
 
                     var login = (Login)((AdvTreeTagItem)mainTree.SelectedNode.Tag).oObject;
                     oUserManagement.UserName = login;
-                    oUserManagement.CurrentRoleType = RoleType.SecurityRole;
+                    oUserManagement.CurrentRoleType = RoleType.ApplicationRole;
                     oUserManagement.ShowDialog();
                 }
                 else if (((AdvTreeTagItem)mainTree.SelectedNode.Tag).DomainType == DomainTypes.CatalogSecurityUser)

@@ -112,7 +112,7 @@ namespace SydeVel.Studio.User_Controls
             Editor = advPropertyGrid_PropertyEditor;
             var PPS = new PropertySettings();
             _NavigatorRepositoryQueryResultArgs =
-                new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.excluded);
+                new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted);
             _DisplayType = DisplayType;
             if (DisplayType == DomainPropertyTypesToDisplay.SystemConfiguration)
             {
@@ -285,7 +285,7 @@ namespace SydeVel.Studio.User_Controls
                 }
             }
             // Properties tagged as numeric custom properties get a masked text editor.
-            Attribute attr = new PropertyTypeAttribute(CustomPropertyTypes.numeric);
+            Attribute attr = new PropertyTypeAttribute(CustomPropertyTypes.TextPropertyWithMask);
             if (e.PropertyDescriptor.Attributes.Contains(attr))
             {
                 PropertySettings PS = new PropertySettings(e.PropertyName);
@@ -381,7 +381,7 @@ namespace SydeVel.Studio.User_Controls
                                     var p = new Property();
                                     p = cp.property;
                                     p.ParentObject = mo.ID;
-                                    p.PropertyType = PropertyTypes.custom;
+                                    p.PropertyType = PropertyTypes.UserDefined;
                                     p.Name = e.PropertyName.ToString();
                                     p.Value = e.NewValue.ToString();
                                     mo.PropertyCollection.Add(p);
@@ -420,10 +420,10 @@ namespace SydeVel.Studio.User_Controls
                                 case CustomPropertyTypes.alpha:
                                     STemp = e.NewValue.ToString();
                                     break;
-                                case CustomPropertyTypes.alphanumeric:
+                                case CustomPropertyTypes.TextProperty:
                                     STemp = e.NewValue.ToString();
                                     break;
-                                case CustomPropertyTypes.dropdown:
+                                case CustomPropertyTypes.ValidValueListDropDown:
                                     STemp = e.NewValue.ToString();
                                     break;
                                 case CustomPropertyTypes.eightring:
@@ -432,18 +432,18 @@ namespace SydeVel.Studio.User_Controls
                                 case CustomPropertyTypes.email:
                                     STemp = e.NewValue.ToString();
                                     break;
-                                case CustomPropertyTypes.flag:
+                                case CustomPropertyTypes.BooleanCheckBox:
                                     // Flag defaults are stored as the text "1" or "0". Every other
                                     // type stores the value's ToString().
                                     STemp = (bool) e.NewValue == true ? "1" : "0";
                                     break;
-                                case CustomPropertyTypes.numeric:
+                                case CustomPropertyTypes.TextPropertyWithMask:
                                     STemp = e.NewValue.ToString();
                                     break;
                                 case CustomPropertyTypes.predefined:
                                     STemp = e.NewValue.ToString();
                                     break;
-                                case CustomPropertyTypes.url:
+                                case CustomPropertyTypes.CategoryList:
                                     STemp = e.NewValue.ToString();
                                     break;
                                 default:
@@ -608,27 +608,27 @@ namespace SydeVel.Studio.User_Controls
                 e.UITypeEditor = new ObjectTypeEditorDialog();
                 e.EditorSpecified = true;
             }
-            Attribute attr = new PropertyTypeAttribute(CustomPropertyTypes.url);
+            Attribute attr = new PropertyTypeAttribute(CustomPropertyTypes.CategoryList);
             if (e.PropertyDescriptor.Attributes.Contains(attr))
             {
                 e.UITypeEditor = new CategoriesPickerUIEditor();
                 e.EditorSpecified = true;
             }
-            attr = new PropertyTypeAttribute(CustomPropertyTypes.dropdown);
+            attr = new PropertyTypeAttribute(CustomPropertyTypes.ValidValueListDropDown);
             if (e.PropertyDescriptor.Attributes.Contains(attr))
             {
                 e.UITypeEditor = new DropDownListPropertyEditor();
                 e.EditorSpecified = true;
             }
 
-            attr = new PropertyTypeAttribute(CustomPropertyTypes.flag);
+            attr = new PropertyTypeAttribute(CustomPropertyTypes.BooleanCheckBox);
             if (e.PropertyDescriptor.Attributes.Contains(attr))
             {
                 e.UITypeEditor = new FlagEnumUIEditor();
                 e.EditorSpecified = true;
             }
 
-            attr = new PropertyTypeAttribute(CustomPropertyTypes.alphanumeric);
+            attr = new PropertyTypeAttribute(CustomPropertyTypes.TextProperty);
             if (e.PropertyDescriptor.Attributes.Contains(attr))
             {
                 // Disables the first node of the property tree whenever an alphanumeric property

@@ -13,7 +13,7 @@ namespace SydeVel.Studio.User_Controls
         List<String> _lOptions;
 
         public MyCustomProperty(string name, Attribute[] attributes,List<String> lOptions,
-            Type propertyType,CustomPropertyTypes CustomPropertyType = CustomPropertyTypes.List)
+            Type propertyType,CustomPropertyTypes CustomPropertyType = CustomPropertyTypes.ValidValueListDropDown)
             : base(name, attributes)
         {
             // The list is kept by reference, so later changes to it by the caller show up in
@@ -27,7 +27,7 @@ namespace SydeVel.Studio.User_Controls
         /// choices.
         /// </summary>
         public MyCustomProperty(string name, Attribute[] attributes,
-            Type propertyType, CustomPropertyTypes CustomPropertyType = CustomPropertyTypes.List)
+            Type propertyType, CustomPropertyTypes CustomPropertyType = CustomPropertyTypes.ValidValueListDropDown)
             : base(name, attributes)
         {
             _PropertyType = propertyType;

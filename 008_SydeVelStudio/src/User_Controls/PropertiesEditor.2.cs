@@ -110,7 +110,7 @@ namespace SydeVel.Studio.User_Controls
                                 
                 switch (Properties[i].PropertyType)
                 {                    
-                    case PropertyTypes.ReadOnly:
+                    case PropertyTypes.SourceProperty:
                         ShowReadOnly(Properties[i]);
                         break;
 
@@ -122,15 +122,15 @@ namespace SydeVel.Studio.User_Controls
                         ShowTargetMapping(Properties[i]);
                         break;
 
-                    case PropertyTypes.Body:
+                    case PropertyTypes.MetadataBody:
                         ShowBody(Properties[i]);
                         break;
 
-                    case PropertyTypes.Link:
+                    case PropertyTypes.LinkedDocument:
                         ShowLink(Properties[i]);
                         break;
 
-                    case PropertyTypes.Keyword:
+                    case PropertyTypes.KeywordDescription:
 
                         break;
                 }
@@ -152,7 +152,7 @@ namespace SydeVel.Studio.User_Controls
             // rows.
             node.Text = "<b>Object Name</b>";
             node.Cells.Add(new Cell("<b>" + _MetadataObject.Name + "</b>"));
-            var oProperty = new Property("Object Name", _MetadataObject.Name, PropertyTypes.SystemProperty, "Name of the Object/Artifact within the repository.");
+            var oProperty = new Property("Object Name", _MetadataObject.Name, PropertyTypes.BultInProperty, "Name of the Object/Artifact within the repository.");
             // The selected style of cell 0 is set twice in each system row. The later assignment
             // wins, so a selected name cell uses CurrentCellSelectedStyle, and _ReadOnlyStyle
             // still applies to its normal state.
@@ -170,7 +170,7 @@ namespace SydeVel.Studio.User_Controls
             node.ImageIndex = 1;
             node.Text = "ID";
             node.Cells.Add(new Cell(_MetadataObject.ID.ToString()));
-            oProperty = new Property("ID", _MetadataObject.ID.ToString(), PropertyTypes.SystemProperty, "Internal ID of the Object within the repository.");
+            oProperty = new Property("ID", _MetadataObject.ID.ToString(), PropertyTypes.BultInProperty, "Internal ID of the Object within the repository.");
             node.Cells[0].StyleSelected = _ReadOnlyStyle;
             node.Cells[0].StyleNormal = _ReadOnlyStyle;
             node.Cells[1].StyleSelected = _ReadOnlyStyle;
@@ -183,7 +183,7 @@ namespace SydeVel.Studio.User_Controls
             node.ImageIndex = 1;
             node.Text = "GUID";
             node.Cells.Add(new Cell(_MetadataObject.GUID));
-            oProperty = new Property("GUID", _MetadataObject.GUID, PropertyTypes.SystemProperty, "Global Unique Identifier within the repository.");
+            oProperty = new Property("GUID", _MetadataObject.GUID, PropertyTypes.BultInProperty, "Global Unique Identifier within the repository.");
             node.Cells[0].StyleSelected = _ReadOnlyStyle;
             node.Cells[0].StyleNormal = _ReadOnlyStyle;
             node.Cells[1].StyleSelected = _ReadOnlyStyle;
@@ -196,7 +196,7 @@ namespace SydeVel.Studio.User_Controls
             node.ImageIndex = 1;
             node.Text = "Object Type";
             node.Cells.Add(new Cell(_MetadataObject.ObjectTypeName));
-            oProperty = new Property("Object Type", _MetadataObject.ObjectTypeName, PropertyTypes.SystemProperty, "Object Type name of the object within the repository.");
+            oProperty = new Property("Object Type", _MetadataObject.ObjectTypeName, PropertyTypes.BultInProperty, "Object Type name of the object within the repository.");
             node.Cells[0].StyleSelected = _ReadOnlyStyle;
             node.Cells[0].StyleNormal = _ReadOnlyStyle;
             node.Cells[1].StyleSelected = _ReadOnlyStyle;
@@ -209,7 +209,7 @@ namespace SydeVel.Studio.User_Controls
             node.ImageIndex = 1;
             node.Text = "Object Type Id";
             node.Cells.Add(new Cell(_MetadataObject.ObjectTypeID.ToString()));
-            oProperty = new Property("Object Type Id", _MetadataObject.ObjectTypeID.ToString(), PropertyTypes.SystemProperty, "Object Type ID of the object within the repository.");
+            oProperty = new Property("Object Type Id", _MetadataObject.ObjectTypeID.ToString(), PropertyTypes.BultInProperty, "Object Type ID of the object within the repository.");
             node.Cells[0].StyleSelected = _ReadOnlyStyle;
             node.Cells[0].StyleNormal = _ReadOnlyStyle;
             node.Cells[1].StyleSelected = _ReadOnlyStyle;
@@ -222,7 +222,7 @@ namespace SydeVel.Studio.User_Controls
             node.ImageIndex = 1;
             node.Text = "Metadata Source";
             node.Cells.Add(new Cell(_MetadataObject.MetadataSource));
-            oProperty = new Property("Metadata Source", _MetadataObject.MetadataSource, PropertyTypes.SystemProperty, "Metadata Source Name for the the object within the repository.");
+            oProperty = new Property("Metadata Source", _MetadataObject.MetadataSource, PropertyTypes.BultInProperty, "Metadata Source Name for the the object within the repository.");
             node.Cells[0].StyleSelected = _ReadOnlyStyle;
             node.Cells[0].StyleNormal = _ReadOnlyStyle;
             node.Cells[1].StyleSelected = _ReadOnlyStyle;
@@ -235,7 +235,7 @@ namespace SydeVel.Studio.User_Controls
             node.ImageIndex = 1;
             node.Text = "Metadata Catalog";
             node.Cells.Add(new Cell(_MetadataObject.MetadataCatalog));
-            oProperty = new Property("Metadata Catalog", _MetadataObject.MetadataCatalog, PropertyTypes.SystemProperty, "Metadata Catalog Name for the the object within the repository.");
+            oProperty = new Property("Metadata Catalog", _MetadataObject.MetadataCatalog, PropertyTypes.BultInProperty, "Metadata Catalog Name for the the object within the repository.");
             node.Cells[0].StyleSelected = _ReadOnlyStyle;
             node.Cells[0].StyleNormal = _ReadOnlyStyle;
             node.Cells[1].StyleSelected = _ReadOnlyStyle;
@@ -250,7 +250,7 @@ namespace SydeVel.Studio.User_Controls
             // LastUpdated is passed to the cell and the Property as it is, with no formatting
             // here.
             node.Cells.Add(new Cell(_MetadataObject.LastUpdated));
-            oProperty = new Property("Last Updated", _MetadataObject.LastUpdated, PropertyTypes.SystemProperty, "Last Updated within the repository Timestamp.");
+            oProperty = new Property("Last Updated", _MetadataObject.LastUpdated, PropertyTypes.BultInProperty, "Last Updated within the repository Timestamp.");
             node.Cells[0].StyleSelected = _ReadOnlyStyle;
             node.Cells[0].StyleNormal = _ReadOnlyStyle;
             node.Cells[1].StyleSelected = _ReadOnlyStyle;
@@ -263,7 +263,7 @@ namespace SydeVel.Studio.User_Controls
             node.ImageIndex = 1;
             node.Text = "Changed By";
             node.Cells.Add(new Cell(_MetadataObject.ChangedBy));
-            oProperty = new Property("Changed by", _MetadataObject.ChangedBy, PropertyTypes.SystemProperty, "Object Last changed by within the repsoitory.");
+            oProperty = new Property("Changed by", _MetadataObject.ChangedBy, PropertyTypes.BultInProperty, "Object Last changed by within the repsoitory.");
             node.Cells[0].StyleSelected = _ReadOnlyStyle;
             node.Cells[0].StyleNormal = _ReadOnlyStyle;
             node.Cells[1].StyleSelected = _ReadOnlyStyle;
@@ -285,7 +285,7 @@ namespace SydeVel.Studio.User_Controls
             {
                 node.Cells.Add(new Cell("No"));
             }
-            oProperty = new Property("Deleted", _MetadataObject.Deleted.ToString(), PropertyTypes.SystemProperty, "Deleted flag within the repository.");
+            oProperty = new Property("Deleted", _MetadataObject.Deleted.ToString(), PropertyTypes.BultInProperty, "Deleted flag within the repository.");
             node.Cells[0].StyleSelected = _ReadOnlyStyle;
             node.Cells[0].StyleNormal = _ReadOnlyStyle;
             node.Cells[1].StyleSelected = _ReadOnlyStyle;
@@ -298,7 +298,7 @@ namespace SydeVel.Studio.User_Controls
             node.ImageIndex = 1;
             node.Text = "Parent";
             node.Cells.Add(new Cell(_MetadataObject.Parent));
-            oProperty = new Property("Parent Object Name", _MetadataObject.Parent, PropertyTypes.SystemProperty, "Parent Object Name of relative within the physical taxonomy within the repository.");
+            oProperty = new Property("Parent Object Name", _MetadataObject.Parent, PropertyTypes.BultInProperty, "Parent Object Name of relative within the physical taxonomy within the repository.");
             node.Cells[0].StyleSelected = _ReadOnlyStyle;
             node.Cells[0].StyleNormal = _ReadOnlyStyle;
             node.Cells[1].StyleSelected = _ReadOnlyStyle;
@@ -311,7 +311,7 @@ namespace SydeVel.Studio.User_Controls
             node.ImageIndex = 1;
             node.Text = "Parent ID";
             node.Cells.Add(new Cell(_MetadataObject.ParentId.ToString()));
-            oProperty = new Property("Parent ID", _MetadataObject.ParentId.ToString(), PropertyTypes.SystemProperty, "Parent Object Id references the parent object within the repository.");
+            oProperty = new Property("Parent ID", _MetadataObject.ParentId.ToString(), PropertyTypes.BultInProperty, "Parent Object Id references the parent object within the repository.");
             node.Cells[0].StyleSelected = _ReadOnlyStyle;
             node.Cells[0].StyleNormal = _ReadOnlyStyle;
             node.Cells[1].StyleSelected = _ReadOnlyStyle;
@@ -328,7 +328,7 @@ namespace SydeVel.Studio.User_Controls
             if (_MetadataObject.ParentGUID != null)
             {
                 node.Cells.Add(new Cell(_MetadataObject.ParentGUID.ToString()));
-                oProperty = new Property("Parent GUID", _MetadataObject.ParentGUID.ToString(), PropertyTypes.SystemProperty, "Parent Object Global Unique Identifier references the parent object.");
+                oProperty = new Property("Parent GUID", _MetadataObject.ParentGUID.ToString(), PropertyTypes.BultInProperty, "Parent Object Global Unique Identifier references the parent object.");
                 node.Cells[0].StyleSelected = _ReadOnlyStyle;
                 node.Cells[0].StyleNormal = _ReadOnlyStyle;
                 node.Cells[1].StyleSelected = _ReadOnlyStyle;
@@ -338,7 +338,7 @@ namespace SydeVel.Studio.User_Controls
             else
             {
                 node.Cells.Add(new Cell("Not Available"));
-                oProperty = new Property("Parent GUID", "Not Available", PropertyTypes.SystemProperty, "Parent Object Global Unique Identifier references the parent object.");
+                oProperty = new Property("Parent GUID", "Not Available", PropertyTypes.BultInProperty, "Parent Object Global Unique Identifier references the parent object.");
                 node.Tag = oProperty;
             }
             node.Cells[0].StyleSelected = CurrentCellSelectedStyle;
@@ -361,11 +361,11 @@ namespace SydeVel.Studio.User_Controls
             // text shown in the cell.
             if (_MetadataObject.ParentId > 0)
             {
-                oProperty = new Property("Taxonomy Behavior", "Strongly Defined Taxonomy", PropertyTypes.SystemProperty, "Determines if Parent Ids are used in the taxonomy.");
+                oProperty = new Property("Taxonomy Behavior", "Strongly Defined Taxonomy", PropertyTypes.BultInProperty, "Determines if Parent Ids are used in the taxonomy.");
             }
             else
             {
-                oProperty = new Property("Taxonomy Behavior", "Simple Taxonomy", PropertyTypes.SystemProperty, "Determines if Parent Ids are used in the taxonomy.");
+                oProperty = new Property("Taxonomy Behavior", "Simple Taxonomy", PropertyTypes.BultInProperty, "Determines if Parent Ids are used in the taxonomy.");
             }
             node.Cells[0].StyleSelected = _ReadOnlyStyle;
             node.Cells[0].StyleNormal = _ReadOnlyStyle;
@@ -401,10 +401,10 @@ namespace SydeVel.Studio.User_Controls
             node.Text = "Keyword Comments";
             node.ImageIndex = 68;
             node.Cells.Add(new Cell(_MetadataObject.Comments));
-            // Comments are tagged as PropertyTypes.Comments and the description as
-            // PropertyTypes.Category. Code reading the Tag tells the two keyword rows apart by
+            // Comments are tagged as PropertyTypes.KeywordComments and the description as
+            // PropertyTypes.KeywordDescription. Code reading the Tag tells the two keyword rows apart by
             // that type.
-            Property OProperty = new Property("Keyword Comments", _MetadataObject.Comments, PropertyTypes.Comments);
+            Property OProperty = new Property("Keyword Comments", _MetadataObject.Comments, PropertyTypes.KeywordComments);
             node.Tag = OProperty;
             // Both keyword rows share PopupMenuKeyword.
             node.ContextMenu = PopupMenuKeyword;
@@ -415,7 +415,7 @@ namespace SydeVel.Studio.User_Controls
             node.ImageIndex = 68;
             node.Text = "Keyword Description";
             node.Cells.Add(new Cell(_MetadataObject.Description));
-            OProperty = new Property("Keyword Description", _MetadataObject.Description, PropertyTypes.Category);
+            OProperty = new Property("Keyword Description", _MetadataObject.Description, PropertyTypes.KeywordDescription);
             node.Tag = OProperty;
             node.ContextMenu = PopupMenuKeyword;
             node.Cells[0].StyleSelected = CurrentCellSelectedStyle;
@@ -510,7 +510,7 @@ namespace SydeVel.Studio.User_Controls
         private void RefreshReadOnly()
         {
             MetaModel.Properties Properties = new MetaModel.Properties();
-            Properties = REPOS.GetProperties(_MetadataObject.ID, _MetadataObject.ObjectTypeID, PropertyTypes.ReadOnly, true, _NavigatorRepositoryQueryResultArgs);
+            Properties = REPOS.GetProperties(_MetadataObject.ID, _MetadataObject.ObjectTypeID, PropertyTypes.SourceProperty, true, _NavigatorRepositoryQueryResultArgs);
             // When the query returns no rows, the existing read-only rows are left in place rather
             // than cleared.
             if (Properties.Count > 0)
@@ -554,7 +554,7 @@ namespace SydeVel.Studio.User_Controls
         private void RefreshBody()
         {
             MetaModel.Properties Properties = new MetaModel.Properties();
-            Properties = REPOS.GetProperties(_MetadataObject.ID, _MetadataObject.ObjectTypeID, PropertyTypes.Body, true, _NavigatorRepositoryQueryResultArgs);
+            Properties = REPOS.GetProperties(_MetadataObject.ID, _MetadataObject.ObjectTypeID, PropertyTypes.MetadataBody, true, _NavigatorRepositoryQueryResultArgs);
             // When the query returns no rows, the existing body rows are left in place rather than
             // cleared.
             if (Properties.Count > 0)
@@ -642,7 +642,7 @@ namespace SydeVel.Studio.User_Controls
         private void RefreshLinks()
         {
             MetaModel.Properties properties = new MetaModel.Properties();
-            properties = REPOS.GetProperties(_MetadataObject.ID, _MetadataObject.ObjectTypeID, PropertyTypes.Link, true, _NavigatorRepositoryQueryResultArgs);
+            properties = REPOS.GetProperties(_MetadataObject.ID, _MetadataObject.ObjectTypeID, PropertyTypes.LinkedDocument, true, _NavigatorRepositoryQueryResultArgs);
             // When the query returns no rows, the existing link rows are left in place rather than
             // cleared.
             if (properties.Count > 0)

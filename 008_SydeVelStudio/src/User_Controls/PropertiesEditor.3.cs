@@ -39,7 +39,7 @@ namespace SydeVel.Studio.User_Controls
                         // Each custom property type reuses a single shared editor control. Moving
                         // the control to this node's value cell takes it away from whichever node
                         // held it before.
-                        if (customprop.CustomPropertyType == CustomPropertyTypes.CustomList)
+                        if (customprop.CustomPropertyType == CustomPropertyTypes.ValidValueListDropDown)
                         {
                             e.Node.Cells[1].HostedControl = comboBoxExAdvTree;
                             e.Node.Cells[1].HostedControl.Height = 20;
@@ -56,7 +56,7 @@ namespace SydeVel.Studio.User_Controls
                                 }
                             }
                         }
-                        if (customprop.CustomPropertyType == CustomPropertyTypes.MaskedText)
+                        if (customprop.CustomPropertyType == CustomPropertyTypes.TextPropertyWithMask)
                         {
                             e.Node.Cells[1].HostedControl = maskedTextBoxAdvTree;
                             e.Node.Cells[1].HostedControl.Height = 20;
@@ -70,7 +70,7 @@ namespace SydeVel.Studio.User_Controls
                             maskedTextBoxAdvTree.SelectionStart = 0;
                             maskedTextBoxAdvTree.Select();
                         }
-                        if (customprop.CustomPropertyType == CustomPropertyTypes.YesNo)
+                        if (customprop.CustomPropertyType == CustomPropertyTypes.BooleanCheckBox)
                         {
                             e.Node.Cells[1].HostedControl = checkBoxX1AdvTree;
                             e.Node.Cells[1].HostedControl.Height = 20;
@@ -79,7 +79,7 @@ namespace SydeVel.Studio.User_Controls
                             // case. Any other cell text throws, and the catch block reports it.
                             checkBoxX1AdvTree.Checked = Convert.ToBoolean(e.Node.Cells[1].Text);
                         }
-                        if (customprop.CustomPropertyType == CustomPropertyTypes.Category)
+                        if (customprop.CustomPropertyType == CustomPropertyTypes.CategoryList)
                         {
                             e.Node.Cells[1].HostedControl = categoriesDropDownPicker1;
                             e.Node.Cells[1].HostedControl.Height = 20;
@@ -121,7 +121,7 @@ namespace SydeVel.Studio.User_Controls
                         labelX1.Text += "<p><b>Property Type: </b>" + "UserDefined." + customprop.CustomPropertyType.ToString() + "</p>";
                         // The mask is read back from the editor, so it shows the mask that was
                         // just applied above.
-                        if (customprop.CustomPropertyType == CustomPropertyTypes.MaskedText)
+                        if (customprop.CustomPropertyType == CustomPropertyTypes.TextPropertyWithMask)
                         {
                             labelX1.Text += "<p><b>Property Input Mask: </b>" + maskedTextBoxAdvTree.Mask.ToString() + "</p>";
                         }
@@ -156,7 +156,7 @@ namespace SydeVel.Studio.User_Controls
                         e.Node.Cells[1].HostedControl.Focus();
                         labelX1.Text = "<b>Keyword Description</b><p>Built-In Keyword Description used for fast keyword searches. Maximum length 512 characters.</p>";
                     }
-                    else if (((Property)e.Node.Tag).PropertyType == PropertyTypes.Hyperlink)
+                    else if (((Property)e.Node.Tag).PropertyType == PropertyTypes.LinkedDocument)
                     {
                         // A hyperlink value is split on '|', and the first part is shown as the
                         // description. If the value has no '|', the whole value is shown.
@@ -165,7 +165,7 @@ namespace SydeVel.Studio.User_Controls
                         labelX1.Text = "<b>" + ((Property)e.Node.Tag).Name + "</b><p>" + sp[0] + "</p>";
                         labelX1.Text += "<p><b>Property Type: </b>" + ((Property)e.Node.Tag).PropertyType + "</p>";
                     }
-                    else if (((Property)e.Node.Tag).PropertyType == PropertyTypes.LongText)
+                    else if (((Property)e.Node.Tag).PropertyType == PropertyTypes.MetadataLongText)
                     {
                         labelX1.Text = "<b>" + ((Property)e.Node.Tag).Name + "</b><p>Built-in Long Text Body Property</p>";
                         labelX1.Text += "<p><b>Property Type: </b>" + ((Property)e.Node.Tag).PropertyType + "</p>";
@@ -179,7 +179,7 @@ namespace SydeVel.Studio.User_Controls
                     {
                         labelX1.Text = "<b>" + ((Property)e.Node.Tag).Name + "</b><p>" + ((Property)e.Node.Tag).MetadataDescription + "</p>";
                     }
-                    else if (((Property)e.Node.Tag).PropertyType == PropertyTypes.ReadOnlyText)
+                    else if (((Property)e.Node.Tag).PropertyType == PropertyTypes.SourceProperty)
                     {
                         labelX1.Text = "<b>" + ((Property)e.Node.Tag).Name + "</b><p>Check source system for more info about this read-only property.</p>";
                     }

@@ -57,7 +57,7 @@ namespace SydeVel.Studio.User_Controls {
                 propObj = new Property();
                 propObj = ( (CustomProperty)advTreeProperties.Nodes[2].Nodes[i].Tag ).property;
                 propObj.ParentObject = _MetadataObject.ID;
-                propObj.PropertyType = PropertyTypes.CustomProperty;
+                propObj.PropertyType = PropertyTypes.UserDefined;
                 propObj.Name = advTreeProperties.Nodes[2].Nodes[i].Text;
                 propObj.Value = advTreeProperties.Nodes[2].Nodes[i].Cells[1].Text;
 
@@ -96,7 +96,7 @@ namespace SydeVel.Studio.User_Controls {
             // Only a positive result from UpdateObject counts as success. On failure nothing is
             // reloaded and the dirty state is kept, so the user's edits stay in the tree.
             if ( REPOS.UpdateObject(mdObj) > 0 ) {
-                REPOS.SubmitChangeObject(mdObj, ChangeInfo.ChangeStatus.Modified);
+                REPOS.SubmitChangeObject(mdObj, ChangeInfo.ChangeStatus.StatusPending);
 
                 // The object is reloaded before ad is raised and before the tree is rebuilt, so
                 // both see the saved state rather than the local clone.

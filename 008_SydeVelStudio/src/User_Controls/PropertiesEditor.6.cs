@@ -66,7 +66,7 @@ namespace SydeVel.Studio.User_Controls
         /// </summary>
         public PropertyComparer()
         {
-            _sortOrder = PropertySortMode.AtoZ;
+            _sortOrder = PropertySortMode.Ascending;
         }
 
         public PropertyComparer(PropertySortMode sortOrder)
@@ -112,10 +112,10 @@ namespace SydeVel.Studio.User_Controls
                 p2.Name = cp2.Name;
             }
 
-            if (_sortOrder == PropertySortMode.AtoZ) { return p1.Name.CompareTo(p2.Name); }
+            if (_sortOrder == PropertySortMode.Ascending) { return p1.Name.CompareTo(p2.Name); }
             // Swapping the operands reverses the order without negating the result.
-            if (_sortOrder == PropertySortMode.ZtoA) { return p2.Name.CompareTo(p1.Name); }
-            if (_sortOrder == PropertySortMode.Ordinal)
+            if (_sortOrder == PropertySortMode.Descending) { return p2.Name.CompareTo(p1.Name); }
+            if (_sortOrder == PropertySortMode.Ordinality)
             {
                 // For a node not taken as a CustomProperty above, cp1 or cp2 is still the default
                 // instance created earlier.

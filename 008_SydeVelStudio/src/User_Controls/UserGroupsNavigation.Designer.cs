@@ -57,7 +57,7 @@ namespace SydeVel.Studio.User_Controls
           if(	node.Tag != null)
             switch( ( (AdvTreeTagItem) node.Tag ).DomainType )
               {
-              case DomainTypes.SecurityGroupsDomain:
+              case DomainTypes.SecurityGroups:
                 PopupGroup_Delete.Enabled = false;
                 PopupGroup_New.Enabled = true;
                 PopupGroup_Refresh.Enabled = true;
@@ -66,7 +66,7 @@ namespace SydeVel.Studio.User_Controls
                 PopupGroup.PopupMenu( Cursor.Position.X, Cursor.Position.Y );
                 break;
 
-              case DomainTypes.SecurityLoginsDomain:
+              case DomainTypes.SecurityLogins:
                 PopupLogin_Delete.Enabled = false;
                 PopupLogin_New.Enabled = true;
                 PopupLogin_Properties.Enabled = true;
@@ -122,7 +122,7 @@ namespace SydeVel.Studio.User_Controls
       //if we clicked on the domain name display the domain dialog
       DomainCategoryProperties managerForm;
 
-      if( ((AdvTreeTagItem)treeSecurityBrowser.SelectedNode.Tag).DomainType == DomainTypes.SecurityGroupsDomain )
+      if( ((AdvTreeTagItem)treeSecurityBrowser.SelectedNode.Tag).DomainType == DomainTypes.SecurityGroups )
         {
         managerForm = new DomainCategoryProperties();
         managerForm.DomainCategory = (Domain)((AdvTreeTagItem)  treeSecurityBrowser.SelectedNode.Tag  ).oObject;
@@ -146,7 +146,7 @@ namespace SydeVel.Studio.User_Controls
       //if we clicked on the domain name display the domain dialog
       DomainCategoryProperties managerForm;
 
-      if( ((AdvTreeTagItem)treeSecurityBrowser.SelectedNode.Tag).DomainType == DomainTypes.SecurityLoginsDomain )
+      if( ((AdvTreeTagItem)treeSecurityBrowser.SelectedNode.Tag).DomainType == DomainTypes.SecurityLogins )
         {
         managerForm = new DomainCategoryProperties();
         managerForm.DomainCategory = (Domain)((AdvTreeTagItem)  treeSecurityBrowser.SelectedNode.Tag  ).oObject;

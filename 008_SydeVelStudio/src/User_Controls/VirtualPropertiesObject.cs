@@ -41,7 +41,7 @@ namespace SydeVel.Studio.User_Controls
             
             //Get Source Meta Data
             Properties sp = new Properties();
-            sp = repo.GetProperties(_oObject.ID, _oObject.ObjectTypeID, PropertyTypes.Source, true, _queryargs);
+            sp = repo.GetProperties(_oObject.ID, _oObject.ObjectTypeID, PropertyTypes.SourceProperty, true, _queryargs);
 
             foreach (Property item in sp)
             {
@@ -78,13 +78,13 @@ namespace SydeVel.Studio.User_Controls
                 // string.
                 switch (item.CustomPropertyType)
                 {
-                    case CustomPropertyTypes.DropDown:
+                    case CustomPropertyTypes.ValidValueListDropDown:
                         this._PropertyValues.Add(item.Name, new DropDownListProperty(item.ValidValues.ToList(), item.property.Value));
                         break;
-                    case CustomPropertyTypes.Text:
+                    case CustomPropertyTypes.TextProperty:
                         this._PropertyValues.Add(item.Name, item.property.Value);
                         break;
-                    case CustomPropertyTypes.Date:
+                    case CustomPropertyTypes.DateTimePicker:
                         DateTime d = DateTime.Now;
                         // An empty date falls back to DateTime.Now at construction time, so an
                         // unset date shows the current moment rather than a blank. A non-empty
@@ -101,7 +101,7 @@ namespace SydeVel.Studio.User_Controls
                         n = Convert.ToInt32(string.IsNullOrEmpty(item.property.Value) == true ? "0" : item.property.Value);
                         this._PropertyValues.Add(item.Name, n);
                         break;
-                    case CustomPropertyTypes.YesNo:
+                    case CustomPropertyTypes.BooleanCheckBox:
                         // An empty value is written back to the item as "false" before parsing.
                         // Convert.ToBoolean accepts only "true" or "false" in any case, so "yes"
                         // or "1" throws FormatException.
@@ -157,16 +157,16 @@ namespace SydeVel.Studio.User_Controls
             this._PropertyValues.Add("CustomPropertyType", CustomProperty.CustomPropertyType);
             switch (CustomProperty.CustomPropertyType)
             {
-                case CustomPropertyTypes.DropDown:
+                case CustomPropertyTypes.ValidValueListDropDown:
                     // For a DropDown type, the default is wrapped together with the valid-value
                     // list so the editor can offer only those values. ValidValues must not be null
                     // here, because ToList is called on it.
                     this._PropertyValues.Add("DefaultValue", new DropDownListProperty(CustomProperty.ValidValues.ToList(), CustomProperty.DefaultValue));
                     break;
-                case CustomPropertyTypes.Text:
+                case CustomPropertyTypes.TextProperty:
                     this._PropertyValues.Add("DefaultValue", CustomProperty.DefaultValue);
                     break;
-                case CustomPropertyTypes.Date:
+                case CustomPropertyTypes.DateTimePicker:
                     DateTime d = DateTime.Now;
                     // This follows the same conversion rules as the object constructor. An empty
                     // date becomes the current time, an empty number becomes 0, and a string that
@@ -179,7 +179,7 @@ namespace SydeVel.Studio.User_Controls
                     n = Convert.ToInt32(string.IsNullOrEmpty(CustomProperty.DefaultValue) == true ? "0" : CustomProperty.DefaultValue);
                     this._PropertyValues.Add("DefaultValue", n);
                     break;
-                case CustomPropertyTypes.YesNo:
+                case CustomPropertyTypes.BooleanCheckBox:
                     if (string.IsNullOrEmpty(CustomProperty.DefaultValue)) CustomProperty.DefaultValue = "false";
                     bool b = Convert.ToBoolean(CustomProperty.DefaultValue);
                     this._PropertyValues.Add("DefaultValue", b);
@@ -311,9 +311,9 @@ namespace SydeVel.Studio.User_Controls
                 this._Properties = new PropertyDescriptor[255];
 
               
-                this._Properties[0] = new MyCustomProperty("Description", new Attribute[] { new DescriptionAttribute("Keyword Description Max Length 512"), new CategoryAttribute("Attributes"), new DefaultValueAttribute(true) }, typeof(string), CustomPropertyTypes.Text); 
-                this._Properties[1] = new MyCustomProperty("Comments", new Attribute[] { new DescriptionAttribute("Keyword Comments Max Length 512"), new CategoryAttribute("Attributes"), new DefaultValueAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
-                this._Properties[2] = new MyCustomProperty("See Also Links", new Attribute[] { new DescriptionAttribute("Linked documents,URL's and Domain Links. Add and edit linked documents, Sources and Catalog Domains associated with this Artifact."), new CategoryAttribute("HyperLinks"), new EditorAttribute(typeof(LinkedDocumentEditor),typeof(UITypeEditor)), new DefaultValueAttribute(true) }, typeof(Links), CustomPropertyTypes.Text);
+                this._Properties[0] = new MyCustomProperty("Description", new Attribute[] { new DescriptionAttribute("Keyword Description Max Length 512"), new CategoryAttribute("Attributes"), new DefaultValueAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty); 
+                this._Properties[1] = new MyCustomProperty("Comments", new Attribute[] { new DescriptionAttribute("Keyword Comments Max Length 512"), new CategoryAttribute("Attributes"), new DefaultValueAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
+                this._Properties[2] = new MyCustomProperty("See Also Links", new Attribute[] { new DescriptionAttribute("Linked documents,URL's and Domain Links. Add and edit linked documents, Sources and Catalog Domains associated with this Artifact."), new CategoryAttribute("HyperLinks"), new EditorAttribute(typeof(LinkedDocumentEditor),typeof(UITypeEditor)), new DefaultValueAttribute(true) }, typeof(Links), CustomPropertyTypes.TextProperty);
                
                
 
@@ -326,7 +326,7 @@ namespace SydeVel.Studio.User_Controls
                     // This reads the source properties again rather than reusing what the
                     // constructor read. Both reads must return the same names, or a descriptor
                     // will point at a key the constructor never stored.
-                    sp1 = repo.GetProperties(_oObject.ID, _oObject.ObjectTypeID, PropertyTypes.Source, true, _queryargs);
+                    sp1 = repo.GetProperties(_oObject.ID, _oObject.ObjectTypeID, PropertyTypes.SourceProperty, true, _queryargs);
                     foreach (Property item in sp1)
                     {
                         // A null description is replaced on the fetched item so the grid's help
@@ -335,13 +335,13 @@ namespace SydeVel.Studio.User_Controls
                         // The name gets the same trailing space the constructor used as the
                         // dictionary key. Descriptor names and dictionary keys must match exactly,
                         // or GetPropertyValue throws KeyNotFoundException.
-                        this._Properties[Cnt] = new MyCustomProperty(item.Name + " ", new Attribute[] { new DescriptionAttribute(item.MetadataDescription), new CategoryAttribute("Source Properties"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
+                        this._Properties[Cnt] = new MyCustomProperty(item.Name + " ", new Attribute[] { new DescriptionAttribute(item.MetadataDescription), new CategoryAttribute("Source Properties"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
                         Cnt = Cnt + 1;
                         sp.Add(item);
                     }
                 #endregion
 
-                this._Properties[Cnt] = new MyCustomProperty("Body", new Attribute[] { new DescriptionAttribute("Long Text Body Metadata"), new CategoryAttribute("Long Text"), new EditorAttribute(typeof(TextTypeEditor), typeof(UITypeEditor)) , new DefaultValueAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("Body", new Attribute[] { new DescriptionAttribute("Long Text Body Metadata"), new CategoryAttribute("Long Text"), new EditorAttribute(typeof(TextTypeEditor), typeof(UITypeEditor)) , new DefaultValueAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
                
                 #region Custom Properties
@@ -358,7 +358,7 @@ namespace SydeVel.Studio.User_Controls
                         Type t = typeof(string);
                         switch (item.CustomPropertyType)
                         {
-                            case CustomPropertyTypes.DropDown:
+                            case CustomPropertyTypes.ValidValueListDropDown:
                                 t = typeof(List<string>);
                                 item.MetadataDescription =  item.MetadataDescription == null ? "Custom Property description not provided." : item.MetadataDescription;
                                 // DropDown is the only case that passes the valid-value list to
@@ -367,7 +367,7 @@ namespace SydeVel.Studio.User_Controls
                                 this._Properties[Cnt] = new MyCustomProperty(item.Name, new Attribute[] { new BrowsableAttribute(true), new DescriptionAttribute(item.MetadataDescription), new CategoryAttribute("Custom Properties"), new ReadOnlyAttribute(item.Deleted == true ? true : false), new PropertyTypeAttribute(item.CustomPropertyType), new DefaultValueAttribute(true) }, item.ValidValues.ToList(), t, item.CustomPropertyType);
                                 Cnt = Cnt + 1;
                                 break;
-                            case CustomPropertyTypes.Text:
+                            case CustomPropertyTypes.TextProperty:
                                 t = typeof(string);
                                 item.MetadataDescription = item.MetadataDescription == null ? "Custom Property description not provided." : item.MetadataDescription;
                                 // A custom property flagged Deleted is shown read-only, but it is
@@ -375,7 +375,7 @@ namespace SydeVel.Studio.User_Controls
                                 this._Properties[Cnt] = new MyCustomProperty(item.Name, new Attribute[] { new DescriptionAttribute(item.MetadataDescription), new CategoryAttribute("Custom Properties"), new ReadOnlyAttribute(item.Deleted == true ? true : false), new PropertyTypeAttribute(item.CustomPropertyType) }, t, item.CustomPropertyType);
                                 Cnt = Cnt + 1;
                                 break;
-                            case CustomPropertyTypes.Date:
+                            case CustomPropertyTypes.DateTimePicker:
                                 t = typeof(DateTime);
                                 item.MetadataDescription = item.MetadataDescription == null ? "Custom Property description not provided." : item.MetadataDescription;
                                 this._Properties[Cnt] = new MyCustomProperty(item.Name, new Attribute[] { new DescriptionAttribute(item.MetadataDescription), new CategoryAttribute("Custom Properties"), new ReadOnlyAttribute(item.Deleted == true ? true : false), new PropertyTypeAttribute(item.CustomPropertyType) }, t, item.CustomPropertyType);
@@ -387,13 +387,13 @@ namespace SydeVel.Studio.User_Controls
                                 this._Properties[Cnt] = new MyCustomProperty(item.Name, new Attribute[] { new DescriptionAttribute(item.MetadataDescription), new CategoryAttribute("Custom Properties"), new ReadOnlyAttribute(item.Deleted == true ? true : false), new PropertyTypeAttribute(item.CustomPropertyType) }, t, item.CustomPropertyType);
                                 Cnt = Cnt + 1;
                                 break;
-                            case CustomPropertyTypes.YesNo:
+                            case CustomPropertyTypes.BooleanCheckBox:
                                 t = typeof(bool);
                                 item.MetadataDescription = item.MetadataDescription == null ? "Custom Property description not provided." : item.MetadataDescription;
                                 this._Properties[Cnt] = new MyCustomProperty(item.Name, new Attribute[] { new DescriptionAttribute(item.MetadataDescription), new CategoryAttribute("Custom Properties"), new ReadOnlyAttribute(item.Deleted == true ? true : false), new PropertyTypeAttribute(item.CustomPropertyType) }, t, item.CustomPropertyType);
                                 Cnt = Cnt + 1;
                                 break;
-                            case CustomPropertyTypes.Mask:
+                            case CustomPropertyTypes.TextPropertyWithMask:
                                 t = typeof(string);
                                 item.MetadataDescription = item.MetadataDescription == null ? "Custom Property description not provided." : item.MetadataDescription;
                                 // A masked property carries its InputMask through MaskAttribute.
@@ -414,39 +414,39 @@ namespace SydeVel.Studio.User_Controls
               
                 // DisplayName "(Name)" changes only the shown label. The descriptor name "Object
                 // Name" is still the dictionary key.
-                this._Properties[Cnt] = new MyCustomProperty("Object Name", new Attribute[] { new DisplayNameAttribute("(Name)"), new DescriptionAttribute("Name of the Object/Artifact within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true), new DefaultValueAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("Object Name", new Attribute[] { new DisplayNameAttribute("(Name)"), new DescriptionAttribute("Name of the Object/Artifact within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true), new DefaultValueAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
-                this._Properties[Cnt] = new MyCustomProperty("ID", new Attribute[] { new DescriptionAttribute("Internal ID of the Object within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("ID", new Attribute[] { new DescriptionAttribute("Internal ID of the Object within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
-                this._Properties[Cnt] = new MyCustomProperty("GUID", new Attribute[] { new DescriptionAttribute("Global Unique Identifier within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("GUID", new Attribute[] { new DescriptionAttribute("Global Unique Identifier within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
-                this._Properties[Cnt] = new MyCustomProperty("Object Type Name", new Attribute[] { new DescriptionAttribute("Object Type name of the object within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true), new DefaultValueAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("Object Type Name", new Attribute[] { new DescriptionAttribute("Object Type name of the object within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true), new DefaultValueAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
-                this._Properties[Cnt] = new MyCustomProperty("Object Type ID", new Attribute[] { new DescriptionAttribute("Object Type ID of the object within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("Object Type ID", new Attribute[] { new DescriptionAttribute("Object Type ID of the object within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
-                this._Properties[Cnt] = new MyCustomProperty("Metadata Source", new Attribute[] { new DescriptionAttribute("Metadata Source Name for the the object within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("Metadata Source", new Attribute[] { new DescriptionAttribute("Metadata Source Name for the the object within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
-                this._Properties[Cnt] = new MyCustomProperty("Metadata Catalog", new Attribute[] { new DescriptionAttribute("Metadata Catalog Name for the the object within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("Metadata Catalog", new Attribute[] { new DescriptionAttribute("Metadata Catalog Name for the the object within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
                 // This field is declared as a string, while the constructor stores
                 // oobject.LastUpdated as is.
-                this._Properties[Cnt] = new MyCustomProperty("Last Updated", new Attribute[] { new DescriptionAttribute("Last Updated within the repository Timestamp."), new CategoryAttribute("Change Information"), new ReadOnlyAttribute(true)}, typeof(string), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("Last Updated", new Attribute[] { new DescriptionAttribute("Last Updated within the repository Timestamp."), new CategoryAttribute("Change Information"), new ReadOnlyAttribute(true)}, typeof(string), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
-                this._Properties[Cnt] = new MyCustomProperty("Changed By", new Attribute[] { new DescriptionAttribute("Object Last changed by within the repsoitory."), new CategoryAttribute("Change Information"), new ReadOnlyAttribute(true)}, typeof(string), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("Changed By", new Attribute[] { new DescriptionAttribute("Object Last changed by within the repsoitory."), new CategoryAttribute("Change Information"), new ReadOnlyAttribute(true)}, typeof(string), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
                 // The display name differs from the key "Change_Info", which must stay as it is to
                 // match the constructor.
-                this._Properties[Cnt] = new MyCustomProperty("Change_Info", new Attribute[] { new DisplayNameAttribute("Change Information"), new DescriptionAttribute("Object Change Tracking Information."), new CategoryAttribute("Change Information"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("Change_Info", new Attribute[] { new DisplayNameAttribute("Change Information"), new DescriptionAttribute("Object Change Tracking Information."), new CategoryAttribute("Change Information"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
-                this._Properties[Cnt] = new MyCustomProperty("Deleted", new Attribute[] { new DescriptionAttribute("Deleted flag for the object within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true)}, typeof(bool), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("Deleted", new Attribute[] { new DescriptionAttribute("Deleted flag for the object within the repository."), new CategoryAttribute("Repository"), new ReadOnlyAttribute(true)}, typeof(bool), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
-                this._Properties[Cnt] = new MyCustomProperty("Parent Object Name", new Attribute[] { new DescriptionAttribute("Parent Object Name of relative within the physical taxonomy within the repository."), new CategoryAttribute("Taxonomy"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("Parent Object Name", new Attribute[] { new DescriptionAttribute("Parent Object Name of relative within the physical taxonomy within the repository."), new CategoryAttribute("Taxonomy"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
-                this._Properties[Cnt] = new MyCustomProperty("Parent Object Id", new Attribute[] { new DescriptionAttribute("Parent Object Name of relative within the physical taxonomy within the repository."), new CategoryAttribute("Taxonomy"), new ReadOnlyAttribute(true) }, typeof(string),CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("Parent Object Id", new Attribute[] { new DescriptionAttribute("Parent Object Name of relative within the physical taxonomy within the repository."), new CategoryAttribute("Taxonomy"), new ReadOnlyAttribute(true) }, typeof(string),CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
-                this._Properties[Cnt] = new MyCustomProperty("Parent GUID", new Attribute[] { new DescriptionAttribute("Parent Object Global Unique Identifier references the parent object."), new CategoryAttribute("Taxonomy"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("Parent GUID", new Attribute[] { new DescriptionAttribute("Parent Object Global Unique Identifier references the parent object."), new CategoryAttribute("Taxonomy"), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
-                this._Properties[Cnt] = new MyCustomProperty("Strong Taxonomy", new Attribute[] { new DescriptionAttribute("Determines if Parent Ids are used in the taxonomy"), new CategoryAttribute("Taxonomy"), new ReadOnlyAttribute(true) }, typeof(bool), CustomPropertyTypes.Text);
+                this._Properties[Cnt] = new MyCustomProperty("Strong Taxonomy", new Attribute[] { new DescriptionAttribute("Determines if Parent Ids are used in the taxonomy"), new CategoryAttribute("Taxonomy"), new ReadOnlyAttribute(true) }, typeof(bool), CustomPropertyTypes.TextProperty);
                 Cnt = Cnt + 1;
 
             }
@@ -466,24 +466,24 @@ namespace SydeVel.Studio.User_Controls
                 // because the mode is fixed at construction.
                 this._Properties = new PropertyDescriptor[255];
                 
-                this._Properties[0] = new MyCustomProperty("MetadataDescription", new Attribute[] { new DescriptionAttribute("Metadata Description Max Length 512"), new DisplayNameAttribute("Metadata Description"), new CategoryAttribute("Attributes"), new DefaultValueAttribute(true), new TypeConverterAttribute(typeof(string)) }, typeof(string), CustomPropertyTypes.Text);
-                this._Properties[1] = new MyCustomProperty("ValidValues", new Attribute[] { new DescriptionAttribute("If Custom Property is a Valid Value List provide these values"), new DisplayNameAttribute("Valid Values"), new CategoryAttribute("Business Rules"), new DefaultValueAttribute(true) }, typeof(string[]), CustomPropertyTypes.Text);
-                this._Properties[2] = new MyCustomProperty("ValueRequired", new Attribute[] { new DescriptionAttribute("Property value required by users updating this property"), new DisplayNameAttribute("Value Required"), new CategoryAttribute("Business Rules"), new DefaultValueAttribute(true) }, typeof(bool), CustomPropertyTypes.Text);
-                this._Properties[3] = new MyCustomProperty("CustomPropertyType", new Attribute[] { new DescriptionAttribute("Type of the Custom Property"), new DisplayNameAttribute("Custom Property Type"), new CategoryAttribute("Editing Settings"), new DefaultValueAttribute(true), new ReadOnlyAttribute(true) }, typeof(CustomPropertyTypes), CustomPropertyTypes.Text);
+                this._Properties[0] = new MyCustomProperty("MetadataDescription", new Attribute[] { new DescriptionAttribute("Metadata Description Max Length 512"), new DisplayNameAttribute("Metadata Description"), new CategoryAttribute("Attributes"), new DefaultValueAttribute(true), new TypeConverterAttribute(typeof(string)) }, typeof(string), CustomPropertyTypes.TextProperty);
+                this._Properties[1] = new MyCustomProperty("ValidValues", new Attribute[] { new DescriptionAttribute("If Custom Property is a Valid Value List provide these values"), new DisplayNameAttribute("Valid Values"), new CategoryAttribute("Business Rules"), new DefaultValueAttribute(true) }, typeof(string[]), CustomPropertyTypes.TextProperty);
+                this._Properties[2] = new MyCustomProperty("ValueRequired", new Attribute[] { new DescriptionAttribute("Property value required by users updating this property"), new DisplayNameAttribute("Value Required"), new CategoryAttribute("Business Rules"), new DefaultValueAttribute(true) }, typeof(bool), CustomPropertyTypes.TextProperty);
+                this._Properties[3] = new MyCustomProperty("CustomPropertyType", new Attribute[] { new DescriptionAttribute("Type of the Custom Property"), new DisplayNameAttribute("Custom Property Type"), new CategoryAttribute("Editing Settings"), new DefaultValueAttribute(true), new ReadOnlyAttribute(true) }, typeof(CustomPropertyTypes), CustomPropertyTypes.TextProperty);
                 Type t;
                 switch (_CustomProperty.CustomPropertyType)
                 {
-                    case CustomPropertyTypes.DropDown:
+                    case CustomPropertyTypes.ValidValueListDropDown:
                          t = typeof(List<string>);
                          // DefaultValue becomes read-only once the definition is either deleted or
                          // disabled. For example, Deleted=false with Disabled=true still locks it.
                          this._Properties[4] = new MyCustomProperty("DefaultValue", new Attribute[] { new DisplayNameAttribute("Default Value"), new BrowsableAttribute(true), new DescriptionAttribute("Custom Property Default Value. Valid Values List DropDown"), new CategoryAttribute("Editing Settings"), new ReadOnlyAttribute(_CustomProperty.Deleted == false && _CustomProperty.Disabled == false ? false : true), new PropertyTypeAttribute(_CustomProperty.CustomPropertyType), new DefaultValueAttribute(true) }, _CustomProperty.ValidValues.ToList(), t, _CustomProperty.CustomPropertyType);
                         break;
-                    case CustomPropertyTypes.Text:
+                    case CustomPropertyTypes.TextProperty:
                          t = typeof(string);
                         this._Properties[4] = new MyCustomProperty("DefaultValue", new Attribute[] { new DisplayNameAttribute("Default Value"), new BrowsableAttribute(true), new DescriptionAttribute("Custom Property Default Value. Text Property"), new CategoryAttribute("Editing Settings"), new ReadOnlyAttribute(_CustomProperty.Deleted == false && _CustomProperty.Disabled == false ? false : true), new PropertyTypeAttribute(_CustomProperty.CustomPropertyType),new DefaultValueAttribute(true) }, t, _CustomProperty.CustomPropertyType);
                         break;
-                    case CustomPropertyTypes.Date:
+                    case CustomPropertyTypes.DateTimePicker:
                         t = typeof(DateTime);
                         // Only the Date and Mask defaults carry the definition's InputMask. The
                         // other types ignore it here.
@@ -493,17 +493,17 @@ namespace SydeVel.Studio.User_Controls
                         t = typeof(int);
                         this._Properties[4] = new MyCustomProperty("DefaultValue", new Attribute[] { new DisplayNameAttribute("Default Value"), new BrowsableAttribute(true), new DescriptionAttribute("Custom Property Default Value. Numeric Selector"), new CategoryAttribute("Editing Settings"), new ReadOnlyAttribute(_CustomProperty.Deleted == false && _CustomProperty.Disabled == false ? false : true), new PropertyTypeAttribute(_CustomProperty.CustomPropertyType), new DefaultValueAttribute(true) }, t, _CustomProperty.CustomPropertyType);
                         break;
-                    case CustomPropertyTypes.YesNo:
+                    case CustomPropertyTypes.BooleanCheckBox:
                         t = typeof(bool);
                         this._Properties[4] = new MyCustomProperty("DefaultValue", new Attribute[] { new DisplayNameAttribute("Default Value"), new BrowsableAttribute(true), new DescriptionAttribute("Custom Property Default Value. Boolean Checkbox"), new CategoryAttribute("Editing Settings"), new ReadOnlyAttribute(_CustomProperty.Deleted == false && _CustomProperty.Disabled == false ? false : true), new PropertyTypeAttribute(_CustomProperty.CustomPropertyType), new DefaultValueAttribute(true) }, t, _CustomProperty.CustomPropertyType);
                         break;
-                    case CustomPropertyTypes.Mask:
+                    case CustomPropertyTypes.TextPropertyWithMask:
                         t = typeof(string);
                         this._Properties[4] = new MyCustomProperty("DefaultValue", new Attribute[] { new DisplayNameAttribute("Default Value"), new BrowsableAttribute(true), new DescriptionAttribute("Custom Property Default Value. Masked Input"), new CategoryAttribute("Editing Settings"), new ReadOnlyAttribute(_CustomProperty.Deleted == false && _CustomProperty.Disabled == false ? false : true), new PropertyTypeAttribute(_CustomProperty.CustomPropertyType), new DefaultValueAttribute(true), new MaskAttribute(_CustomProperty.InputMask), new TypeConverterAttribute(typeof(string))   }, t, _CustomProperty.CustomPropertyType);
                         break;
                     // Category has its own descriptor here, but the constructor sends it to the
                     // default branch, so its value is the raw string.
-                    case CustomPropertyTypes.Category:
+                    case CustomPropertyTypes.CategoryList:
                         t = typeof(string);
                         this._Properties[4] = new MyCustomProperty("DefaultValue", new Attribute[] { new DisplayNameAttribute("Default Value"), new BrowsableAttribute(true), new DescriptionAttribute("Custom Property Default Value. Category Picker type property"), new CategoryAttribute("Editing Settings"), new ReadOnlyAttribute(_CustomProperty.Deleted == false && _CustomProperty.Disabled == false ? false : true), new PropertyTypeAttribute(_CustomProperty.CustomPropertyType), new DefaultValueAttribute(true) }, t, _CustomProperty.CustomPropertyType);
                         break;
@@ -513,17 +513,17 @@ namespace SydeVel.Studio.User_Controls
                         break;
                 }
 
-                this._Properties[5] = new MyCustomProperty("Disabled", new Attribute[] { new DescriptionAttribute("Property is disabled. Select this if you wish to deactivate usage of the custom property."), new DisplayNameAttribute("Disabled"), new CategoryAttribute("Editing Settings"), new DefaultValueAttribute(true) }, typeof(bool), CustomPropertyTypes.Text);
-                this._Properties[6] = new MyCustomProperty("InputMask", new Attribute[] { new DescriptionAttribute("Property formatted Input Mask. Enforces an input pattern for data entry."), new DisplayNameAttribute("Input Mask"), new CategoryAttribute("Editing Settings"), new DefaultValueAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
-                this._Properties[7] = new MyCustomProperty("Ordinal", new Attribute[] { new DescriptionAttribute("Property Ordinal"), new CategoryAttribute("Editing Settings"), new DefaultValueAttribute(true) }, typeof(int), CustomPropertyTypes.Text);
-                this._Properties[8] = new MyCustomProperty("ReadOnly", new Attribute[] { new DescriptionAttribute("Property is Read Only. Users cannot enter values."), new DisplayNameAttribute("Read Only"), new CategoryAttribute("Editing Settings"), new DefaultValueAttribute(true) }, typeof(bool), CustomPropertyTypes.Text);
-                this._Properties[9] = new MyCustomProperty("ParentObjectType", new Attribute[] { new DescriptionAttribute("Parent Object Type"), new DisplayNameAttribute("Parent Object Type"), new CategoryAttribute("Hierarchy"), new DefaultValueAttribute(false), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
-                this._Properties[10] = new MyCustomProperty("ParentGUID", new Attribute[] { new DescriptionAttribute("Parent GUID"), new DisplayNameAttribute("Parent GUID"), new CategoryAttribute("Hierarchy"), new DefaultValueAttribute(false), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
-                this._Properties[11] = new MyCustomProperty("Deleted", new Attribute[] { new DescriptionAttribute("Deleted Flag"), new CategoryAttribute("Repository"), new DefaultValueAttribute(false), new ReadOnlyAttribute(true) }, typeof(bool), CustomPropertyTypes.Text);
-                this._Properties[12] = new MyCustomProperty("DomainMappingType", new Attribute[] { new DescriptionAttribute("Domain Mapping Type"), new DisplayNameAttribute("Domain Mapping Type"), new CategoryAttribute("Repository"), new DefaultValueAttribute(false), new ReadOnlyAttribute(true) }, typeof(DomainMappingTypes), CustomPropertyTypes.Text);
-                this._Properties[13] = new MyCustomProperty("GUID", new Attribute[] { new DescriptionAttribute("Custom Property GUID"), new CategoryAttribute("Repository"), new DefaultValueAttribute(false), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
-                this._Properties[14] = new MyCustomProperty("ID", new Attribute[] { new DescriptionAttribute("ID"), new CategoryAttribute("Repository"), new DefaultValueAttribute(false), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
-                this._Properties[15] = new MyCustomProperty("Name", new Attribute[] { new DescriptionAttribute("Name"), new CategoryAttribute("Repository"), new DefaultValueAttribute(false), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.Text);
+                this._Properties[5] = new MyCustomProperty("Disabled", new Attribute[] { new DescriptionAttribute("Property is disabled. Select this if you wish to deactivate usage of the custom property."), new DisplayNameAttribute("Disabled"), new CategoryAttribute("Editing Settings"), new DefaultValueAttribute(true) }, typeof(bool), CustomPropertyTypes.TextProperty);
+                this._Properties[6] = new MyCustomProperty("InputMask", new Attribute[] { new DescriptionAttribute("Property formatted Input Mask. Enforces an input pattern for data entry."), new DisplayNameAttribute("Input Mask"), new CategoryAttribute("Editing Settings"), new DefaultValueAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
+                this._Properties[7] = new MyCustomProperty("Ordinal", new Attribute[] { new DescriptionAttribute("Property Ordinal"), new CategoryAttribute("Editing Settings"), new DefaultValueAttribute(true) }, typeof(int), CustomPropertyTypes.TextProperty);
+                this._Properties[8] = new MyCustomProperty("ReadOnly", new Attribute[] { new DescriptionAttribute("Property is Read Only. Users cannot enter values."), new DisplayNameAttribute("Read Only"), new CategoryAttribute("Editing Settings"), new DefaultValueAttribute(true) }, typeof(bool), CustomPropertyTypes.TextProperty);
+                this._Properties[9] = new MyCustomProperty("ParentObjectType", new Attribute[] { new DescriptionAttribute("Parent Object Type"), new DisplayNameAttribute("Parent Object Type"), new CategoryAttribute("Hierarchy"), new DefaultValueAttribute(false), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
+                this._Properties[10] = new MyCustomProperty("ParentGUID", new Attribute[] { new DescriptionAttribute("Parent GUID"), new DisplayNameAttribute("Parent GUID"), new CategoryAttribute("Hierarchy"), new DefaultValueAttribute(false), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
+                this._Properties[11] = new MyCustomProperty("Deleted", new Attribute[] { new DescriptionAttribute("Deleted Flag"), new CategoryAttribute("Repository"), new DefaultValueAttribute(false), new ReadOnlyAttribute(true) }, typeof(bool), CustomPropertyTypes.TextProperty);
+                this._Properties[12] = new MyCustomProperty("DomainMappingType", new Attribute[] { new DescriptionAttribute("Domain Mapping Type"), new DisplayNameAttribute("Domain Mapping Type"), new CategoryAttribute("Repository"), new DefaultValueAttribute(false), new ReadOnlyAttribute(true) }, typeof(DomainMappingTypes), CustomPropertyTypes.TextProperty);
+                this._Properties[13] = new MyCustomProperty("GUID", new Attribute[] { new DescriptionAttribute("Custom Property GUID"), new CategoryAttribute("Repository"), new DefaultValueAttribute(false), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
+                this._Properties[14] = new MyCustomProperty("ID", new Attribute[] { new DescriptionAttribute("ID"), new CategoryAttribute("Repository"), new DefaultValueAttribute(false), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
+                this._Properties[15] = new MyCustomProperty("Name", new Attribute[] { new DescriptionAttribute("Name"), new CategoryAttribute("Repository"), new DefaultValueAttribute(false), new ReadOnlyAttribute(true) }, typeof(string), CustomPropertyTypes.TextProperty);
                 
             }
             return this._Properties;

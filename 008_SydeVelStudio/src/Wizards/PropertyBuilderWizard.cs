@@ -342,7 +342,7 @@ namespace SydeVel.Studio.Wizards
                 {
                     case "Text": 
                         e.NewPage = wizardPageTextPropertyFinsh;
-                        _Property.CustomPropertyType = MetaModel.CustomPropertyTypes.String;
+                        _Property.CustomPropertyType = MetaModel.CustomPropertyTypes.TextProperty;
                         propertySummaryTextPreview.PropertyName = textBoxCustomPropertyName.Text;
                         propertySummaryTextPreview.PropertyDescription = textBoxCustomPropertyDescscription.Text;
                         propertySummaryTextPreview.PropertyRequired = checkBoxCustomPropertyRequired.Checked;
@@ -357,15 +357,15 @@ namespace SydeVel.Studio.Wizards
                         break;
                     case "Text Property with Mask":
                         e.NewPage = wizardPageInputMask;
-                        _Property.CustomPropertyType = MetaModel.CustomPropertyTypes.StringWithInputMask;
+                        _Property.CustomPropertyType = MetaModel.CustomPropertyTypes.TextPropertyWithMask;
                         break;
                     case "Valid Values List":
                         e.NewPage = wizardPagePropertyValidValues;
-                        _Property.CustomPropertyType = MetaModel.CustomPropertyTypes.StringList;
+                        _Property.CustomPropertyType = MetaModel.CustomPropertyTypes.ValidValueListDropDown;
                         break;
                     case "Category Picker":
                         e.NewPage = wizardPageCategoryPicker;
-                        _Property.CustomPropertyType = MetaModel.CustomPropertyTypes.CategoryPicker;
+                        _Property.CustomPropertyType = MetaModel.CustomPropertyTypes.CategoryList;
                         break;
                     case "Date Time Picker":
                         e.NewPage = wizardPageDateTimeInput;
@@ -374,7 +374,7 @@ namespace SydeVel.Studio.Wizards
                     case "Boolean True/False":
                         e.NewPage = wizardPageBoolean;
                         checkBoxBoolean.Text = textBoxCustomPropertyName.Text;
-                        _Property.CustomPropertyType = MetaModel.CustomPropertyTypes.Boolean;
+                        _Property.CustomPropertyType = MetaModel.CustomPropertyTypes.BooleanCheckBox;
                         break;
                     case "Numeric":
                         e.NewPage = wizardPageNumeric;
@@ -461,7 +461,7 @@ namespace SydeVel.Studio.Wizards
                 propertySummaryBoolean.PropertyDescription = textBoxCustomPropertyDescscription.Text;
                 propertySummaryBoolean.PropertyRequired = checkBoxCustomPropertyRequired.Checked;
                 checkBoxBoolean.Text = textBoxCustomPropertyName.Text;
-                _Property.CustomPropertyType = MetaModel.CustomPropertyTypes.Boolean;
+                _Property.CustomPropertyType = MetaModel.CustomPropertyTypes.BooleanCheckBox;
                 // Cleared so that a mask or serialized configuration left over from another kind,
                 // visited before going Back, is not saved with a yes/no property.
                 _Property.InputMask = "";

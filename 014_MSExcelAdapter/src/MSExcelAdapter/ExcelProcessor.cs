@@ -213,30 +213,30 @@ namespace MSExcelAdapter
                         mapper.ResetWorkingObject(ScanArgs);
 
                         // map information to repository
-                        mapper.MapBaseProperties(metaObject.Name, MetadataMapper.BaseProperties.Name);
+                        mapper.MapBaseProperties(metaObject.Name, MetadataMapper.BaseProperties.ObjectName);
                         mapper.MapBaseProperties(metaObject.ObjectType, MetadataMapper.BaseProperties.ObjectType);
-                        mapper.MapBaseProperties(objectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectTypeId);
-                        mapper.MapBaseProperties(mMetadataCatalog, MetadataMapper.BaseProperties.Catalog);
-                        mapper.MapBaseProperties(mapper.RootObjectParentId, MetadataMapper.BaseProperties.ObjectId);
+                        mapper.MapBaseProperties(objectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
+                        mapper.MapBaseProperties(mMetadataCatalog, MetadataMapper.BaseProperties.ObjectParent);
+                        mapper.MapBaseProperties(mapper.RootObjectParentId, MetadataMapper.BaseProperties.ObjectParentID);
 
                         // various text fiels
                         if (string.IsNullOrWhiteSpace(metaObject.Body) == false)
                         {
-                            mapper.MapBaseProperties(metaObject.Body, MetadataMapper.BaseProperties.Body);
+                            mapper.MapBaseProperties(metaObject.Body, MetadataMapper.BaseProperties.ObjectBody);
                         }
                         if (string.IsNullOrWhiteSpace(metaObject.Comments) == false)
                         {
-                            mapper.MapBaseProperties(metaObject.Comments, MetadataMapper.BaseProperties.Comment);
+                            mapper.MapBaseProperties(metaObject.Comments, MetadataMapper.BaseProperties.ObjectComments);
                         }
                         if (string.IsNullOrWhiteSpace(metaObject.Description) == false)
                         {
-                            mapper.MapBaseProperties(metaObject.Description, MetadataMapper.BaseProperties.Description);
+                            mapper.MapBaseProperties(metaObject.Description, MetadataMapper.BaseProperties.ObjectDescription);
                         }
 
                         // map additional props
                         foreach (KeyValuePair<string, string> property in metaObject.Properties)
                         {
-                            mapper.MapProperty(property.Key, property.Value, SydeVel.MetaModel.PropertyTypes.Text);
+                            mapper.MapProperty(property.Key, property.Value, SydeVel.MetaModel.PropertyTypes.SourceProperty);
                         }
 
                         // send to database

@@ -81,7 +81,7 @@ namespace MSExcelAdapter
             this.mObjectTypes.Add(new ObjectType { Name = "Select an object type" });
             // Index 0 holds this placeholder, so any index of 1 or more is a real repository type.
             // The enable checks on the Ok and Preview buttons depend on that.
-            this.mObjectTypes.AddRange(this.mRepository.GetObjectTypesDetail(new RepositoryQueryResultArgs { DeletedResultsBehavior = RepositoryQueryResultArgs.DeletedMode.Exclude }));
+            this.mObjectTypes.AddRange(this.mRepository.GetObjectTypesDetail(new RepositoryQueryResultArgs { DeletedResultsBehavior = RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted }));
 
             this.cmboObjectType.DataSource = this.mObjectTypes;
             this.cmboObjectType.DisplayMember = "Name";

@@ -154,32 +154,32 @@ namespace OLEDBImportAdapter
                     {
                         mapper.ResetWorkingObject(ScanArgs);
                         long id = Repository.GetNextKey;// next free key from the repository
-                        RepositoryMapper.MapBaseProperties(id.ToString(), MetadataMapper.BaseProperties.naturalName);
-                        mapper.MapBaseProperties(item.Name, MetadataMapper.BaseProperties.displayName);
-                        mapper.MapBaseProperties(item.ObjectType, MetadataMapper.BaseProperties.otype);
-                        mapper.MapBaseProperties(typetok.ToString(), MetadataMapper.BaseProperties.token);
-                        mapper.MapBaseProperties(this.mMetadataCatalog, MetadataMapper.BaseProperties.catalog);
-                        mapper.MapBaseProperties(mapper.RootObjectParentId, MetadataMapper.BaseProperties.parentToken);
+                        RepositoryMapper.MapBaseProperties(id.ToString(), MetadataMapper.BaseProperties.ObjectID);
+                        mapper.MapBaseProperties(item.Name, MetadataMapper.BaseProperties.ObjectName);
+                        mapper.MapBaseProperties(item.ObjectType, MetadataMapper.BaseProperties.ObjectTypeName);
+                        mapper.MapBaseProperties(typetok.ToString(), MetadataMapper.BaseProperties.ObjectType);
+                        mapper.MapBaseProperties(this.mMetadataCatalog, MetadataMapper.BaseProperties.ObjectParent);
+                        mapper.MapBaseProperties(mapper.RootObjectParentId, MetadataMapper.BaseProperties.ObjectParentID);
 
                         if (!string.IsNullOrWhiteSpace(item.Body))
                         {
-                            mapper.MapBaseProperties(item.Body, MetadataMapper.BaseProperties.body);
+                            mapper.MapBaseProperties(item.Body, MetadataMapper.BaseProperties.ObjectBody);
                         }
 
                         if (!string.IsNullOrWhiteSpace(item.Comments))
                         {
-                            mapper.MapBaseProperties(item.Comments, MetadataMapper.BaseProperties.comments);
+                            mapper.MapBaseProperties(item.Comments, MetadataMapper.BaseProperties.ObjectComments);
                         }
 
                         if (!string.IsNullOrWhiteSpace(item.Description))
                         {
-                            mapper.MapBaseProperties(item.Description, MetadataMapper.BaseProperties.description);
+                            mapper.MapBaseProperties(item.Description, MetadataMapper.BaseProperties.ObjectDescription);
                         }
 
 
                         foreach (KeyValuePair<string, string> kv in item.Properties)
                         {
-                            mapper.MapProperty(kv.Key, kv.Value, SydeVel.MetaModel.PropertyTypes.symbolDef);
+                            mapper.MapProperty(kv.Key, kv.Value, SydeVel.MetaModel.PropertyTypes.SourceProperty);
                         }
 
 

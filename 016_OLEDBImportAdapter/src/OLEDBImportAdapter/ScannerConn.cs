@@ -93,7 +93,7 @@ namespace OLEDBImportAdapter
             // The placeholder sits at index 0, so the enable checks treat index 0 as "no type
             // chosen" and require an index of 1 or more.
             mObjectTypes.Add(new ObjectType { Name = "Select an object type" });
-            mObjectTypes.AddRange(mRepository.GetObjectTypesDetail(new RepositoryQueryResultArgs { DeletedResultsBehavior = RepositoryQueryResultArgs.DeletedMode.Exclude }));
+            mObjectTypes.AddRange(mRepository.GetObjectTypesDetail(new RepositoryQueryResultArgs { DeletedResultsBehavior = RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted }));
             cmboObjectType.DataSource = mObjectTypes;
             cmboObjectType.DisplayMember = @"Name";
             

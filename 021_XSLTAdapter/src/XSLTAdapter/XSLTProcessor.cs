@@ -200,12 +200,12 @@ namespace XSLTAdapter
                     // The working object must be reset before mapping, otherwise properties from
                     // the previous object would be carried into this one.
                     mapper.ResetWorkingObject(ScanArgs);
-                    mapper.MapBaseProperties(fileName, SydeVel.ScanEngine.MetadataMapper.BaseProperties.Name);
+                    mapper.MapBaseProperties(fileName, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectName);
                     mapper.MapBaseProperties("File", SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectType);
-                    mapper.MapBaseProperties(rootObjectTypeId.ToString(), SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectTypeId);
-                    mapper.MapBaseProperties(mapper.RootObjectParentId, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ParentId);
-                    mapper.MapBaseProperties(mMetadataCatalog, SydeVel.ScanEngine.MetadataMapper.BaseProperties.Catalog);
-                    mapper.MapProperty("Full Path", p.Key, SydeVel.MetaModel.PropertyTypes.Software);
+                    mapper.MapBaseProperties(rootObjectTypeId.ToString(), SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectType);
+                    mapper.MapBaseProperties(mapper.RootObjectParentId, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectParentID);
+                    mapper.MapBaseProperties(mMetadataCatalog, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectParent);
+                    mapper.MapProperty("Full Path", p.Key, SydeVel.MetaModel.PropertyTypes.SourceProperty);
 
                     // If requested change system of record
                     SetSystemOfRecord(mapper.CurrentWorkingObject);
@@ -272,21 +272,21 @@ namespace XSLTAdapter
                     mapper.ResetWorkingObject(ScanArgs);
 
                     // Now map the metadata
-                    mapper.MapBaseProperties(metadataObject.Name, SydeVel.ScanEngine.MetadataMapper.BaseProperties.Name);
+                    mapper.MapBaseProperties(metadataObject.Name, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectName);
                     mapper.MapBaseProperties(metadataObject.ObjectTypeName, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectType);
-                    mapper.MapBaseProperties(objectTypeId.ToString(), SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectTypeId);
+                    mapper.MapBaseProperties(objectTypeId.ToString(), SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectType);
                     // A child's Catalog is its parent's name, so for first-level objects that is
                     // the file name, not the user's catalog.
-                    mapper.MapBaseProperties(parentName, SydeVel.ScanEngine.MetadataMapper.BaseProperties.Catalog);
-                    mapper.MapBaseProperties(parentId.ToString(), SydeVel.ScanEngine.MetadataMapper.BaseProperties.ParentId);
+                    mapper.MapBaseProperties(parentName, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectParent);
+                    mapper.MapBaseProperties(parentId.ToString(), SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectParentID);
 
                     // Blank text fields are left unmapped rather than written as empty values.
                     if (!string.IsNullOrWhiteSpace(metadataObject.Body))
-                        mapper.MapBaseProperties(metadataObject.Body, SydeVel.ScanEngine.MetadataMapper.BaseProperties.Body);
+                        mapper.MapBaseProperties(metadataObject.Body, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectBody);
                     if (!string.IsNullOrWhiteSpace(metadataObject.Comments))
-                        mapper.MapBaseProperties(metadataObject.Comments, SydeVel.ScanEngine.MetadataMapper.BaseProperties.Comments);
+                        mapper.MapBaseProperties(metadataObject.Comments, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectComments);
                     if (!string.IsNullOrWhiteSpace(metadataObject.Description))
-                        mapper.MapBaseProperties(metadataObject.Description, SydeVel.ScanEngine.MetadataMapper.BaseProperties.Description);
+                        mapper.MapBaseProperties(metadataObject.Description, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectDescription);
 
                     // Map any custom or source properties
                     if (metadataObject.Properties != null)
@@ -295,7 +295,7 @@ namespace XSLTAdapter
                         {
                             // Only SourceProperty maps to Software; CustomProperty and any other
                             // value map to Custom.
-                            SydeVel.MetaModel.PropertyTypes type = (p.type == MetadataObjectsXML.MetadataObjectTypePropertyType.SourceProperty ? SydeVel.MetaModel.PropertyTypes.Software : SydeVel.MetaModel.PropertyTypes.Custom);
+                            SydeVel.MetaModel.PropertyTypes type = (p.type == MetadataObjectsXML.MetadataObjectTypePropertyType.SourceProperty ? SydeVel.MetaModel.PropertyTypes.SourceProperty : SydeVel.MetaModel.PropertyTypes.UserDefined);
                             mapper.MapProperty(p.Name, p.Value, type);
                         }
                     }

@@ -139,7 +139,7 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 
 				
 
-				if(oProperty.PropertyType == PropertyTypes.BuiltIn)
+				if(oProperty.PropertyType == PropertyTypes.BultInProperty)
 				{
 					strpropdescr = (oProperty.MetadataDescription != null) ? oProperty.MetadataDescription : "Built-In Property";
 					oProperty.LastChanged = MetadataObject.LastUpdated;
@@ -148,7 +148,7 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 					oProperty.GUID =MetadataObject.GUID;
 				}
 
-				if (oProperty.PropertyType == PropertyTypes.Keyword )
+				if (oProperty.PropertyType == PropertyTypes.KeywordDescription )
 				{
 					strpropdescr = "Keyword Description is used for fast keyword searching." ;
 					oProperty.LastChanged = MetadataObject.LastUpdated;
@@ -158,7 +158,7 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 
 				}
 
-				if (oProperty.PropertyType == PropertyTypes.Keyword_Comment  )
+				if (oProperty.PropertyType == PropertyTypes.KeywordComments  )
 				{
 					strpropdescr = "Keyword Comments are extended comments used for keyword searching." ;
 					oProperty.LastChanged = MetadataObject.LastUpdated;
@@ -187,7 +187,7 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 
 			{
 
-				case PropertyTypes.URI_Document: 
+				case PropertyTypes.LinkedDocument: 
 
 				string [] args11;
 				args11=(oProperty.Value).Split("|".ToCharArray(),5);
@@ -207,8 +207,8 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 					
 					break;	
  
-				case PropertyTypes.Source : 
-				case PropertyTypes.Target:
+				case PropertyTypes.SourceMapping : 
+				case PropertyTypes.TargetMapping:
 					MetadataObject MetaObj;
 
  
@@ -239,7 +239,7 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
     		
 					break;	
  
-				case PropertyTypes.Body:
+				case PropertyTypes.MetadataBody:
 					MetadataLayout = MetadataLayout.Replace("PropertyType_Holder", thetype.ToString());
 					MetadataLayout = MetadataLayout.Replace("PropertyMetadataDescription_Holder", "Built in Metadata Body Property. The Metadata Body property describes the full text content of an object such as source code or the contents of a file.");
 					MetadataLayout = MetadataLayout.Replace("LastUpdated_Holder", oProperty.LastChanged);
@@ -406,17 +406,17 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 				if (
 						(oProperty.PropertyType != PropertyTypes.UserDefined) 
 						&&
-						(oProperty.PropertyType != PropertyTypes.URI_Document) 
+						(oProperty.PropertyType != PropertyTypes.LinkedDocument) 
 						&&
-						(oProperty.PropertyType != PropertyTypes.Body) 
+						(oProperty.PropertyType != PropertyTypes.MetadataBody) 
 						&&
-						(oProperty.PropertyType != PropertyTypes.Source ) 
+						(oProperty.PropertyType != PropertyTypes.SourceMapping ) 
 						&&
-						(oProperty.PropertyType != PropertyTypes.Target) 
+						(oProperty.PropertyType != PropertyTypes.TargetMapping) 
 						&&
-						(oProperty.PropertyType != PropertyTypes.Default_Lineage_URL) 
+						(oProperty.PropertyType != PropertyTypes.CatalogMapping) 
 						&&
-						(oProperty.PropertyType != PropertyTypes.Default_Lineage_ImageURL) 
+						(oProperty.PropertyType != PropertyTypes.MetadataSourceMapping) 
 					)
 				{
 
@@ -509,19 +509,19 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 			{
 			
 				if (
-						(oProperty.PropertyType != PropertyTypes.Description) 
+						(oProperty.PropertyType != PropertyTypes.KeywordDescription) 
 						&&
-						(oProperty.PropertyType != PropertyTypes.URI_Document) 
+						(oProperty.PropertyType != PropertyTypes.LinkedDocument) 
 						&&
-						(oProperty.PropertyType != PropertyTypes.Body) 
+						(oProperty.PropertyType != PropertyTypes.MetadataBody) 
 						&&
-						(oProperty.PropertyType != PropertyTypes.Source ) 
+						(oProperty.PropertyType != PropertyTypes.SourceMapping ) 
 						&&
-						(oProperty.PropertyType != PropertyTypes.Target) 
+						(oProperty.PropertyType != PropertyTypes.TargetMapping) 
 						&&
-						(oProperty.PropertyType != PropertyTypes.Default_Lineage_URL) 
+						(oProperty.PropertyType != PropertyTypes.CatalogMapping) 
 						&&
-						(oProperty.PropertyType != PropertyTypes.Default_Lineage_ImageURL) 
+						(oProperty.PropertyType != PropertyTypes.MetadataSourceMapping) 
 				   )
 				{
 					Alternate = !Alternate; 
@@ -614,11 +614,11 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 			foreach (Property oProperty in oobject.PropertyCollection)
 			{
 				if (
-						(oProperty.PropertyType == PropertyTypes.URI_Document)
+						(oProperty.PropertyType == PropertyTypes.LinkedDocument)
 						||
-						(oProperty.PropertyType == PropertyTypes.Default_Lineage_URL) 
+						(oProperty.PropertyType == PropertyTypes.CatalogMapping) 
 						||
-						(oProperty.PropertyType == PropertyTypes.Default_Lineage_ImageURL) 
+						(oProperty.PropertyType == PropertyTypes.MetadataSourceMapping) 
 					)
 				{
 
@@ -641,14 +641,14 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 
 					switch  (oProperty.PropertyType)
 					{
-						case PropertyTypes.URI_Document:
+						case PropertyTypes.LinkedDocument:
 
 							Propsection2 = Propsection2 + "<td><img src=images\\icon.external.links.jpg>";
 							Propsection2 = Propsection2 + "<a href='" + args10[1] + "'Title='View Document' target='new'>" + oProperty.Name + "</a></td>";
 							Propsection2 = Propsection2 + "<TD>" +  args10[0] + "</td>";
 							break;
 
-						case PropertyTypes.Default_Lineage_URL: 
+						case PropertyTypes.CatalogMapping: 
 
 							Catalog oCatalog = REPOS.GetMetadataCatalog(Convert.ToInt32(oProperty.Value));
 							Propsection2 = Propsection2 + "<td><img src=images\\database.ico width='16px' height='16px'>";
@@ -656,7 +656,7 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 							Propsection2 = Propsection2 + "<TD>" + oCatalog.Description + "</td>";
 							break;
 
-						case PropertyTypes.Default_Lineage_ImageURL: 
+						case PropertyTypes.MetadataSourceMapping: 
 
 							MetadataSource oSource = REPOS.GetMetadataSource(Convert.ToInt32(oProperty.Value));
 							Propsection2 = Propsection2 + "<td><img src=images\\database.ico width='16px' height='16px'>";
@@ -723,7 +723,7 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 
 			foreach (Property oProperty in oobject.PropertyCollection)
 			{
-				if ((oProperty.PropertyType == PropertyTypes.Target ) || (oProperty.PropertyType == PropertyTypes.Source))
+				if ((oProperty.PropertyType == PropertyTypes.TargetMapping ) || (oProperty.PropertyType == PropertyTypes.SourceMapping))
 				{
 					Alternate = !Alternate; 
 					if (Alternate)
@@ -757,11 +757,11 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 						Propsection2 = Propsection2 + "<TD>" + MapObject.MetadataCatalog + "</td>";
 						Propsection2 = Propsection2 + "<TD>" + MapObject.Parent + "</td>";
 						Propsection2 = Propsection2 + "<TD>";
-						if (oProperty.PropertyType == PropertyTypes.Target)
+						if (oProperty.PropertyType == PropertyTypes.TargetMapping)
 						{
 							Propsection2 = Propsection2 + "TARGET MAPPING";
 						}
-						if (oProperty.PropertyType == PropertyTypes.Source)
+						if (oProperty.PropertyType == PropertyTypes.SourceMapping)
 						{
 							Propsection2 = Propsection2 + "SOURCE MAPPING";
 						}

@@ -44,9 +44,9 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
             // and gets the empty node created at the top.
             switch (Type)
             {
-                        case DomainMappingTypes.MetadataStore:
+                        case DomainMappingTypes.MetadataSource:
                                 Node BM = new Node();
-                                NodeBuilder.SetNodeImageAndTag(BM, null, DomainTypes.MetadataStoreDomain);
+                                NodeBuilder.SetNodeImageAndTag(BM, null, DomainTypes.DomainRepositoryMetadataSources);
 
                                 //Business metadata sources 
                                 BM.Nodes.Add(GetRepositoryMetadataRootTreeNode(ResultsMode, false));
@@ -78,18 +78,18 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
             // builder instead. Any other type leaves the node untagged.
             switch (Type)
             {
-                case DomainMappingTypes.LineageGroups:
+                case DomainMappingTypes.LineageGroup:
                     tn.Text = "Repository Lineage Groups";
-                    tn.Tag = new AdvTreeTagItem(new Domain("Repository Lineage Groups", "Lineage Groups Domain", "Provides Lineage Filtering", DomainMappingTypes.LineageGroups, "{FD01B2CE-0F4A-4852-96AD-1543EC8C3D38}"), DomainTypes.LineageDomain);
+                    tn.Tag = new AdvTreeTagItem(new Domain("Repository Lineage Groups", "Lineage Groups Domain", "Provides Lineage Filtering", DomainMappingTypes.LineageGroup, "{FD01B2CE-0F4A-4852-96AD-1543EC8C3D38}"), DomainTypes.LineageRootGroup);
                     break;
-                case DomainMappingTypes.ObjectTypes:
+                case DomainMappingTypes.ObjectType:
                     tn.Text = "Repository Object Types";
-                    tn.Tag = new AdvTreeTagItem(new Domain("Repository Object Types", "Repository Object Types", "Object Type Designer", DomainMappingTypes.ObjectTypes, "{9C5B383C-804F-429C-A8F9-98A837FE7B83}"), DomainTypes.ObjectTypesDomain);
+                    tn.Tag = new AdvTreeTagItem(new Domain("Repository Object Types", "Repository Object Types", "Object Type Designer", DomainMappingTypes.ObjectType, "{9C5B383C-804F-429C-A8F9-98A837FE7B83}"), DomainTypes.DomainAllObjectTypes);
                     break;
-                case DomainMappingTypes.MetadataStore:
-                    NodeBuilder.SetNodeImageAndTag(tn, null, DomainTypes.MetadataStoreDomain);
+                case DomainMappingTypes.MetadataSource:
+                    NodeBuilder.SetNodeImageAndTag(tn, null, DomainTypes.DomainRepositoryMetadataSources);
                     break;
-                case DomainMappingTypes.LogicalData:
+                case DomainMappingTypes.Semantics:
                     NodeBuilder.SetNodeImageAndTag(tn, null, DomainTypes.DummyNode);
                     break;
             }
@@ -155,7 +155,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
             dataSourceRootMetadata.Text = "(All) Metadata Sources";
             // This tag uses the same GUID as the uncategorized root below. The two roots are told
             // apart on expansion only by their exact node text.
-            object TagConstruct = new Domain("(All) Metadata Sources", "All Repository Metadata Sources Domain", "All Metadata Sources", DomainMappingTypes.MetadataStore, "{2AEFE07A-879D-40FA-848E-D6FA49F48860}"); ;
+            object TagConstruct = new Domain("(All) Metadata Sources", "All Repository Metadata Sources Domain", "All Metadata Sources", DomainMappingTypes.MetadataSource, "{2AEFE07A-879D-40FA-848E-D6FA49F48860}"); ;
             NodeBuilder.SetNodeImageAndTag(dataSourceRootMetadata, TagConstruct, DomainTypes.CatalogsDomain);
             NodeBuilder.AddDummyLoadingSubNode(dataSourceRootMetadata);
             return dataSourceRootMetadata;
@@ -194,7 +194,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
             dataSourceRootMetadata.Text = "(All Uncategorized) Metadata Sources";
             // The node text must stay exactly "(All Uncategorized) Metadata Sources". The
             // expansion handler matches on that text, not on this tag.
-            object TagConstruct = new Domain("(All) Metadata Sources", "All Uncategorized Metadata Sources", "All Uncategorized Repository Metadata Sources Domain", DomainMappingTypes.MetadataStore, "{2AEFE07A-879D-40FA-848E-D6FA49F48860}"); ;
+            object TagConstruct = new Domain("(All) Metadata Sources", "All Uncategorized Metadata Sources", "All Uncategorized Repository Metadata Sources Domain", DomainMappingTypes.MetadataSource, "{2AEFE07A-879D-40FA-848E-D6FA49F48860}"); ;
             NodeBuilder.SetNodeImageAndTag(dataSourceRootMetadata, TagConstruct, DomainTypes.CatalogsDomain);
             NodeBuilder.AddDummyLoadingSubNode(dataSourceRootMetadata);
             return dataSourceRootMetadata;
@@ -259,7 +259,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                  
                 }
 
-                NodeBuilder.SetNodeImageAndTag(childObjectTypeNode, OoType, DomainTypes.CatalogObjectTypeTierDomain);
+                NodeBuilder.SetNodeImageAndTag(childObjectTypeNode, OoType, DomainTypes.ObjectType);
 
                 // In read-only mode, object type nodes show an unchecked checkbox so they can be
                 // picked.
@@ -360,7 +360,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                 #region Special Case Business Semantics and Taxonomy
 
                 //Catch the special case and push the metadata sources and categories instead
-                if (TDomain.Type == DomainMappingTypes.LogicalData & TDomain.Name == "Business Semantics and Taxonomies")
+                if (TDomain.Type == DomainMappingTypes.Semantics & TDomain.Name == "Business Semantics and Taxonomies")
                 {
                     // get the data sources and categories
                     MetadataSources SrcCollection = r.GetRootMetadataSourcesByDomain("Business Metadata", ResultsMode);
@@ -369,14 +369,14 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     NodeBuilder.SetNodeImageAndTag(e.Node, TDomain, DomainTypes.DummyNode);
                     
 
-                    Categories DescendentCategories = r.GetDistinctCategoriesByType(DomainMappingTypes.LogicalData, 4, ResultsMode);
+                    Categories DescendentCategories = r.GetDistinctCategoriesByType(DomainMappingTypes.Semantics, 4, ResultsMode);
 
                     //clear all the child items
                     e.Node.Nodes.Clear();                   
 
                     // Clearing must come before this call, because it adds the subcategory nodes
                     // straight onto e.Node.
-                    CreateSubCategoriesTreeNodes(DomainMappingTypes.LogicalData, 4, ResultsMode, e.Node);
+                    CreateSubCategoriesTreeNodes(DomainMappingTypes.Semantics, 4, ResultsMode, e.Node);
 
                     CreateMetadataSourcesSubNodes(SrcCollection, ResultsMode, e.Node);
                 }
@@ -387,11 +387,11 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
 
                 // This branch rebuilds the node from scratch: first the two "(All)" source roots,
                 // then one expandable node per metadata store category.
-                if (TDomain.Type == DomainMappingTypes.MetadataStore && TDomain.Name == "Technical Metadata Store")
+                if (TDomain.Type == DomainMappingTypes.MetadataSource && TDomain.Name == "Technical Metadata Store")
                 {
                     e.Node.Nodes.Clear();
 
-                    Categories DescendentCategories = r.GetDistinctCategoriesByType(DomainMappingTypes.MetadataStore, 0, ResultsMode);
+                    Categories DescendentCategories = r.GetDistinctCategoriesByType(DomainMappingTypes.MetadataSource, 0, ResultsMode);
 
                     e.Node.Nodes.Add(GetRepositoryMetadataRootTreeNode(ResultsMode, false));
                     e.Node.Nodes.Add(GetRepositoryMetadataRootUncategorizedTreeNode(ResultsMode, false));
@@ -452,7 +452,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                         foreach (MetadataSource SourceItems in Source)
                         {
                             //return the collection
-                            catColl = r.GetItemsCategories(DomainMappingTypes.MetadataStore, SourceItems.ID, ResultsMode);
+                            catColl = r.GetItemsCategories(DomainMappingTypes.MetadataSource, SourceItems.ID, ResultsMode);
 
                             if (catColl.Count == 0)
                             {
@@ -614,12 +614,12 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     NodeBuilder.SetNodeImageAndTag(e.Node, null, DomainTypes.SecureAllUsersFolderDomain, true);
                     e.Node.Nodes.Clear();
                     // Each system group becomes a leaf node, with no loading placeholder.
-                    Groups OGroups = SecurityDAL.GetGroups(RoleType.System);
+                    Groups OGroups = SecurityDAL.GetGroups(RoleType.ApplicationRole);
 
                     foreach (Group OGroup in OGroups)
                     {
                         Node UserGroupControl = new Node();
-                        NodeBuilder.SetNodeImageAndTag(UserGroupControl, OGroup, DomainTypes.SecureAllUsersDomain, false);
+                        NodeBuilder.SetNodeImageAndTag(UserGroupControl, OGroup, DomainTypes.SecurityGroup, false);
                         e.Node.Nodes.Add(UserGroupControl);
                     }
                 }
@@ -628,12 +628,12 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                 {
                     NodeBuilder.SetNodeImageAndTag(e.Node, null, DomainTypes.SecureRootUsersFolderDomain, true);
                     e.Node.Nodes.Clear();
-                    Logins OUsers = SecurityDAL.GetLoginsUsers(RoleType.System, 0);
+                    Logins OUsers = SecurityDAL.GetLoginsUsers(RoleType.ApplicationRole, 0);
 
                     foreach (Login User in OUsers)
                     {
                         Node UserControl = new Node();
-                        NodeBuilder.SetNodeImageAndTag(UserControl, User, DomainTypes.SecureRootUsersDomain, false);
+                        NodeBuilder.SetNodeImageAndTag(UserControl, User, DomainTypes.SecurityUser, false);
                         e.Node.Nodes.Add(UserControl);
                     }
                 }
@@ -644,13 +644,13 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     NodeBuilder.SetNodeImageAndTag(e.Node, null, DomainTypes.SecureCatalogsFolderDomain, true);
                     // This folder lists the catalog-level groups, fetched before its old children
                     // are cleared.
-                    Groups OGroup = SecurityDAL.GetGroups(RoleType.Catalog);
+                    Groups OGroup = SecurityDAL.GetGroups(RoleType.CatalogRole);
                     e.Node.Nodes.Clear();
 
                     foreach (Group OCatalog in OGroup)
                     {
                         Node CatalogNode = new Node();
-                        NodeBuilder.SetNodeImageAndTag(CatalogNode, OCatalog, DomainTypes.SecureCatalogsDomain, false);
+                        NodeBuilder.SetNodeImageAndTag(CatalogNode, OCatalog, DomainTypes.CatalogSecurityRole, false);
                         e.Node.Nodes.Add(CatalogNode);
                     }
                 }
@@ -663,13 +663,13 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     // users folder.
                     Catalog OCatalog = (Catalog)((AdvTreeTagItem)e.Node.Parent.Parent.Tag).oObject;
 
-                    Logins OUsers = SecurityDAL.GetLoginsUsers(RoleType.Catalog, OCatalog.ID);
+                    Logins OUsers = SecurityDAL.GetLoginsUsers(RoleType.CatalogRole, OCatalog.ID);
                     e.Node.Nodes.Clear();
 
                     foreach (Login User in OUsers)
                     {
                         Node UserGroupControl = new Node();
-                        NodeBuilder.SetNodeImageAndTag(UserGroupControl, User, DomainTypes.SecureCatalogUsersDomain, false);
+                        NodeBuilder.SetNodeImageAndTag(UserGroupControl, User, DomainTypes.CatalogSecurityUser, false);
                         e.Node.Nodes.Add(UserGroupControl);
                     }
                 }
@@ -708,7 +708,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
         static void CreateCatalogSecuritySubNodes(AdvTreeNodeEventArgs e, Catalog OCatalog)
         {
             Node SecurityNode = new Node();
-            NodeBuilder.SetNodeImageAndTag(SecurityNode, null, DomainTypes.SecureCatalogFolderDomain);
+            NodeBuilder.SetNodeImageAndTag(SecurityNode, null, DomainTypes.DomainCatalogSecurity);
 
             //Catalog Administrative Rolesets
             Node CatalogUserGroups = new Node();
@@ -733,11 +733,11 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
         public static Node GetRootUserGroupTreeNode(DomainMappingTypes Type, RepositoryQueryResultArgs ResultsMode)
         {
             Dal SecurityDAL = new Dal();
-            Logins SecureRootUsers = SecurityDAL.GetLoginsUsers(RoleType.System, 0);
-            Groups SecureAllUsers = SecurityDAL.GetGroups(RoleType.System);
+            Logins SecureRootUsers = SecurityDAL.GetLoginsUsers(RoleType.ApplicationRole, 0);
+            Groups SecureAllUsers = SecurityDAL.GetGroups(RoleType.ApplicationRole);
 
             Node secureFolder = new Node();
-            NodeBuilder.SetNodeImageAndTag(secureFolder, null, DomainTypes.SecureFolderDomain);
+            NodeBuilder.SetNodeImageAndTag(secureFolder, null, DomainTypes.DomainSecurity);
 
             //users and groups to add
             Node secureUsers = new Node();

@@ -74,7 +74,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     "Technical Metadata Store",
                     "Repository Metadata Sources Built in Domain",
                     "Built in category container for metadata sources and categories for all repository metadata",
-                    MetaModel.DomainMappingTypes.TECHNICAL_METADATA,
+                    MetaModel.DomainMappingTypes.MetadataSource,
                     "{FBC447F5-9CF2-4C1A-9082-34F4F9B437C2}"), DomainTypes.TechnicalMetadataContainer);
                     ExpandingNode.Image = ControlResources.TechnicalMetadata;
 
@@ -100,7 +100,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     ExpandingNode.Tag = new AdvTreeTagItem(ms, MetaModel.DomainTypes.MetadataSource);
 
                     break;
-                case MetaModel.DomainTypes.Catalog:
+                case MetaModel.DomainTypes.MetadataCatalog:
 
                     MetaModel.Catalog cat = (MetaModel.Catalog)NodeObject;
                  
@@ -115,7 +115,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     if (cat.Rescan == false && cat.Deleted == true) { ExpandingNode.Image = GDI.ConvertToGrayscale(ControlResources.Database); }
 
                     ExpandingNode.Text = cat.Name;
-                    ExpandingNode.Tag = new AdvTreeTagItem(cat, DomainTypes.Catalog);
+                    ExpandingNode.Tag = new AdvTreeTagItem(cat, DomainTypes.MetadataCatalog);
 
                     break;
                 case MetaModel.DomainTypes.ObjectType:
@@ -173,7 +173,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     "Repository",
                     "Repository Root Domain",
                     "SydeVel Repository Instance",
-                    MetaModel.DomainMappingTypes.REPOSITORY,
+                    MetaModel.DomainMappingTypes.Repository,
                     "{46B8EAED-6DC0-4609-8D95-4DEB2A8D1E91}"), DomainTypes.RepositoryContainer);
                     ExpandingNode.Image = ControlResources.BrareRo;
 
@@ -185,7 +185,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     "Repository Object Types",
                     "Repository Object Types Domain",
                     "Object Types",
-                    MetaModel.DomainMappingTypes.OBJECT_TYPES,
+                    MetaModel.DomainMappingTypes.ObjectType,
                     "{8C955F01-1502-4D93-8A21-4DAE38CB405E}"), DomainTypes.ObjectTypesContainer);
 
                     ExpandingNode.Image = ControlResources.Hierarchy2icon;
@@ -198,7 +198,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     "Business Semantics and Taxonomies",
                     "Repository Metadata Semantics Built in Domain",
                     "Built in category container for Business Metadata",
-                    MetaModel.DomainMappingTypes.BUSINESS_METADATA,
+                    MetaModel.DomainMappingTypes.Semantics,
                     "{FB6ACD8E-0E8A-4DDB-87CC-E1DE1D7454B7}"), DomainTypes.BusinessMetadataContainer);
 
                     ExpandingNode.Image = ControlResources.BusinessSemanticsAndTaxonomies;
@@ -221,7 +221,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     ExpandingNode.Text = ggroup.GroupName;
                     ExpandingNode.Tag = new AdvTreeTagItem(ggroup, DomainTypes.GlobalSecurityGroup);
                     break;
-                case DomainTypes.GlobalSecurityGroupContainer:
+                case DomainTypes.SecurityGroups:
 
                     ExpandingNode.Text = "Groups/Roles";
                     // The Domain name differs from the node caption; the caption is what the tree
@@ -230,21 +230,21 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     "Groups Roles",
                     "Security Groups/Roles",
                     "Security Groups are assigned permissions to act as roles. Logins and Users are mapped to Groups.",
-                    MetaModel.DomainMappingTypes.GLOBAL_ROLE,
-                    "{3B8CFDC8-5DF5-4ACC-81BD-FFAB0F0031C9}"), DomainTypes.GlobalSecurityGroupContainer);
+                    MetaModel.DomainMappingTypes.SecurityGroups,
+                    "{3B8CFDC8-5DF5-4ACC-81BD-FFAB0F0031C9}"), DomainTypes.SecurityGroups);
 
                     if (OpenFolderView == true) { ExpandingNode.Image = ControlResources.Folder_Open; }
                     else { ExpandingNode.Image = ControlResources.Folder_Closed; }
                     break;
-                case DomainTypes.GlobalSecurityLoginContainer:
+                case DomainTypes.SecurityLogins:
 
                     ExpandingNode.Text = "Logins";
                     ExpandingNode.Tag = new AdvTreeTagItem(new MetaModel.Domain(
                     "Logins",
                     "Security Logins",
                     "Logins are Mapped from Windows Users or SydeVel Navtive Users",
-                    MetaModel.DomainMappingTypes.GLOBAL_LOGIN,
-                    "{8CC837BE-F607-4C4D-B93C-7D6EFDD57543}"), DomainTypes.GlobalSecurityLoginContainer);
+                    MetaModel.DomainMappingTypes.SecurityLogins,
+                    "{8CC837BE-F607-4C4D-B93C-7D6EFDD57543}"), DomainTypes.SecurityLogins);
 
                     if (OpenFolderView == true) { ExpandingNode.Image = ControlResources.Folder_Open; }
                     else { ExpandingNode.Image = ControlResources.Folder_Closed; }
@@ -256,7 +256,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     ExpandingNode.Text = group.GroupName;
                     ExpandingNode.Tag = new AdvTreeTagItem(group, DomainTypes.SecurityGroup);
                     break;
-                case DomainTypes.SecurityGroupsContainer:
+                case DomainTypes.CatalogSecurityRoles:
 
                     ExpandingNode.Text = "Roles";
                     // The caption "Roles" and the Domain name "Catalog Roles" differ on purpose of
@@ -265,8 +265,8 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     "Catalog Roles",
                     "Security Roles",
                     "Provides Security Group Roles",
-                    MetaModel.DomainMappingTypes.CATALOG_ROLE,
-                    "{07288A72-7FFD-4DD3-AA9D-C002A1653964}"), DomainTypes.SecurityGroupsContainer);
+                    MetaModel.DomainMappingTypes.SecurityGroups,
+                    "{07288A72-7FFD-4DD3-AA9D-C002A1653964}"), DomainTypes.CatalogSecurityRoles);
 
                     if (OpenFolderView == true) { ExpandingNode.Image = ControlResources.Folder_Open; }
                     else { ExpandingNode.Image = ControlResources.Folder_Closed; }
@@ -278,15 +278,15 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     ExpandingNode.Text = login.LoginName;
                     ExpandingNode.Tag = new AdvTreeTagItem(login, DomainTypes.SecurityLogin);
                     break;
-                case DomainTypes.SecurityUsersContainer:
+                case DomainTypes.CatalogSecurityUsers:
 
                     ExpandingNode.Text = "Users";
                     ExpandingNode.Tag = new AdvTreeTagItem(new MetaModel.Domain(
                     "User",
                     "Catalog Users",
                     "Catalog Security Users",
-                    MetaModel.DomainMappingTypes.CATALOG_LOGIN,
-                    "{3CFCBD3C-3D6F-4232-B16A-C2A7BE486D2E}"), DomainTypes.SecurityUsersContainer);
+                    MetaModel.DomainMappingTypes.SecurityLogins,
+                    "{3CFCBD3C-3D6F-4232-B16A-C2A7BE486D2E}"), DomainTypes.CatalogSecurityUsers);
 
                     if (OpenFolderView == true) { ExpandingNode.Image = ControlResources.Folder_Open; }
                     else { ExpandingNode.Image = ControlResources.Folder_Closed; }
@@ -298,7 +298,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     "Application Security",
                     "Security Domain",
                     "Provides Security Management Logins and Roles for the Application",
-                    MetaModel.DomainMappingTypes.GLOBAL_SECURITY,
+                    MetaModel.DomainMappingTypes.Security,
                     "{FD02B2CE-0F4A-4852-95AD-1543EC9FAD38}"), DomainTypes.GlobalSecurityContainer);
 
                     ExpandingNode.Image = ControlResources.SecurityMain;
@@ -313,7 +313,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     "Catalog Security",
                     "Security Domain",
                     "Provides Security Management Logins and Roles for the Catalog",
-                    MetaModel.DomainMappingTypes.SECURITY,
+                    MetaModel.DomainMappingTypes.Security,
                     "{FD02B2CE-0F4A-4852-95BD-1343EC9FAE49}"), DomainTypes.SecurityContainer);
 
                     ExpandingNode.Image = ControlResources.SecurityMain;
