@@ -2559,7 +2559,7 @@ namespace SydeVel.API
                     //this will get the body regardless of whether the props have it or not
                     if (oMetadataObject.Body != null && oMetadataObject.Body.Trim().Length > 0)
                     {
-                        oMetadataObject.PropertyCollection.Add(new Property("Metadata-Body", oMetadataObject.Body.Replace("'", "''"), PropertyTypes.MetadataBody));
+                        oMetadataObject.PropertyCollection.Add(new Property("Metadata-Body", oMetadataObject.Body, PropertyTypes.MetadataBody));
                     }
                     try
                     {

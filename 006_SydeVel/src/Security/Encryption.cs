@@ -71,11 +71,17 @@ namespace SydeVel.Security
 			}
 		}
 
+		/// <summary>No hex digits (the '' or ' ' UpdateCatalog stores for a catalog without a key) gives "".</summary>
 		public static string DecryptProperty(string value, string key)
 		{
+			byte[] cipher = HexEncoding.GetBytes(value);
+			if (cipher.Length == 0)
+			{
+				return string.Empty;
+			}
 			using (TripleDES des = CreateTripleDES(key))
 			{
-				return Encoding.UTF8.GetString(Transform(des.CreateDecryptor(), HexEncoding.GetBytes(value)));
+				return Encoding.UTF8.GetString(Transform(des.CreateDecryptor(), cipher));
 			}
 		}
 	}
