@@ -148,13 +148,13 @@ namespace SydeVel.Security
         public Rights GetRights(long GroupId)
         {
             Rights rights = new Rights();
-            string sql = string.Format(@"SELECT SecurityRight.SecurityRightID, SecurityRight.SecurityRight
+            string sql = string.Format(@"SELECT SecurityRight.SecurityRightID, SecurityRight.SecurityRight, SecurityRight.SecurityRightDescription, SecurityRight.SecurityRightType
             FROM  SecurityGroupAssigns 
             INNER JOIN
             SecurityRightAssign ON SecurityGroupAssigns.SecurityGroupId = SecurityRightAssign.SecurityGroupID 
             INNER JOIN
             SecurityRight ON SecurityRightAssign.SecurityRightID = SecurityRight.SecurityRightID
-            GROUP BY SecurityRight.SecurityRightID, SecurityRight.SecurityRight, SecurityRightAssign.SecurityGroupID
+            GROUP BY SecurityRight.SecurityRightID, SecurityRight.SecurityRight, SecurityRight.SecurityRightDescription, SecurityRight.SecurityRightType, SecurityRightAssign.SecurityGroupID
             HAVING (SecurityRightAssign.SecurityGroupID ={0})", GroupId);
             System.Data.DataSet ds = dbmanager.ExecuteDataSet(CommandType.Text, sql);
             
