@@ -265,10 +265,12 @@ CREATE TABLE MetadataOrganicHistory (
     CMStatus            INTEGER,            -- ChangeInfo.ChangeStatus
     ApprovedBy          TEXT,               -- read only
     -- Never written. Read only by SearchEngine.SQLSearch(ChangeHistory) through
-    -- HydrateLite, which needs these three names.
+    -- HydrateLite, which needs these three names, and by GetOrganicHistoryObject through
+    -- Hydrate, which also needs CheckedOut.
     ParentGUID          TEXT,
     LastUpdated         TEXT,
-    ChangedBy           TEXT
+    ChangedBy           TEXT,
+    CheckedOut          TEXT NOT NULL DEFAULT '0'
 );
 CREATE INDEX IX_MetadataOrganicHistory_OrganicKey ON MetadataOrganicHistory (OrganicKey);
 
@@ -635,7 +637,16 @@ SELECT  s.Serogate              AS Serogate,
         CAST(NULL AS TEXT)      AS szBCRC,
         CAST(NULL AS TEXT)      AS szPCRC,
         CAST(NULL AS TEXT)      AS PropertyValue,
-        CAST(NULL AS TEXT)      AS MetadataPart
+        CAST(NULL AS TEXT)      AS MetadataPart,
+        s.MetadataCatalog       AS MetadataCatalog,
+        s.MetadataSource        AS MetadataSource,
+        s.ObjectTypeName        AS ObjectTypeName,
+        s.ParentId              AS ParentId,
+        s.GUID                  AS GUID,
+        s.CheckedOut            AS CheckedOut,
+        s.LastUpdated           AS LastUpdated,
+        s.ChangedBy             AS ChangedBy,
+        s.Deleted               AS Deleted
 FROM MetadataObjectsMart s;
 
 

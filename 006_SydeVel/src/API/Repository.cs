@@ -554,7 +554,7 @@ namespace SydeVel.API
 
         public MetadataObjects GetObjectsByKeywordSearch(string keyword)
         {
-            string outputString = "SELECT Serogate,ObjectName,MetadataSource,MetadataCatalog,ObjectType,ObjectTypeName,Description,Comments,Parent,ParentId,Guid,ParentGuid,LastUpdated,ChangedBy,ObjectDeleted from MetadataMasterView where (ObjectName like '%" + keyword + "%' OR PropertyName like '%" + keyword + "%' OR Description like '%" + keyword + "%' or Comments  like '%" + keyword + "%' or PropertyValue like '%" + keyword + "%' or MetadataPart like '%" + keyword + "%') and (ObjectDeleted='0')";
+            string outputString = "SELECT Serogate,ObjectName,MetadataSource,MetadataCatalog,ObjectType,ObjectTypeName,Description,Comments,Parent,ParentId,Guid,ParentGuid,LastUpdated,ChangedBy,ObjectDeleted AS Deleted from MetadataMasterView where (ObjectName like '%" + keyword + "%' OR PropertyName like '%" + keyword + "%' OR Description like '%" + keyword + "%' or Comments  like '%" + keyword + "%' or PropertyValue like '%" + keyword + "%' or MetadataPart like '%" + keyword + "%') and (ObjectDeleted='0')";
 
             DataSet ds = SqlOLEDBHelper.ExecuteDataset(ConfigurationRunningValues.RepositoryConnectionString, CommandType.Text, outputString);
             MetadataObjects objects = new MetadataObjects();
@@ -871,7 +871,7 @@ namespace SydeVel.API
             DataSet ds = DAL.FetchPropertiesFromHistory(ParentObjectId, IndexKey);
 
 
-            return ModelHydration.Hydrate(properties, ds); ;
+            return ModelHydration.HydrateFromHistory(properties, ds); ;
 
 
         }

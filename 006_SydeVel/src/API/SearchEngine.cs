@@ -38,7 +38,7 @@ namespace SydeVel.API
 
 			if (mode == SearchMode.ImpactAnalysis)
 			{
-				szSQL = "Select Distinct Serogate, MetadataCatalogName, MetadataSourceName, ObjectName, ObjectType, Parent, Description, Comments, Location " +
+				szSQL = "Select Distinct Serogate, MetadataCatalogName, MetadataSourceName, ObjectName, ObjectType, Parent, Description, Comments, Location, MetadataCatalog, MetadataSource, ObjectTypeName, ParentId, GUID, ParentGUID, LastUpdated, ChangedBy, ObjectDeleted AS Deleted " +
 					" from MetadataMasterView " +
 					" where " +
 					" ObjectType = " + ObjectType.ToString() +
@@ -54,7 +54,7 @@ namespace SydeVel.API
 					"%')";
 			}
 			else	//Shallow Search
-				szSQL = "Select Distinct Serogate, MetadataCatalogName, MetadataSourceName, ObjectName, ObjectType, Parent, Description, Comments, Location " +
+				szSQL = "Select Distinct Serogate, MetadataCatalogName, MetadataSourceName, ObjectName, ObjectType, Parent, Description, Comments, Location, MetadataCatalog, MetadataSource, ObjectTypeName, ParentId, GUID, ParentGUID, LastUpdated, ChangedBy, ObjectDeleted AS Deleted " +
 					" from MetadataMasterView " +
 					" where " +
 					" ObjectType = " + ObjectType.ToString() +
@@ -79,7 +79,7 @@ namespace SydeVel.API
 				
 			if ( mode == SearchMode.ImpactAnalysis )
 			{
-				szSQL = "Select Distinct Serogate, MetadataCatalogName, MetadataSourceName, ObjectName, ObjectTypeId, ObjectType, Parent, Description, Comments, Location " +
+				szSQL = "Select Distinct Serogate, MetadataCatalogName, MetadataSourceName, ObjectName, ObjectTypeId, ObjectType, Parent, Description, Comments, Location, MetadataCatalog, MetadataSource, ObjectTypeName, ParentId, GUID, ParentGUID, LastUpdated, ChangedBy, ObjectDeleted AS Deleted " +
 					" from MetadataMasterView " +
 					" where " +
 					" ObjectType = "+ ObjectType.ToString() +
@@ -97,7 +97,7 @@ namespace SydeVel.API
 					"%')";
 			}
 			else	//Shallow Search
-				szSQL = "Select Distinct Serogate, MetadataCatalogName, MetadataSourceName, ObjectName, ObjectType, Parent, Description, Comments, Location " +
+				szSQL = "Select Distinct Serogate, MetadataCatalogName, MetadataSourceName, ObjectName, ObjectType, Parent, Description, Comments, Location, MetadataCatalog, MetadataSource, ObjectTypeName, ParentId, GUID, ParentGUID, LastUpdated, ChangedBy, ObjectDeleted AS Deleted " +
 					" from MetadataMasterView " +
 					" where " +
 					" ObjectType = "+ ObjectType.ToString() +
@@ -119,7 +119,7 @@ namespace SydeVel.API
 
 		public SydeVel.MetaModel.SnapshotObjects MetaMartSQLSearch(string WhereClause)
 		{			
-			string szSQL = "select Distinct Serogate, MetadataCatalogName, MetadataSourceName, ObjectName, ObjectType, Parent, Description, Comments, Location ,Changed,New,Snapshot,szBCRC,szPCRC  from MetadataMartMasterView " + WhereClause;
+			string szSQL = "select Distinct Serogate, MetadataCatalogName, MetadataSourceName, ObjectName, ObjectType, Parent, Description, Comments, Location ,Changed,New,Snapshot,szBCRC,szPCRC, MetadataCatalog, MetadataSource, ObjectTypeName, ParentId, GUID, CheckedOut, LastUpdated, ChangedBy, Deleted from MetadataMartMasterView " + WhereClause;
 			
 			DataSet ds= SydeVel.DataAccess.SqlOLEDBHelper.ExecuteDataset(ConfigurationRunningValues.RepositoryConnectionString,System.Data.CommandType.Text ,szSQL  );
 	
@@ -130,7 +130,7 @@ namespace SydeVel.API
 
 		public SydeVel.MetaModel.SnapshotObjects MetaMartSQLSearch(string snapshot,string objecttype, string objname,string catalog,string propvalue,string description,string comments,string body,string location)
 		{			
-			string szSQL = "select Distinct Serogate, MetadataCatalogName, MetadataSourceName, ObjectName, ObjectType, Parent, Description, Comments, Location,Changed,New,Snapshot,szBCRC,szPCRC from MetadataMartMasterView ";
+			string szSQL = "select Distinct Serogate, MetadataCatalogName, MetadataSourceName, ObjectName, ObjectType, Parent, Description, Comments, Location,Changed,New,Snapshot,szBCRC,szPCRC, MetadataCatalog, MetadataSource, ObjectTypeName, ParentId, GUID, CheckedOut, LastUpdated, ChangedBy, Deleted from MetadataMartMasterView ";
 
 			string szWhere="";
 

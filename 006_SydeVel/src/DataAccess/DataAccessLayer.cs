@@ -322,12 +322,11 @@ namespace SydeVel.DataAccess
 					szSQLString +=" A.ObjectTypeName, A.ChangedBy, A.LastUpdated, A.CheckedOut, A.Deleted, A.ParentId, A.GUID, A.ParentGUID";
 					szSQLString +=" FROM  MetadataOrganicObjects  A LEFT OUTER JOIN";
 				
-			// The join key follows the same precedence as the filters below. A positive ParentId
-			// links children by ParentId, otherwise a non-empty parent name links them by the
+			// A positive ParentId links children by ParentId, otherwise they are linked by the
 			// Parent column. Children must also share the parent's source and catalog.
 			if(ParentId>0) 
 				szSQLString +=" MetadataOrganicObjects  B ON B.ParentId = A.Serogate AND A.MetadataSource = B.MetadataSource AND A.MetadataCatalog = B.MetadataCatalog";
-			else if (szParent!="")
+			else
 				szSQLString +=" MetadataOrganicObjects  B ON B.Parent = A.ObjectName AND A.MetadataSource = B.MetadataSource AND A.MetadataCatalog = B.MetadataCatalog";
 
 			// Appended to the ON clause, not the WHERE clause, so it only limits which children
