@@ -10,27 +10,15 @@ using DevComponents.DotNetBar.Metro;
 using SydeVel;
 using SydeVel.MetaModel;
 using SydeVel.Utilities;
-using SydeVel.Engine.DataAccessQueries;
 using System.Deployment.Application;
 using System.Xml.Serialization;
 using SydeVel.Security;
 
-using SydeVel.AuditLog;
 using SydeVel.Notifications;
 
-using SydeVel.MetaModel.AdaptorTypes;
-using SydeVel.MetaModel.Tools;
-using SydeVel.Components;
-using SydeVel.ScanningEngine;
 using DevComponents.DotNetBar.Rendering;
 
 
-using SydeVel.Engine;
-using SydeVel.Engine.Copiers;
-using SydeVel.Catalogs.Connections;
-using SydeVel.Search;
-using SydeVel.ScanningEngine.Adapters;
-using SydeVel.DataDictionary;
 
 
 #endregion

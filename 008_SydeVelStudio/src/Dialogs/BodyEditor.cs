@@ -42,7 +42,7 @@ namespace SydeVel.Studio.Dialogs
         /// This class provides syntax formatting for various languages. The
         /// syntax-formatted HTML is shown in the HTML editor control.
         /// </summary>
-        private ColorCode.CodeColorizer colorCoder = new ColorCode.CodeColorizer();
+        private ColorCode.HtmlFormatter colorCoder = new ColorCode.HtmlFormatter();
 
         public BodyEditor()
         {
@@ -168,7 +168,7 @@ namespace SydeVel.Studio.Dialogs
             this.htmlEditorControl_Body.NavigateToUrl("about:blank");
 
             // Only the preview is colorized; the text box keeps the raw text.
-            string html = colorCoder.Colorize(this.textBoxInformation.Text, LanguageOption);
+            string html = colorCoder.GetHtmlString(this.textBoxInformation.Text, LanguageOption);
 
             this.htmlEditorControl_Body.BodyHtml = html;
             this.Text = "Long Text Metadata";

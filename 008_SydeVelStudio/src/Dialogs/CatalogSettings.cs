@@ -12,7 +12,6 @@ using SydeVel.Security;
 using SydeVel.Security.Roles;
 using SydeVel.ScanEngine;
 using SydeVel.Studio.Scanning;
-using SydeVel.Studio.Logging;
 using SydeVel.Studio.Wizards;
 using SydeVel.Utilities;
 using SydeVel.DataAccess;

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using SydeVel.MetaModel;
-using SydeVel.Engine;
 using SydeVel.API;
 using SydeVel.Interface;
 using System.DirectoryServices;

@@ -6,8 +6,6 @@ using SydeVel.MetaModel;
 using SydeVel.ApplicationFramework;
 using System.IO;
 
-using SydeVel.Studio.Data;
-using SydeVel.Studio.RulesDesignerControl;
 using SydeVel.Studio.Dialogs;
 
 namespace SydeVel.Studio.MetaModelDesignerDialogs

@@ -3,13 +3,10 @@
 using System;
 using System.Windows.Forms;
 using SydeVel.MetaModel;
-using SydeVel.MetaModel.Exceptions;
 using SydeVel.API;
 using SydeVel.Studio.Dialogs;
 using DevComponents.AdvTree;
 using DevComponents.TreeGX;
-using SydeVel.Studio.BasePages;
-using SydeVel.Studio.PropertyGridEditors;
 
 using SydeVel.Security;
 using DevComponents.DotNetBar;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using SydeVel.API;
-using SydeVel.Engine;
 using SydeVel.IO;
 using SydeVel.ScanEngine;
 using DevComponents.DotNetBar;

@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar;
-using SydeVel.Engine;
 using SydeVel.ScanEngine;
 using System;
 using System.Windows.Forms;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.DirectoryServices;
 using System.DirectoryServices.AccountManagement;
 using SydeVel.Security;
-using SydeVel.Management;
 using DevComponents.AdvTree;
 using System.Data;
 using SydeVel.MetaModel;

@@ -4,7 +4,6 @@ namespace SydeVel.Studio.User_Controls {
 	using System.Windows.Forms;
 	using System.ComponentModel;
 	using System.Data.SqlClient;
-	using SydeVel.Studio.Forms;
 	using SydeVel.API;
 	using SydeVel.ApplicationFramework;
 	using SydeVel;

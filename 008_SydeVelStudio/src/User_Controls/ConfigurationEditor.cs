@@ -6,8 +6,6 @@ namespace SydeVel.Studio.User_Controls {
 	using DevComponents.DotNetBar;
 	using DevComponents.DotNetBar.Design;
 	using SydeVel.API;
-	using SydeVel.API.Logging;
-	using SydeVel.Engine;
 	using SydeVel.ApplicationFramework;
 	using SydeVel.MetaModel;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using SydeVel.Studio.Library_Extensions;
 using SydeVel.Studio.User_Controls.TreeHelpers;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;

@@ -6,7 +6,6 @@ using DevComponents.DotNetBar;
 using SydeVel.DataAccess;
 using SydeVel.MetaModel;
 using System.ComponentModel;
-using SydeVel.Engine;
 using SydeVel.Studio.Dialogs;
 #endregion
 

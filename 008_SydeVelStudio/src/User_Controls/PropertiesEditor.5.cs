@@ -7,10 +7,12 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+#if OTHER_PROGRAM
 using SydeVel.Engine;
 using SydeVel.Engine.User_Accounts;
 using SydeVel.Module.Constants;
 using GenTabPage = BelvoLia.TabPages.GenTabPage;
+#endif
 
 using SydeVel.Interface;
 
@@ -18,6 +20,7 @@ namespace SydeVel.Studio.User_Controls
 {
     public partial class PropertiesEditor : UserControl
     {
+#if OTHER_PROGRAM // another program's code and a repeat of PropertiesEditor.cs's fields: only InitializeComponent is built
         /// <summary>
         /// This is a public reference that outside code sets. RefreshInformationEditorContent reads
         /// its GUID whenever a link is loaded.
@@ -481,6 +484,7 @@ namespace SydeVel.Studio.User_Controls
 
         #endregion
 
+#endif
         #region Component Designer generated code
 
         private void InitializeComponent()
@@ -2229,6 +2233,7 @@ namespace SydeVel.Studio.User_Controls
 
         #endregion
 
+#if OTHER_PROGRAM // another program's code and a repeat of PropertiesEditor.cs's fields: only InitializeComponent is built
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.ToolStrip toolStrip_PropertyEditor;
         private System.Windows.Forms.ToolStripDropDownButton ToolStripDropDownNew;
@@ -2337,5 +2342,6 @@ namespace SydeVel.Studio.User_Controls
         private System.Windows.Forms.ToolStripMenuItem PopupMappings_Refresh;
         private System.Windows.Forms.ToolStripMenuItem PopupMappings_Details;
         private DevComponents.DotNetBar.StyleManagerAmbient styleManagerAmbient1;
+#endif
     }
 }

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using DevComponents.AdvTree;
 using SydeVel.MetaModel;
 using DevComponents.DotNetBar;
-using SydeVel.Studio.EntityForms;
 
-using HTMLEditorControl;
 
 namespace SydeVel.Studio.User_Controls
 {
@@ -16,7 +14,6 @@ namespace SydeVel.Studio.User_Controls
     {
         #region Event handlers
 
-        public delegate void ObjectChangedDelegate(string source, MetadataObject oObject);
 
         #endregion Event handlers
     }

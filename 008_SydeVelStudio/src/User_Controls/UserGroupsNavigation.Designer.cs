@@ -9,10 +9,8 @@ using System.Drawing;
 using DevComponents.DotNetBar;
 using SydeVel.Interface;
 using SydeVel.Studio.Dialogs;
-using SydeVel.Engine;
 using SydeVel.Studio.User_Controls.TreeHelpers;
 using SydeVel.API;
-using SydeVel.Studio.EngineHandlers;
 
 namespace SydeVel.Studio.User_Controls
   {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using SydeVel.Studio.User_Controls.UITypeEditors;
-using MetadataPropertiesEditor;
+using static SydeVel.Studio.User_Controls.MetadataPropertiesEditor;
 using System.Drawing.Design;
 using SydeVel.MetaModel;
 using System.Windows.Forms.Design;

@@ -7,10 +7,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
 
-using SydeVel.Engine;
 using SydeVel.MetaModel;
-using SydeVel.User_Interface;
-using SydeVel.Engine.Configuration;
 
 namespace SydeVel.Studio.User_Controls.UITypeEditors
 {

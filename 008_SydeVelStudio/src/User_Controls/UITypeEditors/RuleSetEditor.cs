@@ -7,7 +7,6 @@ using System.ComponentModel;
 using SydeVel.Studio.Dialogs;
 using System.Windows.Forms.Design;
 using System.Workflow.Activities.Rules.Design;
-using SydeVel.Studio.Common;
 using SydeVel.RulesEngine;
 
 namespace SydeVel.Studio.User_Controls.UITypeEditors
