@@ -25,7 +25,11 @@ namespace SydeVel.Interface.ActiveDirectoryDialog
         ExternalDomain = 16,
         Workgroup = 32,
         UserEntered = 64,
-        All = 127
+        All = 127,
+        /// <summary>
+        /// No location chosen: the picker uses its own default.
+        /// </summary>
+        Default = None
     }
 
     /// <summary>
@@ -35,7 +39,8 @@ namespace SydeVel.Interface.ActiveDirectoryDialog
     public enum ObjectTypes
     {
         /// <summary>
-        /// Bit flags; All is 63, the union of the six single-bit values.
+        /// Bit flags; All is 127, the union of the seven single-bit values. User and SecurityGroups
+        /// are other names of Users and Groups (the picker's groups are security groups).
         /// </summary>
         None = 0,
         Users = 1,
@@ -44,7 +49,14 @@ namespace SydeVel.Interface.ActiveDirectoryDialog
         Contacts = 8,
         BuiltInGroups = 16,
         WellKnownPrincipals = 32,
-        All = 63
+        DistributionGroups = 64,
+        All = 127,
+        /// <summary>
+        /// No type chosen: the picker uses its own default.
+        /// </summary>
+        Default = None,
+        User = Users,
+        SecurityGroups = Groups
     }
 
     #endregion

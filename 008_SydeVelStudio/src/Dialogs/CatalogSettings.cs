@@ -260,7 +260,7 @@ namespace SydeVel.Studio.Dialogs
 
 
                 //permissions
-                CatalogRoles perms = new Settings().GetCatalogRoles(_Catalog);
+                SydeVel.Security.Roles.CatalogRoles perms = new Settings().GetCatalogRoles(_Catalog);
 
                 // When all access is denied, the three grant boxes are shown unchecked whatever
                 // the stored grants say. The deny box itself is not set in this branch.

@@ -137,7 +137,7 @@ namespace SydeVel.Studio.Dialogs
 		{
 			advTreeCategoryPicker.Nodes.Clear();
 			System.Windows.Forms.TreeNode oNode =  new System.Windows.Forms.TreeNode();
-			oNode = DataAccess.GetRootCategoriesPickerTreeNode(CategoryMappingType, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
+			oNode = Interface.DataAccess.GetRootCategoriesPickerTreeNode(CategoryMappingType, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
 
 			Node mainNode = new Node();
 			mainNode.ImageIndex = oNode.ImageIndex;
@@ -214,11 +214,11 @@ namespace SydeVel.Studio.Dialogs
 				// the branch is cleared and left with no children.
 				if (e.Node.Tag is Category)
 				{
-					oNode = DataAccess.GetSubCategoriesTreeNode(CategoryMappingType, ((Category)e.Node.Tag).ID, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
+					oNode = Interface.DataAccess.GetSubCategoriesTreeNode(CategoryMappingType, ((Category)e.Node.Tag).ID, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
 				}
 				else if (e.Node.Tag is Domain)
 				{
-					oNode = DataAccess.GetSubCategoriesTreeNode(CategoryMappingType, ((Domain)e.Node.Tag).ID, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
+					oNode = Interface.DataAccess.GetSubCategoriesTreeNode(CategoryMappingType, ((Domain)e.Node.Tag).ID, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
 				}
 
 				// Clear Subnodes

@@ -7,13 +7,16 @@ using SydeVel.Studio.User_Controls;
 namespace SydeVel.Studio.Scanning
 {
     /// <summary>
-    /// Choices for a scan run: ScanNow, SaveToServer or Cancel.
+    /// Choices for a scan run: ScanNow, SaveToServer or Cancel. Start (AdapterInvocation) and
+    /// ConfigureAndRun (CatalogSettings) are the callers' names for ScanNow.
     /// </summary>
     public enum ScanAction
     {
         ScanNow,
         SaveToServer,
-        Cancel
+        Cancel,
+        Start = ScanNow,
+        ConfigureAndRun = ScanNow
     }
 
     #region Event handlers

@@ -581,13 +581,10 @@ namespace SydeVel.Studio.Security
                         return;
                     }
 
-					// The environment name is set on the Dal before each UpdateLogin call.
-					DAL.Environment = Services.Context.LocalEnvironment.Name;
 					DAL.UpdateLogin(l, loginType, groups, 0);
                     this.Close();
                     break;
                 case RoleType.CatalogRole:
-					DAL.Environment = Services.Context.LocalEnvironment.Name;
 					// Catalog logins save the login chosen through buttonAddUser, together with
 					// its ParentCatalog. User logins build a new Login from the text boxes and
 					// pass 0.

@@ -119,7 +119,7 @@ namespace SydeVel.Studio.User_Controls
             TreeNode oTreeNodeX = new TreeNode();
             
             // Adds one more root crumb each time it is called. Deleted categories are left out.
-            oTreeNodeX = DataAccess.GetRootCategoriesPickerTreeNode(_CategoryMappingType, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
+            oTreeNodeX = Interface.DataAccess.GetRootCategoriesPickerTreeNode(_CategoryMappingType, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
             
             CrumbBarItem oItemRootX = new CrumbBarItem();
 
@@ -169,7 +169,7 @@ namespace SydeVel.Studio.User_Controls
             {
                try
                {
-                   TreeNode oTreeNodeX = DataAccess.GetSubCategoriesTreeNode(_CategoryMappingType, ((Category)oItemX.Tag).ID, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
+                   TreeNode oTreeNodeX = Interface.DataAccess.GetSubCategoriesTreeNode(_CategoryMappingType, ((Category)oItemX.Tag).ID, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
 
                    foreach (TreeNode oNodeX in oTreeNodeX.Nodes)
                    {
@@ -188,7 +188,7 @@ namespace SydeVel.Studio.User_Controls
 
         private void RecurseSubCategories(CrumbBarItem oItem)
         {
-            TreeNode oTreeNodeX = DataAccess.GetSubCategoriesTreeNode(_CategoryMappingType, ((Category)oItem.Tag).ID, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
+            TreeNode oTreeNodeX = Interface.DataAccess.GetSubCategoriesTreeNode(_CategoryMappingType, ((Category)oItem.Tag).ID, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
 
             foreach (TreeNode oNodeX in oTreeNodeX.Nodes)
             {

@@ -22,7 +22,7 @@ namespace SydeVel.Studio.User_Controls {
         private void toolStripButton_SaveAllChanges_Click(object sender, EventArgs e) {
             var mdObj = new MetadataObject();
             mdObj = _MetadataObject.Clone();
-            var props = new Properties();
+            var props = new MetaModel.Properties();
             var propObj = new Property();
             // Normal Properties
             propObj = new Property();
@@ -101,7 +101,7 @@ namespace SydeVel.Studio.User_Controls {
                 // both see the saved state rather than the local clone.
                 _MetadataObject = REPOS.GetMetadataObject(_MetadataObject.ID);
 
-                ad("Properties Editor", _MetadataObject);
+                ObjectChanged?.Invoke("Properties Editor", _MetadataObject);
 
                 InitializeProperties();
                 SetDirty(false);

@@ -25,7 +25,7 @@ namespace SydeVel.Studio.User_Controls
       InitializeComponent();
       }
 
-    void InitializeNavigator()
+    public void InitializeNavigator()
       {
       treeSecurityBrowser.Nodes.Clear();
       treeSecurityBrowser.Nodes.Add( NavigationTreeHandlers.GetRootUserGroupTreeNode( DomainMappingTypes.Security, NavigatorRepositoryQueryResultArgs ) );

@@ -34,13 +34,13 @@ namespace SydeVel.Studio.User_Controls
             _oObject = oobject;
             repo = repos;
             _queryargs = QueryArgs; 
-            Properties p = new Properties();
+            MetaModel.Properties p = new MetaModel.Properties();
             this._PropertyValues.Add("Description", oobject.Description);
             this._PropertyValues.Add("Comments", oobject.Comments);
             this._PropertyValues.Add("See Also Links", _oObject);
             
             //Get Source Meta Data
-            Properties sp = new Properties();
+            MetaModel.Properties sp = new MetaModel.Properties();
             sp = repo.GetProperties(_oObject.ID, _oObject.ObjectTypeID, PropertyTypes.SourceProperty, true, _queryargs);
 
             foreach (Property item in sp)
@@ -318,11 +318,11 @@ namespace SydeVel.Studio.User_Controls
                
 
                 #region Source Properties
-                    Properties sp = new Properties();
+                    MetaModel.Properties sp = new MetaModel.Properties();
                     // Counting starts at 3 because slots 0 to 2 hold Description, Comments and See
                     // Also Links.
                     int Cnt = 3;
-                    Properties sp1 = new Properties();
+                    MetaModel.Properties sp1 = new MetaModel.Properties();
                     // This reads the source properties again rather than reusing what the
                     // constructor read. Both reads must return the same names, or a descriptor
                     // will point at a key the constructor never stored.

@@ -208,7 +208,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
 
                     // SecurityUser and SecurityLogin share the Login type and icon and differ only
                     // in the tag's domain type.
-                    Security.Login lu = (Security.Login)NodeObject;
+                    SydeVel.Security.Login lu = (SydeVel.Security.Login)NodeObject;
 
                     ExpandingNode.Image = ControlResources.SecurityUser;
                     ExpandingNode.Text = lu.LoginName;
@@ -216,7 +216,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     break;
                 case DomainTypes.GlobalSecurityGroup:
 
-                    Security.Group ggroup = (Security.Group)NodeObject;
+                    SydeVel.Security.Group ggroup = (SydeVel.Security.Group)NodeObject;
                     ExpandingNode.Image = ControlResources.SecurityGroup;
                     ExpandingNode.Text = ggroup.GroupName;
                     ExpandingNode.Tag = new AdvTreeTagItem(ggroup, DomainTypes.GlobalSecurityGroup);
@@ -251,7 +251,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     break;
                 case DomainTypes.SecurityGroup:
 
-                    Security.Group group = (Security.Group)NodeObject;
+                    SydeVel.Security.Group group = (SydeVel.Security.Group)NodeObject;
                     ExpandingNode.Image = ControlResources.SecurityGroup;
                     ExpandingNode.Text = group.GroupName;
                     ExpandingNode.Tag = new AdvTreeTagItem(group, DomainTypes.SecurityGroup);
@@ -273,7 +273,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     break;
                 case DomainTypes.SecurityLogin:
 
-                    Security.Login login = (Security.Login)NodeObject;
+                    SydeVel.Security.Login login = (SydeVel.Security.Login)NodeObject;
                     ExpandingNode.Image = ControlResources.SecurityUser;
                     ExpandingNode.Text = login.LoginName;
                     ExpandingNode.Tag = new AdvTreeTagItem(login, DomainTypes.SecurityLogin);

@@ -30,7 +30,7 @@ namespace SydeVel.Studio.User_Controls.UITypeEditors
                     // The value must be a list of strings whose first entry is hex text; its bytes
                     // are decrypted, read as ASCII and parsed as the object type id.
                     IList<string> cSubscriber = (IList<string>)value;
-                    long objectTypeId = Convert.ToInt32(System.Text.Encoding.ASCII.GetString(Security.Encryption.TripleDESDecrypt(Security.HexEncoding.GetBytes(cSubscriber[0].ToString()))));
+                    long objectTypeId = Convert.ToInt32(System.Text.Encoding.ASCII.GetString(SydeVel.Security.Encryption.TripleDESDecrypt(SydeVel.Security.HexEncoding.GetBytes(cSubscriber[0].ToString()))));
 
                     SydeVel.RulesEngine.RulesManager manager = new RulesEngine.RulesManager();
 
