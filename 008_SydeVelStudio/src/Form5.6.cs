@@ -32,7 +32,7 @@ namespace SydeVel.Studio
         /// <summary>
         /// Fills the designer's Layout list with the diagram flows and its Layout Type list with the
         /// connector types, the tree's present ones selected. The designer sets up both lists
-        /// empty; Form5_Load calls this once.
+        /// empty: this is to run once when the form loads.
         /// </summary>
         private void InitializeMappingDesignerLayouts()
         {
@@ -175,7 +175,8 @@ namespace SydeVel.Studio
 
         /// <summary>
         /// Keeps the row's mapping property in step with its Description and Mapping Verb cells;
-        /// Save All writes the verb from the property's vocabulary.
+        /// Save All writes the verb from the property's vocabulary. Both cells are read whichever
+        /// cell changed.
         /// </summary>
         private void dataGridViewMappings_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
@@ -183,29 +184,24 @@ namespace SydeVel.Studio
                 return;
             DataGridViewRow row = dataGridViewMappings.Rows[e.RowIndex];
             Property mapping = row.Tag as Property;
-            object value = row.Cells[e.ColumnIndex].Value;
-            if (mapping == null || value == null)
+            if (mapping == null)
                 return;
 
-            if (e.ColumnIndex == 1)
+            if (row.Cells[1].Value != null)
+                mapping.Name = row.Cells[1].Value.ToString();
+
+            // The verb cell holds the verb's key once picked, its term when loaded.
+            DataGridViewComboBoxCell verbCell = row.Cells[3] as DataGridViewComboBoxCell;
+            DataTable verbs = verbCell == null ? null : verbCell.DataSource as DataTable;
+            if (verbs == null || verbCell.Value == null)
+                return;
+            foreach (DataRow verb in verbs.Rows)
             {
-                mapping.Name = value.ToString();
-            }
-            else if (e.ColumnIndex == 3)
-            {
-                // The verb cell holds the verb's key once picked, its term when loaded.
-                DataGridViewComboBoxCell verbCell = row.Cells[3] as DataGridViewComboBoxCell;
-                DataTable verbs = verbCell == null ? null : verbCell.DataSource as DataTable;
-                if (verbs == null)
-                    return;
-                foreach (DataRow verb in verbs.Rows)
+                if (verb["Serogate"].ToString() == verbCell.Value.ToString() || verb["VocabularyTerm"].ToString() == verbCell.Value.ToString())
                 {
-                    if (verb["Serogate"].ToString() == value.ToString() || verb["VocabularyTerm"].ToString() == value.ToString())
-                    {
-                        mapping.Vocabularies = new Vocabularies();
-                        mapping.Vocabularies.Add(new MetadataVocabulary(verb["VocabularyTerm"].ToString(), Convert.ToInt64(verb["Serogate"])));
-                        break;
-                    }
+                    mapping.Vocabularies = new Vocabularies();
+                    mapping.Vocabularies.Add(new MetadataVocabulary(verb["VocabularyTerm"].ToString(), Convert.ToInt64(verb["Serogate"])));
+                    break;
                 }
             }
         }
@@ -374,7 +370,7 @@ namespace SydeVel.Studio
 
         /// <summary>
         /// Loads the repository's data dictionary into the grid, through the navigator's binding
-        /// source. The Home tab's Data Dictionary button calls this when it shows the pane.
+        /// source. For the Home tab's Data Dictionary button, when it shows the pane.
         /// </summary>
         private void InitializeDataDictionary()
         {

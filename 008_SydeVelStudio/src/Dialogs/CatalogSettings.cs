@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using SydeVel;
 using SydeVel.MetadataRepository;
 using SydeVel.MetaModel;
+using SydeVel.MetaModel.Extensions;
 using SydeVel.Security;
 using SydeVel.Security.Roles;
 using SydeVel.ScanEngine;
