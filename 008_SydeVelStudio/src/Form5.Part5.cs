@@ -396,10 +396,10 @@ namespace SydeVel.Studio
             this.buttonItemHelp,
             this.buttonItemPortal});
             this.ribbonBar5.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
-            this.ribbonBar5.Location = new System.Drawing.Point(1374, 0);
+            this.ribbonBar5.Location = new System.Drawing.Point(1400, 0);
             this.ribbonBar5.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.ribbonBar5.Name = "ribbonBar5";
-            this.ribbonBar5.Size = new System.Drawing.Size(126, 115);
+            this.ribbonBar5.Size = new System.Drawing.Size(100, 115);
             this.ribbonBar5.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.ribbonBar5.TabIndex = 5;
             this.ribbonBar5.Text = "Help";
@@ -437,10 +437,10 @@ namespace SydeVel.Studio
             this.buttonItemShowObjectPickerPane,
             this.buttonItemShowOutputPane});
             this.ribbonBar11.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
-            this.ribbonBar11.Location = new System.Drawing.Point(1124, 0);
+            this.ribbonBar11.Location = new System.Drawing.Point(1190, 0);
             this.ribbonBar11.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.ribbonBar11.Name = "ribbonBar11";
-            this.ribbonBar11.Size = new System.Drawing.Size(250, 115);
+            this.ribbonBar11.Size = new System.Drawing.Size(210, 115);
             this.ribbonBar11.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.ribbonBar11.TabIndex = 4;
             this.ribbonBar11.Text = "Panes";
@@ -453,7 +453,7 @@ namespace SydeVel.Studio
             this.buttonItemShowPropertiesPane.Name = "buttonItemShowPropertiesPane";
             this.buttonItemShowPropertiesPane.SubItemsExpandWidth = 14;
             this.superTooltip1.SetSuperTooltip(this.buttonItemShowPropertiesPane, new DevComponents.DotNetBar.SuperTooltipInfo("Properties Pane", "", "Show or hide the Properties pane.", null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
-            this.buttonItemShowPropertiesPane.Text = "Properties Pane";
+            this.buttonItemShowPropertiesPane.Text = "Properties<br/>Pane";
             this.buttonItemShowPropertiesPane.Click += new System.EventHandler(this.buttonItemShowPropertiesPane_Click);
             // 
             // buttonItemShowObjectPickerPane
@@ -462,7 +462,7 @@ namespace SydeVel.Studio
             this.buttonItemShowObjectPickerPane.Name = "buttonItemShowObjectPickerPane";
             this.buttonItemShowObjectPickerPane.SubItemsExpandWidth = 14;
             this.superTooltip1.SetSuperTooltip(this.buttonItemShowObjectPickerPane, new DevComponents.DotNetBar.SuperTooltipInfo("Object Picker Pane", "", "Show or hide the Object Picker pane, the source of lineage mappings.", null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
-            this.buttonItemShowObjectPickerPane.Text = "Object Picker Pane";
+            this.buttonItemShowObjectPickerPane.Text = "Object Picker<br/>Pane";
             this.buttonItemShowObjectPickerPane.Click += new System.EventHandler(this.buttonItemShowObjectPickerPane_Click);
             // 
             // buttonItemShowOutputPane
@@ -471,7 +471,7 @@ namespace SydeVel.Studio
             this.buttonItemShowOutputPane.Name = "buttonItemShowOutputPane";
             this.buttonItemShowOutputPane.SubItemsExpandWidth = 14;
             this.superTooltip1.SetSuperTooltip(this.buttonItemShowOutputPane, new DevComponents.DotNetBar.SuperTooltipInfo("Output Pane", "", "Show or hide the Messages and Log Entries pane.", null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
-            this.buttonItemShowOutputPane.Text = "Output Pane";
+            this.buttonItemShowOutputPane.Text = "Output<br/>Pane";
             this.buttonItemShowOutputPane.Click += new System.EventHandler(this.buttonItemShowOutputPane_Click);
             // 
             // ribbonBar6
@@ -487,7 +487,7 @@ namespace SydeVel.Studio
             this.buttonItemTaxonomy,
             this.buttonItemLineageGroups});
             this.ribbonBar6.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
-            this.ribbonBar6.Location = new System.Drawing.Point(824, 0);
+            this.ribbonBar6.Location = new System.Drawing.Point(890, 0);
             this.ribbonBar6.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.ribbonBar6.Name = "ribbonBar6";
             this.ribbonBar6.Size = new System.Drawing.Size(300, 115);
@@ -503,7 +503,7 @@ namespace SydeVel.Studio
             this.buttonItemRepositoryDesigner.Name = "buttonItemRepositoryDesigner";
             this.buttonItemRepositoryDesigner.SubItemsExpandWidth = 14;
             this.superTooltip1.SetSuperTooltip(this.buttonItemRepositoryDesigner, new DevComponents.DotNetBar.SuperTooltipInfo("Repository Designer", "", "Show or hide the Repository Designer: object types, categories, controlled vocabularies and lineage groups.", null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
-            this.buttonItemRepositoryDesigner.Text = "Repository Designer";
+            this.buttonItemRepositoryDesigner.Text = "Repository<br/>Designer";
             this.buttonItemRepositoryDesigner.Click += new System.EventHandler(this.buttonItemRepositoryDesigner_Click);
             // 
             // buttonItemDataDictionary
@@ -512,7 +512,7 @@ namespace SydeVel.Studio
             this.buttonItemDataDictionary.Name = "buttonItemDataDictionary";
             this.buttonItemDataDictionary.SubItemsExpandWidth = 14;
             this.superTooltip1.SetSuperTooltip(this.buttonItemDataDictionary, new DevComponents.DotNetBar.SuperTooltipInfo("Data Dictionary", "", "Show or hide the Data Dictionary Thesaurus.", null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
-            this.buttonItemDataDictionary.Text = "Data Dictionary";
+            this.buttonItemDataDictionary.Text = "Data<br/>Dictionary";
             this.buttonItemDataDictionary.Click += new System.EventHandler(this.buttonItemDataDictionary_Click);
             // 
             // buttonItemTaxonomy
@@ -530,7 +530,7 @@ namespace SydeVel.Studio
             this.buttonItemLineageGroups.Name = "buttonItemLineageGroups";
             this.buttonItemLineageGroups.SubItemsExpandWidth = 14;
             this.superTooltip1.SetSuperTooltip(this.buttonItemLineageGroups, new DevComponents.DotNetBar.SuperTooltipInfo("Lineage Groups", "", "Show or hide the Lineage Groups pane.", null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
-            this.buttonItemLineageGroups.Text = "Lineage Groups";
+            this.buttonItemLineageGroups.Text = "Lineage<br/>Groups";
             this.buttonItemLineageGroups.Click += new System.EventHandler(this.buttonItemLineageGroups_Click);
             // 
             // ribbonBar3
@@ -545,10 +545,10 @@ namespace SydeVel.Studio
             this.buttonItemMainSearch,
             this.buttonItem30});
             this.ribbonBar3.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
-            this.ribbonBar3.Location = new System.Drawing.Point(624, 0);
+            this.ribbonBar3.Location = new System.Drawing.Point(670, 0);
             this.ribbonBar3.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.ribbonBar3.Name = "ribbonBar3";
-            this.ribbonBar3.Size = new System.Drawing.Size(200, 115);
+            this.ribbonBar3.Size = new System.Drawing.Size(220, 115);
             this.ribbonBar3.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.ribbonBar3.TabIndex = 2;
             this.ribbonBar3.Text = "Navigation";
@@ -561,7 +561,7 @@ namespace SydeVel.Studio
             this.buttonItemMetadataNavigator.Name = "buttonItemMetadataNavigator";
             this.buttonItemMetadataNavigator.SubItemsExpandWidth = 14;
             this.superTooltip1.SetSuperTooltip(this.buttonItemMetadataNavigator, new DevComponents.DotNetBar.SuperTooltipInfo("Metadata Navigator", "", "Show or hide the Metadata Navigator.", null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
-            this.buttonItemMetadataNavigator.Text = "Metadata Navigator";
+            this.buttonItemMetadataNavigator.Text = "Metadata<br/>Navigator";
             this.buttonItemMetadataNavigator.Click += new System.EventHandler(this.buttonItemMetadataNavigator_Click);
             // 
             // buttonItemMainSearch
@@ -602,7 +602,7 @@ namespace SydeVel.Studio
             this.buttonItemAutoScanUtility,
             this.buttonItemScanStatus});
             this.ribbonBar2.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
-            this.ribbonBar2.Location = new System.Drawing.Point(204, 0);
+            this.ribbonBar2.Location = new System.Drawing.Point(250, 0);
             this.ribbonBar2.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.ribbonBar2.Name = "ribbonBar2";
             this.ribbonBar2.Size = new System.Drawing.Size(420, 115);
@@ -618,7 +618,7 @@ namespace SydeVel.Studio
             this.buttonItemMainScanWizard.Name = "buttonItemMainScanWizard";
             this.buttonItemMainScanWizard.SubItemsExpandWidth = 14;
             this.superTooltip1.SetSuperTooltip(this.buttonItemMainScanWizard, new DevComponents.DotNetBar.SuperTooltipInfo("Scan Wizard", "", "Scan metadata into the catalog selected in the Metadata Navigator.", null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
-            this.buttonItemMainScanWizard.Text = "Scan Wizard";
+            this.buttonItemMainScanWizard.Text = "Scan<br/>Wizard";
             this.buttonItemMainScanWizard.Click += new System.EventHandler(this.buttonItemMainScanWizard_Click);
             // 
             // buttonItemMainImportMetadata
@@ -627,7 +627,7 @@ namespace SydeVel.Studio
             this.buttonItemMainImportMetadata.Name = "buttonItemMainImportMetadata";
             this.buttonItemMainImportMetadata.SubItemsExpandWidth = 14;
             this.superTooltip1.SetSuperTooltip(this.buttonItemMainImportMetadata, new DevComponents.DotNetBar.SuperTooltipInfo("Import Metadata", "", "Import metadata into the catalog selected in the Metadata Navigator.", null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
-            this.buttonItemMainImportMetadata.Text = "Import Metadata";
+            this.buttonItemMainImportMetadata.Text = "Import<br/>Metadata";
             this.buttonItemMainImportMetadata.Click += new System.EventHandler(this.buttonItemMainScanWizard_Click);
             // 
             // buttonItemDatabaseImport
@@ -636,7 +636,7 @@ namespace SydeVel.Studio
             this.buttonItemDatabaseImport.Name = "buttonItemDatabaseImport";
             this.buttonItemDatabaseImport.SubItemsExpandWidth = 14;
             this.superTooltip1.SetSuperTooltip(this.buttonItemDatabaseImport, new DevComponents.DotNetBar.SuperTooltipInfo("Database Import", "", "Import database metadata into the catalog selected in the Metadata Navigator.", null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
-            this.buttonItemDatabaseImport.Text = "Database Import";
+            this.buttonItemDatabaseImport.Text = "Database<br/>Import";
             this.buttonItemDatabaseImport.Click += new System.EventHandler(this.buttonItemMainScanWizard_Click);
             // 
             // buttonItem21
@@ -695,7 +695,7 @@ namespace SydeVel.Studio
             this.buttonItemAutoScanUtility.Name = "buttonItemAutoScanUtility";
             this.buttonItemAutoScanUtility.SubItemsExpandWidth = 14;
             this.superTooltip1.SetSuperTooltip(this.buttonItemAutoScanUtility, new DevComponents.DotNetBar.SuperTooltipInfo("Scan Jobs", "", "Show or hide the scan jobs saved to the server for automatic scanning.", null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
-            this.buttonItemAutoScanUtility.Text = "Auto Scan Utility";
+            this.buttonItemAutoScanUtility.Text = "Auto Scan<br/>Utility";
             this.buttonItemAutoScanUtility.Click += new System.EventHandler(this.buttonItemAutoScanUtility_Click);
             // 
             // buttonItemScanStatus
@@ -704,7 +704,7 @@ namespace SydeVel.Studio
             this.buttonItemScanStatus.Name = "buttonItemScanStatus";
             this.buttonItemScanStatus.SubItemsExpandWidth = 14;
             this.superTooltip1.SetSuperTooltip(this.buttonItemScanStatus, new DevComponents.DotNetBar.SuperTooltipInfo("Scan Status", "", "Show or hide the Scan Job Details of the last scan.", null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
-            this.buttonItemScanStatus.Text = "Scan Status";
+            this.buttonItemScanStatus.Text = "Scan<br/>Status";
             this.buttonItemScanStatus.Click += new System.EventHandler(this.buttonItemScanStatus_Click);
             // 
             // ribbonBar1
@@ -721,7 +721,7 @@ namespace SydeVel.Studio
             this.ribbonBar1.Location = new System.Drawing.Point(4, 0);
             this.ribbonBar1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.ribbonBar1.Name = "ribbonBar1";
-            this.ribbonBar1.Size = new System.Drawing.Size(200, 115);
+            this.ribbonBar1.Size = new System.Drawing.Size(246, 115);
             this.ribbonBar1.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.ribbonBar1.TabIndex = 0;
             this.ribbonBar1.Text = "Repository";
@@ -803,6 +803,11 @@ namespace SydeVel.Studio
             this.ribbonBar9.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
             this.ribbonBar9.Location = new System.Drawing.Point(195, 0);
             this.ribbonBar9.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            //
+            // the File menu's Connection Manager item and the adapters grid's popup
+            //
+            this.buttonItemConnectionManager.Click += new System.EventHandler(this.buttonItemRepositoryConnectionManager_Click);
+            this.dataGridViewScanners.ContextMenuStrip = this.PopupScanners;
         }
 
         #region Form load
@@ -881,6 +886,8 @@ namespace SydeVel.Studio
 
             metaModelDesigner1.Repos = REPOS;
             metaModelDesigner1.Reinitialize();
+
+            InitializeMappingDesignerLayouts();
 
             metadataPropertiesEditor1.advPropertyGrid_PropertyEditor.PropertySettings.Clear();
             metadataPropertiesEditor1.Initialize();
@@ -1086,6 +1093,10 @@ namespace SydeVel.Studio
         private void buttonItemDataDictionary_Click(object sender, EventArgs e)
         {
             ShowHidePane(dockContainerItemDataDictionary);
+            if (dockContainerItemDataDictionary.Visible)
+            {
+                InitializeDataDictionary();
+            }
         }
 
         /// <summary>

@@ -486,6 +486,7 @@ namespace DevComponents.DotNetBar
                 var list = new List<PropertyDescriptor>();
                 foreach (PropertyDescriptor pd in inner)
                 {
+                    if (pd == null) continue;
                     var s = _owner.SettingsFor(pd.Name);
                     if (s != null && !s.Visible) continue;
                     if (_owner.IgnoredProperties != null && _owner.IgnoredProperties.Contains(pd.Name)) continue;
