@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using SydeVel.MetaModel;
-using SydeVel.SimpleModelAccess;
 using SydeVel.ScanEngine;
 
 
@@ -128,10 +127,10 @@ namespace FileAdapter
                 {
                     long pathNewKey = Repository.GetNextKey;
                     RepositoryMapper.ResetWorkingObject(ScanArgs);
-                    RepositoryMapper.MapBaseProperties(pathNewKey.ToString(), MetadataMapper.BaseProperties.ElementId);
+                    RepositoryMapper.MapBaseProperties(pathNewKey.ToString(), MetadataMapper.BaseProperties.ObjectID);
                     RepositoryMapper.MapBaseProperties(directory, MetadataMapper.BaseProperties.ObjectName);
                     RepositoryMapper.MapBaseProperties(otPath.ID.ToString(), MetadataMapper.BaseProperties.ObjectType);
-                    RepositoryMapper.MapBaseProperties(otPath.Name, MetadataMapper.BaseProperties.ObjectType);
+                    RepositoryMapper.MapBaseProperties(otPath.Name, MetadataMapper.BaseProperties.ObjectTypeName);
                     RepositoryMapper.MapBaseProperties(Guid.NewGuid().ToString(), MetadataMapper.BaseProperties.GUID);
                     RepositoryMapper.MapBaseProperties(mMetadataCatalog, MetadataMapper.BaseProperties.ObjectParent);
                     RepositoryMapper.MapBaseProperties("1", MetadataMapper.BaseProperties.ObjectParentID);
@@ -156,10 +155,10 @@ namespace FileAdapter
                 long parentID = dirObject.ID;
                 string parentElement = dirObject.ElementID;
                 RepositoryMapper.ResetWorkingObject(ScanArgs);
-                RepositoryMapper.MapBaseProperties(newKey.ToString(), MetadataMapper.BaseProperties.ElementId);
+                RepositoryMapper.MapBaseProperties(newKey.ToString(), MetadataMapper.BaseProperties.ObjectID);
                 RepositoryMapper.MapBaseProperties(fileName, MetadataMapper.BaseProperties.ObjectName);
                 RepositoryMapper.MapBaseProperties(otFile.ID.ToString(), MetadataMapper.BaseProperties.ObjectType);
-                RepositoryMapper.MapBaseProperties(otFile.Name, MetadataMapper.BaseProperties.ObjectType);
+                RepositoryMapper.MapBaseProperties(otFile.Name, MetadataMapper.BaseProperties.ObjectTypeName);
                 RepositoryMapper.MapBaseProperties(parentElement, MetadataMapper.BaseProperties.ParentElementId);
                 RepositoryMapper.MapBaseProperties(directory, MetadataMapper.BaseProperties.ObjectParent);
                 RepositoryMapper.MapBaseProperties(parentID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);

@@ -1,3 +1,5 @@
+using SydeVel.Studio;
+
 namespace SydeVel.ConnectionManager
 {
     partial class ConnectionManager

@@ -11,7 +11,7 @@ using System.Xml.Linq;
 using Microsoft.Data.ConnectionUI;
 using SydeVel.ApplicationFramework;
 using SydeVel.Utilities;
-using SydeVel.Models.Data;
+using CallaRia;
 using SydeVel.MetaModel.Extensions;
 
 namespace SydeVel.ConnectionManager
@@ -307,8 +307,8 @@ namespace SydeVel.ConnectionManager
 
                     if (Configuration.ConnectionObjectsSerializableWrapper.ConnectionObjects.Count == 0)
                     {
-                        Configuration.ConnectionObjectsSerializableWrapper.DefaultConnection = newConn.GUID;
                         SetDefaultConnection(newConn.OLEDBConnectString);
+                        Configuration.ConnectionObjectsSerializableWrapper.DefaultConnection = newConn.GUID;
                         
                     }
                     Configuration.ConnectionObjectsSerializableWrapper.ConnectionObjects.Add(newConn);
@@ -351,8 +351,8 @@ namespace SydeVel.ConnectionManager
                     if (((ConnectionObject)listViewExConnections.SelectedItems[0].Tag).ConnectString == aConn.ConnectString)
                     {
                         aConn.IsDefaultConnection = true;
-                        Configuration.ConnectionObjectsSerializableWrapper.DefaultConnection = aConn.GUID;
                         SetDefaultConnection(aConn.OLEDBConnectString);
+                        Configuration.ConnectionObjectsSerializableWrapper.DefaultConnection = aConn.GUID;
                         FileSystem.SaveConnectionsConfig();
                         System.Windows.Forms.MessageBox.Show(this, "Default Connection and settings saved", "SydeVel Connection Manager",
                                               MessageBoxButtons.OK, MessageBoxIcon.Information);

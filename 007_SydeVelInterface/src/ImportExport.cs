@@ -122,9 +122,7 @@ namespace SydeVel.Interface
             StreamWriter sw1 = new StreamWriter(FilePath);
             cnt = dgvView.Columns.Count;
 
-            // The loop stops at cnt - 1, so the header line carries one name fewer than each data
-            // row carries values; 3 columns give 2 names.
-            for (int i = 0; i < cnt - 1; i++)
+            for (int i = 0; i < cnt; i++)
             {
                 sw1.Write(dgvView.Columns[i].Name.ToString().ToUpper() + ",");
             }

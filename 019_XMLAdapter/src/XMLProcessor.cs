@@ -144,7 +144,7 @@ namespace XMLAdapter
                             
                             switch (r.ReadType)
                             {
-                                case XmlReadType.RootStart:
+                                case XmlReadType.RootElement:
                                     Mapper.MapBaseProperties(XMLRootElement.ToString(), MetadataMapper.BaseProperties.ObjectType);
                                     Mapper.MapBaseProperties("XML Metadata Root", MetadataMapper.BaseProperties.ObjectTypeName);
                                     MapGeneric(r, Mapper);
@@ -152,26 +152,26 @@ namespace XMLAdapter
                                     // MapGeneric, because MapGeneric checks ObjectTypeName.
                                     mapXmlElement = true;
                                     break;
-                                case XmlReadType.ElementStart:
+                                case XmlReadType.Element:
                                     Mapper.MapBaseProperties(XMLElement.ToString(), MetadataMapper.BaseProperties.ObjectType);
                                     Mapper.MapBaseProperties("XML Metadata Element", MetadataMapper.BaseProperties.ObjectTypeName);
                                     MapGeneric(r, Mapper);
                                     mapXmlElement = true;
                                     break;
-                                case XmlReadType.ElementStartWithAttribute:
+                                case XmlReadType.ElementWithAttributes:
                                     Mapper.MapBaseProperties(XMLAttributedElement.ToString(), MetadataMapper.BaseProperties.ObjectType);
                                     Mapper.MapBaseProperties("XML Metadata Attributed-Element", MetadataMapper.BaseProperties.ObjectTypeName);
                                     MapGeneric(r, Mapper);
                                     mapXmlElement = true;
                                     break;
-                                case XmlReadType.EmptyElement:
+                                case XmlReadType.None:
                                     mapXmlElement = false;
                                     break;
                                 case XmlReadType.Error:
                                     mapXmlElement = false;
                                     cRaiseErrorEvent(r.Value, (int)SydeVel.Notifications.ErrorLevel.Warning, "XML Parser Warning");   
                                     break;
-                                case XmlReadType.FileStart:
+                                case XmlReadType.FilePath:
                                     Mapper.MapBaseProperties(XMLFile.ToString(), MetadataMapper.BaseProperties.ObjectType);
                                     Mapper.MapBaseProperties("XML Metadata File", MetadataMapper.BaseProperties.ObjectTypeName);
                                     // A file object always hangs under parent key 1, whatever the
@@ -181,7 +181,7 @@ namespace XMLAdapter
                                     MapGeneric(r, Mapper);
                                     mapXmlElement = true;
                                     break;
-                                case XmlReadType.Value:
+                                case XmlReadType.InnerText:
                                     Mapper.MapBaseProperties(XMLNode.ToString(), MetadataMapper.BaseProperties.ObjectType);
                                     Mapper.MapBaseProperties("XML Element-Value", MetadataMapper.BaseProperties.ObjectTypeName);
                                     
@@ -210,7 +210,7 @@ namespace XMLAdapter
                                     mapXmlElement = true;
                                     
                                     break;
-                                case XmlReadType.Empty:
+                                case XmlReadType.EOF:
                                     mapXmlElement = false;
                                     break;
                                 // Unknown read types keep mapXmlElement true, so the working
@@ -342,7 +342,7 @@ namespace XMLAdapter
             }
             else // there is no parent name, map it to the file name
             {
-                if (element.ReadType == XmlReadType.FileStart)
+                if (element.ReadType == XmlReadType.FilePath)
                     Mapper.MapBaseProperties(ScanArgs.Catalog, MetadataMapper.BaseProperties.ObjectParent);
             }
 

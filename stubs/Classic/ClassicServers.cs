@@ -1,8 +1,9 @@
 // Stand-in for the classic COM servers that the suite news up (ILScannerReg, LicenseUtility,
 // CheckSumUtil, ILMetaEngine's IMetaDataQuery and ILClassicWrapper). There is no COM here: these
 // managed classes carry only the members the code calls. Every key or licence check refuses.
-// The connection settings live where the ConnectionManager writes them: the current user's
-// "VB and VBA Program Settings\SydeVel\Repository" key.
+// The repository connection settings live where the ConnectionManager writes them
+// (WindowsRegistry.SaveSetting): HKLM SOFTWARE\SydeVel\Repository; the others under the current
+// user's "VB and VBA Program Settings".
 using System;
 using System.Text;
 using Microsoft.Win32;
@@ -11,14 +12,17 @@ namespace ClassicServers {
     internal static class ClassicSettings {
         const string Root = "Software\\VB and VBA Program Settings\\";
 
+        static RegistryKey Hive(string section) { return section == "Repository" ? Registry.LocalMachine : Registry.CurrentUser; }
+        static string Path(string app, string section) { return (section == "Repository" ? "SOFTWARE\\" : Root) + app + "\\" + section; }
+
         public static string Get(string app, string section, string key) {
-            using (RegistryKey k = Registry.CurrentUser.OpenSubKey(Root + app + "\\" + section)) {
+            using (RegistryKey k = Hive(section).OpenSubKey(Path(app, section))) {
                 return k == null ? string.Empty : Convert.ToString(k.GetValue(key, string.Empty));
             }
         }
 
         public static void Save(string app, string section, string key, string value) {
-            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(Root + app + "\\" + section)) {
+            using (RegistryKey k = Hive(section).CreateSubKey(Path(app, section))) {
                 k.SetValue(key, value ?? string.Empty);
             }
         }

@@ -126,6 +126,11 @@ namespace System.Data.OleDb
             SqliteCommand inner = CreateInner("ExecuteNonQuery");
             try
             {
+                int served;
+                if (_connection.ServeDatabaseStatement(_commandText, out served))
+                {
+                    return served;
+                }
                 return inner.ExecuteNonQuery();
             }
             catch (SqliteException e)

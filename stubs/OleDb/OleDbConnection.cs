@@ -2,9 +2,12 @@
 // (Mono.Data.Sqlite). Mono's System.Data.OleDb throws NotImplementedException on every call.
 // "Data Source" is a folder standing for the server, "Initial Catalog" the database, kept as the
 // file <Data Source>/<Initial Catalog>.db. Provider, User ID, Password and Integrated Security are
-// kept in the string but not checked: SQLite has no logins.
+// kept in the string but not checked: SQLite has no logins. Initial Catalog "master", the
+// database every SQL Server has, is an empty in-memory database; CREATE DATABASE and ALTER DATABASE
+// (BrareRo) are served on any connection (ServeDatabaseStatement).
 using System.Data.Common;
 using System.IO;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -109,8 +112,9 @@ namespace System.Data.OleDb
             {
                 throw new OleDbException("Cannot open database requested by the login. The login failed. (stand-in: the connection string names no Initial Catalog)", null);
             }
-            string file = Path.Combine(folder, catalog + ".db");
-            if (!File.Exists(file))
+            bool master = string.Equals(catalog, "master", StringComparison.OrdinalIgnoreCase);
+            string file = master ? ":memory:" : Path.Combine(folder, catalog + ".db");
+            if (!master && !File.Exists(file))
             {
                 throw new OleDbException("Cannot open database \"" + catalog + "\" requested by the login. The login failed. (stand-in: no file '" + file + "')", null);
             }
@@ -136,6 +140,39 @@ namespace System.Data.OleDb
                 throw new OleDbException("Cannot open database \"" + catalog + "\" requested by the login. The login failed. (stand-in: '" + file + "': " + e.Message + ")", e);
             }
             _inner = inner;
+        }
+
+        private static readonly Regex DatabaseStatement = new Regex(@"^\s*(CREATE|ALTER)\s+DATABASE\s+(?:\[((?:[^\]]|\]\])+)\]|([^\s\[;]+))", RegexOptions.IgnoreCase);
+
+        /// <summary>
+        /// CREATE DATABASE name ... makes the empty database file &lt;Data Source&gt;/&lt;name&gt;.db;
+        /// ALTER DATABASE name ... needs that file. The rest of either statement (file placement
+        /// and size, collation, recovery model, compatibility level) are SQL Server storage settings
+        /// with no SQLite counterpart: accepted, not kept. False for any other statement.
+        /// </summary>
+        internal bool ServeDatabaseStatement(string sql, out int result)
+        {
+            result = -1;
+            Match m = DatabaseStatement.Match(sql);
+            if (!m.Success)
+            {
+                return false;
+            }
+            string name = m.Groups[2].Success ? m.Groups[2].Value.Replace("]]", "]") : m.Groups[3].Value;
+            string file = Path.Combine(Path.GetFullPath(DataSource.Replace('\\', Path.DirectorySeparatorChar)), name + ".db");
+            if (string.Equals(m.Groups[1].Value, "CREATE", StringComparison.OrdinalIgnoreCase))
+            {
+                if (File.Exists(file) || string.Equals(name, "master", StringComparison.OrdinalIgnoreCase))
+                {
+                    throw new OleDbException("Database '" + name + "' already exists. Choose a different database name. (stand-in: '" + file + "')", null);
+                }
+                File.WriteAllBytes(file, new byte[0]);
+            }
+            else if (!File.Exists(file))
+            {
+                throw new OleDbException("User does not have permission to alter database '" + name + "', the database does not exist, or the database is not in a state that allows access checks. (stand-in: no file '" + file + "')", null);
+            }
+            return true;
         }
 
         public override void Close()

@@ -1,8 +1,10 @@
 // Stand-in for the Windows OLE DB providers (SQLOLEDB) and the SQL Server behind them, over SQLite
 // (Mono.Data.Sqlite). Failures to open, and SQLite's errors while running a command, come out as
 // OleDbException; a SQLite error keeps the SqliteException as InnerException and names the SQL
-// text that SQLite was given (after OleDbTSql.Translate).
+// text that SQLite was given (after OleDbTSql.Translate); a missing table gives SQL Server's own
+// text, "Invalid object name 'X'.", which callers compare.
 using System.Data.Common;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -16,6 +18,11 @@ namespace System.Data.OleDb
 
         internal static OleDbException FromSqlite(SqliteException e, string sql)
         {
+            Match missing = Regex.Match(e.Message, "no such table: (\\S+)");
+            if (missing.Success)
+            {
+                return new OleDbException("Invalid object name '" + missing.Groups[1].Value + "'.", e);
+            }
             string message = e.Message;
             if (!string.IsNullOrEmpty(sql))
             {

@@ -57,6 +57,14 @@ namespace SydeVel.Notifications
 	/// </summary>
 	public delegate void cRaiseErrorEventHandler(string szMessage, int nNumber, string szSource);
 
+	/// <summary>
+	/// The nNumber an adapter raises: ScanControl counts 0 as a warning.
+	/// </summary>
+	public enum ErrorLevel
+	{
+		Warning = 0
+	}
+
 	#endregion
 
 	#region ObjectDefinitionChanged

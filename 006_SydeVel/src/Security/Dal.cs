@@ -260,6 +260,14 @@ namespace SydeVel.Security
                 {0},'{1}','{2}','{3}','{4}','{5}',{6})",
                     Login.LoginId, Quote(Login.LoginName), Quote(Login.Password), Quote(Login.FirstName), Quote(Login.LastName), Quote(Login.ExtendedInfo), Convert.ToInt32(loginType)));
             }
+            else if (Login.Password != null)
+            {
+                // An existing login takes the password it is given (a changed password).
+                dbmanager.CreateParameters(2);
+                dbmanager.AddParameters(0, "Password", Login.Password);
+                dbmanager.AddParameters(1, "UserId", Login.LoginId);
+                dbmanager.ExecuteNonQuery(CommandType.Text, "Update Users set Password=? where UserId=?");
+            }
             foreach (Group group in groups)
             {
                 if (group.Tag is bool)

@@ -252,9 +252,10 @@ namespace SydeVel.Studio.Security
 			this._group.Description = this.textBoxRoleDescription.Text;
 			// The display name is taken from the description text, not from the role name.
 			this._group.DisplayName = this.textBoxRoleDescription.Text;
-			// The group is passed by ref, so the call may change _group. When a match is found
-			// nothing is saved, and the dialog still closes below.
-			if (dal.GroupExists(ref this._group))
+			// The group is passed by ref, so the call may change _group. When a new group matches
+			// one that exists nothing is saved, and the dialog still closes below; an edited group
+			// exists and is saved.
+			if (this._ActivateMode == GroupManagement.LaunchMode.New && dal.GroupExists(ref this._group))
 			{
 				MessageBox.Show(this, "Group/Role already exists!", "SydeVel Security", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}

@@ -169,6 +169,13 @@ namespace SydeVel.Studio.Security
         /// </summary>
         private static string GetNtName(string adsPath)
         {
+            // Mono's DirectoryEntry binds LDAP paths only: a WinNT://MACHINE/account path is read as
+            // written, its last two parts being the computer and the account.
+            if (adsPath.StartsWith("WinNT://", StringComparison.OrdinalIgnoreCase))
+            {
+                string[] parts = adsPath.Substring("WinNT://".Length).Split('/');
+                return string.Format("{0}\\{1}", parts[parts.Length - 2].ToUpperInvariant(), parts[parts.Length - 1]);
+            }
             string strLeaf = null;
             DirectoryEntry deLeaf = new DirectoryEntry(adsPath);
             DirectoryEntry de = deLeaf;
@@ -568,6 +575,12 @@ namespace SydeVel.Studio.Security
             {
                 case RoleType.ApplicationRole:
 
+                    // An existing login keeps its password unless a new one was typed.
+                    if (_UserName.LoginId != 0 && !textBoxPassword1.Modified)
+                    {
+                        l.Password = null;
+                    }
+
                     if (radioButtonWindows.Checked)
                     {
                         // "NT" in the password field marks a Windows login. Load reads the same
@@ -575,7 +588,7 @@ namespace SydeVel.Studio.Security
                         l.Password = "NT";
                     }
                         
-                    if (_UserName == null && DAL.LoginExists(ref l))
+                    if (_UserName.LoginId == 0 && DAL.LoginExists(ref l))
                     {
                         MessageBox.Show(this, "User/Login already exists!", "SydeVel Security", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;

@@ -35,6 +35,7 @@ namespace SydeVel.Studio.User_Controls
 
     void toolStripRepositoryObjectTypesButton_Refresh_Click( object sender, EventArgs e )
       {
+      InitializeNavigator();
       }
 
 
@@ -110,6 +111,7 @@ namespace SydeVel.Studio.User_Controls
     private void PopupGroup_New_Click( object sender, EventArgs e )
       {
       Security.GroupManagement GroupManagementForm = new Security.GroupManagement();
+      GroupManagementForm.group = new Group();
       GroupManagementForm.ShowDialog();
 	  }
 
@@ -131,6 +133,7 @@ namespace SydeVel.Studio.User_Controls
         {
         Group oGroup = (Group) ( (AdvTreeTagItem) treeSecurityBrowser.SelectedNode.Tag ).oObject;
         GroupManagementForm.group = oGroup;
+        GroupManagementForm.ActivateMode = Security.GroupManagement.LaunchMode.Edit;
         GroupManagementForm.ShowDialog();
         }
       }
@@ -163,6 +166,7 @@ namespace SydeVel.Studio.User_Controls
 
 		private void treeSecurityBrowser_AfterExpand( object sender, AdvTreeNodeEventArgs e )
 			{
+			NavigationTreeHandlers.mainTree_AfterExpand( treeSecurityBrowser, e, NavigatorRepositoryQueryResultArgs, false );
 			}
 
     private void treeSecurityBrowser_AfterCollapse( object sender, AdvTreeNodeEventArgs e )

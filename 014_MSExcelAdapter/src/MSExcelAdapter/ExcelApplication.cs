@@ -175,7 +175,7 @@ namespace MSExcelAdapter
                 }
 
                 // get out of sheet loop
-                Marshal.FinalReleaseComObject(xlRange);
+                if (Marshal.IsComObject(xlRange)) Marshal.FinalReleaseComObject(xlRange);
                 break;
             }
 
@@ -203,7 +203,7 @@ namespace MSExcelAdapter
 
             // Only the Sheets collection is released here. The Worksheet objects from the loop are
             // left to the GC calls in Dispose.
-            Marshal.FinalReleaseComObject(sheets);
+            if (Marshal.IsComObject(sheets)) Marshal.FinalReleaseComObject(sheets);
 
             return workSheetNames;
         } //end GetWorkSheets()
@@ -237,7 +237,7 @@ namespace MSExcelAdapter
                 break;
             }
 
-            Marshal.FinalReleaseComObject(xlSheets);
+            if (Marshal.IsComObject(xlSheets)) Marshal.FinalReleaseComObject(xlSheets);
 
             return columnNames;
         } //end GetColumnNames()
@@ -271,7 +271,7 @@ namespace MSExcelAdapter
                 }
             }
 
-            Marshal.FinalReleaseComObject(xlRange);
+            if (Marshal.IsComObject(xlRange)) Marshal.FinalReleaseComObject(xlRange);
         }
 
         private void ParseColumnNameFromHeaderRow(List<string> columnNames, Range column)
@@ -287,7 +287,7 @@ namespace MSExcelAdapter
                 break;
             }
 
-            Marshal.FinalReleaseComObject(xlRange);
+            if (Marshal.IsComObject(xlRange)) Marshal.FinalReleaseComObject(xlRange);
         }
 
         /// <summary>
@@ -316,14 +316,14 @@ namespace MSExcelAdapter
             mExcelApp.DisplayAlerts = false;
             // DisplayAlerts is off before Quit so Excel does not stop to ask about saving.
             mExcelApp.Quit();
-            Marshal.FinalReleaseComObject(mExcelApp);
+            if (Marshal.IsComObject(mExcelApp)) Marshal.FinalReleaseComObject(mExcelApp);
             if (mExcelWorkbooks != null)
             {
-                Marshal.FinalReleaseComObject(mExcelWorkbooks);
+                if (Marshal.IsComObject(mExcelWorkbooks)) Marshal.FinalReleaseComObject(mExcelWorkbooks);
             }
             if (mExcelWorkbook != null)
             {
-                Marshal.FinalReleaseComObject(mExcelWorkbook);
+                if (Marshal.IsComObject(mExcelWorkbook)) Marshal.FinalReleaseComObject(mExcelWorkbook);
             }
             // Collecting twice with a wait for finalizers runs the finalizers of the remaining COM
             // wrappers, so the Excel process can exit.

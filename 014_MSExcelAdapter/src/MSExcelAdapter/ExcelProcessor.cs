@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using SydeVel.ScanEngine.Common;
 using SydeVel.Adapter.DataModel;
 
 namespace MSExcelAdapter
@@ -32,11 +31,11 @@ namespace MSExcelAdapter
         {
             // Handlers are added with +=, so calling this method twice subscribes twice and every
             // event is raised twice.
-            this.cRaiseError += new SydeVel.ScanEngine.Common.RaiseError(scanEvents.RaiseError);
-            this.ObjectCount += new SydeVel.ScanEngine.Common.ObjectCount(scanEvents.ObjectCount);
-            this.ProgressMessage += new SydeVel.ScanEngine.Common.ProgressMessage(scanEvents.ProgressMessage);
-            this.ProgressPercent += new SydeVel.ScanEngine.Common.ProgressPercent(scanEvents.ProgressPercent);
-            this.ResetProgress += new SydeVel.ScanEngine.Common.ResetProgress(scanEvents.ResetProgress);
+            this.cRaiseError += new SydeVel.Notifications.cRaiseErrorEventHandler(scanEvents.RaiseError);
+            this.ObjectCount += new SydeVel.Notifications.ObjectCountEventHandler(scanEvents.ObjectCount);
+            this.ProgressMessage += new SydeVel.Notifications.ProgressMessageEventHandler(scanEvents.ProgressMessage);
+            this.ProgressPercent += new SydeVel.Notifications.ProgressPercentEventHandler(scanEvents.ProgressPercent);
+            this.ResetProgress += new SydeVel.Notifications.ResetProgressEventHandler(scanEvents.ResetProgress);
         }
 
         /// <summary>Shows the connection form and sets the user parameter object</summary>
@@ -214,7 +213,7 @@ namespace MSExcelAdapter
 
                         // map information to repository
                         mapper.MapBaseProperties(metaObject.Name, MetadataMapper.BaseProperties.ObjectName);
-                        mapper.MapBaseProperties(metaObject.ObjectType, MetadataMapper.BaseProperties.ObjectType);
+                        mapper.MapBaseProperties(metaObject.ObjectType, MetadataMapper.BaseProperties.ObjectTypeName);
                         mapper.MapBaseProperties(objectTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
                         mapper.MapBaseProperties(mMetadataCatalog, MetadataMapper.BaseProperties.ObjectParent);
                         mapper.MapBaseProperties(mapper.RootObjectParentId, MetadataMapper.BaseProperties.ObjectParentID);

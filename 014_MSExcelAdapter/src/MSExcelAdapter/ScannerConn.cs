@@ -12,6 +12,7 @@ namespace MSExcelAdapter
     using SydeVel.MetaModel;
     using SydeVel.ScanEngine;
     using SydeVel.Utilities;
+    using OLEDBImportAdapter;
 
     using System;
 

@@ -17,7 +17,7 @@ namespace OLEDBImportAdapter {
             string result = String.Empty;
 
             // Setup the ADODB DataLinks Dialog
-            DataLinks dataLinksDialog = (DataLinks)Activator.CreateInstance( Type.GetTypeFromCLSID( new Guid( "2206CDB2-19C1-11D1-89E0-00C04FD7A829" ) ) );
+            DataLinks dataLinksDialog = new DataLinks();
 
             // Get the DataLink result
             Connection connection = (Connection)dataLinksDialog.PromptNew();
@@ -28,11 +28,11 @@ namespace OLEDBImportAdapter {
 
                 // FinalReleaseComObject drops every runtime reference now rather than at garbage
                 // collection. The wrapper cannot be used afterwards, so the string is read first.
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject( connection );
+                if( System.Runtime.InteropServices.Marshal.IsComObject( connection ) ) System.Runtime.InteropServices.Marshal.FinalReleaseComObject( connection );
             }
 
             // Release the COM object
-            System.Runtime.InteropServices.Marshal.FinalReleaseComObject( dataLinksDialog );
+            if( System.Runtime.InteropServices.Marshal.IsComObject( dataLinksDialog ) ) System.Runtime.InteropServices.Marshal.FinalReleaseComObject( dataLinksDialog );
 
             // String.Empty when the user cancels.
             return result;
@@ -56,10 +56,10 @@ namespace OLEDBImportAdapter {
             // Else, show the values from the string
             else {
                 // Setup the ADODB DataLinks Dialog
-                DataLinks dataLinksDialog = (DataLinks)Activator.CreateInstance( Type.GetTypeFromCLSID( new Guid( "2206CDB2-19C1-11D1-89E0-00C04FD7A829" ) ) );
+                DataLinks dataLinksDialog = new DataLinks();
 
                 // Set the connection string on the COM object
-                Connection connection = (Connection)Activator.CreateInstance( Type.GetTypeFromCLSID( new Guid( "00000514-0000-0010-8000-00AA006D2EA4" ) ) );
+                Connection connection = new Connection();
                 // The edit dialog starts from the values in this string.
                 connection.ConnectionString = result;
 
@@ -73,9 +73,9 @@ namespace OLEDBImportAdapter {
                 }
 
                 // Release the COM objects
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject( dataLinksDialog );
+                if( System.Runtime.InteropServices.Marshal.IsComObject( dataLinksDialog ) ) System.Runtime.InteropServices.Marshal.FinalReleaseComObject( dataLinksDialog );
                 // The connection is released only after its ConnectionString has been read.
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject( connection );
+                if( System.Runtime.InteropServices.Marshal.IsComObject( connection ) ) System.Runtime.InteropServices.Marshal.FinalReleaseComObject( connection );
             }
 
             return result;

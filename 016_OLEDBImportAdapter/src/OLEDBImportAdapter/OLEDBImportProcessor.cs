@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using SydeVel.Adapter.DataModel;
 using SydeVel.DataAccess;
 using SydeVel.MetaModel;
-using SydeVel.Repository;
 using SydeVel.ScanEngine;
-using SydeVel.Tools;
 
 namespace OLEDBImportAdapter
 {
@@ -145,7 +143,7 @@ namespace OLEDBImportAdapter
 
                 MetadataMapper mapper = RepositoryMapper;
                 // create a runtime type for the objects
-                long typetok = mapper.CreateObjectType(objects[0].ObjectType);
+                long typetok = mapper.CreateObjectType(objects[0].ObjectType, "");
 
                 BulkProcessEngine.StartRuntimeBatch();
                 foreach (var item in objects)

@@ -25,9 +25,10 @@ namespace XSLTAdapter
         private string mXsdFilePath = null;
         /// <summary>
         /// The canonical schema is looked up beside the plug-in assembly, so the Canonical folder
-        /// has to be deployed next to it.
+        /// has to be deployed next to it. CodeBase (not Location, which is the shadow copy) is a
+        /// file URI: its LocalPath is the folder path on every platform.
         /// </summary>
-        private readonly string mCanonXsdPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase), @"Canonical\MetadataObjects.xsd");
+        private readonly string mCanonXsdPath = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath), @"Canonical\MetadataObjects.xsd");
         private bool mRecursive = false;
         private bool mUseSystemOfRecord = false;
         /// <summary>
@@ -201,7 +202,7 @@ namespace XSLTAdapter
                     // the previous object would be carried into this one.
                     mapper.ResetWorkingObject(ScanArgs);
                     mapper.MapBaseProperties(fileName, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectName);
-                    mapper.MapBaseProperties("File", SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectType);
+                    mapper.MapBaseProperties("File", SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectTypeName);
                     mapper.MapBaseProperties(rootObjectTypeId.ToString(), SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectType);
                     mapper.MapBaseProperties(mapper.RootObjectParentId, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectParentID);
                     mapper.MapBaseProperties(mMetadataCatalog, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectParent);
@@ -273,7 +274,7 @@ namespace XSLTAdapter
 
                     // Now map the metadata
                     mapper.MapBaseProperties(metadataObject.Name, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectName);
-                    mapper.MapBaseProperties(metadataObject.ObjectTypeName, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectType);
+                    mapper.MapBaseProperties(metadataObject.ObjectTypeName, SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectTypeName);
                     mapper.MapBaseProperties(objectTypeId.ToString(), SydeVel.ScanEngine.MetadataMapper.BaseProperties.ObjectType);
                     // A child's Catalog is its parent's name, so for first-level objects that is
                     // the file name, not the user's catalog.

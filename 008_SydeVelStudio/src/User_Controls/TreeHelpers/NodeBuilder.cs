@@ -28,6 +28,14 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
                     if (OpenFolderView == true) { ExpandingNode.Image = ControlResources.Folder_Open; }
                     else { ExpandingNode.Image = ControlResources.Folder_Closed; }
                     break;
+                case MetaModel.DomainTypes.CatalogsDomain:
+
+                    // The "(All)" source roots keep their text and the Domain their caller gives; the
+                    // expansion's image refresh passes no object and leaves the tag as it is.
+                    if (NodeObject != null) { ExpandingNode.Tag = new AdvTreeTagItem(NodeObject, MetaModel.DomainTypes.CatalogsDomain); }
+                    if (OpenFolderView == true) { ExpandingNode.Image = ControlResources.Folder_Open; }
+                    else { ExpandingNode.Image = ControlResources.Folder_Closed; }
+                    break;
                 case MetaModel.DomainTypes.Category:
 
                     MetaModel.Category cd = (MetaModel.Category)NodeObject;
@@ -167,6 +175,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
 
                     break;
                 case DomainTypes.RepositoryContainer:
+                case DomainTypes.MetadataMappingFolder:
 
                     ExpandingNode.Text = "Repository";
                     ExpandingNode.Tag = new AdvTreeTagItem(new MetaModel.Domain(
@@ -192,6 +201,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
 
                     break;
                 case DomainTypes.BusinessMetadataContainer:
+                case DomainTypes.DummyNode:
 
                     ExpandingNode.Text = "Business Semantics and Taxonomies";
                     ExpandingNode.Tag = new AdvTreeTagItem(new MetaModel.Domain(

@@ -456,7 +456,7 @@ namespace Package.BrareRo
 			// Nothing runs and no settings are stored until a name is given.
 			if(strDatabaseName == string.Empty)
 			{
-				MessageBox.Show("Please enter a database name", PackageUtils.GetPackageName(), MessageBoxIcon.Warning);
+				MessageBox.Show("Please enter a database name", PackageUtils.GetPackageName(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			DialogResult qResult = DialogResult.Abort;

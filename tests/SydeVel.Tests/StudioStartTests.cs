@@ -1,0 +1,59 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.AdvTree;
+using SydeVel.API;
+using SydeVel.MetaModel;
+using SydeVel.Studio;
+using SydeVel.Studio.User_Controls;
+using Xunit;
+
+namespace SydeVel.Tests
+{
+    /// <summary>The Studio's main window built as Program.Main builds it, its navigator filled from a fresh repository.</summary>
+    public class StudioStartTests
+    {
+        [Fact]
+        public void NavigatorListsTheRepositorysCategorySourceAndCatalog()
+        {
+            TestRepository.Create();
+            Repository repo = new Repository();
+            // A category, a source filed under it (as CreateObject saves them) and a catalog in the source.
+            Category finance = repo.GetCategory(repo.UpdateCategory(new Category { Name = "Finance", Type = DomainMappingTypes.MetadataSource }));
+            MetadataSource erp = new MetadataSource { Name = "ERP", Description = "ERP systems", CurrentCategory = finance };
+            erp.ID = repo.UpdateDataSource(erp);
+            repo.UpdateDomainMap(new ILDomainMap(finance.ID, finance.Name, erp.ID, DomainMappingTypes.MetadataSource, finance.Guid));
+            repo.UpdateCatalog(new Catalog { MetadataSourceName = "ERP", Name = "GL", Description = "Books", IsStronglyDefinedTaxonomy = true, Provider = "User Defined Catalog" });
+
+            using (Form5 form = new Form5(false))
+            {
+                form.Show();
+                Application.DoEvents();
+                AdvTree tree = ((MetadataNavigationTree)typeof(Form5).GetField("metadataNavigationTree1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).NavigatorTree;
+                Node root = tree.Nodes[0];
+                Assert.Equal("Repository", root.Text);
+                Assert.NotNull(root.Image); // read by ControlResources from the Studio exe's manifest
+                Child(root.Nodes, "Business Semantics and Taxonomies");
+                Node store = Child(root.Nodes, "Technical Metadata Store");
+                Node source = Child(Open(Child(Open(store), "Finance")), "ERP");
+                Child(Open(source), "GL");
+                Child(Open(Child(store.Nodes, "(All) Metadata Sources")), "ERP");
+                form.Close();
+            }
+        }
+
+        // Expands the node as a click on its expand button does; the navigator loads the children in AfterExpand.
+        static NodeCollection Open(Node node)
+        {
+            node.Toggle();
+            return node.Nodes;
+        }
+
+        static Node Child(NodeCollection nodes, string text)
+        {
+            Node node = nodes.Cast<Node>().SingleOrDefault(n => n.Text == text);
+            Assert.True(node != null, "no node " + text + " among: " + string.Join(", ", nodes.Cast<Node>().Select(n => n.Text)));
+            return node;
+        }
+    }
+}
