@@ -57,7 +57,7 @@ namespace SydeVel.Studio
                 MessageBox.Show(this, "The purge failed. See the Application Log Files for details.", buttonItemPurgeDeleted.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        private void buttonItemReconcileObjectTypes_Click(object sender, EventArgs e)
+        internal void buttonItemReconcileObjectTypes_Click(object sender, EventArgs e)
         {
             if (!SecurityChecks.CheckSecurityRolesAndPermissions(this, FeatureRolesAndPermissions.ConfigurationSettings))
                 return;
@@ -121,10 +121,11 @@ namespace SydeVel.Studio
 
         private void buttonItemRepositoryConnectionManager_Click(object sender, EventArgs e)
         {
-            // Under Mono an .exe is started through the mono launcher.
+            // Under Mono an .exe is started through the mono launcher, which takes the program's
+            // folder from its path: the folder's closing backslash is turned into '/'.
             var oProcess = new Process();
             oProcess.StartInfo.FileName = "mono";
-            oProcess.StartInfo.Arguments = "\"" + Configuration.ApplicationWorkingFolder + "ConnectionManager.exe\"";
+            oProcess.StartInfo.Arguments = "\"" + (Configuration.ApplicationWorkingFolder + "ConnectionManager.exe").Replace('\\', '/') + "\"";
             oProcess.Start();
         }
 

@@ -13,16 +13,13 @@ using System.Collections;
 using SydeVel.MetaModel;
 using SydeVel.ScanEngine;
 using SydeVel.API;
-using SydeVel.RuleEngine;
-using SydeVel.Services;
-using SydeVel.Interface;
-using SydeVel.Interface.Controls;
-using SydeVel.Utility;
 using System.Data.Common;
 using System.Data.SqlClient;
 
 using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Common;
+using Property = Microsoft.SqlServer.Management.Smo.Property;
+using Rule = Microsoft.SqlServer.Management.Smo.Rule;
 
 
 namespace SydeVel.Scanners.MSSQLEnterprise

@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Core = SydeVel.Engine.Core;
 using API = SydeVel.API;
 using MetaModel = SydeVel.MetaModel;
-using Impact = SydeVel.ImpactEngine;
 using Scan = SydeVel.ScanEngine;
-using Question = SydeVel.QuestionEngine;
-using SydeVel.Interface.Wizards.ImportWizard;
 using System.Data;
 using Oracle.ManagedDataAccess.Client;
 using System.Data.OleDb;

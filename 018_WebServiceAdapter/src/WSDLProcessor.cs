@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using SydeVel.Engine;
 using SydeVel.Notifications;
 using SydeVel.Interface;
 using SydeVel.ScanEngine;
@@ -14,7 +13,7 @@ namespace WebServiceAdapter
     /// that the Logical Data Manager can pass IConfig information
     /// to this scan plug-in
     /// </summary>
-    public class WSDLProcessor : ScannerBaseNet, IProcessingEvents
+    public class WSDLProcessor : ScannerBaseNet, IProcessingEvents, IScannerBaseNet
     {
         /// <summary>
         /// Constructor
@@ -238,11 +237,11 @@ namespace WebServiceAdapter
         /// <param name="scanEvents">Scan events</param>
         public void SetScanEvents(ScanEvents scanEvents)
         {
-            cRaiseError += new RaiseErrorDelegate(scanEvents.RaiseError);
-            ObjectCount += new ObjectCountDelegate(scanEvents.ObjectCount);
-            ProgressMessage += new ProgressMessageDelegate(scanEvents.ProgressMessage);
-            ProgressPercent += new ProgressPercentDelegate(scanEvents.ProgressPercent);
-            ResetProgress += new ResetProgressDelegate(scanEvents.ResetProgress);
+            cRaiseError += new cRaiseErrorEventHandler(scanEvents.RaiseError);
+            ObjectCount += new ObjectCountEventHandler(scanEvents.ObjectCount);
+            ProgressMessage += new ProgressMessageEventHandler(scanEvents.ProgressMessage);
+            ProgressPercent += new ProgressPercentEventHandler(scanEvents.ProgressPercent);
+            ResetProgress += new ResetProgressEventHandler(scanEvents.ResetProgress);
         }
 
         /// <summary>

@@ -108,7 +108,7 @@ namespace XMLAdapter
             cbTextToBody.Checked = args.CustomProperties["TextToBody"] == "True";
             cbTextToProperty.Checked = args.CustomProperties["TextToProperty"] == "True";
             cbObjectNameFromValue.Checked = args.CustomProperties["ObjectNameFromValueFlag"] == "True";
-            tbObjectName.Text = args.CustomProperties["ObjectName"];
+            tbObjectName.Text = args.CustomProperties["ObjectName"] ?? tbObjectName.Text;
             cbUseBatches.Checked = args.CustomProperties["UseBatches"] != "False";
             int batchSize;
             if (int.TryParse(args.CustomProperties["BatchSize"], out batchSize) && batchSize > 0)

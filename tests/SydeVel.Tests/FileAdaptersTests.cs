@@ -23,6 +23,7 @@ namespace SydeVel.Tests
         readonly Repository repo;
         readonly string work;
         readonly List<string> errors = new List<string>();
+        readonly List<string> messages = new List<string>();
         ScanControl.ScanJobCompletionStatus finished;
 
         public FileAdaptersTests()
@@ -98,7 +99,7 @@ namespace SydeVel.Tests
             settingsDialog(args);
             control.cRaiseError += (message, number, source) => errors.Add(number + ":" + message);
             control.ObjectCount += count => { };
-            control.ProgressMessage += message => { };
+            control.ProgressMessage += message => messages.Add(message);
             control.ProgressPercent += percent => { };
             control.ResetProgress += max => { };
             control.ScanFinished += status => finished = status;
@@ -237,6 +238,89 @@ namespace SydeVel.Tests
             List<MetadataObject> chapters = Objects("Library", "Books", "Chapter");
             Assert.Equal(new[] { "Arrakis", "Muad'Dib" }, chapters.Select(o => o.Name));
             Assert.All(chapters, c => Assert.Equal(dune.ID, c.ParentId));
+        }
+
+        const string CalcWsdl =
+            "<wsdl:definitions xmlns:soap='http://schemas.xmlsoap.org/wsdl/soap/' xmlns:tns='http://example.org/calc' xmlns:s='http://www.w3.org/2001/XMLSchema'" +
+            " xmlns:wsdl='http://schemas.xmlsoap.org/wsdl/' targetNamespace='http://example.org/calc'>" +
+            "<wsdl:types><s:schema targetNamespace='http://example.org/calc/imports'><s:import namespace='http://example.org/calc' schemaLocation='calc.xsd'/></s:schema></wsdl:types>" +
+            "<wsdl:message name='AddIn'><wsdl:part name='parameters' element='tns:Add'/></wsdl:message>" +
+            "<wsdl:message name='AddOut'><wsdl:part name='parameters' element='tns:AddResponse'/></wsdl:message>" +
+            "<wsdl:message name='GetCustomerIn'><wsdl:part name='parameters' element='tns:GetCustomer'/></wsdl:message>" +
+            "<wsdl:message name='GetCustomerOut'><wsdl:part name='parameters' element='tns:GetCustomerResponse'/></wsdl:message>" +
+            "<wsdl:portType name='CalcSoap'>" +
+            "<wsdl:operation name='Add'><wsdl:input message='tns:AddIn'/><wsdl:output message='tns:AddOut'/></wsdl:operation>" +
+            "<wsdl:operation name='GetCustomer'><wsdl:input message='tns:GetCustomerIn'/><wsdl:output message='tns:GetCustomerOut'/></wsdl:operation></wsdl:portType>" +
+            "<wsdl:binding name='CalcSoap' type='tns:CalcSoap'><soap:binding transport='http://schemas.xmlsoap.org/soap/http'/>" +
+            "<wsdl:operation name='Add'><soap:operation soapAction='http://example.org/calc/Add' style='document'/>" +
+            "<wsdl:input><soap:body use='literal'/></wsdl:input><wsdl:output><soap:body use='literal'/></wsdl:output></wsdl:operation>" +
+            "<wsdl:operation name='GetCustomer'><soap:operation soapAction='http://example.org/calc/GetCustomer' style='document'/>" +
+            "<wsdl:input><soap:body use='literal'/></wsdl:input><wsdl:output><soap:body use='literal'/></wsdl:output></wsdl:operation></wsdl:binding>" +
+            "<wsdl:service name='Calc'><wsdl:port name='CalcSoap' binding='tns:CalcSoap'><soap:address location='http://localhost/calc.asmx'/></wsdl:port></wsdl:service>" +
+            "</wsdl:definitions>";
+
+        // The service's types, in a schema the WSDL imports by a relative path.
+        const string CalcXsd =
+            "<s:schema xmlns:s='http://www.w3.org/2001/XMLSchema' xmlns:tns='http://example.org/calc' elementFormDefault='qualified' targetNamespace='http://example.org/calc'>" +
+            "<s:element name='Add'><s:complexType><s:sequence><s:element name='a' type='s:int'/><s:element name='b' type='s:int'/></s:sequence></s:complexType></s:element>" +
+            "<s:element name='AddResponse'><s:complexType><s:sequence><s:element name='AddResult' type='s:int'/></s:sequence></s:complexType></s:element>" +
+            "<s:element name='GetCustomer'><s:complexType><s:sequence><s:element name='id' type='s:string' minOccurs='0'/></s:sequence></s:complexType></s:element>" +
+            "<s:element name='GetCustomerResponse'><s:complexType><s:sequence><s:element name='GetCustomerResult' type='tns:Customer' minOccurs='0'/></s:sequence></s:complexType></s:element>" +
+            "<s:complexType name='Customer'><s:sequence><s:element name='Name' type='s:string' minOccurs='0'/><s:element name='Level' type='tns:Level'/></s:sequence></s:complexType>" +
+            "<s:simpleType name='Level'><s:restriction base='s:string'><s:enumeration value='Gold'/><s:enumeration value='Silver'/></s:restriction></s:simpleType>" +
+            "</s:schema>";
+
+        [Fact]
+        public void WsdlAdapterReadsTheServiceItsContractsAndFunctions()
+        {
+            string wsdl = Write("service/calc.wsdl", CalcWsdl);
+            Write("service/calc.xsd", CalcXsd);
+            Catalog catalog = MakeCatalog("Services", "Calc");
+
+            using (ScanControl control = Scan(catalog, Register("WSDL Adapter"), args => args.CustomProperties["WSDLAddress"] = wsdl))
+            {
+                Assert.True(errors.Count == 0, string.Join("\n", errors));
+                Assert.Equal(ScanControl.ScanJobCompletionStatus.Completion_Status_Success, finished);
+            }
+
+            MetadataObject service = Objects("Services", "Calc", "Web Service Object").Single();
+            Assert.Equal("Calc", service.Name);
+            List<MetadataObject> functions = Objects("Services", "Calc", "Function Object");
+            Assert.Equal(new[] { "Add", "GetCustomer" }, functions.Select(o => o.Name));
+            Assert.All(functions, f => Assert.Equal(service.ID, f.ParentId));
+            Assert.Equal(new[] { "a", "b", "id" }, Objects("Services", "Calc", "Parameter Object").Select(o => o.Name));
+            Assert.Equal(new[] { "Customer", "int" }, Objects("Services", "Calc", "Return Object").Select(o => o.Name));
+            Assert.Equal(new[] { "Customer", "Level" }, Objects("Services", "Calc", "Contract Object").Select(o => o.Name));
+            Assert.Equal(new[] { "Gold", "Level", "Name", "Silver" }, Objects("Services", "Calc", "Contract Member Object").Select(o => o.Name));
+        }
+
+        [Fact]
+        public void AnAdapterThatAbortsEndsTheScanWithErrors()
+        {
+            Catalog catalog = MakeCatalog("FileShare", "Empty");
+
+            // No folder to scan: the File adapter reports the abort and returns -1.
+            using (ScanControl control = Scan(catalog, Register("File Adapter"), args => args.CustomProperties["FileExtensions"] = "*.txt"))
+            {
+                Assert.Equal(new[] { "1:Aborting: Directory list is empty!" }, errors);
+                Assert.Equal(ScanControl.ScanJobCompletionStatus.Completion_Status_Errors, finished);
+                Assert.Equal(ScannerBaseNet.ScanningStatus.Errors, control.ScanStatus);
+            }
+        }
+
+        [Fact]
+        public void WsdlAdapterRejectsAFileThatIsNotWsdl()
+        {
+            string notWsdl = Write("service/calc.xsd", CalcXsd);
+            Catalog catalog = MakeCatalog("Services", "Calc");
+
+            using (ScanControl control = Scan(catalog, Register("WSDL Adapter"), args => args.CustomProperties["WSDLAddress"] = notWsdl))
+            {
+                Assert.Contains(messages, m => m.Contains("WSDL is not valid"));
+                Assert.Single(errors);
+                Assert.Equal(ScanControl.ScanJobCompletionStatus.Completion_Status_Warnings, finished);
+            }
+            Assert.Empty(Objects("Services", "Calc", "Web Service Object"));
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
 using SydeVel.API;
+using SydeVel.ApplicationFramework;
 using SydeVel.MetaModel;
 using SydeVel.Studio;
 using SydeVel.Studio.User_Controls;
@@ -40,6 +41,8 @@ namespace SydeVel.Tests
                 Child(Open(Child(store.Nodes, "(All) Metadata Sources")), "ERP");
                 form.Close();
             }
+            // Form5_Load marks the process as the Studio; the later tests of this process are not.
+            GlobalSettings.IsStudio = false;
         }
 
         // Expands the node as a click on its expand button does; the navigator loads the children in AfterExpand.

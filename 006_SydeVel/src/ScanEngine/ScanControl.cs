@@ -503,7 +503,7 @@ namespace SydeVel.ScanEngine
                     ScanStatus = ScanningStatus.Warnings;
                     mScanFinished(ScanJobCompletionStatus.Completion_Status_Warnings);
                 }
-                else if (ScanErrors > 0)
+                else if (ScanErrors > 0 || !bRetVal)
                 {
                     ScanStatus = ScanningStatus.Errors;
                     mScanFinished(ScanJobCompletionStatus.Completion_Status_Errors);

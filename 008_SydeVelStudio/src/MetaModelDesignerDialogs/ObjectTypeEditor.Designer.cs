@@ -115,6 +115,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
             this.dataGridViewObjectTypeProperties.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.dataGridViewObjectTypeProperties.ColumnHeadersHeight = 25;
             this.dataGridViewObjectTypeProperties.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dataGridViewObjectTypeProperties.ContextMenuStrip = this.PopupObjectTypeProperties;
             this.dataGridViewObjectTypeProperties.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.dataGridViewTextBoxColumn11,
             this.dataGridViewTextBoxColumn13,
@@ -327,6 +328,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
             this.toolStripObjectTypeProperties_SaveChanges.Name = "toolStripObjectTypeProperties_SaveChanges";
             this.toolStripObjectTypeProperties_SaveChanges.Size = new System.Drawing.Size(23, 22);
             this.toolStripObjectTypeProperties_SaveChanges.Text = "Save all Changes";
+            this.toolStripObjectTypeProperties_SaveChanges.Click += new System.EventHandler(this.buttonSaveAllChanges_Click);
             // 
             // toolStripSeparator4
             // 
@@ -678,6 +680,8 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
             this.metadataPropertiesEditor1.Object = null;
             this.metadataPropertiesEditor1.Size = new System.Drawing.Size(436, 492);
             this.metadataPropertiesEditor1.TabIndex = 121;
+            this.metadataPropertiesEditor1.advPropertyGrid_PropertyEditor.ConvertPropertyValueToString += new DevComponents.DotNetBar.ConvertValueEventHandler(this.advPropertyGrid_PropertyEditor_ConvertPropertyValueToString);
+            this.metadataPropertiesEditor1.advPropertyGrid_PropertyEditor.ConvertFromStringToPropertyValue += new DevComponents.DotNetBar.ConvertValueEventHandler(this.advPropertyGrid_PropertyEditor_ConvertFromStringToPropertyValue);
             // 
             // groupBox2
             // 

@@ -162,8 +162,9 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
             {
                 dataGridViewObjectTypeProperties.Rows.Add(new[] { ObjectType.CustomProperties[l].Name });
                 dataGridViewObjectTypeProperties.Rows[l].Tag = ObjectType.CustomProperties[l];
-                DataGridViewTextBoxCell cell = new DataGridViewTextBoxCell();
-                dataGridViewObjectTypeProperties[1, l] = cell;
+                // The columns give each row its text and check-box cells. Mono's grid inserts a
+                // cell assigned through the indexer instead of replacing the one there, so no cell is
+                // assigned here.
                 // A stored type above zero is shown by its enum name. Otherwise the type is
                 // inferred: exactly one valid value means a text property, and anything else,
                 // including zero values, means a valid-values list. The inferred type is set only
@@ -183,8 +184,6 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
                 // Column 2, the description, is the only column not marked read-only in the
                 // designer. Save reads it back from this column.
                 dataGridViewObjectTypeProperties[2, l].Value = ObjectType.CustomProperties[l].MetadataDescription;
-                DataGridViewCheckBoxCell checkBoxCell = new DataGridViewCheckBoxCell();
-                dataGridViewObjectTypeProperties[3, l] = checkBoxCell;
                 dataGridViewObjectTypeProperties[3, l].Value = ObjectType.CustomProperties[l].ValueRequired;
                 //select first row if available
                 if (dataGridViewObjectTypeProperties.Rows.Count > 0)

@@ -222,7 +222,7 @@ namespace SydeVel.Studio.User_Controls
             {
                 case DomainTypes.Category:
                     this._navigation.ExecuteNavigationAction(Navigation.NavigationAction.ObjectTypeDesigner_NewCategory,
-                    DomainTypes.Classifier,
+                    DomainTypes.Category,
                     (SydeVel.MetaModel.Category)((SydeVel.Studio.User_Controls.TreeHelpers.AdvTreeTagItem)treeObjectHeirarchy.SelectedNode.Tag).oObject);
                     break;
                 case DomainTypes.Domain:
@@ -641,7 +641,7 @@ namespace SydeVel.Studio.User_Controls
 
         private void buttonItemReconcile_Click(object sender, EventArgs e)
         {
-
+            ((Form5)FindForm()).buttonItemReconcileObjectTypes_Click(sender, e);
         }
 
         #region Dispose

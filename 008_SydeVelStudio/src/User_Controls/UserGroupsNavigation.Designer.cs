@@ -35,7 +35,6 @@ namespace SydeVel.Studio.User_Controls
 
     void toolStripRepositoryObjectTypesButton_Refresh_Click( object sender, EventArgs e )
       {
-      InitializeNavigator();
       }
 
 
@@ -166,7 +165,6 @@ namespace SydeVel.Studio.User_Controls
 
 		private void treeSecurityBrowser_AfterExpand( object sender, AdvTreeNodeEventArgs e )
 			{
-			NavigationTreeHandlers.mainTree_AfterExpand( treeSecurityBrowser, e, NavigatorRepositoryQueryResultArgs, false );
 			}
 
     private void treeSecurityBrowser_AfterCollapse( object sender, AdvTreeNodeEventArgs e )

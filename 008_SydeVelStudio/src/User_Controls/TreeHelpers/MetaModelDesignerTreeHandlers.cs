@@ -31,6 +31,9 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
 
         Node RootNode = new Node();
         NodeBuilder.SetNodeImageAndTag (RootNode, null, DomainTypes.Domain_Designer_ALL, false);
+        RootNode.Text = "Repository Object Types";
+        RootNode.Tag = new AdvTreeTagItem(new Domain("Repository Object Types", "Repository Object Types", "Object Type Designer",
+            DomainMappingTypes.ObjectType, "{9C5B383C-804F-429C-A8F9-98A837FE7B83}"), DomainTypes.Domain_Designer_ALL);
         RootNode.Nodes.Add(CreateDesignerAllObjectTypesRootDomain());
         RootNode.Nodes.Add(CreateDesignerAllObjectTypesUncategorizedRootDomain());
 

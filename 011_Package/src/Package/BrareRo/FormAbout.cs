@@ -67,7 +67,7 @@ namespace Package.BrareRo
 			this.MinimizeBox = false;
 			this.Name = "FormAbout";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "More Info";
 			this.ResumeLayout(false);
 			this.PerformLayout();
