@@ -175,7 +175,6 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
 
                     break;
                 case DomainTypes.RepositoryContainer:
-                case DomainTypes.MetadataMappingFolder:
 
                     ExpandingNode.Text = "Repository";
                     ExpandingNode.Tag = new AdvTreeTagItem(new MetaModel.Domain(
@@ -201,7 +200,6 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
 
                     break;
                 case DomainTypes.BusinessMetadataContainer:
-                case DomainTypes.DummyNode:
 
                     ExpandingNode.Text = "Business Semantics and Taxonomies";
                     ExpandingNode.Tag = new AdvTreeTagItem(new MetaModel.Domain(
