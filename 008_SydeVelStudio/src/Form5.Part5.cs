@@ -823,6 +823,7 @@ namespace SydeVel.Studio
             mAdaptersRepos = new AdaptersScanningRepository();
 
             SignInCurrentUser();
+            SecurityFeatures.SelfRegister();
 
             metadataNavigationTree1.NavigationSelectedIndexChanged += metadataNavigationTree1_NavigationSelectedIndexChanged;
             metadataNavigationTree1.InitializeNavigationContextMenuClick += metadataNavigationTree1_InitializeNavigationContextMenuClick;

@@ -27,6 +27,8 @@ namespace SydeVel.Tests
     {
         readonly string connect;
         readonly Dal dal;
+        // The captions of the message boxes the clicks showed, each closed as the user closes it.
+        readonly List<string> messages = new List<string>();
 
         public StudioSecurityTests()
         {
@@ -77,7 +79,8 @@ namespace SydeVel.Tests
             Field<RadioButton>(form, "radioButtonSydeVel").Checked = true;
             Type(Field<TextBox>(form, "textBoxPassword1"), "other");
 
-            Assert.Equal(new[] { "SydeVel Security" }, MessageBoxesShownBy(() => Click(form, "buttonOk")));
+            Click(form, "buttonOk");
+            Assert.Equal(new[] { "SydeVel Security" }, messages);
             Assert.True(form.Visible);
             int userId;
             Assert.True(DataLayer.CheckUserNameAndPassword("admin", "admin", out userId));
@@ -108,6 +111,7 @@ namespace SydeVel.Tests
                 list.Items.Cast<ListViewItem>().Single(i => i.Text == Environment.UserName).Selected = true;
                 Click(picker, "buttonOK");
             }, () => Click(form, "buttonBrowseDirectoryServices"));
+            Assert.Empty(messages);
             string ntName = Environment.MachineName.ToUpperInvariant() + "\\" + Environment.UserName;
             Assert.Equal(ntName, Field<TextBox>(form, "textBoxUserName").Text);
             Check(Field<AdvTree>(form, "advTreeGroups"), "Browser");
@@ -153,7 +157,8 @@ namespace SydeVel.Tests
                 Assert.Equal(new[] { "admin" }, Texts(logins));
 
                 navigator.NavigatorTree.SelectedNode = Child(logins, "admin");
-                Assert.Equal(new[] { "SydeVel Security" }, MessageBoxesShownBy(() => Invoke(navigator, "PopupLogin_Delete_Click")));
+                Invoke(navigator, "PopupLogin_Delete_Click");
+                Assert.Equal(new[] { "SydeVel Security" }, messages);
                 Assert.NotEqual(0L, dal.GetLogin("admin").LoginId);
             }
         }
@@ -193,7 +198,8 @@ namespace SydeVel.Tests
             members.SelectedNode = Child(members.Nodes, "jdoe");
             Click(form, "buttonRemoveMember");
 
-            Assert.Empty(MessageBoxesShownBy(() => Click(form, "buttonOk")));
+            Click(form, "buttonOk");
+            Assert.Empty(messages);
             Assert.Empty(dal.GetGroupMembership(browser.GroupId).Cast<Login>());
         }
 
@@ -204,7 +210,8 @@ namespace SydeVel.Tests
             {
                 NodeCollection groups = Open(Child(Child(navigator.NavigatorTree.Nodes, "Security").Nodes, "Groups/Roles"));
                 navigator.NavigatorTree.SelectedNode = Child(groups, "Browser");
-                Assert.Equal(new[] { "SydeVel Security" }, MessageBoxesShownBy(() => Invoke(navigator, "PopupGroup_Delete_Click")));
+                Invoke(navigator, "PopupGroup_Delete_Click");
+                Assert.Equal(new[] { "SydeVel Security" }, messages);
                 Assert.Contains("Browser", dal.GetGroups(RoleType.ApplicationRole).Cast<Group>().Select(g => g.GroupName));
             }
         }
@@ -218,7 +225,8 @@ namespace SydeVel.Tests
                 // The navigator's Create/Add Login... needs Security Management: bob is refused.
                 MetadataNavigationTree navigator = Field<MetadataNavigationTree>(studio, "metadataNavigationTree1");
                 navigator.NavigatorTree.SelectedNode = Child(Child(navigator.NavigatorTree.Nodes, "Security").Nodes, "Logins");
-                Assert.Equal(new[] { "Security Roles and Permissions" }, MessageBoxesShownBy(() => Invoke(navigator, "PopupLogin_New_Click")));
+                Invoke(navigator, "PopupLogin_New_Click");
+                Assert.Equal(new[] { "Security Roles and Permissions" }, messages);
                 Assert.False(SecurityChecks.CheckSecurityRolesAndPermissions(null, FeatureRolesAndPermissions.DataDictionary, false));
 
                 // A right held through a group grants the feature; a catalog role grants only in its catalog.
@@ -337,15 +345,15 @@ namespace SydeVel.Tests
             foreach (Node n in tree.Nodes) n.Checked = texts.Contains(n.Text);
         }
 
-        static void Click(Form form, string button)
+        void Click(Form form, string button)
         {
-            Field<Button>(form, button).PerformClick();
+            ClosingMessageBoxes(() => Field<Button>(form, button).PerformClick());
             Application.DoEvents();
         }
 
-        static void Invoke(object target, string handler)
+        void Invoke(object target, string handler)
         {
-            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty });
+            ClosingMessageBoxes(() => target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty }));
         }
 
         static T Field<T>(object owner, string name)
@@ -353,13 +361,9 @@ namespace SydeVel.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
-        // Runs the action; each message box it shows is closed as the user closes it, and its
-        // caption returned.
-        static List<string> MessageBoxesShownBy(Action action)
+        void ClosingMessageBoxes(Action action)
         {
-            List<string> captions = new List<string>();
-            WhileModal<Form>(box => { captions.Add(box.Text); box.Close(); }, action, "MessageBoxForm");
-            return captions;
+            WhileModal<Form>(box => { messages.Add(box.Text); box.Close(); }, action, "MessageBoxForm");
         }
 
         // Runs the action; when it shows a modal form of type T (or of the named class) the user's

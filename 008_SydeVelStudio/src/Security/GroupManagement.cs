@@ -255,7 +255,7 @@ namespace SydeVel.Studio.Security
 			// The group is passed by ref, so the call may change _group. When a new group matches
 			// one that exists nothing is saved, and the dialog still closes below; an edited group
 			// exists and is saved.
-			if (dal.GroupExists(ref this._group))
+			if (this._ActivateMode == GroupManagement.LaunchMode.New && dal.GroupExists(ref this._group))
 			{
 				MessageBox.Show(this, "Group/Role already exists!", "SydeVel Security", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}

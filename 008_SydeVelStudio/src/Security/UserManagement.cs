@@ -171,7 +171,7 @@ namespace SydeVel.Studio.Security
         {
             // Mono's DirectoryEntry binds LDAP paths only: a WinNT://MACHINE/account path is read as
             // written, its last two parts being the computer and the account.
-            if (false && adsPath.StartsWith("WinNT://", StringComparison.OrdinalIgnoreCase))
+            if (adsPath.StartsWith("WinNT://", StringComparison.OrdinalIgnoreCase))
             {
                 string[] parts = adsPath.Substring("WinNT://".Length).Split('/');
                 return string.Format("{0}\\{1}", parts[parts.Length - 2].ToUpperInvariant(), parts[parts.Length - 1]);
@@ -576,7 +576,7 @@ namespace SydeVel.Studio.Security
                 case RoleType.ApplicationRole:
 
                     // An existing login keeps its password unless a new one was typed.
-                    if (false)
+                    if (_UserName.LoginId != 0 && !textBoxPassword1.Modified)
                     {
                         l.Password = null;
                     }
@@ -588,7 +588,7 @@ namespace SydeVel.Studio.Security
                         l.Password = "NT";
                     }
                         
-                    if (_UserName == null && DAL.LoginExists(ref l))
+                    if (_UserName.LoginId == 0 && DAL.LoginExists(ref l))
                     {
                         MessageBox.Show(this, "User/Login already exists!", "SydeVel Security", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;

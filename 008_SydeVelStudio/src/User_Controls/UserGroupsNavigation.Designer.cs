@@ -35,6 +35,7 @@ namespace SydeVel.Studio.User_Controls
 
     void toolStripRepositoryObjectTypesButton_Refresh_Click( object sender, EventArgs e )
       {
+      InitializeNavigator();
       }
 
 
@@ -165,6 +166,7 @@ namespace SydeVel.Studio.User_Controls
 
 		private void treeSecurityBrowser_AfterExpand( object sender, AdvTreeNodeEventArgs e )
 			{
+			NavigationTreeHandlers.mainTree_AfterExpand( treeSecurityBrowser, e, NavigatorRepositoryQueryResultArgs, false );
 			}
 
     private void treeSecurityBrowser_AfterCollapse( object sender, AdvTreeNodeEventArgs e )
