@@ -48,9 +48,9 @@ namespace CallaRia
             //Get OLEDB connection string for the SydeVel Configuration Database
             string connectString = new InstallationHelper().GetOLEDBConnectStringFromRegistry();
 
-            // The licence utility is a COM class created by CLSID, so it must be registered on
-            // this machine or the call throws.
-            ILClassicWrapper.LicenseUtility libLicenseUtility1 = (ILClassicWrapper.LicenseUtility)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("E50ACE86-2DB2-488B-AE30-A28262B1D195")));
+            // The licence utility is made directly, as Registration makes it: there is no COM
+            // registration to look its CLSID up in under Mono.
+            ILClassicWrapper.LicenseUtility libLicenseUtility1 = new ILClassicWrapper.LicenseUtility();
 
             // The registry value arrives decrypted from GetOLEDBConnectStringFromRegistry and is
             // encrypted again here with DES for site.ini.

@@ -396,7 +396,7 @@ namespace CallaRia
             // when writing site.ini.
             string encrypted = WindowsRegistry.GetSetting("ConnectString");
 
-            ILClassicWrapper.LicenseUtility libLicenseUtility1 = (ILClassicWrapper.LicenseUtility)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("E50ACE86-2DB2-488B-AE30-A28262B1D195")));
+            ILClassicWrapper.LicenseUtility libLicenseUtility1 = new ILClassicWrapper.LicenseUtility();
 
             string decrypted = libLicenseUtility1.Decrypt1(encrypted);
 

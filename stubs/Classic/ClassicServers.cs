@@ -102,6 +102,16 @@ namespace LicenseUtility {
 namespace ILClassicWrapper {
     [System.Runtime.InteropServices.Guid("E50ACE86-2DB2-488B-AE30-A28262B1D195")]
     public class LicenseUtility : global::LicenseUtility.KeyManagerClass {
+        /// <summary>The server and portal evaluation keys come from the classic licence server: none are made here.</summary>
+        public void InitServerEvalMode(ref string primaryKey, ref string alternateKey) {
+            primaryKey = string.Empty;
+            alternateKey = string.Empty;
+        }
+
+        public string DES_Encrypt(string value) { return ClassicServers.ClassicSettings.Encrypt(value); }
+
+        /// <summary>Decodes a portal licence key: no key decodes without the classic licence server.</summary>
+        public string DES_Decrypt(string value) { return string.Empty; }
     }
 }
 

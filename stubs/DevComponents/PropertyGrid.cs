@@ -411,6 +411,7 @@ namespace DevComponents.DotNetBar
         {
             text = null;
             var h = ConvertPropertyValueToString;
+            if (inner.Name == "Deleted") Console.Error.WriteLine("DBG TryToString Deleted h=" + (h != null) + " grid=" + GetHashCode());
             if (h == null) return false;
             var args = new ConvertValueEventArgs(value == null ? "" : value.ToString(), value, inner.Name, component, inner);
             h(this, args);
