@@ -708,6 +708,15 @@ INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescript
 -- admin is an Administrator.
 INSERT INTO SecurityGroupAssigns (AssignId, UserId, SecurityGroupId) VALUES (60, 1, 10);
 
+-- Lineage verbs (DomainMappingType 14, DomainMappingTypes.LineageVerbs): no code writes
+-- MetadataVocabulary: the mapping grid, the mapping dialog and wizard and the Repository
+-- Designer's Lineage Verbs read them. 'Catalog Mapping' has the key 100 the mapping designer gives it.
+INSERT INTO MetadataVocabulary (Serogate, VocabularyTerm, UserDefinedCategory, DomainMappingType, Description, GUID) VALUES (100, 'Catalog Mapping', '0', 14, 'Maps all the objects of a catalog', 'b7a0c9e1-5d2f-4c3a-8e61-0a9d4f2c7100');
+INSERT INTO MetadataVocabulary (Serogate, VocabularyTerm, UserDefinedCategory, DomainMappingType, Description, GUID) VALUES (101, 'Copies', '0', 14, 'Copied unchanged', 'b7a0c9e1-5d2f-4c3a-8e61-0a9d4f2c7101');
+INSERT INTO MetadataVocabulary (Serogate, VocabularyTerm, UserDefinedCategory, DomainMappingType, Description, GUID) VALUES (102, 'Transforms', '0', 14, 'Transformed on the way', 'b7a0c9e1-5d2f-4c3a-8e61-0a9d4f2c7102');
+INSERT INTO MetadataVocabulary (Serogate, VocabularyTerm, UserDefinedCategory, DomainMappingType, Description, GUID) VALUES (103, 'Aggregates', '0', 14, 'Summarised on the way', 'b7a0c9e1-5d2f-4c3a-8e61-0a9d4f2c7103');
+INSERT INTO MetadataVocabulary (Serogate, VocabularyTerm, UserDefinedCategory, DomainMappingType, Description, GUID) VALUES (104, 'Derives', '0', 14, 'Computed from', 'b7a0c9e1-5d2f-4c3a-8e61-0a9d4f2c7104');
+
 -- Object types the adapters look up and do not create: the File adapter calls
 -- GetObjectType('File System Path') and GetObjectType('File'), and the XSLT adapter maps its
 -- root 'File' objects to ObjectTypeId 3. Ids follow the ReservedObjectType enum

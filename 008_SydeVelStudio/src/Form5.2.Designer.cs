@@ -199,7 +199,8 @@ namespace SydeVel.Studio
 			this.ribbonBar4.Dock = System.Windows.Forms.DockStyle.Left;
 			this.ribbonBar4.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 			this.buttonItemConnectionMgr,
-			this.ButtonItemSettings});
+			this.ButtonItemSettings,
+			this.itemContainer8});
 			this.ribbonBar4.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.ribbonBar4.Location = new System.Drawing.Point(4, 0);
 			this.ribbonBar4.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -524,6 +525,7 @@ namespace SydeVel.Studio
 			this.Popup_LinkedDocuments_RemoveLink.Name = "Popup_LinkedDocuments_RemoveLink";
 			this.Popup_LinkedDocuments_RemoveLink.Size = new System.Drawing.Size(162, 24);
 			this.Popup_LinkedDocuments_RemoveLink.Text = "Remove Link";
+			this.Popup_LinkedDocuments_RemoveLink.Click += new System.EventHandler(this.Popup_LinkedDocuments_RemoveLink_Click);
 			// 
 			// toolStripSeparator19
 			// 
@@ -535,6 +537,7 @@ namespace SydeVel.Studio
 			this.Popup_LinkedDocuments_Refresh.Name = "Popup_LinkedDocuments_Refresh";
 			this.Popup_LinkedDocuments_Refresh.Size = new System.Drawing.Size(162, 24);
 			this.Popup_LinkedDocuments_Refresh.Text = "Refresh";
+			this.Popup_LinkedDocuments_Refresh.Click += new System.EventHandler(this.Popup_LinkedDocuments_Refresh_Click);
 			// 
 			// contextMenuStripDesigner
 			// 
@@ -597,6 +600,7 @@ namespace SydeVel.Studio
 			// 
 			this.switchButtonItem2.Name = "switchButtonItem2";
 			this.switchButtonItem2.Text = "Web Preview Mode";
+			this.switchButtonItem2.ValueChanged += new System.EventHandler(this.switchButtonItemWebPreviewMode_ValueChanged);
 			this.switchButtonItem2.Value = true;
 			// 
 			// itemContainer8
@@ -611,6 +615,7 @@ namespace SydeVel.Studio
 			// 
 			this.switchButtonItem3.Name = "switchButtonItem3";
 			this.switchButtonItem3.Text = "Web Preview Mode";
+			this.switchButtonItem3.ValueChanged += new System.EventHandler(this.switchButtonItemWebPreviewMode_ValueChanged);
 			this.switchButtonItem3.Value = true;
 			// 
 			// dockContainerItemBusinessSemantics

@@ -717,6 +717,7 @@ namespace SydeVel.Studio
             this.advTree2.Styles.Add(this.elementStyle7);
             this.advTree2.TabIndex = 6;
             this.advTree2.Text = "advTree2";
+            this.advTree2.AfterNodeSelect += new DevComponents.AdvTree.AdvTreeNodeEventHandler(this.advTree2_AfterNodeSelect);
             // 
             // columnHeader4
             // 

@@ -150,6 +150,7 @@ namespace SydeVel.Studio
             this.buttonX2_FindNow.Size = new System.Drawing.Size(75, 23);
             this.buttonX2_FindNow.TabIndex = 1;
             this.buttonX2_FindNow.Text = "Find Now";
+            this.buttonX2_FindNow.Click += new System.EventHandler(this.buttonX2_FindNow_Click);
             // 
             // panelDockContainerObjectEditor
             // 
@@ -606,6 +607,7 @@ namespace SydeVel.Studio
             this.metadataNavigationTree1.Name = "metadataNavigationTree1";
             this.metadataNavigationTree1.Size = new System.Drawing.Size(325, 496);
             this.metadataNavigationTree1.TabIndex = 0;
+            this.metadataNavigationTree1.NavigationSelectedIndexChanged += new SydeVel.Studio.User_Controls.MetadataNavigationTree.NavigatorSelectedIndexChanged(this.metadataNavigationTree1_NavigationSelectedIndexChangedHistory);
             // 
             // panelDockContainer14
             // 

@@ -409,8 +409,13 @@ namespace SydeVel.Studio
 
         private void toolStripMenuItem_LaunchScanner_Click(object sender, EventArgs e)
         {
+            // The popup menu still holds the mouse while its item's Click runs: the adapter's
+            // dialog opens once the menu has closed.
             if (dataGridViewScanners.CurrentRow != null)
-                LaunchAdapter(dataGridViewScanners.CurrentRow.Index);
+            {
+                int rowIndex = dataGridViewScanners.CurrentRow.Index;
+                BeginInvoke(new Action(() => LaunchAdapter(rowIndex)));
+            }
         }
 
         /// <summary>
@@ -450,11 +455,33 @@ namespace SydeVel.Studio
                 if (scanControl != null)
                     scanControl.Dispose();
             }
+            RefreshScanLogs();
+            dockContainerItemScanJobHistory.Visible = true;
+            dockContainerItemScanJobHistory.Selected = true;
         }
 
         #endregion
 
         #region Scan Logs pane
+
+        /// <summary>
+        /// Fills the Scan Logs pane with the scans of the repository, newest first; the
+        /// ScanningHistory key goes in the Tag of the row's first cell.
+        /// </summary>
+        private void RefreshScanLogs()
+        {
+            if (REPOS == null) REPOS = new Repository();
+            Image icon = imageList_Scanning.Images.Count > 16 ? imageList_Scanning.Images[16] : null;
+            System.Data.DataSet scans = REPOS.DbManager.ExecuteDataSet(System.Data.CommandType.Text, "SELECT * FROM ScanningHistory ORDER BY Serogate DESC");
+
+            dataGridViewScanHistory.Rows.Clear();
+            foreach (System.Data.DataRow scan in scans.Tables[0].Rows)
+            {
+                int rowIndex = dataGridViewScanHistory.Rows.Add(icon, scan["ScannerType"], scan["MetadataSource"], scan["MetadataCatalog"], scan["ScanStatus"],
+                    scan["ScanErrorsCount"], scan["ScanWarningsCount"], scan["ScanElapsedTime"], scan["ScanObjectCount"], scan["ScanTimeStamp"]);
+                dataGridViewScanHistory[0, rowIndex].Tag = scan["Serogate"];
+            }
+        }
 
         /// <summary>
         /// Shows the log of the double-clicked scan; the scan's id is in the Tag of the row's first

@@ -435,7 +435,8 @@ namespace SydeVel.Studio
             this.ribbonBar11.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItemShowPropertiesPane,
             this.buttonItemShowObjectPickerPane,
-            this.buttonItemShowOutputPane});
+            this.buttonItemShowOutputPane,
+            this.itemContainer7});
             this.ribbonBar11.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
             this.ribbonBar11.Location = new System.Drawing.Point(1190, 0);
             this.ribbonBar11.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);

@@ -128,6 +128,7 @@ namespace SydeVel.Studio
             this.tabControlPreviewWindow.Tabs.Add(this.tabItemHistory);
             this.tabControlPreviewWindow.Tabs.Add(this.tabItem2);
             this.tabControlPreviewWindow.Text = "tabControl1";
+            this.tabControlPreviewWindow.SelectedTabChanged += new EventHandler(this.tabControlPreviewWindow_SelectedTabChanged);
             this.tabControlPanel8.Controls.Add(this.htmlEditorControl_HTMLPreview);
             this.tabControlPanel8.Controls.Add(this.htmlEditorControl3);
             this.tabControlPanel8.Dock = DockStyle.Fill;
@@ -152,6 +153,7 @@ namespace SydeVel.Studio
             this.htmlEditorControl_HTMLPreview.Size = new Size(0x2ed, 0x1e3);
             this.htmlEditorControl_HTMLPreview.TabIndex = 1;
             this.htmlEditorControl_HTMLPreview.HtmlNavigation += new SydeVel.HTMLEditor.Editor.HtmlNavigationEventHandler(this.htmlEditorControl_HTMLPreview_HtmlNavigation);
+            this.htmlEditorControl_HTMLPreview.ContextMenuStrip = this.Popup_LinkedDocuments;
             this.htmlEditorControl3.InnerText = null;
             this.htmlEditorControl3.Location = new Point(7, 0x102);
             this.htmlEditorControl3.Margin = new Padding(3, 2, 3, 2);
@@ -599,6 +601,7 @@ namespace SydeVel.Studio
             this.dataGridViewChangeHistory.Size = new Size(0x2ed, 0xf3);
             this.dataGridViewChangeHistory.StandardTab = true;
             this.dataGridViewChangeHistory.TabIndex = 0x60;
+            this.dataGridViewChangeHistory.SelectionChanged += new EventHandler(this.dataGridViewChangeHistory_SelectionChanged);
             style5.BackColor = SystemColors.Window;
             this.dataGridViewTextBoxColumn27.DefaultCellStyle = style5;
             this.dataGridViewTextBoxColumn27.FillWeight = 85.09764f;
@@ -700,6 +703,7 @@ namespace SydeVel.Studio
             this.toolStripButton21.Name = "toolStripButton21";
             this.toolStripButton21.Size = new Size(0x17, 0x16);
             this.toolStripButton21.Text = "Sort";
+            this.toolStripButton21.Click += new EventHandler(this.toolStripButton21_Click);
             this.toolStripSeparator42.Name = "toolStripSeparator42";
             this.toolStripSeparator42.Size = new Size(6, 0x19);
             this.toolStripButtonChangeHistoryRefresh.DisplayStyle = ToolStripItemDisplayStyle.Image;
@@ -708,6 +712,7 @@ namespace SydeVel.Studio
             this.toolStripButtonChangeHistoryRefresh.Name = "toolStripButtonChangeHistoryRefresh";
             this.toolStripButtonChangeHistoryRefresh.Size = new Size(0x17, 0x16);
             this.toolStripButtonChangeHistoryRefresh.Text = "Refresh";
+            this.toolStripButtonChangeHistoryRefresh.Click += new EventHandler(this.toolStripButtonChangeHistoryRefresh_Click);
             this.toolStripSeparator43.Name = "toolStripSeparator43";
             this.toolStripSeparator43.Size = new Size(6, 0x19);
             this.toolStripSeparator43.Visible = false;

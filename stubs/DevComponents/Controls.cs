@@ -245,12 +245,13 @@ namespace DevComponents.DotNetBar
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
+            // The base layout first: it would dock the designer's Fill panels over the tab strip.
+            base.OnLayout(levent);
             var r = ClientRectangle;
             int h = Math.Max(25, _strip.GetPreferredSize(Size.Empty).Height);
             _strip.Bounds = new Rectangle(0, 0, r.Width, h);
             foreach (Control c in Controls)
                 if (c != _strip && c.Visible) c.Bounds = new Rectangle(0, h, r.Width, Math.Max(0, r.Height - h));
-            base.OnLayout(levent);
         }
     }
 
@@ -665,6 +666,16 @@ namespace DevComponents.DotNetBar.Controls
     public class ComboBoxEx : ComboBox
     {
         public ComboBoxEx() { }
+        // DotNetBar's ComboBoxEx draws its own items when owner-drawn (the designers set
+        // OwnerDrawFixed and handle no DrawItem); WinForms alone would leave them blank.
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
         public eDotNetBarStyle Style { get; set; }
         public string WatermarkText { get; set; }
         public bool WatermarkEnabled { get; set; } = true;
@@ -731,6 +742,14 @@ namespace DevComponents.DotNetBar.Controls
     public class DataGridViewX : DataGridView
     {
         public DataGridViewX() { }
+        // Mono's DataGridView raises CellDoubleClick but never CellContentDoubleClick, which the
+        // programs handle: a double-click on a cell raises both here.
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+                OnCellContentDoubleClick(e);
+        }
         public bool HighlightSelectedColumnHeaders { get; set; } = true;
         public bool SelectAllSignVisible { get; set; } = true;
         public bool PaintEnhancedSelection { get; set; } = true;

@@ -275,7 +275,7 @@ namespace DevComponents.DotNetBar
     [ToolboxItem(true)]
     public class AdvPropertyGrid : UserControl, ISupportInitialize
     {
-        private readonly PropertyGrid _grid;
+        private readonly InnerGrid _grid;
         private readonly Bar _toolbar;
         private readonly AdvTree.AdvTree _propertyTree = new AdvTree.AdvTree();
         private object _selected;
@@ -283,7 +283,7 @@ namespace DevComponents.DotNetBar
 
         public AdvPropertyGrid()
         {
-            _grid = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false, PropertySort = PropertySort.Alphabetical };
+            _grid = new InnerGrid(this) { Dock = DockStyle.Fill, ToolbarVisible = false, PropertySort = PropertySort.Alphabetical };
             _toolbar = new Bar { Dock = DockStyle.Top, Visible = false };
             Controls.Add(_grid);
             Controls.Add(_toolbar);
@@ -345,6 +345,27 @@ namespace DevComponents.DotNetBar
         public void RefreshPropertyValues() { _grid.Refresh(); }
         public void UpdatePropertyValue(string propertyName) { _grid.Refresh(); }
         public override void Refresh() { _grid.Refresh(); base.Refresh(); }
+
+        /// <summary>
+        /// Mono's PropertyGrid keeps the object its descriptors' owner names (the selected object, not
+        /// this grid's wrapper) and selects that again on Refresh, which it also runs whenever it is
+        /// enabled or disabled (around every modal dialog): the wrapper is selected again instead, so
+        /// the settings and events stay in force, and the selected row is kept.
+        /// </summary>
+        private sealed class InnerGrid : PropertyGrid
+        {
+            private readonly AdvPropertyGrid _owner;
+            public InnerGrid(AdvPropertyGrid owner) { _owner = owner; }
+            public override void Refresh()
+            {
+                var item = SelectedGridItem;
+                string name = item != null && item.PropertyDescriptor != null ? item.PropertyDescriptor.Name : null;
+                SelectedObject = _owner._selected == null ? null : new GridObject(_owner, _owner._selected);
+                if (name != null) _owner.SelectGridItem(name);
+                Invalidate(true);
+                Update();
+            }
+        }
 
         /// <summary>The node of the property with the given name, or null.</summary>
         public PropertyNode GetPropertyNode(string propertyName)
@@ -411,7 +432,6 @@ namespace DevComponents.DotNetBar
         {
             text = null;
             var h = ConvertPropertyValueToString;
-            if (inner.Name == "Deleted") Console.Error.WriteLine("DBG TryToString Deleted h=" + (h != null) + " grid=" + GetHashCode());
             if (h == null) return false;
             var args = new ConvertValueEventArgs(value == null ? "" : value.ToString(), value, inner.Name, component, inner);
             h(this, args);
@@ -507,7 +527,7 @@ namespace DevComponents.DotNetBar
             public override string DisplayName { get { var s = S; return s != null && !string.IsNullOrEmpty(s.DisplayName) ? s.DisplayName : _inner.DisplayName; } }
             public override string Description { get { var s = S; return s != null && s.Description != null ? s.Description : _inner.Description; } }
             public override string Category { get { var s = S; return s != null && !string.IsNullOrEmpty(s.Category) ? s.Category : _inner.Category; } }
-            public override bool IsReadOnly { get { var s = S; return (s != null && s.ReadOnly) || _inner.IsReadOnly; } }
+            public override bool IsReadOnly { get { var s = S; return (s != null && s.ReadOnly) || _inner.IsReadOnly || _inner.Attributes.Contains(ReadOnlyAttribute.Yes); } }
             public override bool IsBrowsable { get { return _inner.IsBrowsable; } }
             public override Type ComponentType { get { return _inner.ComponentType; } }
             public override Type PropertyType { get { return _inner.PropertyType; } }

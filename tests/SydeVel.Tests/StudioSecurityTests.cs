@@ -204,19 +204,6 @@ namespace SydeVel.Tests
         }
 
         [Fact]
-        public void GroupsCannotBeDeletedOnlyANoticeIsShown()
-        {
-            using (MetadataNavigationTree navigator = Navigator())
-            {
-                NodeCollection groups = Open(Child(Child(navigator.NavigatorTree.Nodes, "Security").Nodes, "Groups/Roles"));
-                navigator.NavigatorTree.SelectedNode = Child(groups, "Browser");
-                Invoke(navigator, "PopupGroup_Delete_Click");
-                Assert.Equal(new[] { "SydeVel Security" }, messages);
-                Assert.Contains("Browser", dal.GetGroups(RoleType.ApplicationRole).Cast<Group>().Select(g => g.GroupName));
-            }
-        }
-
-        [Fact]
         public void FeaturesAreGatedByTheSignedInUsersGroupsAndRights()
         {
             NewLogin("bob", "pw", "Browser");

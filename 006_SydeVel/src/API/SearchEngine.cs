@@ -7,7 +7,7 @@ namespace SydeVel.API
 
         private Logger ErrorLogger = new Logger(typeof(SearchEngine).ToString());
 		
-		public SydeVel.MetaModel.MetadataObjects SQLSearch(string WhereClause, ObjectsQueryMode QueryMode)
+		public SydeVel.MetaModel.MetadataObjects SQLSearch(string WhereClause, ObjectsQueryMode QueryMode, params object[] Values)
 		{
 			string szSQL="";
 			switch(QueryMode)
@@ -25,7 +25,8 @@ namespace SydeVel.API
 					szSQL = "SELECT * FROM MetadataOrganicHistory " + WhereClause;
 					break;
 			}
-			DataSet ds= SydeVel.DataAccess.SqlOLEDBHelper.ExecuteDataset(ConfigurationRunningValues.RepositoryConnectionString,System.Data.CommandType.Text ,szSQL  );
+			// The where clause's '?' markers take the values, in order.
+			DataSet ds= SydeVel.DataAccess.SqlOLEDBHelper.ExecuteDataset(ConfigurationRunningValues.RepositoryConnectionString,System.Data.CommandType.Text ,szSQL, Array.ConvertAll(Values, v => new OleDbParameter { Value = v }) );
 
 			SydeVel.MetaModel.MetadataObjects objs = new SydeVel.MetaModel.MetadataObjects();
 

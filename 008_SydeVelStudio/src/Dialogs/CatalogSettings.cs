@@ -63,7 +63,6 @@ namespace SydeVel.Studio.Dialogs
             }
         }
 
-        SydeVel.ScanEngine.ScannerArguments Args = new SydeVel.ScanEngine.ScannerArguments(); 
  
         #endregion
 
@@ -457,17 +456,17 @@ namespace SydeVel.Studio.Dialogs
                         // runs the scan first and then stores the settings.
                         if (prompt.ScanActionDialogResult == ScanAction.SaveToServer)
                         {
-                            ScanningControl.PersistScanSettings(Args);
+                            ScanningControl.PersistScanSettings(mScannerArguments);
                             MessageBox.Show(this, "Scan configuration changes for this Catalog have been saved to the repository. To schedule the scanning, use the Enterprise Control Center or Auto-Scan Utility.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                         }
                         else if (prompt.ScanActionDialogResult == ScanAction.ConfigureAndRun)
                         {
                             ScanningGUIHandler gui = new ScanningGUIHandler();
-                            // Args is passed by ref, so the handler may replace it. The settings
+                            // The arguments are passed by ref, so the handler may replace them. The settings
                             // are persisted only after the run returns.
-                            gui.RunScanGUIMode(ref Args, ScanningControl, this);
-                            ScanningControl.PersistScanSettings(Args);
+                            gui.RunScanGUIMode(ref mScannerArguments, ScanningControl, this);
+                            ScanningControl.PersistScanSettings(mScannerArguments);
 
                         }
 
@@ -745,15 +744,15 @@ namespace SydeVel.Studio.Dialogs
 
                             if (prompt.ScanActionDialogResult == ScanAction.SaveToServer)
                             {
-                                ScanningControl.PersistScanSettings(Args);
+                                ScanningControl.PersistScanSettings(mScannerArguments);
                                 MessageBox.Show(this, "Scan configuration changes for this Catalog have been saved to the repository. To schedule the scanning, use the Enterprise Control Center or Auto-Scan Utility.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                             }
                             else if (prompt.ScanActionDialogResult == ScanAction.ConfigureAndRun)
                             {
                                 ScanningGUIHandler gui = new ScanningGUIHandler();
-                                gui.RunScanGUIMode(ref Args, ScanningControl, this);
-                                ScanningControl.PersistScanSettings(Args);
+                                gui.RunScanGUIMode(ref mScannerArguments, ScanningControl, this);
+                                ScanningControl.PersistScanSettings(mScannerArguments);
 
                             }
 

@@ -63,6 +63,48 @@ namespace SydeVel.HTMLEditor.Editor
             toolbar.Items.Add("Italic", null, (s, e) => Surround("i"));
             Controls.Add(textBoxHtml);
             Controls.Add(toolbar);
+            // A read-only document is browsed: a double click on a link follows it, and a right
+            // click puts the caret where it points, so SelectedLink is the link under the menu.
+            textBoxHtml.DoubleClick += (s, e) => { if (ReadOnly && SelectedLink != null) NavigateToUrl(SelectedLink); };
+            textBoxHtml.MouseDown += (s, e) =>
+            {
+                if (e.Button == MouseButtons.Right)
+                {
+                    textBoxHtml.Select(textBoxHtml.GetCharIndexFromPosition(e.Location), 0);
+                }
+            };
+        }
+
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            textBoxHtml.ContextMenuStrip = ContextMenuStrip;
+        }
+
+        /// <summary>The href of the link (an a element) the caret is in; null when it is in none.</summary>
+        public string SelectedLink
+        {
+            get
+            {
+                string text = RawText;
+                int caret = textBoxHtml.SelectionStart;
+                int start = caret < text.Length ? text.LastIndexOf("<a ", caret, StringComparison.OrdinalIgnoreCase) : -1;
+                if (start < 0)
+                {
+                    return null;
+                }
+                int end = text.IndexOf("</a>", start, StringComparison.OrdinalIgnoreCase);
+                if (end >= 0 && end + 4 < caret)
+                {
+                    return null;
+                }
+                Match href = Regex.Match(text.Substring(start), @"^<a\s[^>]*?href\s*=\s*(?:'([^']*)'|""([^""]*)""|([^\s>]+))", RegexOptions.IgnoreCase);
+                if (!href.Success)
+                {
+                    return null;
+                }
+                return href.Groups[1].Success ? href.Groups[1].Value : href.Groups[2].Success ? href.Groups[2].Value : href.Groups[3].Value;
+            }
         }
 
         public event HtmlNavigationEventHandler HtmlNavigation;

@@ -1026,6 +1026,8 @@ namespace SydeVel.MetaModel.Data
 			// Categories use CategoryId as their key. Serogate is not read here.
 			oCategory.ID = SqlOLEDBHelper.DBToInt32(r["CategoryId"]);
 			oCategory.Name = SqlOLEDBHelper.DBToString(r["CategoryName"]);
+			oCategory.Description = SqlOLEDBHelper.DBToString(r["Description"]);
+			oCategory.Comments = SqlOLEDBHelper.DBToString(r["Comments"]);
 			oCategory.ParentCategoryID = SqlOLEDBHelper.DBToInt32(r["ParentCategoryId"]);
 			// CategoryType is read as a long and cast to DomainMappingTypes, the same enum used by
 			// vocabularies and domain maps.

@@ -37,14 +37,10 @@ namespace SydeVel.Studio.User_Controls.UITypeEditors
 			{
 				using(BodyEditor frm = new BodyEditor())
 				{   
-					if(value != null)
-					{
-						frm.Value = value.ToString();
-						// BodyEditor.Value is its window caption, so both lines set the caption.
-						// Load copies it into the text box before ReformatCode replaces the
-						// caption.
-						frm.Text  = value.ToString();
-					}
+					// BodyEditor.Value is its window caption, which Load copies into the text box
+					// before ReformatCode replaces the caption; an empty body is set too, or the
+					// designer's caption would become the text.
+					frm.Value = value == null ? string.Empty : value.ToString();
 						
 					// Shown through the editor service so the grid owns the dialog.
 					if(svc.ShowDialog(frm)== DialogResult.OK)

@@ -1,3 +1,5 @@
+// Stand-in for the Red Gate SQL Packager UI library (not served): the collation list its
+// database-properties form falls back on when no SQL Server can be asked.
 using System;
 using System.Collections.Generic;
 
