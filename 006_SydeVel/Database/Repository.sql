@@ -665,15 +665,17 @@ INSERT INTO SnapshotSerogates (NextSerogate) VALUES (1);
 INSERT INTO Users (UserId, UserName, Password, FirstName, LastName, ExtendedInfo, UserType)
     VALUES (1, 'admin', 'admin', 'SydeVel', 'Administrator', '', 1);
 
--- Application roles (RoleType 0), names as in Security/Security.cs ApplicationRoles.
+-- Application roles (RoleType 0), names as in Security/Security.cs ApplicationRoles. The Studio
+-- checks group 31 (Browser) for every new login; the built-in groups and rights keep ids below
+-- 100, and right 1 (Login Permissions) is always granted.
 -- 'Securty Administrator' is spelt as in the code.
-INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (10, 'Administrator', 'Administrator', 0);
-INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (11, 'Browser', 'Browser', 0);
-INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (12, 'Contributor', 'Contributor', 0);
-INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (13, 'Data Steward', 'Data Steward', 0);
+INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (1, 'Administrator', 'Administrator', 0);
+INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (31, 'Browser', 'Browser', 0);
+INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (2, 'Contributor', 'Contributor', 0);
+INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (3, 'Data Steward', 'Data Steward', 0);
 INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (14, 'Login', 'Login', 0);
-INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (15, 'Securty Administrator', 'Security Administrator', 0);
-INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (16, 'Taxonomist', 'Taxonomist', 0);
+INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (4, 'Securty Administrator', 'Security Administrator', 0);
+INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (5, 'Taxonomist', 'Taxonomist', 0);
 
 -- Catalog roles (RoleType 1), names as in Security/Security.cs CatalogRoles.
 INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (20, 'Catalog Steward', 'Catalog Steward', 1);
@@ -683,19 +685,19 @@ INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES
 INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (24, 'Catalog Contributor', 'Catalog Contributor', 1);
 
 -- Application rights (SecurityRightType 0), names as in ApplicationPermission.
-INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (30, 'Login Permissions', 'Log in to the repository', 0);
-INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (31, 'Metadata Scanning', 'Run metadata scans', 0);
-INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (32, 'Metamodel Designer', 'Change the metamodel', 0);
-INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (33, 'Modify All Read and Write', 'Read and write all metadata', 0);
-INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (34, 'Auto Rescan', 'Schedule and run automatic rescans', 0);
-INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (35, 'Data Dictionary', 'Edit the data dictionary', 0);
-INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (36, 'Create Modify Catalogs', 'Create and modify catalogs', 0);
-INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (37, 'Create Modify Subject Area', 'Create and modify subject areas', 0);
-INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (38, 'Configuration Changes', 'Change the configuration', 0);
-INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (39, 'Security Management', 'Manage logins, roles and rights', 0);
-INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (40, 'Domain Changes', 'Change domains and categories', 0);
-INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (41, 'Reader', 'Read metadata', 0);
-INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (42, 'Writer', 'Write metadata', 0);
+INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (1, 'Login Permissions', 'Log in to the repository', 0);
+INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (2, 'Metadata Scanning', 'Run metadata scans', 0);
+INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (3, 'Metamodel Designer', 'Change the metamodel', 0);
+INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (4, 'Modify All Read and Write', 'Read and write all metadata', 0);
+INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (5, 'Auto Rescan', 'Schedule and run automatic rescans', 0);
+INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (6, 'Data Dictionary', 'Edit the data dictionary', 0);
+INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (7, 'Create Modify Catalogs', 'Create and modify catalogs', 0);
+INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (8, 'Create Modify Subject Area', 'Create and modify subject areas', 0);
+INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (9, 'Configuration Changes', 'Change the configuration', 0);
+INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (10, 'Security Management', 'Manage logins, roles and rights', 0);
+INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (11, 'Domain Changes', 'Change domains and categories', 0);
+INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (12, 'Reader', 'Read metadata', 0);
+INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (13, 'Writer', 'Write metadata', 0);
 
 -- Catalog rights (SecurityRightType 1), names as in CatalogPermission.
 INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (50, 'Re-Scan Catalog', 'Rescan the catalog', 1);
@@ -706,7 +708,7 @@ INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescript
 INSERT INTO SecurityRight (SecurityRightID, SecurityRight, SecurityRightDescription, SecurityRightType) VALUES (55, 'Catalog Writer', 'Write the catalog', 1);
 
 -- admin is an Administrator.
-INSERT INTO SecurityGroupAssigns (AssignId, UserId, SecurityGroupId) VALUES (60, 1, 10);
+INSERT INTO SecurityGroupAssigns (AssignId, UserId, SecurityGroupId) VALUES (60, 1, 1);
 
 -- Lineage verbs (DomainMappingType 14, DomainMappingTypes.LineageVerbs): no code writes
 -- MetadataVocabulary: the mapping grid, the mapping dialog and wizard and the Repository

@@ -64,6 +64,10 @@ namespace SydeVel.Studio
             treeGX1.Refresh();
 
             this.dataGridViewMappings.Rows.Clear();
+            // The direction and verb cells are made editable per row below. .NET then makes their
+            // read-only columns editable; Mono keeps such cells read-only, so it is done here.
+            dataGridViewTextBoxColumn1.ReadOnly = false;
+            dataGridViewButtonColumn1.ReadOnly = false;
             // Verbs are fetched once and bound to every verb combo in both loops.
             DataSet dSetVerbs = new DataAccessLayer().FetchMetadataVerbs(DomainMappingTypes.LineageVerbs);
 
@@ -81,15 +85,15 @@ namespace SydeVel.Studio
                 cc0.Items.AddRange(new object[] { "TargetMapping", "SourceMapping"});
                 // Columns 0 and 3 are swapped from the default cell type to combo cells per row,
                 // so the cell must be replaced before its value is set.
-                this.dataGridViewMappings[0, i] = cc0;
+                SetMappingCell(0, i, cc0);
                 dataGridViewMappings[0, i].ReadOnly = false;
                 cc0.Value = OProps[i].PropertyType.ToString();
                 NewCell = new DataGridViewTextBoxCell();
-                dataGridViewMappings[1, i] = NewCell;
+                SetMappingCell(1, i, NewCell);
                 dataGridViewMappings[1, i].Value = OProps[i].Name;
                 DataGridViewComboBoxCell cc = new DataGridViewComboBoxCell();
                 cc.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
-                dataGridViewMappings[3, i] = cc;
+                SetMappingCell(3, i, cc);
                 dataGridViewMappings[3, i].ReadOnly = false;
                 cc.DataSource = dSetVerbs.Tables[0];
                 // ValueMember and DisplayMember name columns of the verbs table. They must match
@@ -157,17 +161,17 @@ namespace SydeVel.Studio
                 DataGridViewComboBoxCell cc0 = new DataGridViewComboBoxCell();
                 cc0.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
                 cc0.Items.AddRange(new object[] { "TargetMapping", "SourceMapping" });
-                this.dataGridViewMappings[0, i + TGTCounter] = cc0;
+                SetMappingCell(0, i + TGTCounter, cc0);
                 dataGridViewMappings[0, i + TGTCounter].ReadOnly = false;
                 cc0.Value = OProps[i].PropertyType.ToString();
 
 
                 NewCell = new DataGridViewTextBoxCell();
-                dataGridViewMappings[1, i + TGTCounter] = NewCell;
+                SetMappingCell(1, i + TGTCounter, NewCell);
                 dataGridViewMappings[1, i + TGTCounter].Value = OProps[i].Name;
                 DataGridViewComboBoxCell cc = new DataGridViewComboBoxCell();
                 cc.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
-                dataGridViewMappings[3, i + TGTCounter] = cc;
+                SetMappingCell(3, i + TGTCounter, cc);
                 dataGridViewMappings[3, i + TGTCounter].ReadOnly = false;
                 cc.DataSource = dSetVerbs.Tables[0];
                 cc.ValueMember = "Serogate";
@@ -453,7 +457,7 @@ namespace SydeVel.Studio
                 // 1 the description cell.
                 int RowIndex = dataGridViewMappings.Rows.Add("Enter Mapping Description");
                 DataGridViewTextBoxCell NewCell = new DataGridViewTextBoxCell();
-                dataGridViewMappings[0, RowIndex] = NewCell;
+                SetMappingCell(0, RowIndex, NewCell);
 
                 // The drop node's Name decides the mapping type. For any other name, column 0
                 // stays a text cell and the property type is left at its default.
@@ -463,10 +467,10 @@ namespace SydeVel.Studio
                     DataGridViewComboBoxCell cc0 = new DataGridViewComboBoxCell();
                     cc0.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
                     cc0.Items.AddRange(new object[] { "TargetMapping", "SourceMapping" });
-                    this.dataGridViewMappings[0, RowIndex] = cc0;
+                    SetMappingCell(0, RowIndex, cc0);
                     dataGridViewMappings[0, RowIndex].ReadOnly = false;
                     cc0.Value = "TargetMapping";
-                    dataGridViewMappings[1, RowIndex] = NewCell;
+                    SetMappingCell(1, RowIndex, NewCell);
                     // An empty description falls back to the type's label.
                     if (String.IsNullOrEmpty(MappingDescription))
                         MappingDescription = "Target Mapping";
@@ -479,10 +483,10 @@ namespace SydeVel.Studio
                     DataGridViewComboBoxCell cc1 = new DataGridViewComboBoxCell();
                     cc1.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
                     cc1.Items.AddRange(new object[] { "TargetMapping", "SourceMapping" });
-                    this.dataGridViewMappings[0, RowIndex] = cc1;
+                    SetMappingCell(0, RowIndex, cc1);
                     dataGridViewMappings[0, RowIndex].ReadOnly = false;
                     cc1.Value = "SourceMapping";
-                    dataGridViewMappings[1, RowIndex] = NewCell;
+                    SetMappingCell(1, RowIndex, NewCell);
                     if (String.IsNullOrEmpty(MappingDescription))
                         MappingDescription = "Source Mapping";
                     dataGridViewMappings[1, RowIndex].Value = MappingDescription;
@@ -492,7 +496,7 @@ namespace SydeVel.Studio
                 {
                     DataGridViewComboBoxCell cc = new DataGridViewComboBoxCell();
                     cc.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
-                    dataGridViewMappings[3, RowIndex] = cc;
+                    SetMappingCell(3, RowIndex, cc);
                     dataGridViewMappings[3, RowIndex].ReadOnly = false;
                     cc.DataSource = dSetVerbs.Tables[0];
                     cc.ValueMember = "Serogate";
@@ -530,6 +534,19 @@ namespace SydeVel.Studio
                     dataGridViewMappings.Rows[RowIndex].Tag = OProp;
                 }
             }
+        }
+
+        /// <summary>
+        /// Puts the cell in place of the grid's cell at column, row, as dataGridViewMappings[column,
+        /// row] = cell does in .NET: Mono's indexer inserts it before the cell there instead, and
+        /// keeps a replaced current cell current, which then can no longer be left.
+        /// </summary>
+        private void SetMappingCell(int column, int row, DataGridViewCell cell)
+        {
+            if (dataGridViewMappings.CurrentCellAddress == new Point(column, row))
+                dataGridViewMappings.CurrentCell = null;
+            dataGridViewMappings.Rows[row].Cells.RemoveAt(column);
+            dataGridViewMappings.Rows[row].Cells.Insert(column, cell);
         }
     }
 }

@@ -85,14 +85,15 @@ namespace SydeVel.Studio
         }
 
         /// <summary>
-        /// Opens the SDK reference at the documentation URL of the settings (Document URL String).
+        /// Opens the SDK reference at the documentation URL of the settings (Document URL String,
+        /// read-only in the Application Settings: DocumentUrlString in Config.xml).
         /// </summary>
         private void buttonItemSDKHelp_Click(object sender, EventArgs e)
         {
             string url = Configuration.Settings.ReposDocUrlString;
             if (string.IsNullOrEmpty(url))
             {
-                MessageBox.Show(this, "No documentation URL is configured. Set the Document URL String in the Application Settings.", buttonItemSDKHelp.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(this, "No documentation URL is configured. Set DocumentUrlString in Config.xml.", buttonItemSDKHelp.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             try
@@ -182,7 +183,7 @@ namespace SydeVel.Studio
                 {
                     string name = Convert.ToString(row.Cells[0].Value).Trim();
                     if (row.IsNewRow || name.Length == 0) continue;
-                    REPOS.UpdateScanProfile(Convert.ToString(row.Cells[1].Value).Replace(" ", ""), name);
+                    REPOS.UpdateScanProfile(Convert.ToString(row.Cells[1].Value), name);
                     kept.Add(name);
                 }
                 foreach (string name in names)
@@ -414,6 +415,7 @@ namespace SydeVel.Studio
             if (dataGridViewScanners.CurrentRow != null)
             {
                 int rowIndex = dataGridViewScanners.CurrentRow.Index;
+                PopupScanners.Close();
                 BeginInvoke(new Action(() => LaunchAdapter(rowIndex)));
             }
         }

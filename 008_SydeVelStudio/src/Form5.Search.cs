@@ -258,6 +258,8 @@ namespace SydeVel.Studio
                     int row = dataGridViewChangeHistory.Rows.Add(snapshot.SnapshotDate, "Snapshot", snapshot.ChangedBy, "", "", "");
                     dataGridViewChangeHistory.Rows[row].Tag = snapshot;
                 }
+                // The first row was selected as it was added, before it had its change.
+                dataGridViewChangeHistory_SelectionChanged(this, EventArgs.Empty);
                 ProgressMessageEvent("History: " + dataGridViewChangeHistory.Rows.Count + " changes and snapshots of " + artifact.Name + ".");
             }
             catch (Exception ex)

@@ -45,6 +45,7 @@ namespace SydeVel.Studio
             this.listViewExGettingStarted.TileSize = new Size(290, 0x24);
             this.listViewExGettingStarted.UseCompatibleStateImageBehavior = false;
             this.listViewExGettingStarted.View = View.Tile;
+            this.listViewExGettingStarted.ItemActivate += new EventHandler(this.listViewExGettingStarted_ItemActivate);
             this.imageListLargeTileIcons.ImageStream = (ImageListStreamer)resources.GetObject("imageListLargeTileIcons.ImageStream");
             this.imageListLargeTileIcons.TransparentColor = Color.Transparent;
             this.imageListLargeTileIcons.Images.SetKeyName(0, "Action-view-output-icon-32px.png");

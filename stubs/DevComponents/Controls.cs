@@ -743,9 +743,11 @@ namespace DevComponents.DotNetBar.Controls
     {
         public DataGridViewX() { }
         // Mono's DataGridView raises CellDoubleClick but never CellContentDoubleClick, which the
-        // programs handle: a double-click on a cell raises both here.
+        // programs handle: a double-click on a cell raises both here. Mono holds the mouse capture
+        // until the double-click is handled, so it is let go first for the dialogs opened from it.
         protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
         {
+            Capture = false;
             base.OnCellDoubleClick(e);
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 OnCellContentDoubleClick(e);

@@ -428,6 +428,8 @@ namespace SydeVel.Studio.Dialogs
         {
             try
             {
+                // The adapter grid's double-click disposed its control: a new one for the same adapter.
+                ScanningControl = new SydeVel.ScanEngine.ScanControl(_Catalog, _SelectedAdapter);
 
                 //if the scanner object was found (scanner adapters are registered which means they have an associated name)
                 if (ScanningControl.ScannerObject != null)
@@ -481,6 +483,10 @@ namespace SydeVel.Studio.Dialogs
                 string strMessage = ex.Message + "\r\nVerify that the scanner is properly registered!";
                 MessageBox.Show(this, strMessage, "Unable to Load Scanner", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                ScanningControl.Dispose();
+            }
 
         }
         #endregion
@@ -532,6 +538,9 @@ namespace SydeVel.Studio.Dialogs
 
                     Catalog_Scanning_Wizard.Location = new System.Drawing.Point(groupBoxScanHistory.Left, groupBoxScanHistory.Bottom + 4);
                     Catalog_Scanning_Wizard.Visible = true;
+                    // An earlier visit without an adapter made the link the import link.
+                    Catalog_Scanning_Wizard.Text = "Launch Last Known Configured Adapter";
+                    Catalog_Scanning_Wizard.Click -= new EventHandler(Catalog_Scanning_Wizard_ImportClick);
                     lblScannerType.Visible = true;
                     lblScannerType.Location = new System.Drawing.Point(Catalog_Scanning_Wizard.Right, Catalog_Scanning_Wizard.Top);
                     lblScannerType.Text = ScanningControl.ScannerObject.ScannerType.ToString();

@@ -86,7 +86,7 @@ namespace SydeVel.Studio.Dialogs
         }
 
         private DevComponents.DotNetBar.LabelX labelXAdapters;
-        private DataGridView dataGridViewScanners;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dataGridViewScanners;
         private DataGridViewTextBoxColumn columnScannerType;
         private DataGridViewTextBoxColumn columnDescription;
         private DataGridViewTextBoxColumn columnVersion;
@@ -97,7 +97,7 @@ namespace SydeVel.Studio.Dialogs
         private void InitializeComponent()
         {
             this.labelXAdapters = new DevComponents.DotNetBar.LabelX();
-            this.dataGridViewScanners = new System.Windows.Forms.DataGridView();
+            this.dataGridViewScanners = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.columnScannerType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnVersion = new System.Windows.Forms.DataGridViewTextBoxColumn();

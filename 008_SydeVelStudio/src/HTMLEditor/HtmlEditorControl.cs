@@ -63,21 +63,15 @@ namespace SydeVel.HTMLEditor.Editor
             toolbar.Items.Add("Italic", null, (s, e) => Surround("i"));
             Controls.Add(textBoxHtml);
             Controls.Add(toolbar);
-            // A read-only document is browsed: a double click on a link follows it, and a right
-            // click puts the caret where it points, so SelectedLink is the link under the menu.
+            // A read-only document is browsed: a double click on a link follows it.
             textBoxHtml.DoubleClick += (s, e) => { if (ReadOnly && SelectedLink != null) NavigateToUrl(SelectedLink); };
-            textBoxHtml.MouseDown += (s, e) =>
-            {
-                if (e.Button == MouseButtons.Right)
-                {
-                    textBoxHtml.Select(textBoxHtml.GetCharIndexFromPosition(e.Location), 0);
-                }
-            };
         }
 
+        /// <summary>The control's menu is the text's menu, in place of the text box's own.</summary>
         protected override void OnContextMenuStripChanged(EventArgs e)
         {
             base.OnContextMenuStripChanged(e);
+            textBoxHtml.ContextMenu = null;
             textBoxHtml.ContextMenuStrip = ContextMenuStrip;
         }
 

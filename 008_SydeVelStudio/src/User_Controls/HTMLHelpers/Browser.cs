@@ -403,6 +403,7 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 
 			foreach (Property oProperty in oobject.PropertyCollection)
 			{
+				if (oProperty.Deleted) continue;	// a removed property is not shown
 				if (
 						(oProperty.PropertyType != PropertyTypes.UserDefined) 
 						&&
@@ -507,6 +508,7 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 			
 			foreach (Property oProperty in oobject.PropertyCollection)
 			{
+				if (oProperty.Deleted) continue;	// a removed property is not shown
 			
 				if (
 						(oProperty.PropertyType != PropertyTypes.KeywordDescription) 
@@ -613,6 +615,7 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 
 			foreach (Property oProperty in oobject.PropertyCollection)
 			{
+				if (oProperty.Deleted) continue;	// a removed property is not shown
 				if (
 						(oProperty.PropertyType == PropertyTypes.LinkedDocument)
 						||
@@ -723,6 +726,7 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 
 			foreach (Property oProperty in oobject.PropertyCollection)
 			{
+				if (oProperty.Deleted) continue;	// a removed property is not shown
 				if ((oProperty.PropertyType == PropertyTypes.TargetMapping ) || (oProperty.PropertyType == PropertyTypes.SourceMapping))
 				{
 					Alternate = !Alternate; 

@@ -1,0 +1,954 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing.Design;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using DevComponents.AdvTree;
+using DevComponents.DotNetBar;
+using SydeVel.API;
+using SydeVel.ApplicationFramework;
+using SydeVel.DataAccess;
+using SydeVel.MetaModel;
+using SydeVel.Studio;
+using SydeVel.Studio.Dialogs;
+using SydeVel.Studio.MetaModelDesignerDialogs;
+using SydeVel.Studio.User_Controls;
+using SydeVel.Studio.User_Controls.UITypeEditors;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace SydeVel.Tests
+{
+    /// <summary>
+    /// The Studio's Metadata Navigator (toolbar and the popups of categories, sources, catalogs,
+    /// artifacts and object types) and Properties pane, in the main window built as Program.Main
+    /// builds it, on a repository with two items at each level. Each popup item is clicked on the
+    /// selected node as the user's right-click leaves it; the dialogs it opens are answered as the
+    /// user answers them, and the repository is read back.
+    /// </summary>
+    public class NavigatorTests : IDisposable
+    {
+        readonly Repository repo;
+        readonly Form5 studio;
+        readonly MetadataNavigationTree navigator;
+        readonly AdvTree tree;
+        // The texts of the message boxes the clicks showed, each answered as the test says.
+        readonly List<string> messages = new List<string>();
+        DialogResult messageAnswer = DialogResult.OK;
+
+        public NavigatorTests()
+        {
+            TestRepository.Create();
+            repo = new Repository();
+            Category finance = NewCategory("Finance", 0);
+            Category operations = NewCategory("Operations", 0);
+            NewCategory("Payables", finance.ID);
+            NewSource("ERP", finance);
+            NewSource("Billing", finance);
+            NewSource("CRM", operations);
+            repo.UpdateCatalog(new Catalog { MetadataSourceName = "ERP", Name = "GL", Description = "Books", IsStronglyDefinedTaxonomy = true, Provider = "User Defined Catalog" });
+            repo.UpdateCatalog(new Catalog { MetadataSourceName = "ERP", Name = "AP", Description = "Payables", IsStronglyDefinedTaxonomy = false, Provider = "User Defined Catalog" });
+            long table = repo.UpdateObjectType(new ObjectType { Name = "Table", MetadataDescription = "A table", HasChildren = true });
+            repo.UpdateObjectType(new ObjectType { Name = "Column", HasParent = true, ParentId = table });
+            repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Owner", ParentObjectType = table, MetadataDescription = "Who owns it", InputMask = "", ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.TextProperty });
+            foreach (string name in new[] { "Accounts", "Ledgers" })
+            {
+                repo.UpdateObject(new MetadataObject { MetadataSource = "ERP", MetadataCatalog = "GL", ObjectTypeID = table, Name = name, Parent = "GL", ParentId = 1, Description = name + " table" });
+                repo.UpdateObject(new MetadataObject { MetadataSource = "ERP", MetadataCatalog = "AP", ObjectTypeID = table, Name = name, Parent = "AP", Description = name + " table" });
+            }
+
+            studio = new Form5(false);
+            studio.Show();
+            Application.DoEvents();
+            navigator = Field<MetadataNavigationTree>(studio, "metadataNavigationTree1");
+            tree = navigator.NavigatorTree;
+        }
+
+        public void Dispose()
+        {
+            studio.Close();
+            studio.Dispose();
+            // Form5_Load marks the process as the Studio; the later tests of this process are not.
+            GlobalSettings.IsStudio = false;
+        }
+
+        #region Toolbar and selection
+
+        [Fact]
+        public void RefreshListsWhatWasAddedSinceTheStart()
+        {
+            NewCategory("Marketing", 0);
+            Assert.DoesNotContain("Marketing", Texts(Open(Node("Repository", "Technical Metadata Store"))));
+
+            Item("toolStripNavigatorButton_Refresh").RaiseClick();
+
+            Assert.Contains("Marketing", Texts(Open(Node("Repository", "Technical Metadata Store"))));
+        }
+
+        [Fact]
+        public void DeletedFiltersListDeletedSourcesAsChosen()
+        {
+            repo.Delete_MetadataSourceCascadeChildren("CRM", "");
+            string[] all = { "Repository", "Technical Metadata Store", "(All) Metadata Sources" };
+
+            Assert.Equal(new[] { "Billing", "ERP" }, Texts(Open(Node(all))));
+            Item("buttonItemIncludeDeleted").RaiseClick();
+            Assert.Equal(new[] { "Billing", "CRM", "ERP" }, Texts(Open(Node(all))));
+            Item("buttonItemDeletedOnly").RaiseClick();
+            Assert.Equal(new[] { "CRM" }, Texts(Open(Node(all))));
+            Assert.True(Item("buttonItemDeletedOnly").Checked);
+            Item("buttonItemExcludeDeleted").RaiseClick();
+            Assert.Equal(new[] { "Billing", "ERP" }, Texts(Open(Node(all))));
+        }
+
+        [Fact]
+        public void FindSelectsTheNodeWithTheText()
+        {
+            Open(Node("Repository", "Technical Metadata Store", "Finance"));
+            Field<TextBoxItem>(navigator, "textBoxItemSearch").Text = "Billing";
+
+            Item("buttonItemSearch").RaiseClick();
+
+            Assert.Equal("Billing", tree.SelectedNode.Text);
+            Assert.IsType<MetadataSource>(Tag(tree.SelectedNode));
+        }
+
+        [Fact]
+        public void SortOrdersTheNodesByText()
+        {
+            Item("buttonItemSort").RaiseClick();
+
+            Assert.Equal(new[] { "Linked Lists", "Repository", "Security", "Services" }, Texts(tree.Nodes));
+        }
+
+        [Fact]
+        public void SelectingAnArtifactShowsItInThePropertiesPaneAndTheArtifactDetails()
+        {
+            Select(Node(Ledgers));
+
+            Assert.Equal("Ledgers", GridValue("Object Name"));
+            Assert.Equal("Ledgers table", GridValue("Description"));
+            Assert.True(Field<DockContainerItem>(studio, "dockContainerItemObjectDetails").Selected);
+
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP"));
+            Assert.Equal("ERP", ((MetadataSource)PropertiesPane.advPropertyGrid_PropertyEditor.SelectedObject).Name);
+        }
+
+        #endregion
+
+        #region Category popup
+
+        [Fact]
+        public void NewCategoryIsMadeUnderTheSelectedCategory()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance"));
+
+            WhileModal<CreateObject>(form =>
+            {
+                Field<TextBox>(form, "textBoxObjectName").Text = "Receivables";
+                Field<TextBox>(form, "textBoxShortDescription").Text = "Money owed";
+                Click(form, "buttonOK");
+            }, () => Item("PopupDomain_NewCategory").RaiseClick());
+
+            Category made = Categories(FinanceId).Single(c => c.Name == "Receivables");
+            Assert.Equal("Money owed", made.Description);
+            Assert.Equal(DomainMappingTypes.MetadataSource, made.Type);
+            Assert.Contains("Receivables", Texts(tree.SelectedNode.Nodes));
+        }
+
+        [Fact]
+        public void NewCategoryWithoutANameOrWithATakenNameIsNotMade()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance"));
+
+            WhileModal<CreateObject>(form =>
+            {
+                Click(form, "buttonOK");
+                Field<TextBox>(form, "textBoxObjectName").Text = "Payables";
+                Click(form, "buttonOK");
+                Assert.True(form.Visible);
+                form.Close();
+            }, () => Item("PopupDomain_NewCategory").RaiseClick());
+
+            Assert.Equal(new[] { "No Category Name Specified", "This Category Already Exists!" }, messages);
+            Assert.Equal(new[] { "Payables" }, Categories(FinanceId).Select(c => c.Name));
+        }
+
+        [Fact]
+        public void NewMetadataSourceIsFiledUnderTheSelectedCategory()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Operations"));
+
+            WhileModal<CreateObject>(form =>
+            {
+                Field<TextBox>(form, "textBoxObjectName").Text = "Warehouse";
+                Click(form, "buttonOK");
+            }, () => Item("PopupDomain_NewMetadataSource").RaiseClick());
+
+            Assert.Equal("Operations", repo.GetItemsCategories(DomainMappingTypes.MetadataSource, new DataAccessLayer().FetchDataSourceKey("Warehouse"), Excluded).Cast<Category>().Single().Name);
+            Assert.Equal(new[] { "CRM", "Warehouse" }, Texts(Open(Node("Repository", "Technical Metadata Store", "Operations"))));
+        }
+
+        [Fact]
+        public void RenameCategoryRenamesItAndRefusesATakenName()
+        {
+            Node payables = Node("Repository", "Technical Metadata Store", "Finance", "Payables");
+            Select(payables);
+
+            Renaming("Operations", () => Item("PopupDomain_Rename").RaiseClick());
+            Renaming("Accounts Payable", () => Item("PopupDomain_Rename").RaiseClick());
+
+            Assert.Equal(new[] { "Accounts Payable" }, Categories(FinanceId).Select(c => c.Name));
+            Assert.Equal("Accounts Payable", payables.Text);
+        }
+
+        [Fact]
+        public void DeleteAndUndeleteCategory()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "Payables"));
+
+            Item("PopupDomain_Delete").RaiseClick();
+            Assert.Equal(new[] { "Are you sure you wish to delete this Category? Category items will not be affected." }, messages);
+            Assert.DoesNotContain("Payables", Texts(Open(Node("Repository", "Technical Metadata Store", "Finance"))));
+            Assert.True(repo.GetCategory(PayablesId).Deleted);
+
+            Item("buttonItemIncludeDeleted").RaiseClick();
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "Payables"));
+            Item("buttonItemUndeleteCategory").RaiseClick();
+            Assert.False(repo.GetCategory(PayablesId).Deleted);
+        }
+
+        [Fact]
+        public void CategoryRefreshListsItsNewSources()
+        {
+            Node operations = Node("Repository", "Technical Metadata Store", "Operations");
+            Open(operations);
+            NewSource("Logistics", (Category)Tag(operations));
+            Select(operations);
+
+            Item("PopupDomain_Refresh").RaiseClick();
+
+            Assert.Equal(new[] { "CRM", "Logistics" }, Texts(operations.Nodes));
+        }
+
+        [Fact]
+        public void CategoryPropertiesShowsItInThePropertiesPane()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Operations"));
+            Select(Node(Ledgers));
+
+            Item("PopupDomain_Properties").RaiseClick();
+
+            Category shown = (Category)PropertiesPane.advPropertyGrid_PropertyEditor.SelectedObject;
+            Assert.Equal("Operations", shown.Name);
+        }
+
+        #endregion
+
+        #region Metadata source popup
+
+        [Fact]
+        public void CreateNewCatalogMakesAUserDefinedCatalogInTheSource()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "Billing"));
+
+            WhileModal<CreateCatalog>(form =>
+            {
+                Field<TextBox>(form, "textBoxCatalogName").Text = "Invoices";
+                Field<TextBox>(form, "textBoxShortDescription").Text = "Sent invoices";
+                Click(form, "buttonOK");
+            }, () => Item("PopupMetadataSource_New").RaiseClick());
+
+            Catalog made = repo.GetMetadataCatalog("Billing", "Invoices");
+            Assert.Equal("Sent invoices", made.Description);
+            Assert.True(made.IsStronglyDefinedTaxonomy);
+            Assert.Equal("User Defined Catalog", made.Provider);
+            Assert.Equal(new[] { "Invoices" }, Texts(tree.SelectedNode.Nodes));
+        }
+
+        [Fact]
+        public void CatalogWithoutANameOrWithATakenNameIsNotMade()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP"));
+
+            WhileModal<CreateCatalog>(form =>
+            {
+                Click(form, "buttonOK");
+                Field<TextBox>(form, "textBoxCatalogName").Text = "GL";
+                Click(form, "buttonOK");
+                form.Close();
+            }, () => Item("PopupMetadataSource_New").RaiseClick());
+
+            Assert.Equal(new[] { "No Metadata Catalog Name Specified", "This Metadata Catalog Already Exists!" }, messages);
+            Assert.Equal(new[] { "AP", "GL" }, repo.GetMetadataCatalogs("ERP", Excluded).Cast<Catalog>().Select(c => c.Name).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void RenameSourceRenamesIt()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "Billing"));
+
+            Renaming("Invoicing", () => Item("buttonItemRenameMetadataSource").RaiseClick());
+
+            Assert.True(new DataAccessLayer().FetchDataSourceKey("Invoicing") > 0);
+            Assert.False(new DataAccessLayer().FetchDataSourceKey("Billing") > 0);
+        }
+
+        [Fact]
+        public void DeleteAndUndeleteSourceWithItsCatalogs()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP"));
+
+            Item("PopupMetadataSource_Delete").RaiseClick();
+            Assert.Empty(repo.GetMetadataCatalogs("ERP", Excluded).Cast<Catalog>());
+            Assert.DoesNotContain("ERP", Texts(Open(Node("Repository", "Technical Metadata Store", "Finance"))));
+
+            Item("buttonItemIncludeDeleted").RaiseClick();
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP"));
+            Item("buttonItemUndeleteMetadataSource").RaiseClick();
+            Assert.Equal(2, repo.GetMetadataCatalogs("ERP", Excluded).Count);
+        }
+
+        [Fact]
+        public void SourceRefreshListsItsNewCatalogs()
+        {
+            Node erp = Node("Repository", "Technical Metadata Store", "Finance", "ERP");
+            Open(erp);
+            repo.UpdateCatalog(new Catalog { MetadataSourceName = "ERP", Name = "FA", IsStronglyDefinedTaxonomy = true, Provider = "User Defined Catalog" });
+            Select(erp);
+
+            Item("PopupMetadataSource_Refresh").RaiseClick();
+
+            Assert.Equal(new[] { "AP", "FA", "GL" }, Texts(erp.Nodes).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void SourcePropertiesOpensItsCategoriesEditor()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP"));
+            CategoriesEditor shown = null;
+
+            WhileModal<CategoriesEditor>(form => { shown = form; form.Close(); }, () => Item("PopupMetadataSource_Properties").RaiseClick());
+
+            Assert.Equal("ERP", shown.DataSource.Name);
+        }
+
+        #endregion
+
+        #region Catalog popup
+
+        [Fact]
+        public void CreateNewArtifactTakesTheObjectTypePicked()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL"));
+
+            WhileModal<CreateObject>(form =>
+            {
+                Field<TextBox>(form, "textBoxObjectName").Text = "Journals";
+                ComboBox types = Field<ComboBox>(Field<ObjectTypeDropDownPicker>(form, "objectTypeDropDownPicker1"), "comboBoxObjectTypes");
+                types.SelectedItem = types.Items.Cast<ObjectType>().Single(t => t.Name == "Table");
+                Click(form, "buttonOK");
+            }, () => Item("PopupMetadataCatalog_NewObject").RaiseClick());
+
+            MetadataObject made = repo.GetMetadataObject(Key("Table", "GL", "Journals", 1));
+            Assert.Equal("GL", made.Parent);
+            Assert.Equal("ERP", made.MetadataSource);
+            Assert.Equal(new[] { "Accounts", "Journals", "Ledgers" }, Texts(Open(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL", "Table"))));
+        }
+
+        [Fact]
+        public void ArtifactWithoutAnObjectTypeIsNotMade()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL"));
+
+            WhileModal<CreateObject>(form =>
+            {
+                Field<TextBox>(form, "textBoxObjectName").Text = "Journals";
+                Click(form, "buttonOK");
+                form.Close();
+            }, () => Item("PopupMetadataCatalog_NewObject").RaiseClick());
+
+            Assert.Equal(new[] { "No Object Type" }, messages);
+        }
+
+        [Fact]
+        public void RenameCatalogRenamesItAndItsArtifactsFollow()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "AP"));
+
+            Renaming("Payables", () => Item("PopupMetadataCatalog_Rename").RaiseClick());
+
+            Assert.Null(repo.GetMetadataCatalog("ERP", "AP"));
+            Assert.Equal("Payables", repo.GetMetadataCatalog("ERP", "Payables").Name);
+        }
+
+        [Fact]
+        public void DeleteAndUndeleteCatalogWithItsArtifacts()
+        {
+            Node gl = Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL");
+            Select(gl);
+            long accounts = ((MetadataObject)Tag(Node(Accounts))).ID;
+            Select(gl);
+
+            Item("PopupMetadataCatalog_Delete").RaiseClick();
+            Assert.True(repo.GetMetadataObject(accounts).Deleted);
+            Assert.DoesNotContain("GL", Texts(Open(Node("Repository", "Technical Metadata Store", "Finance", "ERP"))));
+
+            Item("buttonItemIncludeDeleted").RaiseClick();
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL"));
+            Item("PopupMetadataCatalog_UnDelete").RaiseClick();
+            Assert.False(repo.GetMetadataObject(accounts).Deleted);
+            Assert.False(repo.GetMetadataCatalog("ERP", "GL").Deleted);
+        }
+
+        [Fact]
+        public void CatalogRefreshListsItsNewObjectTypes()
+        {
+            Node gl = Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL");
+            Open(gl);
+            repo.UpdateObject(new MetadataObject { MetadataSource = "ERP", MetadataCatalog = "GL", ObjectTypeID = repo.GetObjectType("File").ID, Name = "ledger.csv", Parent = "GL", ParentId = 1 });
+            Select(gl);
+
+            Item("PopupMetadataCatalog_Refresh").RaiseClick();
+
+            Assert.Contains("File", Texts(gl.Nodes));
+        }
+
+        [Fact]
+        public void CatalogPropertiesOpensTheCatalogSettings()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL"));
+            CatalogSettings shown = null;
+
+            WhileModal<CatalogSettings>(form => { shown = form; form.Close(); }, () => Item("PopupMetadataCatalog_Properties").RaiseClick());
+
+            Assert.Equal("GL", shown.Catalog.Name);
+        }
+
+        [Fact]
+        public void ExportAndTaxonomyMappingsOnlyAsk()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL"));
+
+            Item("PopupMetadataCatalog_Export").RaiseClick();
+            Item("buttonItemSetDownStreamMappings").RaiseClick();
+
+            Assert.Equal("This feature is only available with an Enterprise Distribution License", messages[0]);
+            Assert.StartsWith(" By default, parent/child mappings are not created for taxonomies.", messages[1]);
+        }
+
+        #endregion
+
+        #region Artifact and object type popups
+
+        [Fact]
+        public void ExtendUsingExistingObjectTypeMakesAChildArtifact()
+        {
+            Node accounts = Node(Accounts);
+            long parentId = ((MetadataObject)Tag(accounts)).ID;
+            Select(accounts);
+
+            WhileModal<CreateObject>(form =>
+            {
+                Field<TextBox>(form, "textBoxObjectName").Text = "AccountNo";
+                ComboBox types = Field<ComboBox>(Field<ObjectTypeDropDownPicker>(form, "objectTypeDropDownPicker1"), "comboBoxObjectTypes");
+                types.SelectedItem = types.Items.Cast<ObjectType>().Single(t => t.Name == "Column");
+                Click(form, "buttonOK");
+            }, () => Item("PopupNavigatorArtifact_NewSubItem").RaiseClick());
+
+            MetadataObject made = repo.GetMetadataObject(Key("Column", "GL", "AccountNo", parentId));
+            Assert.Equal("Accounts", made.Parent);
+            Assert.Equal(parentId, made.ParentId);
+            Assert.Contains("Column", Texts(accounts.Nodes));
+        }
+
+        [Fact]
+        public void RenameArtifactInPlaceInAStrongTaxonomy()
+        {
+            Node accounts = Node(Accounts);
+            long id = ((MetadataObject)Tag(accounts)).ID;
+            Select(accounts);
+
+            Item("PopupNavigatorArtifact_Rename").RaiseClick();
+            EndEdit("Chart");
+
+            Assert.Equal("Chart", repo.GetMetadataObject(id).Name);
+            Assert.Equal("Chart", accounts.Text);
+        }
+
+        [Fact]
+        public void RenameArtifactInPlaceOutsideAStrongTaxonomyIsRefused()
+        {
+            Node accounts = Node("Repository", "Technical Metadata Store", "Finance", "ERP", "AP", "Table", "Accounts");
+            long id = ((MetadataObject)Tag(accounts)).ID;
+            Select(accounts);
+
+            Item("PopupNavigatorArtifact_Rename").RaiseClick();
+            EndEdit("Chart");
+
+            Assert.Equal(new[] { "Only objects that are part of a strong taxonomy can be renamed!" }, messages);
+            Assert.Equal("Accounts", repo.GetMetadataObject(id).Name);
+        }
+
+        [Fact]
+        public void DeleteAndUndeleteArtifact()
+        {
+            Node ledgers = Node(Ledgers);
+            long id = ((MetadataObject)Tag(ledgers)).ID;
+            Select(ledgers);
+
+            Item("PopupNavigatorArtifact_Delete").RaiseClick();
+            Assert.True(repo.GetMetadataObject(id).Deleted);
+            Assert.DoesNotContain("Ledgers", Texts(Open(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL", "Table"))));
+
+            Item("buttonItemIncludeDeleted").RaiseClick();
+            Select(Node(Ledgers));
+            Item("PopupNavigatorArtifact_Undelete").RaiseClick();
+            Assert.False(repo.GetMetadataObject(id).Deleted);
+        }
+
+        [Fact]
+        public void ArtifactRefreshShowsItsNewName()
+        {
+            Node ledgers = Node(Ledgers);
+            MetadataObject o = (MetadataObject)Tag(ledgers);
+            repo.RenameObject(repo.GetMetadataObject(o.ID), "Subledgers");
+            Select(ledgers);
+
+            Item("PopupNavigatorArtifact_Refresh").RaiseClick();
+
+            Assert.Equal("Subledgers", ledgers.Text);
+        }
+
+        [Fact]
+        public void ArtifactPropertiesShowsItInThePropertiesPane()
+        {
+            Select(Node(Ledgers));
+            Select(Node(Accounts));
+            PropertiesPane.MetadataObject = new MetadataObject();
+
+            Item("PopupNavigatorArtifact_Properties").RaiseClick();
+
+            Assert.Equal("Accounts", GridValue("Object Name"));
+            Assert.True(Field<DockContainerItem>(studio, "dockContainerItemProperties").Selected);
+        }
+
+        [Fact]
+        public void MappingDesignerOpensTheLineageTabOnTheArtifact()
+        {
+            Select(Node(Accounts));
+
+            Item("PopupNavigatorArtifact_MappingDesigner").RaiseClick();
+
+            Assert.Same(Field<TabItem>(studio, "tabItemArtifactLineageMappings"), Field<DevComponents.DotNetBar.TabControl>(studio, "tabControlPreviewWindow").SelectedTab);
+            Assert.Equal("Accounts", Field<MetadataObject>(studio, "oobject").Name);
+        }
+
+        [Fact]
+        public void MappingWizardOpensOnTheArtifact()
+        {
+            Node accounts = Node(Accounts);
+            Select(accounts);
+            long shownId = 0;
+
+            WhileModal<SydeVel.Studio.Wizards.MappingWizard>(form => { shownId = form.CurrentObjectId; form.Close(); }, () => Item("PopupNavigatorArtifact_MappingWizard").RaiseClick());
+
+            Assert.Equal(((MetadataObject)Tag(accounts)).ID, shownId);
+        }
+
+        [Fact]
+        public void NewArtifactUnderAnObjectTypeTakesThatType()
+        {
+            Node type = Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL", "Table");
+            Select(type);
+
+            WhileModal<CreateObject>(form =>
+            {
+                Field<TextBox>(form, "textBoxObjectName").Text = "Budgets";
+                Click(form, "buttonOK");
+            }, () => Item("PopupNavigatorObjectType_CreateObject").RaiseClick());
+
+            Assert.True(Key("Table", "GL", "Budgets", 1) > 0);
+            Assert.Contains("Budgets", Texts(type.Nodes));
+        }
+
+        [Fact]
+        public void ObjectTypePropertiesOpensTheObjectTypeEditor()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL", "Table"));
+            ObjectTypeEditor shown = null;
+
+            WhileModal<ObjectTypeEditor>(form => { shown = form; form.Close(); }, () => Item("PopupNavigatorObjectType_Properties").RaiseClick());
+
+            Assert.Equal("Table", shown.ObjectType.Name);
+        }
+
+        #endregion
+
+        #region Properties pane
+
+        [Fact]
+        public void EditingAnArtifactsDescriptionAndCustomPropertySavesThem()
+        {
+            Node accounts = Node(Accounts);
+            long id = ((MetadataObject)Tag(accounts)).ID;
+            Select(accounts);
+
+            SetGridValue("Description", "Chart of accounts");
+            SetGridValue("Owner", "Finance team");
+
+            MetadataObject saved = repo.GetMetadataObject(id);
+            Assert.Equal("Chart of accounts", saved.Description);
+            Assert.Equal("Finance team", repo.GetCustomProperties(id, saved.ObjectTypeID, Excluded).Cast<CustomProperty>().Single(p => p.Name == "Owner").property.Value);
+        }
+
+        [Fact]
+        public void EditingACategorySourceAndCatalogSavesEach()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance"));
+            SetGridValue("Comments", "Money matters");
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP"));
+            SetGridValue("Description", "Enterprise planning");
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL"));
+            SetGridValue("Email", "gl@example.org");
+
+            Assert.Equal("Money matters", repo.GetCategory(FinanceId).Comments);
+            Assert.Equal("Enterprise planning", repo.GetMetadataSource(new DataAccessLayer().FetchDataSourceKey("ERP")).Description);
+            Assert.Equal("gl@example.org", repo.GetMetadataCatalog("ERP", "GL").Email);
+        }
+
+        [Fact]
+        public void ReadOnlyRowsCannotBeEdited()
+        {
+            Select(Node(Accounts));
+
+            Assert.True(GridDescriptor("Object Name").IsReadOnly);
+            Assert.True(GridDescriptor("GUID").IsReadOnly);
+            Assert.False(GridDescriptor("Description").IsReadOnly);
+        }
+
+        [Fact]
+        public void BodyEditorSavesThePastedText()
+        {
+            Node accounts = Node(Accounts);
+            long id = ((MetadataObject)Tag(accounts)).ID;
+            Select(accounts);
+
+            object body = null;
+            EditorService service = new EditorService(form =>
+            {
+                BodyEditor editor = (BodyEditor)form;
+                Assert.Equal(string.Empty, editor.textBoxInformation.Text);
+                WhileModal<TextView>(paste =>
+                {
+                    paste.textBoxInformation.Text = "SELECT * FROM Accounts";
+                    Click(paste, "buttonOk");
+                }, () => Field<ButtonItem>(editor, "buttonItemPaste").RaiseClick());
+                Click(editor, "buttonOk");
+            });
+            body = EditWithGridEditor("Body", service);
+
+            Assert.Equal("CodeTextUIEditor", service.Editor.GetType().Name);
+            Assert.Equal("SELECT * FROM Accounts", body);
+            Assert.Equal("SELECT * FROM Accounts", repo.GetMetadataObject(id).Body);
+        }
+
+        [Fact]
+        public void DescriptionEditorSavesTheEditedText()
+        {
+            Node accounts = Node(Accounts);
+            long id = ((MetadataObject)Tag(accounts)).ID;
+            Select(accounts);
+
+            EditorService service = new EditorService(form =>
+            {
+                TextView view = (TextView)form;
+                Assert.Equal("Accounts table", view.textBoxInformation.Text);
+                view.textBoxInformation.Text = "All accounts";
+                Click(view, "buttonOk");
+            });
+            EditWithGridEditor("Comments", service);
+
+            Assert.IsType<DescriptionCommentsEditor>(service.Editor);
+            Assert.Equal("All accounts", repo.GetMetadataObject(id).Comments);
+        }
+
+        [Fact]
+        public void LinksEditorAddsALinkAndRefusesItTwice()
+        {
+            Node accounts = Node(Accounts);
+            MetadataObject o = (MetadataObject)Tag(accounts);
+            Select(accounts);
+
+            EditorService service = new EditorService(form =>
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    Field<TextBox>(form, "textBoxLinkName").Text = "Wiki";
+                    Field<TextBox>(form, "textBoxLinkLocation").Text = "http://wiki.example.org/accounts";
+                    Click(form, "buttonAddLink");
+                }
+                Assert.Single(Field<ListView>(form, "listViewLinks").Items.Cast<ListViewItem>());
+                Click(form, "buttonClose");
+            });
+            EditWithGridEditor("See Also Links", service);
+
+            Assert.IsType<LinkedDocumentEditor>(service.Editor);
+            Assert.Equal(new[] { "This Link Already Exists!" }, messages);
+            Property link = repo.GetProperties(o.ID, o.ObjectTypeID, PropertyTypes.LinkedDocument, true, Excluded).Cast<Property>().Single();
+            Assert.Equal("Wiki", link.Name);
+            Assert.EndsWith("http://wiki.example.org/accounts", link.Value);
+        }
+
+        [Fact]
+        public void SourceCategoriesEditorOpensOnTheSource()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP"));
+
+            EditorService service = new EditorService(form =>
+            {
+                Assert.Equal("ERP", ((CategoriesEditor)form).DataSource.Name);
+                form.Close();
+            });
+            EditWithGridEditor("MetadataSourceCategories", service);
+
+            Assert.IsType<CategoriesEditorDialog>(service.Editor);
+            Assert.Equal(1, service.Shown);
+        }
+
+        #endregion
+
+        #region Helpers
+
+        static readonly string[] Accounts = { "Repository", "Technical Metadata Store", "Finance", "ERP", "GL", "Table", "Accounts" };
+        static readonly string[] Ledgers = { "Repository", "Technical Metadata Store", "Finance", "ERP", "GL", "Table", "Ledgers" };
+        static readonly RepositoryQueryResultArgs Excluded = new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted);
+
+        long FinanceId { get { return Categories(0).Single(c => c.Name == "Finance").ID; } }
+        long PayablesId { get { return Categories(FinanceId).Single(c => c.Name == "Payables").ID; } }
+
+        MetadataPropertiesEditor PropertiesPane { get { return Field<MetadataPropertiesEditor>(studio, "metadataPropertiesEditor1"); } }
+
+        Category NewCategory(string name, long parent)
+        {
+            Category parentCategory = parent == 0 ? null : repo.GetCategory(parent);
+            return repo.GetCategory(repo.UpdateCategory(new Category { Name = name, Description = name + " systems", Type = DomainMappingTypes.MetadataSource, ParentCategoryID = parent, ParentGUID = parentCategory == null ? null : parentCategory.Guid }));
+        }
+
+        // A source filed under the category, as CreateObject saves it.
+        void NewSource(string name, Category category)
+        {
+            MetadataSource source = new MetadataSource { Name = name, Description = name + " systems", CurrentCategory = category };
+            source.ID = repo.UpdateDataSource(source);
+            repo.UpdateDomainMap(new ILDomainMap(category.ID, category.Name, source.ID, DomainMappingTypes.MetadataSource, category.Guid));
+        }
+
+        IEnumerable<Category> Categories(long parent)
+        {
+            return repo.GetDistinctCategoriesByType(DomainMappingTypes.MetadataSource, parent, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.IncludeDeleted)).Cast<Category>();
+        }
+
+        long Key(string type, string catalog, string name, long parentId)
+        {
+            return new DataAccessLayer().FetchMetadataObjectKey(repo.GetObjectType(type).ID, "ERP", catalog, name, "", parentId);
+        }
+
+        // The node at the path, each node on the way expanded as a click on its expand button does.
+        Node Node(params string[] path)
+        {
+            NodeCollection nodes = tree.Nodes;
+            Node node = null;
+            foreach (string text in path)
+            {
+                if (node != null) nodes = Open(node);
+                node = Child(nodes, text);
+            }
+            return node;
+        }
+
+        static NodeCollection Open(Node node)
+        {
+            if (!node.Expanded) node.Expand();
+            return node.Nodes;
+        }
+
+        static object Tag(Node node)
+        {
+            // The tag is the Studio's (internal) AdvTreeTagItem.
+            return node.Tag.GetType().GetProperty("oObject").GetValue(node.Tag);
+        }
+
+        // A click on the node: it becomes the selection the popups act on.
+        void Select(Node node)
+        {
+            tree.SelectedNode = node;
+            Application.DoEvents();
+        }
+
+        ButtonItem Item(string name)
+        {
+            return Field<ButtonItem>(navigator, name);
+        }
+
+        // Ends the in-place edit the Rename item began, with the typed text.
+        void EndEdit(string text)
+        {
+            TextBox box = tree.Controls.OfType<TextBox>().Single();
+            box.Text = text;
+            ClosingMessageBoxes(() => box.Focus());
+            ClosingMessageBoxes(() => tree.GetType().GetMethod("EndCellEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { false }));
+        }
+
+        // The Rename dialog the item opens, answered with the new name.
+        void Renaming(string newName, Action click)
+        {
+            WhileModal<Rename>(form =>
+            {
+                Field<TextBox>(form, "textBoxNewName").Text = newName;
+                Click(form, "buttonOK");
+                if (form.Visible) form.Close();
+            }, click);
+        }
+
+        PropertyDescriptor GridDescriptor(string name)
+        {
+            AdvPropertyGrid grid = PropertiesPane.advPropertyGrid_PropertyEditor;
+            return grid.GetPropertyNode(name).PropertyDescriptor;
+        }
+
+        object GridValue(string name)
+        {
+            AdvPropertyGrid grid = PropertiesPane.advPropertyGrid_PropertyEditor;
+            PropertyDescriptor pd = grid.GetPropertyNode(name).PropertyDescriptor;
+            return pd.GetValue(grid.SelectedObject);
+        }
+
+        // A value typed into the row and entered, as the grid sets it.
+        void SetGridValue(string name, string text)
+        {
+            AdvPropertyGrid grid = PropertiesPane.advPropertyGrid_PropertyEditor;
+            PropertyDescriptor pd = GridDescriptor(name);
+            ClosingMessageBoxes(() => pd.SetValue(grid.SelectedObject, pd.Converter.ConvertFromString(text)));
+            Assert.Empty(messages);
+        }
+
+        // The row's "..." button: the editor the grid asks for edits the value, and the grid sets what it returns.
+        object EditWithGridEditor(string name, EditorService service)
+        {
+            AdvPropertyGrid grid = PropertiesPane.advPropertyGrid_PropertyEditor;
+            PropertyDescriptor pd = GridDescriptor(name);
+            UITypeEditor editor = (UITypeEditor)pd.GetEditor(typeof(UITypeEditor));
+            service.Editor = editor;
+            service.Context = new EditorContext(grid.SelectedObject, pd);
+            object value = null;
+            ClosingMessageBoxes(() =>
+            {
+                object old = pd.GetValue(grid.SelectedObject);
+                value = editor.EditValue(service.Context, service, old);
+                if (!Equals(value, old)) pd.SetValue(grid.SelectedObject, value);
+            });
+            return value;
+        }
+
+        void Click(Form form, string button)
+        {
+            ClosingMessageBoxes(() => Field<Button>(form, button).PerformClick());
+            Application.DoEvents();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        void ClosingMessageBoxes(Action action)
+        {
+            WhileModal<Form>(box => { messages.Add(MessageText(box)); box.DialogResult = messageAnswer; }, action, "MessageBoxForm");
+        }
+
+        // The message of a message box (its caption is the program's name for most).
+        static string MessageText(Form box)
+        {
+            FieldInfo f = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return f == null ? box.Text : (string)f.GetValue(box);
+        }
+
+        // Runs the action; when it shows a modal form of type T (or of the named class) the user's
+        // part is played on it. Message boxes shown meanwhile are answered and recorded.
+        void WhileModal<T>(Action<T> user, Action action, string className = null) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            HashSet<Form> handled = new HashSet<Form>();
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is T && (className == null || f.GetType().Name == className) && f.Visible && handled.Add(f))
+                    {
+                        if (className == null) ClosingMessageBoxes(() => user((T)f));
+                        else user((T)f);
+                    }
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        static IEnumerable<string> Texts(NodeCollection nodes)
+        {
+            return nodes.Cast<Node>().Select(n => n.Text).ToList();
+        }
+
+        static Node Child(NodeCollection nodes, string text)
+        {
+            Node node = nodes.Cast<Node>().SingleOrDefault(n => n.Text == text);
+            Assert.True(node != null, "no node " + text + " among: " + string.Join(", ", Texts(nodes)));
+            return node;
+        }
+
+        // The grid's editor service: shows the editor's dialog and plays the user's part on it.
+        sealed class EditorService : IWindowsFormsEditorService, IServiceProvider
+        {
+            readonly Action<Form> user;
+            public EditorService(Action<Form> user) { this.user = user; }
+            public UITypeEditor Editor;
+            public ITypeDescriptorContext Context;
+            public int Shown;
+            public object GetService(Type serviceType) { return serviceType == typeof(IWindowsFormsEditorService) ? this : null; }
+            public void CloseDropDown() { }
+            public void DropDownControl(Control control) { }
+            public DialogResult ShowDialog(Form dialog)
+            {
+                Shown++;
+                Timer timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) => { if (dialog.Visible) { timer.Stop(); user(dialog); } };
+                timer.Start();
+                try { return dialog.ShowDialog(); }
+                finally { timer.Stop(); timer.Dispose(); }
+            }
+        }
+
+        sealed class EditorContext : ITypeDescriptorContext
+        {
+            public EditorContext(object instance, PropertyDescriptor pd) { Instance = instance; PropertyDescriptor = pd; }
+            public IContainer Container { get { return null; } }
+            public object Instance { get; private set; }
+            public PropertyDescriptor PropertyDescriptor { get; private set; }
+            public object GetService(Type serviceType) { return null; }
+            public bool OnComponentChanging() { return true; }
+            public void OnComponentChanged() { }
+        }
+
+        #endregion
+    }
+}
