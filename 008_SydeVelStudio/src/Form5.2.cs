@@ -539,12 +539,15 @@ namespace SydeVel.Studio
         /// <summary>
         /// Puts the cell in place of the grid's cell at column, row, as dataGridViewMappings[column,
         /// row] = cell does in .NET: Mono's indexer inserts it before the cell there instead, and
-        /// keeps a replaced current cell current, which then can no longer be left.
+        /// keeps a replaced current cell (which Rows.Add makes current and edits) current.
         /// </summary>
         private void SetMappingCell(int column, int row, DataGridViewCell cell)
         {
             if (dataGridViewMappings.CurrentCellAddress == new Point(column, row))
+            {
+                dataGridViewMappings.CancelEdit();
                 dataGridViewMappings.CurrentCell = null;
+            }
             dataGridViewMappings.Rows[row].Cells.RemoveAt(column);
             dataGridViewMappings.Rows[row].Cells.Insert(column, cell);
         }

@@ -415,8 +415,7 @@ namespace SydeVel.Studio
             if (dataGridViewScanners.CurrentRow != null)
             {
                 int rowIndex = dataGridViewScanners.CurrentRow.Index;
-                PopupScanners.Close();
-                BeginInvoke(new Action(() => LaunchAdapter(rowIndex)));
+                BeginInvoke(new Action(() => { Application.DoEvents(); LaunchAdapter(rowIndex); }));
             }
         }
 

@@ -83,9 +83,6 @@ namespace SydeVel.Tests
             Assert.Equal("Transforms", repo.GetVocabularies(DomainMappingTypes.LineageVerbs, mapping.ID)[0].VocabularyTerm);
 
             Click("toolStripButtonMappingRefresh_Click");
-            Console.WriteLine("DIAG addr=" + grid.CurrentCellAddress + " edit=" + grid.IsCurrentCellInEditMode + " ctl=" + (grid.EditingControl == null ? "null" : grid.EditingControl.Text + "/" + ((ComboBox)grid.EditingControl).SelectedIndex + "/" + ((ComboBox)grid.EditingControl).Items.Count) + " val=" + grid[0,0].Value);
-            grid.CurrentCell = grid[3, 0];
-            Console.WriteLine("DIAG2 addr=" + grid.CurrentCellAddress);
             Assert.Equal(1, grid.Rows.Count);
             Assert.Equal(mapping.ID, ((Property)grid.Rows[0].Tag).ID);
             Assert.Equal("Transforms", grid[3, 0].FormattedValue);
