@@ -396,10 +396,11 @@ namespace SydeVel.Studio
                 
                 foreach (DevComponents.AdvTree.Node nd in NewNode.Nodes)
                 {
-                    Entities.MetadataObject PickerNodeObject = (Entities.MetadataObject)((SydeVel.Studio.User_Controls.TreeHelpers.AdvTreeTagItem)nd.Tag).oObject;
-
+                    // Only checked children are read: a type not yet opened holds an untagged
+                    // "loading..." placeholder.
                     if (nd.Checked && md.DialogResult == System.Windows.Forms.DialogResult.OK)
                     {
+                        Entities.MetadataObject PickerNodeObject = (Entities.MetadataObject)((SydeVel.Studio.User_Controls.TreeHelpers.AdvTreeTagItem)nd.Tag).oObject;
                         MapDroppedItems(node, PickerNodeObject, md.MappingVerb, md.MappingDescription);
                     }
 

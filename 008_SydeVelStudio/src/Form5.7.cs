@@ -411,7 +411,8 @@ namespace SydeVel.Studio
         private void toolStripMenuItem_LaunchScanner_Click(object sender, EventArgs e)
         {
             // The popup menu still holds the mouse while its item's Click runs: the adapter's
-            // dialog opens once the menu has closed.
+            // dialog opens once the menu has closed and gone from the screen (the dialog's own
+            // AppDomain does not handle this window's messages).
             if (dataGridViewScanners.CurrentRow != null)
             {
                 int rowIndex = dataGridViewScanners.CurrentRow.Index;

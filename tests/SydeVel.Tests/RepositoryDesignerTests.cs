@@ -100,7 +100,10 @@ namespace SydeVel.Tests
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && steps.Peek().Key(f));
                 if (form != null)
                 {
-                    steps.Dequeue().Value(form);
+                    // Run from the message loop, not inside Tick: Mono does not tick a timer again
+                    // while its Tick runs, and the step may open the next dialog.
+                    Action<Form> act = steps.Dequeue().Value;
+                    form.BeginInvoke((Action)(() => act(form)));
                 }
                 else if (DateTime.Now - started > TimeSpan.FromSeconds(30))
                 {

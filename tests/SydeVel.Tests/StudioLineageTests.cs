@@ -89,6 +89,37 @@ namespace SydeVel.Tests
             Assert.Equal(" Table.GL.Customers", MappingNodes("TargetMap").Single());
         }
 
+
+        [Fact]
+        public void DiagPickers()
+        {
+            Category sales = repo.GetCategory(repo.UpdateCategory(new Category { Name = "Sales", Type = DomainMappingTypes.MetadataSource }));
+            repo.UpdateCategory(new Category { Name = "Retail", Type = DomainMappingTypes.MetadataSource, ParentCategoryID = sales.ID, ParentGUID = sales.Guid });
+            Form f = new Form();
+            CategoriesDropDownPicker dd = new CategoriesDropDownPicker { CategoryMappingType = DomainMappingTypes.MetadataSource };
+            CategoriesCrumbBarPicker cb = new CategoriesCrumbBarPicker { CategoryMappingType = DomainMappingTypes.MetadataSource, LazyLoad = true };
+            f.Controls.Add(dd); f.Controls.Add(cb);
+            f.Show(); Application.DoEvents();
+            DevComponents.DotNetBar.Controls.ComboTree ct = Get<DevComponents.DotNetBar.Controls.ComboTree>(dd, "comboTree1");
+            Action<NodeCollection, string> dump = null;
+            dump = (nodes, ind) => { foreach (Node n in nodes) { Console.WriteLine("DIAGT " + ind + n.Text + " [" + (n.Tag == null ? "null" : n.Tag.GetType().Name) + "]"); dump(n.Nodes, ind + "  "); } };
+            dump(ct.Nodes, "");
+            Node salesNode = ct.Nodes[0].Nodes.Cast<Node>().FirstOrDefault(n => n.Text == "Sales");
+            if (salesNode != null) salesNode.Expand();
+            Console.WriteLine("DIAGT after expand");
+            dump(ct.Nodes, "");
+            cb.InitializeData();
+            DevComponents.DotNetBar.CrumbBar bar = Get<DevComponents.DotNetBar.CrumbBar>(cb, "crumbBar1");
+            Action<System.Collections.IEnumerable, string> dumpc = null;
+            dumpc = (items, ind) => { foreach (DevComponents.DotNetBar.CrumbBarItem i in items) { Console.WriteLine("DIAGC " + ind + i.Text + " [" + (i.Tag == null ? "null" : i.Tag.GetType().Name) + "]"); dumpc(i.SubItems, ind + "  "); } };
+            dumpc(bar.Items, "");
+            try { cb.SelectedCategory = sales; Console.WriteLine("DIAGC selected " + (bar.SelectedItem == null ? "null" : bar.SelectedItem.Text)); } catch (Exception e) { Console.WriteLine("DIAGC select threw " + e.GetType().Name); }
+            DevComponents.DotNetBar.CrumbBarItem root = bar.Items.Cast<DevComponents.DotNetBar.CrumbBarItem>().Last();
+            bar.SelectedItem = root.SubItems.Cast<DevComponents.DotNetBar.CrumbBarItem>().Last();
+            dumpc(bar.Items, "");
+            f.Close();
+        }
+
         // ------------------------------------------------------------------ helpers
 
         // The Studio, the artifact opened on the lineage tab as the navigator's Mapping Designer... opens it.

@@ -72,6 +72,8 @@ namespace SydeVel.API
         public List<MetadataObject> GetLineages(long objectId)
         {
             _LineageCollection.Clear();
+            // PreviousFound is static: a repeat met by an earlier walk must not stop this one.
+            PreviousFound = false;
             y = GetLineageNextLevel(objectId, 1, 2);
             return _LineageCollection;
         }
@@ -86,8 +88,8 @@ namespace SydeVel.API
         {
             bool ValueExists = false;
 
-            // PreviousFound is static, so it is shared by every instance and kept between calls.
-            // While it is true, a call adds nothing and does not recurse.
+            // PreviousFound is static, shared by every instance; GetLineages clears it. While it
+            // is true, a call adds nothing and does not recurse.
             if (PreviousFound == false)
             {
                 List<MetadataObject> MappingList = new List<MetadataObject>();

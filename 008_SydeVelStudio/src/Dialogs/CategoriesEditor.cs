@@ -130,7 +130,7 @@ namespace SydeVel.Studio.Dialogs
                 // handler also runs again after a category is added. Binding "Text" twice throws.
                 if (textBoxDescription.DataBindings["Text"] != null)
                 {
-                    textBoxDescription.DataBindings.Remove(textBoxDescription.DataBindings["text"]);
+                    textBoxDescription.DataBindings.Remove(textBoxDescription.DataBindings["Text"]);
                 }
 
                 // Description and Comments are bound to DataSource, so edits go straight into the
@@ -139,7 +139,7 @@ namespace SydeVel.Studio.Dialogs
 
                 if (textBoxComments.DataBindings["Text"] != null)
                 {
-                    textBoxComments.DataBindings.Remove(textBoxComments.DataBindings["text"]);
+                    textBoxComments.DataBindings.Remove(textBoxComments.DataBindings["Text"]);
                 }
 
                 textBoxComments.DataBindings.Add("Text", DataSource, "Comments");
