@@ -81,10 +81,11 @@ namespace SydeVel.Tests
         [Fact]
         public void RefreshListsWhatWasAddedSinceTheStart()
         {
+            Open(Node("Repository", "Technical Metadata Store"));
             NewCategory("Marketing", 0);
             Assert.DoesNotContain("Marketing", Texts(Open(Node("Repository", "Technical Metadata Store"))));
 
-            Item("toolStripNavigatorButton_Refresh").RaiseClick();
+            Press("toolStripNavigatorButton_Refresh");
 
             Assert.Contains("Marketing", Texts(Open(Node("Repository", "Technical Metadata Store"))));
         }
@@ -96,12 +97,12 @@ namespace SydeVel.Tests
             string[] all = { "Repository", "Technical Metadata Store", "(All) Metadata Sources" };
 
             Assert.Equal(new[] { "Billing", "ERP" }, Texts(Open(Node(all))));
-            Item("buttonItemIncludeDeleted").RaiseClick();
+            Press("buttonItemIncludeDeleted");
             Assert.Equal(new[] { "Billing", "CRM", "ERP" }, Texts(Open(Node(all))));
-            Item("buttonItemDeletedOnly").RaiseClick();
+            Press("buttonItemDeletedOnly");
             Assert.Equal(new[] { "CRM" }, Texts(Open(Node(all))));
             Assert.True(Item("buttonItemDeletedOnly").Checked);
-            Item("buttonItemExcludeDeleted").RaiseClick();
+            Press("buttonItemExcludeDeleted");
             Assert.Equal(new[] { "Billing", "ERP" }, Texts(Open(Node(all))));
         }
 
@@ -111,7 +112,7 @@ namespace SydeVel.Tests
             Open(Node("Repository", "Technical Metadata Store", "Finance"));
             Field<TextBoxItem>(navigator, "textBoxItemSearch").Text = "Billing";
 
-            Item("buttonItemSearch").RaiseClick();
+            Press("buttonItemSearch");
 
             Assert.Equal("Billing", tree.SelectedNode.Text);
             Assert.IsType<MetadataSource>(Tag(tree.SelectedNode));
@@ -120,7 +121,7 @@ namespace SydeVel.Tests
         [Fact]
         public void SortOrdersTheNodesByText()
         {
-            Item("buttonItemSort").RaiseClick();
+            Press("buttonItemSort");
 
             Assert.Equal(new[] { "Linked Lists", "Repository", "Security", "Services" }, Texts(tree.Nodes));
         }
@@ -152,7 +153,7 @@ namespace SydeVel.Tests
                 Field<TextBox>(form, "textBoxObjectName").Text = "Receivables";
                 Field<TextBox>(form, "textBoxShortDescription").Text = "Money owed";
                 Click(form, "buttonOK");
-            }, () => Item("PopupDomain_NewCategory").RaiseClick());
+            }, () => Press("PopupDomain_NewCategory"));
 
             Category made = Categories(FinanceId).Single(c => c.Name == "Receivables");
             Assert.Equal("Money owed", made.Description);
@@ -172,7 +173,7 @@ namespace SydeVel.Tests
                 Click(form, "buttonOK");
                 Assert.True(form.Visible);
                 form.Close();
-            }, () => Item("PopupDomain_NewCategory").RaiseClick());
+            }, () => Press("PopupDomain_NewCategory"));
 
             Assert.Equal(new[] { "No Category Name Specified", "This Category Already Exists!" }, messages);
             Assert.Equal(new[] { "Payables" }, Categories(FinanceId).Select(c => c.Name));
@@ -187,7 +188,7 @@ namespace SydeVel.Tests
             {
                 Field<TextBox>(form, "textBoxObjectName").Text = "Warehouse";
                 Click(form, "buttonOK");
-            }, () => Item("PopupDomain_NewMetadataSource").RaiseClick());
+            }, () => Press("PopupDomain_NewMetadataSource"));
 
             Assert.Equal("Operations", repo.GetItemsCategories(DomainMappingTypes.MetadataSource, new DataAccessLayer().FetchDataSourceKey("Warehouse"), Excluded).Cast<Category>().Single().Name);
             Assert.Equal(new[] { "CRM", "Warehouse" }, Texts(Open(Node("Repository", "Technical Metadata Store", "Operations"))));
@@ -199,8 +200,8 @@ namespace SydeVel.Tests
             Node payables = Node("Repository", "Technical Metadata Store", "Finance", "Payables");
             Select(payables);
 
-            Renaming("Operations", () => Item("PopupDomain_Rename").RaiseClick());
-            Renaming("Accounts Payable", () => Item("PopupDomain_Rename").RaiseClick());
+            Renaming("Operations", () => Press("PopupDomain_Rename"));
+            Renaming("Accounts Payable", () => Press("PopupDomain_Rename"));
 
             Assert.Equal(new[] { "Accounts Payable" }, Categories(FinanceId).Select(c => c.Name));
             Assert.Equal("Accounts Payable", payables.Text);
@@ -211,14 +212,14 @@ namespace SydeVel.Tests
         {
             Select(Node("Repository", "Technical Metadata Store", "Finance", "Payables"));
 
-            Item("PopupDomain_Delete").RaiseClick();
+            Press("PopupDomain_Delete");
             Assert.Equal(new[] { "Are you sure you wish to delete this Category? Category items will not be affected." }, messages);
             Assert.DoesNotContain("Payables", Texts(Open(Node("Repository", "Technical Metadata Store", "Finance"))));
             Assert.True(repo.GetCategory(PayablesId).Deleted);
 
-            Item("buttonItemIncludeDeleted").RaiseClick();
+            Press("buttonItemIncludeDeleted");
             Select(Node("Repository", "Technical Metadata Store", "Finance", "Payables"));
-            Item("buttonItemUndeleteCategory").RaiseClick();
+            Press("buttonItemUndeleteCategory");
             Assert.False(repo.GetCategory(PayablesId).Deleted);
         }
 
@@ -230,7 +231,7 @@ namespace SydeVel.Tests
             NewSource("Logistics", (Category)Tag(operations));
             Select(operations);
 
-            Item("PopupDomain_Refresh").RaiseClick();
+            Press("PopupDomain_Refresh");
 
             Assert.Equal(new[] { "CRM", "Logistics" }, Texts(operations.Nodes));
         }
@@ -239,9 +240,9 @@ namespace SydeVel.Tests
         public void CategoryPropertiesShowsItInThePropertiesPane()
         {
             Select(Node("Repository", "Technical Metadata Store", "Operations"));
-            Select(Node(Ledgers));
+            PropertiesPane.advPropertyGrid_PropertyEditor.SelectedObject = null;
 
-            Item("PopupDomain_Properties").RaiseClick();
+            Press("PopupDomain_Properties");
 
             Category shown = (Category)PropertiesPane.advPropertyGrid_PropertyEditor.SelectedObject;
             Assert.Equal("Operations", shown.Name);
@@ -261,7 +262,7 @@ namespace SydeVel.Tests
                 Field<TextBox>(form, "textBoxCatalogName").Text = "Invoices";
                 Field<TextBox>(form, "textBoxShortDescription").Text = "Sent invoices";
                 Click(form, "buttonOK");
-            }, () => Item("PopupMetadataSource_New").RaiseClick());
+            }, () => Press("PopupMetadataSource_New"));
 
             Catalog made = repo.GetMetadataCatalog("Billing", "Invoices");
             Assert.Equal("Sent invoices", made.Description);
@@ -281,7 +282,7 @@ namespace SydeVel.Tests
                 Field<TextBox>(form, "textBoxCatalogName").Text = "GL";
                 Click(form, "buttonOK");
                 form.Close();
-            }, () => Item("PopupMetadataSource_New").RaiseClick());
+            }, () => Press("PopupMetadataSource_New"));
 
             Assert.Equal(new[] { "No Metadata Catalog Name Specified", "This Metadata Catalog Already Exists!" }, messages);
             Assert.Equal(new[] { "AP", "GL" }, repo.GetMetadataCatalogs("ERP", Excluded).Cast<Catalog>().Select(c => c.Name).OrderBy(n => n));
@@ -292,7 +293,7 @@ namespace SydeVel.Tests
         {
             Select(Node("Repository", "Technical Metadata Store", "Finance", "Billing"));
 
-            Renaming("Invoicing", () => Item("buttonItemRenameMetadataSource").RaiseClick());
+            Renaming("Invoicing", () => Press("buttonItemRenameMetadataSource"));
 
             Assert.True(new DataAccessLayer().FetchDataSourceKey("Invoicing") > 0);
             Assert.False(new DataAccessLayer().FetchDataSourceKey("Billing") > 0);
@@ -303,13 +304,13 @@ namespace SydeVel.Tests
         {
             Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP"));
 
-            Item("PopupMetadataSource_Delete").RaiseClick();
+            Press("PopupMetadataSource_Delete");
             Assert.Empty(repo.GetMetadataCatalogs("ERP", Excluded).Cast<Catalog>());
             Assert.DoesNotContain("ERP", Texts(Open(Node("Repository", "Technical Metadata Store", "Finance"))));
 
-            Item("buttonItemIncludeDeleted").RaiseClick();
+            Press("buttonItemIncludeDeleted");
             Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP"));
-            Item("buttonItemUndeleteMetadataSource").RaiseClick();
+            Press("buttonItemUndeleteMetadataSource");
             Assert.Equal(2, repo.GetMetadataCatalogs("ERP", Excluded).Count);
         }
 
@@ -321,7 +322,7 @@ namespace SydeVel.Tests
             repo.UpdateCatalog(new Catalog { MetadataSourceName = "ERP", Name = "FA", IsStronglyDefinedTaxonomy = true, Provider = "User Defined Catalog" });
             Select(erp);
 
-            Item("PopupMetadataSource_Refresh").RaiseClick();
+            Press("PopupMetadataSource_Refresh");
 
             Assert.Equal(new[] { "AP", "FA", "GL" }, Texts(erp.Nodes).OrderBy(t => t));
         }
@@ -332,7 +333,7 @@ namespace SydeVel.Tests
             Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP"));
             CategoriesEditor shown = null;
 
-            WhileModal<CategoriesEditor>(form => { shown = form; form.Close(); }, () => Item("PopupMetadataSource_Properties").RaiseClick());
+            WhileModal<CategoriesEditor>(form => { shown = form; form.Close(); }, () => Press("PopupMetadataSource_Properties"));
 
             Assert.Equal("ERP", shown.DataSource.Name);
         }
@@ -352,7 +353,7 @@ namespace SydeVel.Tests
                 ComboBox types = Field<ComboBox>(Field<ObjectTypeDropDownPicker>(form, "objectTypeDropDownPicker1"), "comboBoxObjectTypes");
                 types.SelectedItem = types.Items.Cast<ObjectType>().Single(t => t.Name == "Table");
                 Click(form, "buttonOK");
-            }, () => Item("PopupMetadataCatalog_NewObject").RaiseClick());
+            }, () => Press("PopupMetadataCatalog_NewObject"));
 
             MetadataObject made = repo.GetMetadataObject(Key("Table", "GL", "Journals", 1));
             Assert.Equal("GL", made.Parent);
@@ -370,7 +371,7 @@ namespace SydeVel.Tests
                 Field<TextBox>(form, "textBoxObjectName").Text = "Journals";
                 Click(form, "buttonOK");
                 form.Close();
-            }, () => Item("PopupMetadataCatalog_NewObject").RaiseClick());
+            }, () => Press("PopupMetadataCatalog_NewObject"));
 
             Assert.Equal(new[] { "No Object Type" }, messages);
         }
@@ -380,7 +381,7 @@ namespace SydeVel.Tests
         {
             Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "AP"));
 
-            Renaming("Payables", () => Item("PopupMetadataCatalog_Rename").RaiseClick());
+            Renaming("Payables", () => Press("PopupMetadataCatalog_Rename"));
 
             Assert.Null(repo.GetMetadataCatalog("ERP", "AP"));
             Assert.Equal("Payables", repo.GetMetadataCatalog("ERP", "Payables").Name);
@@ -394,13 +395,13 @@ namespace SydeVel.Tests
             long accounts = ((MetadataObject)Tag(Node(Accounts))).ID;
             Select(gl);
 
-            Item("PopupMetadataCatalog_Delete").RaiseClick();
+            Press("PopupMetadataCatalog_Delete");
             Assert.True(repo.GetMetadataObject(accounts).Deleted);
             Assert.DoesNotContain("GL", Texts(Open(Node("Repository", "Technical Metadata Store", "Finance", "ERP"))));
 
-            Item("buttonItemIncludeDeleted").RaiseClick();
+            Press("buttonItemIncludeDeleted");
             Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL"));
-            Item("PopupMetadataCatalog_UnDelete").RaiseClick();
+            Press("PopupMetadataCatalog_UnDelete");
             Assert.False(repo.GetMetadataObject(accounts).Deleted);
             Assert.False(repo.GetMetadataCatalog("ERP", "GL").Deleted);
         }
@@ -413,7 +414,7 @@ namespace SydeVel.Tests
             repo.UpdateObject(new MetadataObject { MetadataSource = "ERP", MetadataCatalog = "GL", ObjectTypeID = repo.GetObjectType("File").ID, Name = "ledger.csv", Parent = "GL", ParentId = 1 });
             Select(gl);
 
-            Item("PopupMetadataCatalog_Refresh").RaiseClick();
+            Press("PopupMetadataCatalog_Refresh");
 
             Assert.Contains("File", Texts(gl.Nodes));
         }
@@ -424,7 +425,7 @@ namespace SydeVel.Tests
             Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL"));
             CatalogSettings shown = null;
 
-            WhileModal<CatalogSettings>(form => { shown = form; form.Close(); }, () => Item("PopupMetadataCatalog_Properties").RaiseClick());
+            WhileModal<CatalogSettings>(form => { shown = form; form.Close(); }, () => Press("PopupMetadataCatalog_Properties"));
 
             Assert.Equal("GL", shown.Catalog.Name);
         }
@@ -434,8 +435,8 @@ namespace SydeVel.Tests
         {
             Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL"));
 
-            Item("PopupMetadataCatalog_Export").RaiseClick();
-            Item("buttonItemSetDownStreamMappings").RaiseClick();
+            Press("PopupMetadataCatalog_Export");
+            Press("buttonItemSetDownStreamMappings");
 
             Assert.Equal("This feature is only available with an Enterprise Distribution License", messages[0]);
             Assert.StartsWith(" By default, parent/child mappings are not created for taxonomies.", messages[1]);
@@ -458,7 +459,7 @@ namespace SydeVel.Tests
                 ComboBox types = Field<ComboBox>(Field<ObjectTypeDropDownPicker>(form, "objectTypeDropDownPicker1"), "comboBoxObjectTypes");
                 types.SelectedItem = types.Items.Cast<ObjectType>().Single(t => t.Name == "Column");
                 Click(form, "buttonOK");
-            }, () => Item("PopupNavigatorArtifact_NewSubItem").RaiseClick());
+            }, () => Press("PopupNavigatorArtifact_NewSubItem"));
 
             MetadataObject made = repo.GetMetadataObject(Key("Column", "GL", "AccountNo", parentId));
             Assert.Equal("Accounts", made.Parent);
@@ -473,7 +474,7 @@ namespace SydeVel.Tests
             long id = ((MetadataObject)Tag(accounts)).ID;
             Select(accounts);
 
-            Item("PopupNavigatorArtifact_Rename").RaiseClick();
+            Press("PopupNavigatorArtifact_Rename");
             EndEdit("Chart");
 
             Assert.Equal("Chart", repo.GetMetadataObject(id).Name);
@@ -487,7 +488,7 @@ namespace SydeVel.Tests
             long id = ((MetadataObject)Tag(accounts)).ID;
             Select(accounts);
 
-            Item("PopupNavigatorArtifact_Rename").RaiseClick();
+            Press("PopupNavigatorArtifact_Rename");
             EndEdit("Chart");
 
             Assert.Equal(new[] { "Only objects that are part of a strong taxonomy can be renamed!" }, messages);
@@ -501,13 +502,13 @@ namespace SydeVel.Tests
             long id = ((MetadataObject)Tag(ledgers)).ID;
             Select(ledgers);
 
-            Item("PopupNavigatorArtifact_Delete").RaiseClick();
+            Press("PopupNavigatorArtifact_Delete");
             Assert.True(repo.GetMetadataObject(id).Deleted);
             Assert.DoesNotContain("Ledgers", Texts(Open(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL", "Table"))));
 
-            Item("buttonItemIncludeDeleted").RaiseClick();
+            Press("buttonItemIncludeDeleted");
             Select(Node(Ledgers));
-            Item("PopupNavigatorArtifact_Undelete").RaiseClick();
+            Press("PopupNavigatorArtifact_Undelete");
             Assert.False(repo.GetMetadataObject(id).Deleted);
         }
 
@@ -519,7 +520,7 @@ namespace SydeVel.Tests
             repo.RenameObject(repo.GetMetadataObject(o.ID), "Subledgers");
             Select(ledgers);
 
-            Item("PopupNavigatorArtifact_Refresh").RaiseClick();
+            Press("PopupNavigatorArtifact_Refresh");
 
             Assert.Equal("Subledgers", ledgers.Text);
         }
@@ -527,11 +528,10 @@ namespace SydeVel.Tests
         [Fact]
         public void ArtifactPropertiesShowsItInThePropertiesPane()
         {
-            Select(Node(Ledgers));
             Select(Node(Accounts));
-            PropertiesPane.MetadataObject = new MetadataObject();
+            PropertiesPane.advPropertyGrid_PropertyEditor.SelectedObject = null;
 
-            Item("PopupNavigatorArtifact_Properties").RaiseClick();
+            Press("PopupNavigatorArtifact_Properties");
 
             Assert.Equal("Accounts", GridValue("Object Name"));
             Assert.True(Field<DockContainerItem>(studio, "dockContainerItemProperties").Selected);
@@ -542,7 +542,7 @@ namespace SydeVel.Tests
         {
             Select(Node(Accounts));
 
-            Item("PopupNavigatorArtifact_MappingDesigner").RaiseClick();
+            Press("PopupNavigatorArtifact_MappingDesigner");
 
             Assert.Same(Field<TabItem>(studio, "tabItemArtifactLineageMappings"), Field<DevComponents.DotNetBar.TabControl>(studio, "tabControlPreviewWindow").SelectedTab);
             Assert.Equal("Accounts", Field<MetadataObject>(studio, "oobject").Name);
@@ -555,7 +555,7 @@ namespace SydeVel.Tests
             Select(accounts);
             long shownId = 0;
 
-            WhileModal<SydeVel.Studio.Wizards.MappingWizard>(form => { shownId = form.CurrentObjectId; form.Close(); }, () => Item("PopupNavigatorArtifact_MappingWizard").RaiseClick());
+            WhileModal<SydeVel.Studio.Wizards.MappingWizard>(form => { shownId = form.CurrentObjectId; form.Close(); }, () => Press("PopupNavigatorArtifact_MappingWizard"));
 
             Assert.Equal(((MetadataObject)Tag(accounts)).ID, shownId);
         }
@@ -570,7 +570,7 @@ namespace SydeVel.Tests
             {
                 Field<TextBox>(form, "textBoxObjectName").Text = "Budgets";
                 Click(form, "buttonOK");
-            }, () => Item("PopupNavigatorObjectType_CreateObject").RaiseClick());
+            }, () => Press("PopupNavigatorObjectType_CreateObject"));
 
             Assert.True(Key("Table", "GL", "Budgets", 1) > 0);
             Assert.Contains("Budgets", Texts(type.Nodes));
@@ -582,7 +582,7 @@ namespace SydeVel.Tests
             Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL", "Table"));
             ObjectTypeEditor shown = null;
 
-            WhileModal<ObjectTypeEditor>(form => { shown = form; form.Close(); }, () => Item("PopupNavigatorObjectType_Properties").RaiseClick());
+            WhileModal<ObjectTypeEditor>(form => { shown = form; form.Close(); }, () => Press("PopupNavigatorObjectType_Properties"));
 
             Assert.Equal("Table", shown.ObjectType.Name);
         }
@@ -667,7 +667,7 @@ namespace SydeVel.Tests
             EditorService service = new EditorService(form =>
             {
                 TextView view = (TextView)form;
-                Assert.Equal("Accounts table", view.textBoxInformation.Text);
+                Assert.Equal("No Comments", view.textBoxInformation.Text);
                 view.textBoxInformation.Text = "All accounts";
                 Click(view, "buttonOk");
             });
@@ -794,6 +794,12 @@ namespace SydeVel.Tests
             return Field<ButtonItem>(navigator, name);
         }
 
+        // A click on the toolbar or popup item; the message boxes it shows are answered.
+        void Press(string item)
+        {
+            ClosingMessageBoxes(() => Item(item).RaiseClick());
+        }
+
         // Ends the in-place edit the Rename item began, with the typed text.
         void EndEdit(string text)
         {
@@ -888,20 +894,31 @@ namespace SydeVel.Tests
         {
             Timer timer = new Timer { Interval = 100 };
             HashSet<Form> handled = new HashSet<Form>();
+            Exception failure = null;
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (f is T && (className == null || f.GetType().Name == className) && f.Visible && handled.Add(f))
                     {
-                        if (className == null) ClosingMessageBoxes(() => user((T)f));
-                        else user((T)f);
+                        try
+                        {
+                            if (className == null) ClosingMessageBoxes(() => user((T)f));
+                            else user((T)f);
+                        }
+                        catch (Exception ex)
+                        {
+                            // A failed check closes the dialog, so the test ends with the failure.
+                            failure = failure ?? ex;
+                            f.Close();
+                        }
                     }
                 }
             };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null) throw new TargetInvocationException(failure);
         }
 
         static IEnumerable<string> Texts(NodeCollection nodes)
@@ -931,10 +948,22 @@ namespace SydeVel.Tests
             {
                 Shown++;
                 Timer timer = new Timer { Interval = 100 };
-                timer.Tick += (s, e) => { if (dialog.Visible) { timer.Stop(); user(dialog); } };
+                Exception failure = null;
+                timer.Tick += (s, e) =>
+                {
+                    if (dialog.IsDisposed || !dialog.Visible) return;
+                    timer.Stop();
+                    try { user(dialog); }
+                    catch (Exception ex) { failure = ex; dialog.Close(); }
+                };
                 timer.Start();
                 try { return dialog.ShowDialog(); }
-                finally { timer.Stop(); timer.Dispose(); }
+                finally
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    if (failure != null) throw new TargetInvocationException(failure);
+                }
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -11,7 +12,10 @@ using SydeVel.ApplicationFramework;
 using SydeVel.DataAccess;
 using SydeVel.MetaModel;
 using SydeVel.Studio;
+using SydeVel.Studio.Dialogs;
 using SydeVel.Studio.User_Controls;
+using SydeVel.Studio.Wizards;
+using DevComponents.DotNetBar;
 using Xunit;
 using TreeGX = DevComponents.Tree.TreeGX;
 using GXNode = DevComponents.Tree.Node;
@@ -28,7 +32,6 @@ namespace SydeVel.Tests
     {
         readonly Repository repo;
         readonly Dictionary<string, MetadataObject> tables = new Dictionary<string, MetadataObject>();
-        readonly List<string> messages = new List<string>();
         Form5 studio;
 
         public StudioLineageTests()
@@ -61,23 +64,94 @@ namespace SydeVel.Tests
             GlobalSettings.IsStudio = false;
         }
 
+        // ------------------------------------------------------------------ taxonomy
+
+        [Fact]
+        public void SourcePropertiesAddACategoryFromThePickersLazyTreeRemoveOneAndSaveTheSource()
+        {
+            Category sales = repo.GetCategory(repo.UpdateCategory(new Category { Name = "Sales", Type = DomainMappingTypes.MetadataSource }));
+            repo.UpdateCategory(new Category { Name = "Retail", Type = DomainMappingTypes.MetadataSource, ParentCategoryID = sales.ID, ParentGUID = sales.Guid });
+            MetadataSource erp = repo.GetMetadataSource("ERP");
+            OpenStudio();
+
+            using (Modals modals = new Modals())
+            {
+                modals.On<CategoriesEditor>(editor =>
+                {
+                    Assert.Equal(new[] { " Repository Metadata", " Finance" }, CategoryRows(editor));
+                    editor.BeginInvoke((Action)(() => Call(editor, "LinkLabelManageCategories_LinkClicked", null, null)));
+                }).On<CategoryPicker>(picker =>
+                {
+                    // The picker's tree has the top-level categories; a category's own are read when it is opened.
+                    Node salesNode = Child(Get<AdvTree>(picker, "advTreeCategoryPicker").Nodes[0].Nodes, "Sales");
+                    Assert.Equal(new[] { "loading..." }, Texts(salesNode.Nodes));
+                    Node retail = Child(Open(salesNode), "Retail");
+                    Get<AdvTree>(picker, "advTreeCategoryPicker").SelectedNode = retail;
+                    Call(picker, "buttonOK_Click", null, EventArgs.Empty);
+                }).On<CategoriesEditor>(editor =>
+                {
+                    Assert.Equal(new[] { " Repository Metadata", " Finance", " Retail" }, CategoryRows(editor));
+                    DataGridView grid = Get<DataGridView>(editor, "dataGridViewMetadataSourceCategories");
+                    // The built-in row stays whatever is asked; Finance is taken off.
+                    grid.Rows[0].Selected = true;
+                    Call(editor, "contextMenuStrip_MetadataSourceCategories_RemoveFromCategory_Click", null, EventArgs.Empty);
+                    grid.Rows[1].Selected = true;
+                    Call(editor, "contextMenuStrip_MetadataSourceCategories_RemoveFromCategory_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { " Repository Metadata", " Retail" }, CategoryRows(editor));
+                    TextBox description = Get<TextBox>(editor, "textBoxDescription");
+                    description.Text = "ERP systems of the group";
+                    description.DataBindings["Text"].WriteValue();
+                    editor.BeginInvoke((Action)(() => Call(editor, "buttonOK_Click", null, EventArgs.Empty)));
+                }).Message();
+                // The navigator's Properties on a source.
+                Call(studio, "ShowPropertiesDialog", erp);
+                Assert.Equal(new[] { "Metadata Source Updated Successfully!" }, modals.Messages);
+            }
+
+            Assert.Equal(new[] { "Retail" }, repo.GetItemsCategories(DomainMappingTypes.MetadataSource, erp.ID, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)).Cast<Category>().Select(c => c.Name));
+            Assert.Equal("ERP systems of the group", repo.GetMetadataSource("ERP").Description);
+        }
+
+        [Fact]
+        public void HomeTabTaxonomyShowsTheDesignersLineageVerbsAndLineageGroupsItsPane()
+        {
+            OpenStudio();
+            Call(studio, "buttonItemTaxonomy_Click", null, EventArgs.Empty);
+            DockContainerItem designer = Get<DockContainerItem>(studio, "dockContainerItemRepositoryDesigner");
+            Assert.True(designer.Visible && designer.Selected);
+            AdvTree tree = Get<AdvTree>(Get<MetaModelDesigner>(studio, "metaModelDesigner1"), "treeObjectHeirarchy");
+            Node verbs = Child(Open(Child(tree.Nodes, "Controlled Vocabularies")), "Lineage Verbs");
+            // The verbs the schema seeds.
+            Assert.Equal(new[] { "Aggregates", "Catalog Mapping", "Copies", "Derives", "Transforms" }, Texts(Open(verbs)));
+
+            DockContainerItem groups = Get<DockContainerItem>(studio, "dockContainerItemLineageGroups");
+            Call(studio, "buttonItemLineageGroups_Click", null, EventArgs.Empty);
+            Assert.True(groups.Visible && groups.Selected);
+            Call(studio, "buttonItemLineageGroups_Click", null, EventArgs.Empty);
+            Assert.False(groups.Visible);
+        }
+
         // ------------------------------------------------------------------ lineage tab
 
         [Fact]
         public void ObjectDroppedOnTargetMappingsIsSavedWithItsVerbAndReloaded()
         {
             OpenLineageTab("CustomerFacts");
-            Drop(PickerNode("Customers"), "TargetMap");
+            Node customers = PickerNode("Customers");
+            // A click on a picked object shows it in the Properties pane.
+            Call(studio, "metadataNavigationTreeObjectPicker_NodeMouseClick", null, new TreeNodeMouseEventArgs(customers, MouseButtons.Left, 1, 0, 0, 0));
+            Assert.Equal(tables["Customers"].ID, ((MetadataObject)Get<MetadataPropertiesEditor>(studio, "metadataPropertiesEditor1").Object).ID);
+            Drop(customers, "TargetMap");
 
             DataGridView grid = Get<DataGridView>(studio, "dataGridViewMappings");
             Assert.Equal(1, grid.Rows.Count);
-            Assert.Equal("Customers", grid[5, 0].Value);
+            Assert.Equal(new object[] { "TargetMapping", "Target Mapping", "GL", "Customers", "Table", "GL" }, new[] { 0, 1, 4, 5, 6, 7 }.Select(c => grid[c, 0].Value));
             Assert.Equal(" Table.GL.Customers", MappingNodes("TargetMap").Single());
 
             PickVerb(grid, 0, "Transforms");
             Click("toolStripButtonMappingsSaveAll_Click");
 
-            Property mapping = Mappings(PropertyTypes.TargetMapping).Cast<Property>().Single();
+            Property mapping = Mappings(PropertyTypes.TargetMapping).Single();
             Assert.Equal(tables["Customers"].ID.ToString(), mapping.Value);
             Assert.Equal("Target Mapping", mapping.Name);
             Assert.Equal("Transforms", repo.GetVocabularies(DomainMappingTypes.LineageVerbs, mapping.ID)[0].VocabularyTerm);
@@ -89,50 +163,242 @@ namespace SydeVel.Tests
             Assert.Equal(" Table.GL.Customers", MappingNodes("TargetMap").Single());
         }
 
+        [Fact]
+        public void ObjectTypeDroppedMapsItsCheckedObjectsWithTheDialogsVerbAndDescription()
+        {
+            OpenLineageTab("CustomerFacts");
+            DataGridView grid = Get<DataGridView>(studio, "dataGridViewMappings");
+
+            // A type not yet opened holds only its "loading..." placeholder: nothing is checked, nothing mapped.
+            Node type = PickerNode(null);
+            using (Modals modals = new Modals())
+            {
+                modals.On<MappingMetadataDialog>(dialog => Call(dialog, "buttonOK_Click", null, EventArgs.Empty));
+                Drop(type, "SrcMap");
+            }
+            Assert.Equal(0, grid.Rows.Count);
+
+            foreach (Node n in Open(type))
+                n.Checked = n.Text != "CustomerFacts";
+            using (Modals modals = new Modals())
+            {
+                modals.On<MappingMetadataDialog>(dialog =>
+                {
+                    ComboBox verb = Get<ComboBox>(dialog, "comboBoxExVerb");
+                    verb.SelectedIndex = verb.FindStringExact("Derives");
+                    Get<TextBox>(dialog, "textBoxXDescription").Text = "Bulk load";
+                    Call(dialog, "buttonOK_Click", null, EventArgs.Empty);
+                });
+                Drop(type, "SrcMap");
+            }
+            Click("toolStripButtonMappingsSaveAll_Click");
+
+            Property[] mappings = Mappings(PropertyTypes.SourceMapping).OrderBy(p => p.Value).ToArray();
+            Assert.Equal(new[] { tables["Customers"].ID.ToString(), tables["Orders"].ID.ToString() }, mappings.Select(p => p.Value));
+            Assert.All(mappings, p => Assert.Equal("Bulk load", p.Name));
+            Assert.All(mappings, p => Assert.Equal("Derives", repo.GetVocabularies(DomainMappingTypes.LineageVerbs, p.ID)[0].VocabularyTerm));
+        }
 
         [Fact]
-        public void DiagPickers()
+        public void MappingWizardAsksForAnObjectThenSavesMappingsToThePickedOnes()
         {
-            Category sales = repo.GetCategory(repo.UpdateCategory(new Category { Name = "Sales", Type = DomainMappingTypes.MetadataSource }));
-            repo.UpdateCategory(new Category { Name = "Retail", Type = DomainMappingTypes.MetadataSource, ParentCategoryID = sales.ID, ParentGUID = sales.Guid });
-            Form f = new Form();
-            CategoriesDropDownPicker dd = new CategoriesDropDownPicker { CategoryMappingType = DomainMappingTypes.MetadataSource };
-            CategoriesCrumbBarPicker cb = new CategoriesCrumbBarPicker { CategoryMappingType = DomainMappingTypes.MetadataSource, LazyLoad = true };
-            f.Controls.Add(dd); f.Controls.Add(cb);
-            f.Show(); Application.DoEvents();
-            DevComponents.DotNetBar.Controls.ComboTree ct = Get<DevComponents.DotNetBar.Controls.ComboTree>(dd, "comboTree1");
-            Action<NodeCollection, string> dump = null;
-            dump = (nodes, ind) => { foreach (Node n in nodes) { Console.WriteLine("DIAGT " + ind + n.Text + " [" + (n.Tag == null ? "null" : n.Tag.GetType().Name) + "]"); dump(n.Nodes, ind + "  "); } };
-            dump(ct.Nodes, "");
-            Node salesNode = ct.Nodes[0].Nodes.Cast<Node>().FirstOrDefault(n => n.Text == "Sales");
-            if (salesNode != null) salesNode.Expand();
-            Console.WriteLine("DIAGT after expand");
-            dump(ct.Nodes, "");
-            cb.InitializeData();
-            DevComponents.DotNetBar.CrumbBar bar = Get<DevComponents.DotNetBar.CrumbBar>(cb, "crumbBar1");
-            Action<System.Collections.IEnumerable, string> dumpc = null;
-            dumpc = (items, ind) => { foreach (DevComponents.DotNetBar.CrumbBarItem i in items) { Console.WriteLine("DIAGC " + ind + i.Text + " [" + (i.Tag == null ? "null" : i.Tag.GetType().Name) + "]"); dumpc(i.SubItems, ind + "  "); } };
-            dumpc(bar.Items, "");
-            try { cb.SelectedCategory = sales; Console.WriteLine("DIAGC selected " + (bar.SelectedItem == null ? "null" : bar.SelectedItem.Text)); } catch (Exception e) { Console.WriteLine("DIAGC select threw " + e.GetType().Name); }
-            DevComponents.DotNetBar.CrumbBarItem root = bar.Items.Cast<DevComponents.DotNetBar.CrumbBarItem>().Last();
-            bar.SelectedItem = root.SubItems.Cast<DevComponents.DotNetBar.CrumbBarItem>().Last();
-            dumpc(bar.Items, "");
-            f.Close();
+            OpenLineageTab("CustomerFacts");
+            using (Modals modals = new Modals())
+            {
+                modals.On<MappingWizard>(wizard =>
+                {
+                    Get<RadioButton>(wizard, "radioButtonSource").Checked = true;
+                    ComboBox verb = Get<ComboBox>(wizard, "comboBoxExVerb");
+                    verb.SelectedIndex = verb.FindStringExact("Copies");
+                    ComboBox types = Get<ComboBox>(wizard, "comboBoxExObjectType");
+                    types.SelectedItem = types.Items.Cast<ObjectType>().Single(t => t.Name == "Table");
+                    Call(wizard, "buttonXSearch_Click", null, EventArgs.Empty);
+                    // The object the mappings start from is not offered.
+                    Assert.Equal(new[] { "Customers", "Orders" }, Get<ListView>(wizard, "listViewObjects").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+                    wizard.BeginInvoke((Action)(() => Call(wizard, "wizard1_FinishButtonClick", null, new CancelEventArgs())));
+                }).Message().On<MappingWizard>(wizard =>
+                {
+                    Get<ListView>(wizard, "listViewObjects").Items.Cast<ListViewItem>().Single(i => i.Text == "Orders").Checked = true;
+                    wizard.BeginInvoke((Action)(() => Call(wizard, "wizard1_FinishButtonClick", null, new CancelEventArgs())));
+                }).Message();
+                Click("toolStripButtonMappingWizard_Click");
+                Assert.Equal(new[] { "Check at least one object to map to.", "1 mapping(s) saved for CustomerFacts." }, modals.Messages);
+            }
+
+            Property mapping = Mappings(PropertyTypes.SourceMapping).Single();
+            Assert.Equal(tables["Orders"].ID.ToString(), mapping.Value);
+            Assert.Equal("Source Mapping", mapping.Name);
+            Assert.Equal("Copies", repo.GetVocabularies(DomainMappingTypes.LineageVerbs, mapping.ID)[0].VocabularyTerm);
+        }
+
+        [Fact]
+        public void SortDeleteRefreshAndSaveAllOfTheMappingList()
+        {
+            Map("CustomerFacts", PropertyTypes.TargetMapping, "Customers");
+            Map("CustomerFacts", PropertyTypes.SourceMapping, "Orders");
+            OpenLineageTab("CustomerFacts");
+            DataGridView grid = Get<DataGridView>(studio, "dataGridViewMappings");
+            Assert.Equal(new[] { "Customers", "Orders" }, MappedNames(grid));
+
+            Click("toolStripButtonMappingsSort_Click");
+            Assert.Equal(new[] { "Orders", "Customers" }, MappedNames(grid));
+
+            grid.Rows[1].Selected = true;
+            Click("toolStripButtonMappingDelete_Click");
+            Assert.Equal(new[] { "Orders" }, MappedNames(grid));
+            // Not saved: Refresh reads the mappings back.
+            Click("toolStripButtonMappingRefresh_Click");
+            Assert.Equal(new[] { "Customers", "Orders" }, MappedNames(grid));
+
+            grid.Rows[0].Selected = true;
+            Click("toolStripButtonMappingDelete_Click");
+            Click("toolStripButtonMappingsSaveAll_Click");
+            Assert.Empty(Mappings(PropertyTypes.TargetMapping));
+            Assert.Equal(tables["Orders"].ID.ToString(), Mappings(PropertyTypes.SourceMapping).Single().Value);
+        }
+
+        [Fact]
+        public void DesignerLayoutZoomSaveAndPrintTheMappingDiagram()
+        {
+            Map("CustomerFacts", PropertyTypes.TargetMapping, "Customers");
+            OpenLineageTab("CustomerFacts");
+            TreeGX tree = Get<TreeGX>(studio, "treeGX1");
+            DevComponents.DotNetBar.ComboBoxItem layout = Get<DevComponents.DotNetBar.ComboBoxItem>(studio, "toolStripDropDownButtonLayout");
+            DevComponents.DotNetBar.ComboBoxItem layoutType = Get<DevComponents.DotNetBar.ComboBoxItem>(studio, "toolStripDropDownButtonLayoutType");
+            Assert.Equal(DevComponents.Tree.eDiagramFlow.LeftToRight, layout.SelectedItem);
+
+            layout.SelectedItem = DevComponents.Tree.eDiagramFlow.TopToBottom;
+            layoutType.SelectedItem = DevComponents.Tree.eNodeConnectorType.Rectangular;
+            Assert.Equal(DevComponents.Tree.eDiagramFlow.TopToBottom, tree.DiagramLayoutFlow);
+            Assert.Equal(DevComponents.Tree.eNodeConnectorType.Rectangular, tree.NodesConnector.ConnectorType);
+
+            Size before = tree.TreeSize;
+            DevComponents.Tree.ElementStyle style = Get<DevComponents.Tree.ElementStyle>(studio, "elementStyle1");
+            float font = style.Font.Size;
+            Get<DevComponents.DotNetBar.SliderItem>(studio, "trackBarMappingDesigner").Value = 100;
+            Assert.Equal(font * 2, style.Font.Size, 1);
+            Assert.True(tree.TreeSize.Width > before.Width);
+
+            // Save: the diagram as a PNG, through the save dialog.
+            string png = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+            Get<SaveFileDialog>(studio, "saveFileDialog1").FileName = png;
+            using (Modals modals = new Modals())
+            {
+                modals.On<Form>(f => f.GetType().Name == "DialogForm", f => Buttons(f).Single(b => b.Text.Replace("&", "") == "Save").PerformClick());
+                Click("ToolStripButtonMappingDesignerSave_Click");
+            }
+            using (Bitmap saved = new Bitmap(png))
+                Assert.Equal(tree.TreeSize, saved.Size);
+
+            // Print: the preview of a page holding the diagram (a machine without printers says so).
+            System.Drawing.Printing.PrintDocument document = null;
+            using (Modals modals = new Modals(messagesAnyTime: true))
+            {
+                modals.On<PrintPreviewDialog>(preview => { document = preview.Document; preview.Close(); });
+                Click("ToolStripButtonMappingDesignerPrint_Click");
+            }
+            using (Bitmap page = new Bitmap(850, 1100))
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                g.Clear(Color.White);
+                typeof(System.Drawing.Printing.PrintDocument).GetMethod("OnPrintPage", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(document, new object[] { new System.Drawing.Printing.PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null) });
+                Assert.Contains(Enumerable.Range(0, 850).SelectMany(x => Enumerable.Range(0, 1100).Where(y => y % 10 == 0).Select(y => page.GetPixel(x, y).ToArgb())), c => c != Color.White.ToArgb());
+            }
+        }
+
+        [Fact]
+        public void MappingNodesPropertiesShowTheMappingAndRemoveMappingTakesItAway()
+        {
+            Map("CustomerFacts", PropertyTypes.TargetMapping, "Customers");
+            OpenLineageTab("CustomerFacts");
+            TreeGX tree = Get<TreeGX>(studio, "treeGX1");
+            GXNode node = GXNodes(tree.Nodes).Single(n => n.Text == " Table.GL.Customers");
+            tree.SelectedNode = node;
+
+            using (Modals modals = new Modals())
+            {
+                string shown = null;
+                modals.On<TextEdit>(viewer => { shown = viewer.Text; viewer.Close(); });
+                Call(studio, "contextMenuStripDesigner_ItemClicked", null, new ToolStripItemClickedEventArgs(Get<ToolStripItem>(studio, "toolStripMenuItemDesignerProperties")));
+                Assert.Equal("Property Name : Target Mapping", shown);
+            }
+
+            Call(studio, "contextMenuStripDesigner_ItemClicked", null, new ToolStripItemClickedEventArgs(Get<ToolStripItem>(studio, "toolStripMenuItemDesingerRemoveNode")));
+            Assert.Empty(MappingNodes("TargetMap"));
+            Assert.Equal(0, Get<DataGridView>(studio, "dataGridViewMappings").Rows.Count);
+        }
+
+        // ------------------------------------------------------------------ lineage
+
+        [Fact]
+        public void MappingsMakeTheLineageOfTheirObjectsInBothDirections()
+        {
+            // CustomerFacts is fed by Orders and feeds Customers.
+            Map("CustomerFacts", PropertyTypes.SourceMapping, "Orders");
+            Map("CustomerFacts", PropertyTypes.TargetMapping, "Customers");
+
+            LineageEngine engine = new LineageEngine { LineageDirection = LineageEngine.LineageDirectionMode.Target };
+            Assert.Equal(new[] { "CustomerFacts 2,1", "Customers 3,2" }, engine.GetLineages(tables["Orders"].ID).Select(o => o.Name + " " + o.LineageUrl));
+            engine.LineageDirection = LineageEngine.LineageDirectionMode.Source;
+            Assert.Equal(new[] { "CustomerFacts 2,1", "Orders 3,2" }, engine.GetLineages(tables["Customers"].ID).Select(o => o.Name + " " + o.LineageUrl));
+        }
+
+        [Fact]
+        public void AWalkThatMeetsAnObjectTwiceDoesNotEmptyTheNextWalk()
+        {
+            // Customers and CustomerFacts feed each other: the walk meets Customers' first target again.
+            Map("Customers", PropertyTypes.TargetMapping, "CustomerFacts");
+            Map("CustomerFacts", PropertyTypes.TargetMapping, "Customers");
+            Map("Orders", PropertyTypes.TargetMapping, "Customers");
+
+            LineageEngine engine = new LineageEngine { LineageDirection = LineageEngine.LineageDirectionMode.Target };
+            Assert.Equal(new[] { "CustomerFacts", "Customers" }, engine.GetLineages(tables["Customers"].ID).Select(o => o.Name));
+            Assert.Equal(new[] { "Customers", "CustomerFacts" }, new LineageEngine { LineageDirection = LineageEngine.LineageDirectionMode.Target }.GetLineages(tables["Orders"].ID).Select(o => o.Name));
         }
 
         // ------------------------------------------------------------------ helpers
 
-        // The Studio, the artifact opened on the lineage tab as the navigator's Mapping Designer... opens it.
-        void OpenLineageTab(string artifact)
+        // The Studio's main window, as Program.Main builds it.
+        void OpenStudio()
         {
             studio = new Form5(false);
             studio.Show();
             Application.DoEvents();
+        }
+
+        // The artifact opened on the lineage tab as the navigator's Mapping Designer... opens it.
+        void OpenLineageTab(string artifact)
+        {
+            OpenStudio();
             Call(studio, "metadataNavigationTree1_InitializeMapperContextMenuClick", tables[artifact]);
             Application.DoEvents();
         }
 
-        // The Object Picker's node of a table, opened down to it as a user opens it.
+        // A mapping property as the Studio's Save All and the mapping wizard write it.
+        void Map(string from, PropertyTypes type, string to)
+        {
+            MetadataObject o = tables[from];
+            repo.UpdateMetadataProperty(new Property { PropertyType = type, Name = type == PropertyTypes.TargetMapping ? "Target Mapping" : "Source Mapping", ParentGUID = o.GUID, ParentObject = o.ID, Value = tables[to].ID.ToString() }, true, true);
+        }
+
+        IEnumerable<Property> Mappings(PropertyTypes type)
+        {
+            MetadataObject o = tables["CustomerFacts"];
+            return repo.GetProperties(o.ID, o.ObjectTypeID, type, false, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)).Cast<Property>().ToList();
+        }
+
+        static string[] MappedNames(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[5].Value).ToArray();
+        }
+
+        static string[] CategoryRows(Form editor)
+        {
+            return Get<DataGridView>(editor, "dataGridViewMetadataSourceCategories").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToArray();
+        }
+
+        // The Object Picker's node of a table (or of the Table type), opened down to it as a user opens it.
         Node PickerNode(string name)
         {
             AdvTree picker = Get<MetadataNavigationTree>(studio, "metadataNavigationTreeObjectPicker").NavigatorTree;
@@ -176,50 +442,108 @@ namespace SydeVel.Tests
         static void PickVerb(DataGridView grid, int row, string verb)
         {
             grid.CurrentCell = grid[3, row];
-            // The grid edits on entering a cell.
+            // The grid edits on entering a cell; its verbs are picked from the list only.
             Assert.True(grid.IsCurrentCellInEditMode, "the verb cell does not edit");
             ComboBox list = (ComboBox)grid.EditingControl;
+            Assert.Equal(ComboBoxStyle.DropDownList, list.DropDownStyle);
             list.SelectedIndex = list.FindStringExact(verb);
             grid.EndEdit();
             Application.DoEvents();
         }
 
-        Properties Mappings(PropertyTypes type)
-        {
-            MetadataObject o = tables["CustomerFacts"];
-            return repo.GetProperties(o.ID, o.ObjectTypeID, type, false, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
-        }
-
-        // A toolbar button's handler, the message boxes it shows closed and kept.
+        // A toolbar button's handler; a modal window nobody expected is closed so the test fails.
         void Click(string handler)
         {
-            ClosingMessageBoxes(() => Call(studio, handler, null, EventArgs.Empty));
+            using (new Modals())
+                Call(studio, handler, null, EventArgs.Empty);
         }
 
-        void ClosingMessageBoxes(Action action)
+        static IEnumerable<Button> Buttons(Control root)
         {
-            WhileModal(f => f.GetType().Name == "MessageBoxForm", f => { messages.Add(f.Text); f.Close(); }, action);
-        }
-
-        // Runs the action; each modal form it shows that matches is handed to the user's part.
-        static void WhileModal(Func<Form, bool> match, Action<Form> user, Action action)
-        {
-            Timer timer = new Timer { Interval = 100 };
-            HashSet<Form> handled = new HashSet<Form>();
-            DateTime started = DateTime.Now;
-            timer.Tick += (s, e) =>
+            foreach (Control c in root.Controls)
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                if (c is Button)
+                    yield return (Button)c;
+                foreach (Button b in Buttons(c))
+                    yield return b;
+            }
+        }
+
+        /// <summary>
+        /// Plays, in order, the user's part in the modal windows the next step opens: the Studio's
+        /// own forms and its message boxes (whose text is kept in Messages). A modal window that
+        /// no step expects is closed after a while, so the test fails instead of waiting.
+        /// </summary>
+        sealed class Modals : IDisposable
+        {
+            readonly Queue<KeyValuePair<Func<Form, bool>, Action<Form>>> steps = new Queue<KeyValuePair<Func<Form, bool>, Action<Form>>>();
+            readonly Timer timer = new Timer { Interval = 100 };
+            readonly bool messagesAnyTime;
+            DateTime progress = DateTime.Now;
+            public readonly List<string> Messages = new List<string>();
+
+            public Modals(bool messagesAnyTime = false)
+            {
+                this.messagesAnyTime = messagesAnyTime;
+                timer.Tick += Tick;
+                timer.Start();
+            }
+
+            public Modals On<T>(Action<T> user) where T : Form
+            {
+                return On<T>(f => true, user);
+            }
+
+            public Modals On<T>(Func<T, bool> match, Action<T> user) where T : Form
+            {
+                steps.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f is T && match((T)f), f => user((T)f)));
+                return this;
+            }
+
+            public Modals Message()
+            {
+                steps.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(IsMessageBox, Close));
+                return this;
+            }
+
+            static bool IsMessageBox(Form f)
+            {
+                return f.GetType().Name == "MessageBoxForm";
+            }
+
+            void Close(Form box)
+            {
+                Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                box.Close();
+            }
+
+            void Tick(object sender, EventArgs e)
+            {
+                List<Form> shown = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                if (messagesAnyTime && shown.Any(IsMessageBox))
                 {
-                    if (f.Visible && f.Modal && match(f) && handled.Add(f))
-                        user(f);
-                    else if (f.Visible && f.Modal && !handled.Contains(f) && DateTime.Now - started > TimeSpan.FromSeconds(20))
-                        f.DialogResult = DialogResult.Abort; // nobody expected it: fail instead of hanging
+                    Close(shown.Last(IsMessageBox));
+                    return;
                 }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
+                Form form = steps.Count == 0 ? null : shown.LastOrDefault(steps.Peek().Key);
+                if (form != null)
+                {
+                    progress = DateTime.Now;
+                    steps.Dequeue().Value(form);
+                }
+                else if (DateTime.Now - progress > TimeSpan.FromSeconds(30))
+                {
+                    foreach (Form f in shown.Where(f => f.Modal))
+                        f.DialogResult = DialogResult.Cancel;
+                }
+            }
+
+            public void Dispose()
+            {
+                timer.Stop();
+                timer.Dispose();
+                Assert.True(steps.Count == 0, steps.Count + " expected window(s) never came; messages: " + string.Join(" | ", Messages));
+            }
         }
 
         static T Get<T>(object owner, string field)
@@ -246,6 +570,11 @@ namespace SydeVel.Tests
             node.Collapse();
             node.Expand();
             return node.Nodes;
+        }
+
+        static string[] Texts(NodeCollection nodes)
+        {
+            return nodes.Cast<Node>().Select(n => n.Text).ToArray();
         }
 
         static Node Child(NodeCollection nodes, string text)

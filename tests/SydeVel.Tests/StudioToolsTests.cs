@@ -420,7 +420,8 @@ namespace SydeVel.Tests
 
         // Runs the action as the user does it: the message boxes shown meanwhile are recorded and
         // answered with messageAnswer; each other modal form is played by user at each tick (while
-        // no message box is up) until user says it is done with it.
+        // no message box is up) until user says it is done with it. (A timer's tick does not fire
+        // again while it runs: the message boxes user's clicks show are answered by another one.)
         void Modal(Action action, Func<Form, bool> user = null)
         {
             Timer timer = new Timer { Interval = 100 };
@@ -437,7 +438,12 @@ namespace SydeVel.Tests
                 }
                 if (boxes.Count > 0 || user == null) return;
                 foreach (Form f in open)
-                    if (user(f)) done.Add(f);
+                {
+                    // A click that closes the dialog may show a message box before it returns.
+                    bool finished = false;
+                    Modal(() => finished = user(f));
+                    if (finished) done.Add(f);
+                }
             };
             timer.Start();
             try { action(); }
