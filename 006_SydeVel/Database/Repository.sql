@@ -666,7 +666,7 @@ INSERT INTO Users (UserId, UserName, Password, FirstName, LastName, ExtendedInfo
     VALUES (1, 'admin', 'admin', 'SydeVel', 'Administrator', '', 1);
 
 -- Application roles (RoleType 0), names as in Security/Security.cs ApplicationRoles. The Studio
--- checks group 31 (Browser) for every new login; the built-in groups and rights keep ids below
+-- checks group 31 (Browser) for every new login, the built-in groups and rights keep ids below
 -- 100, and right 1 (Login Permissions) is always granted.
 -- 'Securty Administrator' is spelt as in the code.
 INSERT INTO SecurityGroups (SecurityGroupID, Name, DisplayName, RoleType) VALUES (1, 'Administrator', 'Administrator', 0);

@@ -387,10 +387,18 @@ namespace DevComponents.DotNetBar
             }
             catch (Exception) { }
         }
-        private static GridItem Find(GridItem item, string name)
+        // Nearest the top first, so a property of the selection is found before a property of the same
+        // name in one of its expanded properties.
+        private static GridItem Find(GridItem root, string name)
         {
-            if (item.PropertyDescriptor != null && item.PropertyDescriptor.Name == name) return item;
-            foreach (GridItem c in item.GridItems) { var f = Find(c, name); if (f != null) return f; }
+            var items = new Queue<GridItem>();
+            items.Enqueue(root);
+            while (items.Count > 0)
+            {
+                var item = items.Dequeue();
+                if (item.PropertyDescriptor != null && item.PropertyDescriptor.Name == name) return item;
+                foreach (GridItem c in item.GridItems) items.Enqueue(c);
+            }
             return null;
         }
 
@@ -570,9 +578,11 @@ namespace DevComponents.DotNetBar
             public EventConverter(AdvPropertyGrid owner, PropertyDescriptor pd, TypeConverter baseConverter) { _owner = owner; _pd = pd; _base = baseConverter ?? new TypeConverter(); }
             private object Target(ITypeDescriptorContext context) { return context == null ? _owner.SelectedObject : (context.Instance is ICustomTypeDescriptor ? ((ICustomTypeDescriptor)context.Instance).GetPropertyOwner(_pd) : context.Instance); }
 
+            // Any value is taken: a UITypeEditor's own value (say a DropDownListProperty for a
+            // property typed List<string>) is set as the editor returns it, as the real grid sets it.
             public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
             {
-                return sourceType == typeof(string) || _base.CanConvertFrom(context, sourceType);
+                return true;
             }
             public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
             {
@@ -587,6 +597,7 @@ namespace DevComponents.DotNetBar
                     if (_owner.TryFromString(_pd, Target(context), text, out typed)) return typed;
                     if (_pd.PropertyType == typeof(string)) return text;
                 }
+                else if (value != null && !_base.CanConvertFrom(context, value.GetType())) return value;
                 return _base.ConvertFrom(context, culture, value);
             }
             public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)

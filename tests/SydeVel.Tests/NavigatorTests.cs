@@ -55,6 +55,9 @@ namespace SydeVel.Tests
             long table = repo.UpdateObjectType(new ObjectType { Name = "Table", MetadataDescription = "A table", HasChildren = true });
             repo.UpdateObjectType(new ObjectType { Name = "Column", HasParent = true, ParentId = table });
             repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Owner", ParentObjectType = table, MetadataDescription = "Who owns it", InputMask = "", ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.TextProperty });
+            repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Tier", ParentObjectType = table, InputMask = "", ValidValues = new[] { "Gold", "Silver" }, CustomPropertyType = CustomPropertyTypes.ValidValueListDropDown });
+            repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Active", ParentObjectType = table, InputMask = "", ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.BooleanCheckBox });
+            repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Code", ParentObjectType = table, InputMask = "LL-000", ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.TextPropertyWithMask });
             foreach (string name in new[] { "Accounts", "Ledgers" })
             {
                 repo.UpdateObject(new MetadataObject { MetadataSource = "ERP", MetadataCatalog = "GL", ObjectTypeID = table, Name = name, Parent = "GL", ParentId = 1, Description = name + " table" });
@@ -720,6 +723,54 @@ namespace SydeVel.Tests
             Assert.Equal(1, service.Shown);
         }
 
+        [Fact]
+        public void DropDownEditorSavesTheValuePicked()
+        {
+            long id = SelectAccounts();
+
+            EditorService service = new EditorService(null, control =>
+            {
+                ListBox list = (ListBox)control;
+                list.SelectedItem = "Silver";
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+            });
+            EditWithGridEditor("Tier", service);
+
+            Assert.IsType<DropDownListPropertyEditor>(service.Editor);
+            Assert.Equal("Silver", CustomValue(id, "Tier"));
+            Assert.Equal("Silver", GridValue("Tier").ToString());
+        }
+
+        [Fact]
+        public void YesNoEditorSavesTheFlag()
+        {
+            long id = SelectAccounts();
+            Assert.Equal("No", GridDescriptor("Active").Converter.ConvertToString(GridValue("Active")));
+
+            EditorService service = new EditorService(null, control => ((CheckedListBox)control).SetItemChecked(0, true));
+            EditWithGridEditor("Active", service);
+
+            Assert.IsType<FlagEnumUIEditor>(service.Editor);
+            Assert.Equal("True", CustomValue(id, "Active"));
+        }
+
+        [Fact]
+        public void MaskedValueIsTypedInTheMaskOfTheProperty()
+        {
+            long id = SelectAccounts();
+            // The row shows its value, which sets up its masked editor.
+            GridDescriptor("Code").Converter.ConvertToString(GridValue("Code"));
+
+            EditorService service = new EditorService(null, control =>
+            {
+                Assert.Equal("LL-000", ((MaskedTextBox)control).Mask);
+                control.Text = "GL-101";
+            });
+            EditWithGridEditor("Code", service);
+
+            Assert.Equal("GL-101", CustomValue(id, "Code"));
+        }
+
         #endregion
 
         #region Helpers
@@ -727,6 +778,20 @@ namespace SydeVel.Tests
         static readonly string[] Accounts = { "Repository", "Technical Metadata Store", "Finance", "ERP", "GL", "Table", "Accounts" };
         static readonly string[] Ledgers = { "Repository", "Technical Metadata Store", "Finance", "ERP", "GL", "Table", "Ledgers" };
         static readonly RepositoryQueryResultArgs Excluded = new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted);
+
+        // Selects the Accounts artifact of GL; returns its id.
+        long SelectAccounts()
+        {
+            Node accounts = Node(Accounts);
+            Select(accounts);
+            return ((MetadataObject)Tag(accounts)).ID;
+        }
+
+        string CustomValue(long id, string name)
+        {
+            MetadataObject o = repo.GetMetadataObject(id);
+            return repo.GetCustomProperties(id, o.ObjectTypeID, Excluded).Cast<CustomProperty>().Single(p => p.Name == name).property.Value;
+        }
 
         long FinanceId { get { return Categories(0).Single(c => c.Name == "Finance").ID; } }
         long PayablesId { get { return Categories(FinanceId).Single(c => c.Name == "Payables").ID; } }
@@ -833,31 +898,45 @@ namespace SydeVel.Tests
             return pd.GetValue(grid.SelectedObject);
         }
 
-        // A value typed into the row and entered, as the grid sets it.
+        // The grid's row of the property (the stand-in shows the selection through a WinForms PropertyGrid).
+        GridItem Row(string name)
+        {
+            PropertyGrid grid = Field<PropertyGrid>(PropertiesPane.advPropertyGrid_PropertyEditor, "_grid");
+            GridItem root = grid.SelectedGridItem;
+            while (root.Parent != null) root = root.Parent;
+            return Find(root, name);
+        }
+
+        // The row nearest the top: a property of the selection before one of its expandable properties.
+        static GridItem Find(GridItem root, string name)
+        {
+            Queue<GridItem> items = new Queue<GridItem>();
+            items.Enqueue(root);
+            while (items.Count > 0)
+            {
+                GridItem item = items.Dequeue();
+                if (item.PropertyDescriptor != null && item.PropertyDescriptor.Name == name) return item;
+                foreach (GridItem child in item.GridItems) items.Enqueue(child);
+            }
+            return null;
+        }
+
+        // A value typed into the row and entered: the row converts the text and sets it.
         void SetGridValue(string name, string text)
         {
-            AdvPropertyGrid grid = PropertiesPane.advPropertyGrid_PropertyEditor;
-            PropertyDescriptor pd = GridDescriptor(name);
-            ClosingMessageBoxes(() => pd.SetValue(grid.SelectedObject, pd.Converter.ConvertFromString(text)));
+            GridItem row = Row(name);
+            object[] args = { text, null };
+            ClosingMessageBoxes(() => Assert.True((bool)row.GetType().GetMethod("SetValue").Invoke(row, args), (string)args[1]));
             Assert.Empty(messages);
         }
 
-        // The row's "..." button: the editor the grid asks for edits the value, and the grid sets what it returns.
+        // The row's "..." or drop-down button: the row's editor edits the value and the row sets what it returns.
         object EditWithGridEditor(string name, EditorService service)
         {
-            AdvPropertyGrid grid = PropertiesPane.advPropertyGrid_PropertyEditor;
-            PropertyDescriptor pd = GridDescriptor(name);
-            UITypeEditor editor = (UITypeEditor)pd.GetEditor(typeof(UITypeEditor));
-            service.Editor = editor;
-            service.Context = new EditorContext(grid.SelectedObject, pd);
-            object value = null;
-            ClosingMessageBoxes(() =>
-            {
-                object old = pd.GetValue(grid.SelectedObject);
-                value = editor.EditValue(service.Context, service, old);
-                if (!Equals(value, old)) pd.SetValue(grid.SelectedObject, value);
-            });
-            return value;
+            GridItem row = Row(name);
+            service.Editor = (UITypeEditor)row.PropertyDescriptor.GetEditor(typeof(UITypeEditor));
+            ClosingMessageBoxes(() => row.GetType().GetMethod("EditValue").Invoke(row, new object[] { service }));
+            return row.Value;
         }
 
         void Click(Form form, string button)
@@ -934,16 +1013,15 @@ namespace SydeVel.Tests
         }
 
         // The grid's editor service: shows the editor's dialog and plays the user's part on it.
-        sealed class EditorService : IWindowsFormsEditorService, IServiceProvider
+        sealed class EditorService : IWindowsFormsEditorService
         {
             readonly Action<Form> user;
-            public EditorService(Action<Form> user) { this.user = user; }
+            readonly Action<Control> dropDown;
+            public EditorService(Action<Form> user, Action<Control> dropDown = null) { this.user = user; this.dropDown = dropDown; }
             public UITypeEditor Editor;
-            public ITypeDescriptorContext Context;
             public int Shown;
-            public object GetService(Type serviceType) { return serviceType == typeof(IWindowsFormsEditorService) ? this : null; }
             public void CloseDropDown() { }
-            public void DropDownControl(Control control) { }
+            public void DropDownControl(Control control) { Shown++; dropDown(control); }
             public DialogResult ShowDialog(Form dialog)
             {
                 Shown++;
@@ -965,17 +1043,6 @@ namespace SydeVel.Tests
                     if (failure != null) throw new TargetInvocationException(failure);
                 }
             }
-        }
-
-        sealed class EditorContext : ITypeDescriptorContext
-        {
-            public EditorContext(object instance, PropertyDescriptor pd) { Instance = instance; PropertyDescriptor = pd; }
-            public IContainer Container { get { return null; } }
-            public object Instance { get; private set; }
-            public PropertyDescriptor PropertyDescriptor { get; private set; }
-            public object GetService(Type serviceType) { return null; }
-            public bool OnComponentChanging() { return true; }
-            public void OnComponentChanged() { }
         }
 
         #endregion

@@ -196,7 +196,11 @@ namespace SydeVel.Tests
 
             Assert.Empty(messages);
             Assert.Equal(new[] { "Docs" }, repo.GetFileScanProfileNames());
-            Assert.Equal(new[] { "doc", " txt" }, repo.GetFileScanProfileDetail("Docs"));
+            // Split on the commas only, as Repository.UpdateScanProfile does: the space is kept.
+            repo.DbManager.CreateParameters(1);
+            repo.DbManager.AddParameters(0, "ProfileName", "Docs");
+            System.Data.DataTable rows = repo.DbManager.ExecuteDataSet(System.Data.CommandType.Text, "SELECT FileType FROM OrganicFileTypesProfile WHERE ProfileName = ? ORDER BY Serogate").Tables[0];
+            Assert.Equal(new[] { "doc", " txt" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["FileType"]));
         }
 
         [Fact]
