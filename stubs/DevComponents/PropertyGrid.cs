@@ -407,7 +407,14 @@ namespace DevComponents.DotNetBar
             _propertyTree.Nodes.Clear();
             if (_selected == null) return;
             foreach (PropertyDescriptor pd in TypeDescriptor.GetProperties(new GridObject(this, _selected)))
-                if (pd.IsBrowsable) _propertyTree.Nodes.Add(new PropertyNode(this, pd));
+            {
+                if (!pd.IsBrowsable) continue;
+                _propertyTree.Nodes.Add(new PropertyNode(this, pd));
+                // The grid shows every value as it loads the properties, so ConvertPropertyValueToString
+                // is raised for each (Mono's grid converts no string value itself).
+                try { pd.Converter.ConvertToString(pd.GetValue(_selected)); }
+                catch (Exception) { }
+            }
         }
 
         private void UpdateToolbar()

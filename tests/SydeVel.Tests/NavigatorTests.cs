@@ -758,8 +758,6 @@ namespace SydeVel.Tests
         public void MaskedValueIsTypedInTheMaskOfTheProperty()
         {
             long id = SelectAccounts();
-            // The row shows its value, which sets up its masked editor.
-            GridDescriptor("Code").Converter.ConvertToString(GridValue("Code"));
 
             EditorService service = new EditorService(null, control =>
             {
