@@ -58,6 +58,7 @@ namespace SydeVel.Tests
             repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Tier", ParentObjectType = table, InputMask = "", ValidValues = new[] { "Gold", "Silver" }, CustomPropertyType = CustomPropertyTypes.ValidValueListDropDown });
             repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Active", ParentObjectType = table, InputMask = "", ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.BooleanCheckBox });
             repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Code", ParentObjectType = table, InputMask = "LL-000", ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.TextPropertyWithMask });
+            repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Area", ParentObjectType = table, InputMask = "", ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.CategoryList, DomainMappingType = DomainMappingTypes.MetadataSource });
             foreach (string name in new[] { "Accounts", "Ledgers" })
             {
                 repo.UpdateObject(new MetadataObject { MetadataSource = "ERP", MetadataCatalog = "GL", ObjectTypeID = table, Name = name, Parent = "GL", ParentId = 1, Description = name + " table" });
@@ -767,6 +768,24 @@ namespace SydeVel.Tests
             EditWithGridEditor("Code", service);
 
             Assert.Equal("GL-101", CustomValue(id, "Code"));
+        }
+
+        [Fact]
+        public void CategoryListEditorSavesTheCategoryPicked()
+        {
+            long id = SelectAccounts();
+
+            EditorService service = new EditorService(form =>
+            {
+                AdvTree categories = Field<AdvTree>(form, "advTreeCategoryPicker");
+                Assert.Equal(new[] { "Finance", "Operations" }, Texts(categories.Nodes[0].Nodes));
+                categories.SelectedNode = Child(categories.Nodes[0].Nodes, "Operations");
+                Click(form, "buttonOK");
+            });
+            EditWithGridEditor("Area", service);
+
+            Assert.IsType<CategoriesPickerUIEditor>(service.Editor);
+            Assert.Equal("Operations", CustomValue(id, "Area"));
         }
 
         #endregion

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
+using SydeVel.API;
 using SydeVel.MetaModel;
 using SydeVel.Studio.Dialogs;
 
@@ -9,8 +10,8 @@ namespace SydeVel.Studio.User_Controls.UITypeEditors
 {
     /// <summary>
     /// Modal editor for a category list value: opens the CategoryPicker and returns the name of
-    /// the category picked. When the grid shows a custom property definition, the picker lists the
-    /// categories of its DomainMappingType.
+    /// the category picked. The picker lists the categories of the custom property definition's
+    /// DomainMappingType: the definition shown, or the one of an artifact's property.
     /// </summary>
     public class CategoriesPickerUIEditor : UITypeEditor
     {
@@ -28,7 +29,13 @@ namespace SydeVel.Studio.User_Controls.UITypeEditors
             {
                 using (CategoryPicker dlg = new CategoryPicker())
                 {
-                    if (context != null && context.Instance != null)
+                    if (context != null && context.Instance is VirtualPropertiesObject && context.PropertyDescriptor != null)
+                    {
+                        // An artifact's category list property: its definition names the categories.
+                        long objectTypeId = Convert.ToInt64(((VirtualPropertiesObject)context.Instance).GetPropertyValue("Object Type ID"));
+                        dlg.CategoryMappingType = new Repository().GetCustomProperty(context.PropertyDescriptor.Name, objectTypeId).DomainMappingType;
+                    }
+                    else if (context != null && context.Instance != null)
                     {
                         foreach (PropertyDescriptor pd in TypeDescriptor.GetProperties(context.Instance))
                         {
