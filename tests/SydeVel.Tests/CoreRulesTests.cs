@@ -103,6 +103,9 @@ namespace SydeVel.Tests
 
             SetExpiry(DateTime.Now.AddDays(5).ToString(), DateTime.Now.AddDays(36).ToString(), "");
             Assert.True(LicenseManager.Escape());    // clock set back before the start
+
+            // Leave the machine as it was: no evaluation started.
+            Registry.CurrentUser.DeleteSubKeyTree("Software\\VB and VBA Program Settings\\IL30");
         }
     }
 }
