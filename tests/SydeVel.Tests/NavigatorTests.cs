@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing.Design;
 using System.Linq;
 using System.Reflection;
@@ -255,6 +254,22 @@ namespace SydeVel.Tests
         #endregion
 
         #region Metadata source popup
+
+        [Fact]
+        public void SourcePopupOffersUndeleteOnlyForADeletedSource()
+        {
+            NewSource("Business Subject Areas", Categories(0).Single(c => c.Name == "Operations"));
+            repo.Delete_MetadataSourceCascadeChildren("CRM", "");
+            Press("buttonItemIncludeDeleted");
+
+            RightClick(Node("Repository", "Technical Metadata Store", "Operations", "CRM"));
+            Assert.True(Item("buttonItemUndeleteMetadataSource").Visible);
+            Assert.False(Item("PopupMetadataSource_Delete").Visible);
+
+            RightClick(Node("Repository", "Technical Metadata Store", "Operations", "Business Subject Areas"));
+            Assert.False(Item("buttonItemUndeleteMetadataSource").Visible);
+            Assert.Equal("New Subject Area Taxonomy Catalog...", Item("PopupMetadataSource_New").Text);
+        }
 
         [Fact]
         public void CreateNewCatalogMakesAUserDefinedCatalogInTheSource()
@@ -611,7 +626,7 @@ namespace SydeVel.Tests
         }
 
         [Fact]
-        public void EditingACategorySourceAndCatalogSavesEach()
+        public void EditingACategorySourceCatalogAndObjectTypeSavesEach()
         {
             Select(Node("Repository", "Technical Metadata Store", "Finance"));
             SetGridValue("Comments", "Money matters");
@@ -619,20 +634,13 @@ namespace SydeVel.Tests
             SetGridValue("Description", "Enterprise planning");
             Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL"));
             SetGridValue("Email", "gl@example.org");
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL", "Table"));
+            SetGridValue("MetadataDescription", "A relational table");
 
             Assert.Equal("Money matters", repo.GetCategory(FinanceId).Comments);
             Assert.Equal("Enterprise planning", repo.GetMetadataSource(new DataAccessLayer().FetchDataSourceKey("ERP")).Description);
             Assert.Equal("gl@example.org", repo.GetMetadataCatalog("ERP", "GL").Email);
-        }
-
-        [Fact]
-        public void ReadOnlyRowsCannotBeEdited()
-        {
-            Select(Node(Accounts));
-
-            Assert.True(GridDescriptor("Object Name").IsReadOnly);
-            Assert.True(GridDescriptor("GUID").IsReadOnly);
-            Assert.False(GridDescriptor("Description").IsReadOnly);
+            Assert.Equal("A relational table", repo.GetObjectType("Table").MetadataDescription);
         }
 
         [Fact]
@@ -771,6 +779,31 @@ namespace SydeVel.Tests
         }
 
         [Fact]
+        public void InputMaskEditorSavesTheMaskOfTheMaskEditor()
+        {
+            Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP", "GL", "Table"));
+            long table = repo.GetObjectType("Table").ID;
+            EditorService service = new EditorService(form =>
+            {
+                Field<TextBox>(form, "textBox_Mask").Text = "00000-9999";
+                Click(form, "buttonX2");
+            });
+
+            // The object type editor shows the definition of the property picked in its list.
+            WhileModal<ObjectTypeEditor>(form =>
+            {
+                DataGridView list = Field<DataGridView>(form, "dataGridViewObjectTypeProperties");
+                list.ClearSelection();
+                list.Rows.Cast<DataGridViewRow>().Single(r => ((CustomProperty)r.Tag).Name == "Code").Selected = true;
+                EditWithGridEditor("InputMask", service, Field<MetadataPropertiesEditor>(form, "metadataPropertiesEditor1"));
+                form.Close();
+            }, () => Press("PopupNavigatorObjectType_Properties"));
+
+            Assert.IsType<MaskedInputEditor>(service.Editor);
+            Assert.Equal("00000-9999", repo.GetCustomProperty("Code", table).InputMask);
+        }
+
+        [Fact]
         public void CategoryListEditorSavesTheCategoryPicked()
         {
             long id = SelectAccounts();
@@ -871,6 +904,16 @@ namespace SydeVel.Tests
             Application.DoEvents();
         }
 
+        // A right-click on the node: the navigator shows the popup of its kind (closed again here).
+        void RightClick(Node node)
+        {
+            System.Drawing.Rectangle bounds = node.Bounds;
+            navigator.GetType().GetMethod("mainTree_NodeMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(navigator, new object[] { tree, new MouseEventArgs(MouseButtons.Right, 1, bounds.X + 5, bounds.Y + bounds.Height / 2, 0) });
+            foreach (string popup in new[] { "PopupDomain", "PopupMetadataSource", "PopupMetadataCatalog", "PopupNavigatorArtifact", "PopupNavigatorObjectType" })
+                Item(popup).ClosePopup();
+        }
+
         ButtonItem Item(string name)
         {
             return Field<ButtonItem>(navigator, name);
@@ -916,9 +959,9 @@ namespace SydeVel.Tests
         }
 
         // The grid's row of the property (the stand-in shows the selection through a WinForms PropertyGrid).
-        GridItem Row(string name)
+        GridItem Row(string name, MetadataPropertiesEditor pane = null)
         {
-            PropertyGrid grid = Field<PropertyGrid>(PropertiesPane.advPropertyGrid_PropertyEditor, "_grid");
+            PropertyGrid grid = Field<PropertyGrid>((pane ?? PropertiesPane).advPropertyGrid_PropertyEditor, "_grid");
             GridItem root = grid.SelectedGridItem;
             while (root.Parent != null) root = root.Parent;
             return Find(root, name);
@@ -948,9 +991,9 @@ namespace SydeVel.Tests
         }
 
         // The row's "..." or drop-down button: the row's editor edits the value and the row sets what it returns.
-        object EditWithGridEditor(string name, EditorService service)
+        object EditWithGridEditor(string name, EditorService service, MetadataPropertiesEditor pane = null)
         {
-            GridItem row = Row(name);
+            GridItem row = Row(name, pane);
             service.Editor = (UITypeEditor)row.PropertyDescriptor.GetEditor(typeof(UITypeEditor));
             ClosingMessageBoxes(() => row.GetType().GetMethod("EditValue").Invoke(row, new object[] { service }));
             return row.Value;

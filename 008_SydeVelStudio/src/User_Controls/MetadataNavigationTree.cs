@@ -335,6 +335,7 @@ namespace SydeVel.Studio.User_Controls
                                     PopupMetadataSource_Delete.Visible = false;
                                     PopupMetadataSource_New.Visible = true;
                                     buttonItemRenameMetadataSource.Visible = false;
+                                    buttonItemUndeleteMetadataSource.Visible = false;
                                     PopupMetadataSource_New.Text = "Create New Catalog...";
                                 }
                                 else if (clickednode.Text == "Business Subject Areas")
@@ -342,6 +343,7 @@ namespace SydeVel.Studio.User_Controls
                                     PopupMetadataSource_Delete.Visible = false;
                                     PopupMetadataSource_New.Visible = true;
                                     buttonItemRenameMetadataSource.Visible = false;
+                                    buttonItemUndeleteMetadataSource.Visible = false;
                                     PopupMetadataSource_New.Text = "New Subject Area Taxonomy Catalog...";
                                 }
                                 else if (((AdvTreeTagItem)mainTree.SelectedNode.Tag) != null && ((MetadataSource)((AdvTreeTagItem)mainTree.SelectedNode.Tag).oObject).Deleted)
@@ -380,8 +382,10 @@ namespace SydeVel.Studio.User_Controls
                                 // deleted subject area is not offered Undelete.
                                 if (oMetadataCatalog.MetadataSourceName == "Business Subject Areas")
                                 {
+                                    PopupMetadataCatalog_Delete.Visible = true;
                                     PopupMetadataCatalog_Delete.Text = "&Delete Subject Area";
                                     PopupMetadataCatalog_UnDelete.Enabled = false;
+                                    PopupMetadataCatalog_Rename.Enabled = true;
                                     PopupMetadataCatalog_Rename.Text = "Re&name Subject Area";
                                     PopupMetadataCatalog_NewObject.Text = "New Taxonomy Root Artifact...";
                                     buttonItemSetDownStreamMappings.Visible = true;
