@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.ServiceModel;
+using System.Windows.Forms;
 using QuavoDexService;
 using SydeVel.API;
 using SydeVel.Interface;
@@ -148,6 +150,52 @@ namespace SydeVel.Tests
             }
 
             Assert.Equal(new[] { "NAME,TYPE,OWNER,", "ledger.csv,File,payroll,", "journal.csv,File,,", }, System.IO.File.ReadAllLines(path));
+        }
+
+        [Fact]
+        public void ExportToExcelSavesTheTimestampHeaderAndRowsWhereTheUserChose()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            List<string> messages = new List<string>();
+            // The user types the path into the save dialog and presses Save, then answers the message box.
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                        f.DialogResult = DialogResult.OK;
+                    }
+                    else if (f.GetType().Name == "DialogForm")
+                    {
+                        object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                        Func<string, object> control = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                        ((ComboBox)control("fileNameComboBox")).Text = path;
+                        ((Button)control("openSaveButton")).PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            using (DataGridView grid = new DataGridView { AllowUserToAddRows = false })
+            {
+                grid.Columns.Add("Name", "Name");
+                grid.Columns.Add("Owner", "Owner");
+                grid.Rows.Add("ledger.csv", "payroll");
+                grid.Rows.Add("journal.csv", "audit");
+                try { ImportExport.ExportToExcel(grid); }
+                finally { timer.Stop(); timer.Dispose(); }
+            }
+
+            Assert.Equal(new[] { "Exported successfully" }, messages);
+            using (System.IO.FileStream file = System.IO.File.OpenRead(path))
+            {
+                NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(file).GetSheetAt(0);
+                Assert.True(DateTime.TryParse(sheet.GetRow(0).GetCell(0).StringCellValue, out _));
+                Assert.Equal(new[] { "Name", "Owner", "ledger.csv", "payroll", "journal.csv", "audit" },
+                    Enumerable.Range(1, 3).SelectMany(r => new[] { sheet.GetRow(r).GetCell(0).StringCellValue, sheet.GetRow(r).GetCell(1).StringCellValue }));
+            }
         }
 
         [Fact]
