@@ -7,6 +7,7 @@ using Mono.Data.Sqlite;
 using Package.BrareRo;
 using SydeVel.ApplicationFramework;
 using Xunit;
+using static SydeVel.Tests.ModalForms;
 
 namespace SydeVel.Tests
 {
@@ -119,27 +120,11 @@ namespace SydeVel.Tests
             PackageExecutor executor = new PackageExecutor();
             List<string> messages = new List<string>();
             using (FormSelectDatabase form = new FormSelectDatabase(executor))
-            using (Timer closer = new Timer { Interval = 200 })
             {
                 form.Show();
                 Field<ComboBox>(form, "comboBoxServer").Text = server;
                 // Closes the message box Run shows, noting what it said.
-                closer.Tick += (sender, e) =>
-                {
-                    foreach (Form open in Application.OpenForms)
-                    {
-                        FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        if (text != null)
-                        {
-                            messages.Add(open.Text + ": " + text.GetValue(open));
-                            open.Close();
-                            break;
-                        }
-                    }
-                };
-                closer.Start();
-                Field<Button>(form, "buttonOK").PerformClick();
-                closer.Stop();
+                WhileModal<Form>(box => { messages.Add(box.Text + ": " + MessageText(box)); box.Close(); }, () => Field<Button>(form, "buttonOK").PerformClick(), "MessageBoxForm");
                 Assert.Equal(DialogResult.None, form.DialogResult);
             }
             Assert.Equal(new[] { "SydeVel Repository Deployment: Please enter a database name" }, messages);

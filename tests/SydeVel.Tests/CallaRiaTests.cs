@@ -13,6 +13,7 @@ using Mono.Data.Sqlite;
 using SydeVel.ApplicationFramework;
 using SydeVel.Licensing;
 using Xunit;
+using static SydeVel.Tests.ModalForms;
 
 namespace SydeVel.Tests
 {
@@ -291,22 +292,7 @@ namespace SydeVel.Tests
         static List<string> Boxes(DialogResult answer, Action action)
         {
             List<string> texts = new List<string>();
-            HashSet<Form> handled = new HashSet<Form>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible && handled.Add(f))
-                    {
-                        texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                        f.DialogResult = answer;
-                    }
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            WhileModal<Form>(f => { texts.Add(MessageText(f)); f.DialogResult = answer; }, action, "MessageBoxForm");
             return texts;
         }
     }

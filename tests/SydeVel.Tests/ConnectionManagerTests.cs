@@ -12,6 +12,7 @@ using SydeVel.IO;
 using SydeVel.MetaModel.Extensions;
 using Xunit;
 using CM = SydeVel.ConnectionManager.ConnectionManager;
+using static SydeVel.Tests.ModalForms;
 
 namespace SydeVel.Tests
 {
@@ -260,31 +261,15 @@ namespace SydeVel.Tests
         // Runs the action; the data connection dialog it opens is given the connection string and OK.
         static void Dialog(string connect, Action action)
         {
-            WhileModal(f => f is DataConnectionDialog, f => { ((DataConnectionDialog)f).ConnectionString = connect; f.DialogResult = DialogResult.OK; }, action);
+            WhileModal<DataConnectionDialog>(f => { f.ConnectionString = connect; f.DialogResult = DialogResult.OK; }, action);
         }
 
         // Runs the action; each message box it shows is closed, and its caption returned.
         static List<string> Boxes(Action action)
         {
             List<string> captions = new List<string>();
-            WhileModal(f => f.GetType().Name == "MessageBoxForm", f => { captions.Add(f.Text); f.Close(); }, action);
+            WhileModal<Form>(f => { captions.Add(f.Text); f.Close(); }, action, "MessageBoxForm");
             return captions;
-        }
-
-        static void WhileModal(Func<Form, bool> which, Action<Form> user, Action action)
-        {
-            HashSet<Form> handled = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (which(f) && f.Visible && handled.Add(f)) user(f);
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
         }
     }
 }

@@ -19,6 +19,7 @@ using SydeVel.Studio.User_Controls;
 using SydeVel.Studio.User_Controls.UITypeEditors;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static SydeVel.Tests.ModalForms;
 
 namespace SydeVel.Tests
 {
@@ -1018,13 +1019,6 @@ namespace SydeVel.Tests
         void ClosingMessageBoxes(Action action)
         {
             WhileModal<Form>(box => { messages.Add(MessageText(box)); box.DialogResult = messageAnswer; }, action, "MessageBoxForm");
-        }
-
-        // The message of a message box (its caption is the program's name for most).
-        static string MessageText(Form box)
-        {
-            FieldInfo f = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            return f == null ? box.Text : (string)f.GetValue(box);
         }
 
         // Runs the action; when it shows a modal form of type T (or of the named class) the user's

@@ -12,6 +12,7 @@ using SydeVel.Interface;
 using SydeVel.Interface.PropertyEditorControls;
 using SydeVel.MetaModel;
 using Xunit;
+using static SydeVel.Tests.ModalForms;
 
 namespace SydeVel.Tests
 {
@@ -158,34 +159,28 @@ namespace SydeVel.Tests
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
             List<string> messages = new List<string>();
             // The user types the path into the save dialog and presses Save, then answers the message box.
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            Action<Form> user = f =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                if (f.GetType().Name == "MessageBoxForm")
                 {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                        f.DialogResult = DialogResult.OK;
-                    }
-                    else if (f.GetType().Name == "DialogForm")
-                    {
-                        object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                        Func<string, object> control = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                        ((ComboBox)control("fileNameComboBox")).Text = path;
-                        ((Button)control("openSaveButton")).PerformClick();
-                    }
+                    messages.Add(MessageText(f));
+                    f.DialogResult = DialogResult.OK;
+                }
+                else if (f.GetType().Name == "DialogForm")
+                {
+                    object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                    Func<string, object> control = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                    ((ComboBox)control("fileNameComboBox")).Text = path;
+                    ((Button)control("openSaveButton")).PerformClick();
                 }
             };
-            timer.Start();
             using (DataGridView grid = new DataGridView { AllowUserToAddRows = false })
             {
                 grid.Columns.Add("Name", "Name");
                 grid.Columns.Add("Owner", "Owner");
                 grid.Rows.Add("ledger.csv", "payroll");
                 grid.Rows.Add("journal.csv", "audit");
-                try { ImportExport.ExportToExcel(grid); }
-                finally { timer.Stop(); timer.Dispose(); }
+                WhileModal(user, () => ImportExport.ExportToExcel(grid));
             }
 
             Assert.Equal(new[] { "Exported successfully" }, messages);

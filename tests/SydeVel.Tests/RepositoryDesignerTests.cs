@@ -23,6 +23,7 @@ using SydeVel.Studio.Wizards;
 using Xunit;
 using Mode = SydeVel.API.RepositoryQueryResultArgs.DeletedMode;
 using Timer = System.Windows.Forms.Timer;
+using static SydeVel.Tests.ModalForms;
 
 namespace SydeVel.Tests
 {
@@ -81,7 +82,7 @@ namespace SydeVel.Tests
             {
                 steps.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "MessageBoxForm", f =>
                 {
-                    Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                    Messages.Add(MessageText(f));
                     f.DialogResult = answer;
                 }));
                 return this;

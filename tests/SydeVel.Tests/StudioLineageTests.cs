@@ -20,6 +20,7 @@ using Xunit;
 using TreeGX = DevComponents.Tree.TreeGX;
 using GXNode = DevComponents.Tree.Node;
 using Timer = System.Windows.Forms.Timer;
+using static SydeVel.Tests.ModalForms;
 
 namespace SydeVel.Tests
 {
@@ -513,7 +514,7 @@ namespace SydeVel.Tests
 
             void Close(Form box)
             {
-                Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                Messages.Add(MessageText(box));
                 box.Close();
             }
 

@@ -24,6 +24,7 @@ using SydeVel.Studio.User_Controls;
 using SydeVel.Studio.Wizards;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static SydeVel.Tests.ModalForms;
 
 namespace SydeVel.Tests
 {
@@ -678,7 +679,7 @@ namespace SydeVel.Tests
             {
                 return On<Form>(f => f.GetType().Name == "MessageBoxForm", f =>
                 {
-                    Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                    Messages.Add(MessageText(f));
                     f.DialogResult = answer;
                 });
             }

@@ -15,6 +15,7 @@ using SydeVel.Studio;
 using SydeVel.Studio.Security;
 using SydeVel.Studio.User_Controls;
 using Xunit;
+using static SydeVel.Tests.ModalForms;
 
 namespace SydeVel.Tests
 {
@@ -351,27 +352,6 @@ namespace SydeVel.Tests
         void ClosingMessageBoxes(Action action)
         {
             WhileModal<Form>(box => { messages.Add(box.Text); box.Close(); }, action, "MessageBoxForm");
-        }
-
-        // Runs the action; when it shows a modal form of type T (or of the named class) the user's
-        // part is played on it.
-        static void WhileModal<T>(Action<T> user, Action action, string className = null) where T : Form
-        {
-            Timer timer = new Timer { Interval = 100 };
-            HashSet<Form> handled = new HashSet<Form>();
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f is T && (className == null || f.GetType().Name == className) && f.Visible && handled.Add(f))
-                    {
-                        user((T)f);
-                    }
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
         }
 
         // Expands the node as a click on its expand button does; the tree loads the children in AfterExpand.

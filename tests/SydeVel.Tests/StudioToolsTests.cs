@@ -19,6 +19,7 @@ using SydeVel.Studio;
 using SydeVel.Studio.User_Controls;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static SydeVel.Tests.ModalForms;
 
 namespace SydeVel.Tests
 {
@@ -452,13 +453,6 @@ namespace SydeVel.Tests
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
-        }
-
-        // The message of a message box.
-        static string MessageText(Form box)
-        {
-            FieldInfo f = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            return f == null ? box.Text : (string)f.GetValue(box);
         }
 
         static IEnumerable<Control> All(Control parent)
