@@ -7,7 +7,7 @@ using Mono.Data.Sqlite;
 using Package.BrareRo;
 using SydeVel.ApplicationFramework;
 using Xunit;
-using static SydeVel.Tests.ModalForms;
+using static SydeVel.Tests.FormHelpers;
 
 namespace SydeVel.Tests
 {
@@ -152,9 +152,5 @@ namespace SydeVel.Tests
             }
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
     }
 }

@@ -13,7 +13,7 @@ using Mono.Data.Sqlite;
 using SydeVel.ApplicationFramework;
 using SydeVel.Licensing;
 using Xunit;
-using static SydeVel.Tests.ModalForms;
+using static SydeVel.Tests.FormHelpers;
 
 namespace SydeVel.Tests
 {
@@ -249,11 +249,6 @@ namespace SydeVel.Tests
         {
             Field<ButtonX>(form, button).PerformClick();
             Application.DoEvents();
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         // The processes this one started, with their command lines (arguments '\0'-separated).

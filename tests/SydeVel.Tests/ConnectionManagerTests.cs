@@ -12,7 +12,7 @@ using SydeVel.IO;
 using SydeVel.MetaModel.Extensions;
 using Xunit;
 using CM = SydeVel.ConnectionManager.ConnectionManager;
-using static SydeVel.Tests.ModalForms;
+using static SydeVel.Tests.FormHelpers;
 
 namespace SydeVel.Tests
 {
@@ -251,11 +251,6 @@ namespace SydeVel.Tests
         static string[] Cells(ListViewItem item)
         {
             return item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         // Runs the action; the data connection dialog it opens is given the connection string and OK.

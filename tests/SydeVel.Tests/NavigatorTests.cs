@@ -19,7 +19,7 @@ using SydeVel.Studio.User_Controls;
 using SydeVel.Studio.User_Controls.UITypeEditors;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
-using static SydeVel.Tests.ModalForms;
+using static SydeVel.Tests.FormHelpers;
 
 namespace SydeVel.Tests
 {
@@ -1006,16 +1006,6 @@ namespace SydeVel.Tests
             Application.DoEvents();
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
         void ClosingMessageBoxes(Action action)
         {
             WhileModal<Form>(box => { messages.Add(MessageText(box)); box.DialogResult = messageAnswer; }, action, "MessageBoxForm");
@@ -1057,13 +1047,6 @@ namespace SydeVel.Tests
         static IEnumerable<string> Texts(NodeCollection nodes)
         {
             return nodes.Cast<Node>().Select(n => n.Text).ToList();
-        }
-
-        static Node Child(NodeCollection nodes, string text)
-        {
-            Node node = nodes.Cast<Node>().SingleOrDefault(n => n.Text == text);
-            Assert.True(node != null, "no node " + text + " among: " + string.Join(", ", Texts(nodes)));
-            return node;
         }
 
         // The grid's editor service: shows the editor's dialog and plays the user's part on it.

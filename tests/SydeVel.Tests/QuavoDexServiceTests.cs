@@ -12,7 +12,7 @@ using SydeVel.Interface;
 using SydeVel.Interface.PropertyEditorControls;
 using SydeVel.MetaModel;
 using Xunit;
-using static SydeVel.Tests.ModalForms;
+using static SydeVel.Tests.FormHelpers;
 
 namespace SydeVel.Tests
 {

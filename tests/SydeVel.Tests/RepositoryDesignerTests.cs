@@ -23,7 +23,7 @@ using SydeVel.Studio.Wizards;
 using Xunit;
 using Mode = SydeVel.API.RepositoryQueryResultArgs.DeletedMode;
 using Timer = System.Windows.Forms.Timer;
-using static SydeVel.Tests.ModalForms;
+using static SydeVel.Tests.FormHelpers;
 
 namespace SydeVel.Tests
 {
@@ -41,24 +41,9 @@ namespace SydeVel.Tests
             repo = new Repository();
         }
 
-        static T Get<T>(object owner, string field)
-        {
-            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         static void Call(object owner, string method, params object[] args)
         {
             owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
-        }
-
-        static IEnumerable<Control> All(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c))
-                    yield return d;
-            }
         }
 
         /// <summary>
@@ -121,13 +106,6 @@ namespace SydeVel.Tests
             }
         }
 
-        static Node Child(NodeCollection nodes, string text)
-        {
-            Node node = nodes.Cast<Node>().SingleOrDefault(n => n.Text == text);
-            Assert.True(node != null, "no node " + text + " among: " + string.Join(", ", nodes.Cast<Node>().Select(n => n.Text)));
-            return node;
-        }
-
         static NodeCollection Open(Node node)
         {
             node.Expand();
@@ -146,7 +124,7 @@ namespace SydeVel.Tests
             {
                 form.Show();
                 Application.DoEvents();
-                MetaModelDesigner designer = Get<MetaModelDesigner>(form, "metaModelDesigner1");
+                MetaModelDesigner designer = Field<MetaModelDesigner>(form, "metaModelDesigner1");
                 act(form, designer, designer.MetaModelDesignerTree);
                 form.Close();
             }
@@ -156,7 +134,7 @@ namespace SydeVel.Tests
         static void Popup(MetaModelDesigner designer, Node node, string item)
         {
             designer.MetaModelDesignerTree.SelectedNode = node;
-            Get<ButtonItem>(designer, item).RaiseClick();
+            Field<ButtonItem>(designer, item).RaiseClick();
         }
 
         static Node Root(AdvTree tree)
@@ -210,7 +188,7 @@ namespace SydeVel.Tests
 
         static DataGridView Grid(ObjectTypeEditor editor)
         {
-            return Get<DataGridView>(editor, "dataGridViewObjectTypeProperties");
+            return Field<DataGridView>(editor, "dataGridViewObjectTypeProperties");
         }
 
         static string[] Column(DataGridView grid, int column)
@@ -252,7 +230,7 @@ namespace SydeVel.Tests
                 Node type = Child(Open(Child(Open(Root(tree)), "(All) Object Types")), "File System Path");
                 type.RaiseClick();
 
-                object shown = Get<MetadataPropertiesEditor>(form, "metadataPropertiesEditor1").advPropertyGrid_PropertyEditor.SelectedObject;
+                object shown = Field<MetadataPropertiesEditor>(form, "metadataPropertiesEditor1").advPropertyGrid_PropertyEditor.SelectedObject;
                 Assert.Equal("File System Path", ((ObjectType)shown).Name);
             });
         }
@@ -269,16 +247,16 @@ namespace SydeVel.Tests
                 Assert.Contains("Live", listed());
                 Assert.DoesNotContain("Gone", listed());
 
-                Get<ButtonItem>(designer, "buttonItemDeletedOnly").RaiseClick();
+                Field<ButtonItem>(designer, "buttonItemDeletedOnly").RaiseClick();
                 Assert.Equal(new[] { "Gone" }, listed());
 
-                Get<ButtonItem>(designer, "buttonItemIncludeDeleted").RaiseClick();
+                Field<ButtonItem>(designer, "buttonItemIncludeDeleted").RaiseClick();
                 Assert.Contains("Gone", listed());
                 Assert.Contains("Live", listed());
-                Assert.True(Get<ButtonItem>(designer, "buttonItemIncludeDeleted").Checked);
-                Assert.False(Get<ButtonItem>(designer, "buttonItemDeletedOnly").Checked);
+                Assert.True(Field<ButtonItem>(designer, "buttonItemIncludeDeleted").Checked);
+                Assert.False(Field<ButtonItem>(designer, "buttonItemDeletedOnly").Checked);
 
-                Get<ButtonItem>(designer, "buttonItemExcludeDeleted").RaiseClick();
+                Field<ButtonItem>(designer, "buttonItemExcludeDeleted").RaiseClick();
                 Assert.DoesNotContain("Gone", listed());
             });
         }
@@ -297,7 +275,7 @@ namespace SydeVel.Tests
                 Assert.Contains("Ledger", Texts(all.Nodes));
 
                 repo.UpdateObjectType("Journal");
-                Get<ButtonItem>(designer, "toolStripRepositoryObjectTypesButton_Refresh").RaiseClick();
+                Field<ButtonItem>(designer, "toolStripRepositoryObjectTypesButton_Refresh").RaiseClick();
                 Assert.Contains("Journal", Texts(Open(Child(Open(Root(tree)), "(All) Object Types"))));
             });
         }
@@ -307,13 +285,13 @@ namespace SydeVel.Tests
         {
             WithDesigner((form, designer, tree) =>
             {
-                using (new Dialogs().On<CreateObject>(d => { Get<TextBoxX>(d, "textBoxObjectName").Text = "Finance"; Get<ButtonX>(d, "buttonOK").PerformClick(); }))
+                using (new Dialogs().On<CreateObject>(d => { Field<TextBoxX>(d, "textBoxObjectName").Text = "Finance"; Field<ButtonX>(d, "buttonOK").PerformClick(); }))
                     Popup(designer, Root(tree), "PopupDomain_NewCategory");
                 Category finance = repo.GetDistinctCategoriesByType(DomainMappingTypes.ObjectType, 0, new RepositoryQueryResultArgs(Mode.ExcludeDeleted)).Cast<Category>().Single();
                 Assert.Equal("Finance", finance.Name);
 
                 Node financeNode = Child(Root(tree).Nodes, "Finance");
-                using (new Dialogs().On<CreateObject>(d => { Get<TextBoxX>(d, "textBoxObjectName").Text = "Payables"; Get<ButtonX>(d, "buttonOK").PerformClick(); }))
+                using (new Dialogs().On<CreateObject>(d => { Field<TextBoxX>(d, "textBoxObjectName").Text = "Payables"; Field<ButtonX>(d, "buttonOK").PerformClick(); }))
                     Popup(designer, financeNode, "PopupDomain_NewCategory");
                 Category payables = repo.GetDistinctCategoriesByType(DomainMappingTypes.ObjectType, finance.ID, new RepositoryQueryResultArgs(Mode.ExcludeDeleted)).Cast<Category>().Single();
                 Assert.Equal(new object[] { "Payables", finance.ID }, new object[] { payables.Name, payables.ParentCategoryID });
@@ -329,7 +307,7 @@ namespace SydeVel.Tests
             WithDesigner((form, designer, tree) =>
             {
                 Node finance = Child(Open(Root(tree)), "Finance");
-                using (new Dialogs().On<CreateObject>(d => { Get<TextBoxX>(d, "textBoxObjectName").Text = "Invoice"; Get<ButtonX>(d, "buttonOK").PerformClick(); }))
+                using (new Dialogs().On<CreateObject>(d => { Field<TextBoxX>(d, "textBoxObjectName").Text = "Invoice"; Field<ButtonX>(d, "buttonOK").PerformClick(); }))
                     Popup(designer, finance, "PopupDomain_NewObjectType");
 
                 Assert.Equal(new[] { "Invoice" }, Texts(finance.Nodes));
@@ -344,7 +322,7 @@ namespace SydeVel.Tests
 
             WithDesigner((form, designer, tree) =>
             {
-                using (new Dialogs().On<Rename>(d => { Get<TextBoxX>(d, "textBoxNewName").Text = "Treasury"; Get<ButtonX>(d, "buttonOK").PerformClick(); }))
+                using (new Dialogs().On<Rename>(d => { Field<TextBoxX>(d, "textBoxNewName").Text = "Treasury"; Field<ButtonX>(d, "buttonOK").PerformClick(); }))
                     Popup(designer, Child(Open(Root(tree)), "Finance"), "PopupDomain_Rename");
                 Assert.Equal("Treasury", repo.GetCategory(category.ID).Name);
 
@@ -354,7 +332,7 @@ namespace SydeVel.Tests
                 Assert.True(repo.GetCategory(category.ID).Deleted);
                 Assert.DoesNotContain("Treasury", Texts(Root(tree).Nodes));
 
-                Get<ButtonItem>(designer, "buttonItemIncludeDeleted").RaiseClick();
+                Field<ButtonItem>(designer, "buttonItemIncludeDeleted").RaiseClick();
                 Popup(designer, Child(Open(Root(tree)), "Treasury"), "buttonItemUndeleteCategory");
                 Assert.False(repo.GetCategory(category.ID).Deleted);
             });
@@ -368,16 +346,16 @@ namespace SydeVel.Tests
             WithDesigner((form, designer, tree) =>
             {
                 Node all = Child(Open(Root(tree)), "(All) Object Types");
-                using (new Dialogs().On<CreateObject>(d => { Get<TextBoxX>(d, "textBoxObjectName").Text = "Column"; Get<ButtonX>(d, "buttonOK").PerformClick(); }))
+                using (new Dialogs().On<CreateObject>(d => { Field<TextBoxX>(d, "textBoxObjectName").Text = "Column"; Field<ButtonX>(d, "buttonOK").PerformClick(); }))
                     Popup(designer, Child(Open(all), "Table"), "PopupDesigner_NewObjectType");
                 ObjectType column = repo.GetObjectTypesByParentID(table.ToString(), new RepositoryQueryResultArgs(Mode.ExcludeDeleted)).Cast<ObjectType>().Single();
                 Assert.Equal("Column", column.Name);
 
-                using (new Dialogs().On<Rename>(d => { Get<TextBoxX>(d, "textBoxNewName").Text = "Database Table"; Get<ButtonX>(d, "buttonOK").PerformClick(); }))
+                using (new Dialogs().On<Rename>(d => { Field<TextBoxX>(d, "textBoxNewName").Text = "Database Table"; Field<ButtonX>(d, "buttonOK").PerformClick(); }))
                     Popup(designer, Child(all.Nodes, "Table"), "PopupDesigner_Rename");
                 Assert.Equal("Database Table", repo.GetObjectType(table).Name);
 
-                Get<ButtonItem>(designer, "buttonItemIncludeDeleted").RaiseClick();
+                Field<ButtonItem>(designer, "buttonItemIncludeDeleted").RaiseClick();
                 all = Child(Open(Root(tree)), "(All) Object Types");
                 Node tableNode = Child(Open(all), "Database Table");
                 using (new Dialogs().Answer(DialogResult.OK))
@@ -417,7 +395,7 @@ namespace SydeVel.Tests
             {
                 using (Dialogs dialogs = new Dialogs().Answer(DialogResult.OK).Answer(DialogResult.OK))
                 {
-                    Get<ButtonItem>(designer, "buttonItemReconcile").RaiseClick();
+                    Field<ButtonItem>(designer, "buttonItemReconcile").RaiseClick();
                     Assert.Equal("Deleted Object Types have been purged and the hierarchies reconciled.", dialogs.Messages.Last());
                 }
             });
@@ -452,17 +430,17 @@ namespace SydeVel.Tests
             {
                 using (Dialogs dialogs = new Dialogs().On<FormInputMask>(d =>
                 {
-                    Get<TextBoxX>(d, "textBoxCustomPropertyName").Text = "Format";
-                    Get<TextBoxX>(d, "textBoxCustomPropertyDescscription").Text = "File format";
+                    Field<TextBoxX>(d, "textBoxCustomPropertyName").Text = "Format";
+                    Field<TextBoxX>(d, "textBoxCustomPropertyDescscription").Text = "File format";
                     foreach (string value in new[] { "CSV", "XLS" })
                     {
-                        Get<TextBoxX>(d, "textBoxValidValue").Text = value;
-                        Get<ButtonX>(d, "buttonAdd").PerformClick();
+                        Field<TextBoxX>(d, "textBoxValidValue").Text = value;
+                        Field<ButtonX>(d, "buttonAdd").PerformClick();
                     }
-                    Get<ButtonX>(d, "buttonSave").PerformClick();
+                    Field<ButtonX>(d, "buttonSave").PerformClick();
                 }).Answer(DialogResult.OK))
                 {
-                    Get<ButtonItem>(editor, "buttonItemNewSimpleProperty").RaiseClick();
+                    Field<ButtonItem>(editor, "buttonItemNewSimpleProperty").RaiseClick();
                     Assert.Equal("Custom Property Created Successfully!", dialogs.Messages.Single());
                 }
 
@@ -476,9 +454,9 @@ namespace SydeVel.Tests
         public void FormInputMaskRefusesAPropertyWithoutAName()
         {
             using (ObjectTypeEditor editor = Editor(repo.GetObjectType(3L)))
-            using (Dialogs dialogs = new Dialogs().On<FormInputMask>(d => { Get<ButtonX>(d, "buttonSave").PerformClick(); d.Close(); }).Answer(DialogResult.OK))
+            using (Dialogs dialogs = new Dialogs().On<FormInputMask>(d => { Field<ButtonX>(d, "buttonSave").PerformClick(); d.Close(); }).Answer(DialogResult.OK))
             {
-                Get<ButtonItem>(editor, "buttonItemNewSimpleProperty").RaiseClick();
+                Field<ButtonItem>(editor, "buttonItemNewSimpleProperty").RaiseClick();
                 Assert.Equal("No Property Name Specified", dialogs.Messages.Single());
             }
             Assert.Empty(PropertyNames(3, Mode.IncludeDeleted));
@@ -490,19 +468,19 @@ namespace SydeVel.Tests
             var kinds = new[]
             {
                 new { Name = "Notes", Kind = CustomPropertyTypes.TextProperty, Page = (Action<PropertyBuilderWizard>)null },
-                new { Name = "Phone", Kind = CustomPropertyTypes.TextPropertyWithMask, Page = (Action<PropertyBuilderWizard>)(w => Get<TextBoxX>(w, "textBox_Mask").Text = "(999) 000-0000") },
+                new { Name = "Phone", Kind = CustomPropertyTypes.TextPropertyWithMask, Page = (Action<PropertyBuilderWizard>)(w => Field<TextBoxX>(w, "textBox_Mask").Text = "(999) 000-0000") },
                 new { Name = "Tier", Kind = CustomPropertyTypes.ValidValueListDropDown, Page = (Action<PropertyBuilderWizard>)(w =>
                 {
                     foreach (string value in new[] { "Gold", "Silver" })
                     {
-                        Get<TextBoxX>(w, "textBoxValidValue").Text = value;
-                        Get<ButtonX>(w, "buttonAdd").PerformClick();
+                        Field<TextBoxX>(w, "textBoxValidValue").Text = value;
+                        Field<ButtonX>(w, "buttonAdd").PerformClick();
                     }
                 }) },
                 new { Name = "Department", Kind = CustomPropertyTypes.CategoryList, Page = (Action<PropertyBuilderWizard>)(w =>
                 {
-                    Get<ComboBoxEx>(w, "comboBoxExCategoryFilter").SelectedIndex = 1;
-                    Get<ButtonX>(w, "buttonX1CategoryPickerRefresh").PerformClick();
+                    Field<ComboBoxEx>(w, "comboBoxExCategoryFilter").SelectedIndex = 1;
+                    Field<ButtonX>(w, "buttonX1CategoryPickerRefresh").PerformClick();
                 }) },
                 new { Name = "Reviewed", Kind = CustomPropertyTypes.DateTimePicker, Page = (Action<PropertyBuilderWizard>)(w => { }) },
                 new { Name = "Archived", Kind = CustomPropertyTypes.BooleanCheckBox, Page = (Action<PropertyBuilderWizard>)(w => { }) },
@@ -516,10 +494,10 @@ namespace SydeVel.Tests
                     var kind = kinds[k];
                     using (new Dialogs().On<PropertyBuilderWizard>(w =>
                     {
-                        Wizard wizard = Get<Wizard>(w, "wizard1");
+                        Wizard wizard = Field<Wizard>(w, "wizard1");
                         wizard.NavigateNext();
-                        Get<TextBoxX>(w, "textBoxCustomPropertyName").Text = kind.Name;
-                        Get<ComboBoxEx>(w, "comboBoxEx1").SelectedIndex = k;
+                        Field<TextBoxX>(w, "textBoxCustomPropertyName").Text = kind.Name;
+                        Field<ComboBoxEx>(w, "comboBoxEx1").SelectedIndex = k;
                         wizard.NavigateNext();
                         if (kind.Page != null)
                         {
@@ -528,7 +506,7 @@ namespace SydeVel.Tests
                         }
                         All(wizard).OfType<Button>().Single(b => b.Text == wizard.FinishButtonText).PerformClick();
                     }).Answer(DialogResult.OK))
-                        Get<ButtonItem>(editor, "buttonItemNewPropertyWizard").RaiseClick();
+                        Field<ButtonItem>(editor, "buttonItemNewPropertyWizard").RaiseClick();
                 }
 
                 Assert.Equal(kinds.Select(k => k.Name).OrderBy(n => n), Column(Grid(editor), 0).OrderBy(n => n));
@@ -551,7 +529,7 @@ namespace SydeVel.Tests
             using (Dialogs dialogs = new Dialogs().Answer(DialogResult.Yes))
             {
                 SelectRow(Grid(editor), 0);
-                Get<ButtonItem>(editor, "buttonItemDeleteCustomProperty").RaiseClick();
+                Field<ButtonItem>(editor, "buttonItemDeleteCustomProperty").RaiseClick();
                 Assert.Equal("Are you sure you want to delete the property 'Owner'?", dialogs.Messages.Single());
             }
             Assert.Empty(PropertyNames(3, Mode.ExcludeDeleted));
@@ -567,7 +545,7 @@ namespace SydeVel.Tests
             using (Dialogs dialogs = new Dialogs().Answer(DialogResult.OK))
             {
                 SelectRow(Grid(editor), 0);
-                Get<ToolStripMenuItem>(editor, "PopupObjectTypeProperties_Delete").PerformClick();
+                Field<ToolStripMenuItem>(editor, "PopupObjectTypeProperties_Delete").PerformClick();
                 Assert.StartsWith("This Custom Property is in Use by Artifact(s) in the Repository!", dialogs.Messages.Single());
             }
             Assert.Equal(new[] { "Owner" }, PropertyNames(3, Mode.ExcludeDeleted));
@@ -583,15 +561,15 @@ namespace SydeVel.Tests
             {
                 DataGridView grid = Grid(editor);
                 Assert.Equal(new[] { "Owner", "Format" }, Column(grid, 0));
-                Assert.Same(Get<ContextMenuStrip>(editor, "PopupObjectTypeProperties"), grid.ContextMenuStrip);
+                Assert.Same(Field<ContextMenuStrip>(editor, "PopupObjectTypeProperties"), grid.ContextMenuStrip);
 
                 SelectRow(grid, 0);
-                Get<ToolStripMenuItem>(editor, "PopupObjectTypeProperties_MoveDown").PerformClick();
+                Field<ToolStripMenuItem>(editor, "PopupObjectTypeProperties_MoveDown").PerformClick();
                 Assert.Equal(new[] { "Format", "Owner" }, Column(grid, 0));
                 Assert.Equal(new[] { "File format", "Who owns the file" }, Column(grid, 2));
 
                 SelectRow(grid, 1);
-                Get<ToolStripMenuItem>(editor, "PopupObjectTypeProperties_MoveUp").PerformClick();
+                Field<ToolStripMenuItem>(editor, "PopupObjectTypeProperties_MoveUp").PerformClick();
                 Assert.Equal(new[] { "Owner", "Format" }, Column(grid, 0));
             }
         }
@@ -611,12 +589,12 @@ namespace SydeVel.Tests
                 string mask = null;
                 using (new Dialogs().On<PropertyDetails>(d =>
                 {
-                    summary = Get<PropertySummary>(d, "propertySummary1");
-                    mask = Get<MaskedTextBoxAdv>(d, "maskedTextBoxAdvPreview").Mask;
+                    summary = Field<PropertySummary>(d, "propertySummary1");
+                    mask = Field<MaskedTextBoxAdv>(d, "maskedTextBoxAdvPreview").Mask;
                     Call(d, "linkLabel1_LinkClicked", null, null);
                     d.Close();
                 }).On<TextEdit>(t => { help = t.LongText; t.Close(); }))
-                    Get<ToolStripMenuItem>(editor, "detailsToolStripMenuItem").PerformClick();
+                    Field<ToolStripMenuItem>(editor, "detailsToolStripMenuItem").PerformClick();
 
                 Assert.Equal(new object[] { "Extension", "Phone extension", false }, new object[] { summary.PropertyName, summary.PropertyDescription, summary.PropertyRequired });
                 Assert.Equal("000-0000", mask);
@@ -633,7 +611,7 @@ namespace SydeVel.Tests
             using (Dialogs dialogs = new Dialogs().Answer(DialogResult.OK))
             {
                 Grid(editor)[2, 0].Value = "Team that owns the file";
-                Get<ButtonItem>(editor, "buttonItemSaveCustomProperty").RaiseClick();
+                Field<ButtonItem>(editor, "buttonItemSaveCustomProperty").RaiseClick();
                 Assert.Equal("Custom Properties Updated Successfully!", dialogs.Messages.Single());
             }
             Assert.Equal("Team that owns the file", repo.GetCustomProperty("Owner", 3).MetadataDescription);
@@ -645,10 +623,10 @@ namespace SydeVel.Tests
             using (ObjectTypeEditor editor = Editor(repo.GetObjectType(3L)))
             {
                 // Typed into the description box, whose binding writes the type when focus leaves it.
-                TextBoxX description = Get<TextBoxX>(editor, "textBoxMetadataDescription");
+                TextBoxX description = Field<TextBoxX>(editor, "textBoxMetadataDescription");
                 description.Focus();
                 description.Text = "A file on disk";
-                ButtonX close = Get<ButtonX>(editor, "buttonOK");
+                ButtonX close = Field<ButtonX>(editor, "buttonOK");
                 close.Focus();
                 close.PerformClick();
             }
@@ -667,9 +645,9 @@ namespace SydeVel.Tests
                 editor.Value = "000";
                 using (new Dialogs().On<MaskEditor>(d =>
                 {
-                    Get<ListViewEx>(d, "listViewEx1").Items[8].Selected = true;
+                    Field<ListViewEx>(d, "listViewEx1").Items[8].Selected = true;
                     Call(d, "linkLabel1_LinkClicked", null, null);
-                    Get<ButtonX>(d, "buttonX2").PerformClick();
+                    Field<ButtonX>(d, "buttonX2").PerformClick();
                 }).On<TextEdit>(t => { help = t.LongText; t.Close(); }))
                     editor.ShowDialog();
                 Assert.Equal("00000-9999", editor.Value);
@@ -693,7 +671,7 @@ namespace SydeVel.Tests
         {
             using (ObjectTypeEditor editor = Editor(repo.GetObjectType(3L)))
             using (new Dialogs().On<System.Workflow.Activities.Rules.Design.RuleSetDialog>(d => WriteRule(d, "this.Name == \"ledger.csv\"", "this.Description = \"General ledger\"")))
-                Get<ButtonItem>(editor, "buttonItem2").RaiseClick();
+                Field<ButtonItem>(editor, "buttonItem2").RaiseClick();
 
             RuleSet rules = new RulesManager().GetRuleSet(3);
             Assert.Equal("File", rules.Name);
@@ -709,9 +687,9 @@ namespace SydeVel.Tests
 
             WithDesigner((form, designer, tree) =>
             {
-                Get<ButtonItem>(form, "buttonItemScanRules").RaiseClick();
-                IntegrationRules pane = Get<IntegrationRules>(form, "integrationRules1");
-                AdvTree list = Get<AdvTree>(pane, "advTreeIntegrationRules");
+                Field<ButtonItem>(form, "buttonItemScanRules").RaiseClick();
+                IntegrationRules pane = Field<IntegrationRules>(form, "integrationRules1");
+                AdvTree list = Field<AdvTree>(pane, "advTreeIntegrationRules");
                 Node file = Child(list.Nodes, "File");
                 Assert.Equal(new[] { "<b>Rule1</b>", "", "" }, Texts(file.Nodes));
 
@@ -719,7 +697,7 @@ namespace SydeVel.Tests
                     Call(pane, "advTreeIntegrationRules_NodeDoubleClick", list, new TreeNodeMouseEventArgs(file, MouseButtons.Left, 2, 0, 0, 0));
                 Assert.Equal(2, new RulesManager().GetRuleSet(3).Rules.Count);
 
-                Get<ButtonItem>(pane, "buttonItemIntegrationRulesRefresh").RaiseClick();
+                Field<ButtonItem>(pane, "buttonItemIntegrationRulesRefresh").RaiseClick();
                 Assert.Equal(6, Child(list.Nodes, "File").Nodes.Count);
             });
         }

@@ -20,7 +20,7 @@ using Xunit;
 using TreeGX = DevComponents.Tree.TreeGX;
 using GXNode = DevComponents.Tree.Node;
 using Timer = System.Windows.Forms.Timer;
-using static SydeVel.Tests.ModalForms;
+using static SydeVel.Tests.FormHelpers;
 
 namespace SydeVel.Tests
 {
@@ -84,22 +84,22 @@ namespace SydeVel.Tests
                 }).On<CategoryPicker>(picker =>
                 {
                     // The picker's tree has the top-level categories; a category's own are read when it is opened.
-                    Node salesNode = Child(Get<AdvTree>(picker, "advTreeCategoryPicker").Nodes[0].Nodes, "Sales");
+                    Node salesNode = Child(Field<AdvTree>(picker, "advTreeCategoryPicker").Nodes[0].Nodes, "Sales");
                     Assert.Equal(new[] { "loading..." }, Texts(salesNode.Nodes));
                     Node retail = Child(Open(salesNode), "Retail");
-                    Get<AdvTree>(picker, "advTreeCategoryPicker").SelectedNode = retail;
+                    Field<AdvTree>(picker, "advTreeCategoryPicker").SelectedNode = retail;
                     Call(picker, "buttonOK_Click", null, EventArgs.Empty);
                 }).On<CategoriesEditor>(editor =>
                 {
                     Assert.Equal(new[] { " Repository Metadata", " Finance", " Retail" }, CategoryRows(editor));
-                    DataGridView grid = Get<DataGridView>(editor, "dataGridViewMetadataSourceCategories");
+                    DataGridView grid = Field<DataGridView>(editor, "dataGridViewMetadataSourceCategories");
                     // The built-in row stays whatever is asked; Finance is taken off.
                     grid.Rows[0].Selected = true;
                     Call(editor, "contextMenuStrip_MetadataSourceCategories_RemoveFromCategory_Click", null, EventArgs.Empty);
                     grid.Rows[1].Selected = true;
                     Call(editor, "contextMenuStrip_MetadataSourceCategories_RemoveFromCategory_Click", null, EventArgs.Empty);
                     Assert.Equal(new[] { " Repository Metadata", " Retail" }, CategoryRows(editor));
-                    TextBox description = Get<TextBox>(editor, "textBoxDescription");
+                    TextBox description = Field<TextBox>(editor, "textBoxDescription");
                     description.Text = "ERP systems of the group";
                     description.DataBindings["Text"].WriteValue();
                     editor.BeginInvoke((Action)(() => Call(editor, "buttonOK_Click", null, EventArgs.Empty)));
@@ -118,14 +118,14 @@ namespace SydeVel.Tests
         {
             OpenStudio();
             Call(studio, "buttonItemTaxonomy_Click", null, EventArgs.Empty);
-            DockContainerItem designer = Get<DockContainerItem>(studio, "dockContainerItemRepositoryDesigner");
+            DockContainerItem designer = Field<DockContainerItem>(studio, "dockContainerItemRepositoryDesigner");
             Assert.True(designer.Visible && designer.Selected);
-            AdvTree tree = Get<AdvTree>(Get<MetaModelDesigner>(studio, "metaModelDesigner1"), "treeObjectHeirarchy");
+            AdvTree tree = Field<AdvTree>(Field<MetaModelDesigner>(studio, "metaModelDesigner1"), "treeObjectHeirarchy");
             Node verbs = Child(Open(Child(tree.Nodes, "Controlled Vocabularies")), "Lineage Verbs");
             // The verbs the schema seeds.
             Assert.Equal(new[] { "Aggregates", "Catalog Mapping", "Copies", "Derives", "Transforms" }, Texts(Open(verbs)));
 
-            DockContainerItem groups = Get<DockContainerItem>(studio, "dockContainerItemLineageGroups");
+            DockContainerItem groups = Field<DockContainerItem>(studio, "dockContainerItemLineageGroups");
             Call(studio, "buttonItemLineageGroups_Click", null, EventArgs.Empty);
             Assert.True(groups.Visible && groups.Selected);
             Call(studio, "buttonItemLineageGroups_Click", null, EventArgs.Empty);
@@ -141,10 +141,10 @@ namespace SydeVel.Tests
             Node customers = PickerNode("Customers");
             // A click on a picked object shows it in the Properties pane.
             Call(studio, "metadataNavigationTreeObjectPicker_NodeMouseClick", null, new TreeNodeMouseEventArgs(customers, MouseButtons.Left, 1, 0, 0, 0));
-            Assert.Equal(tables["Customers"].ID, ((MetadataObject)Get<MetadataPropertiesEditor>(studio, "metadataPropertiesEditor1").Object).ID);
+            Assert.Equal(tables["Customers"].ID, ((MetadataObject)Field<MetadataPropertiesEditor>(studio, "metadataPropertiesEditor1").Object).ID);
             Drop(customers, "TargetMap");
 
-            DataGridView grid = Get<DataGridView>(studio, "dataGridViewMappings");
+            DataGridView grid = Field<DataGridView>(studio, "dataGridViewMappings");
             Assert.Equal(1, grid.Rows.Count);
             Assert.Equal(new object[] { "TargetMapping", "Target Mapping", "GL", "Customers", "Table", "GL" }, new[] { 0, 1, 4, 5, 6, 7 }.Select(c => grid[c, 0].Value));
             Assert.Equal(" Table.GL.Customers", MappingNodes("TargetMap").Single());
@@ -168,7 +168,7 @@ namespace SydeVel.Tests
         public void ObjectTypeDroppedMapsItsCheckedObjectsWithTheDialogsVerbAndDescription()
         {
             OpenLineageTab("CustomerFacts");
-            DataGridView grid = Get<DataGridView>(studio, "dataGridViewMappings");
+            DataGridView grid = Field<DataGridView>(studio, "dataGridViewMappings");
 
             // A type not yet opened holds only its "loading..." placeholder: nothing is checked, nothing mapped.
             Node type = PickerNode(null);
@@ -185,9 +185,9 @@ namespace SydeVel.Tests
             {
                 modals.On<MappingMetadataDialog>(dialog =>
                 {
-                    ComboBox verb = Get<ComboBox>(dialog, "comboBoxExVerb");
+                    ComboBox verb = Field<ComboBox>(dialog, "comboBoxExVerb");
                     verb.SelectedIndex = verb.FindStringExact("Derives");
-                    Get<TextBox>(dialog, "textBoxXDescription").Text = "Bulk load";
+                    Field<TextBox>(dialog, "textBoxXDescription").Text = "Bulk load";
                     Call(dialog, "buttonOK_Click", null, EventArgs.Empty);
                 });
                 Drop(type, "SrcMap");
@@ -208,18 +208,18 @@ namespace SydeVel.Tests
             {
                 modals.On<MappingWizard>(wizard =>
                 {
-                    Get<RadioButton>(wizard, "radioButtonSource").Checked = true;
-                    ComboBox verb = Get<ComboBox>(wizard, "comboBoxExVerb");
+                    Field<RadioButton>(wizard, "radioButtonSource").Checked = true;
+                    ComboBox verb = Field<ComboBox>(wizard, "comboBoxExVerb");
                     verb.SelectedIndex = verb.FindStringExact("Copies");
-                    ComboBox types = Get<ComboBox>(wizard, "comboBoxExObjectType");
+                    ComboBox types = Field<ComboBox>(wizard, "comboBoxExObjectType");
                     types.SelectedItem = types.Items.Cast<ObjectType>().Single(t => t.Name == "Table");
                     Call(wizard, "buttonXSearch_Click", null, EventArgs.Empty);
                     // The object the mappings start from is not offered.
-                    Assert.Equal(new[] { "Customers", "Orders" }, Get<ListView>(wizard, "listViewObjects").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+                    Assert.Equal(new[] { "Customers", "Orders" }, Field<ListView>(wizard, "listViewObjects").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
                     wizard.BeginInvoke((Action)(() => Call(wizard, "wizard1_FinishButtonClick", null, new CancelEventArgs())));
                 }).Message().On<MappingWizard>(wizard =>
                 {
-                    Get<ListView>(wizard, "listViewObjects").Items.Cast<ListViewItem>().Single(i => i.Text == "Orders").Checked = true;
+                    Field<ListView>(wizard, "listViewObjects").Items.Cast<ListViewItem>().Single(i => i.Text == "Orders").Checked = true;
                     wizard.BeginInvoke((Action)(() => Call(wizard, "wizard1_FinishButtonClick", null, new CancelEventArgs())));
                 }).Message();
                 Click("toolStripButtonMappingWizard_Click");
@@ -238,7 +238,7 @@ namespace SydeVel.Tests
             Map("CustomerFacts", PropertyTypes.TargetMapping, "Customers");
             Map("CustomerFacts", PropertyTypes.SourceMapping, "Orders");
             OpenLineageTab("CustomerFacts");
-            DataGridView grid = Get<DataGridView>(studio, "dataGridViewMappings");
+            DataGridView grid = Field<DataGridView>(studio, "dataGridViewMappings");
             Assert.Equal(new[] { "Customers", "Orders" }, MappedNames(grid));
 
             Click("toolStripButtonMappingsSort_Click");
@@ -263,9 +263,9 @@ namespace SydeVel.Tests
         {
             Map("CustomerFacts", PropertyTypes.TargetMapping, "Customers");
             OpenLineageTab("CustomerFacts");
-            TreeGX tree = Get<TreeGX>(studio, "treeGX1");
-            DevComponents.DotNetBar.ComboBoxItem layout = Get<DevComponents.DotNetBar.ComboBoxItem>(studio, "toolStripDropDownButtonLayout");
-            DevComponents.DotNetBar.ComboBoxItem layoutType = Get<DevComponents.DotNetBar.ComboBoxItem>(studio, "toolStripDropDownButtonLayoutType");
+            TreeGX tree = Field<TreeGX>(studio, "treeGX1");
+            DevComponents.DotNetBar.ComboBoxItem layout = Field<DevComponents.DotNetBar.ComboBoxItem>(studio, "toolStripDropDownButtonLayout");
+            DevComponents.DotNetBar.ComboBoxItem layoutType = Field<DevComponents.DotNetBar.ComboBoxItem>(studio, "toolStripDropDownButtonLayoutType");
             Assert.Equal(DevComponents.Tree.eDiagramFlow.LeftToRight, layout.SelectedItem);
 
             layout.SelectedItem = DevComponents.Tree.eDiagramFlow.TopToBottom;
@@ -274,15 +274,15 @@ namespace SydeVel.Tests
             Assert.Equal(DevComponents.Tree.eNodeConnectorType.Rectangular, tree.NodesConnector.ConnectorType);
 
             Size before = tree.TreeSize;
-            DevComponents.Tree.ElementStyle style = Get<DevComponents.Tree.ElementStyle>(studio, "elementStyle1");
+            DevComponents.Tree.ElementStyle style = Field<DevComponents.Tree.ElementStyle>(studio, "elementStyle1");
             float font = style.Font.Size;
-            Get<DevComponents.DotNetBar.SliderItem>(studio, "trackBarMappingDesigner").Value = 100;
+            Field<DevComponents.DotNetBar.SliderItem>(studio, "trackBarMappingDesigner").Value = 100;
             Assert.Equal(font * 2, style.Font.Size, 1);
             Assert.True(tree.TreeSize.Width > before.Width);
 
             // Save: the diagram as a PNG, through the save dialog.
             string png = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
-            Get<SaveFileDialog>(studio, "saveFileDialog1").FileName = png;
+            Field<SaveFileDialog>(studio, "saveFileDialog1").FileName = png;
             using (Modals modals = new Modals())
             {
                 modals.On<Form>(f => f.GetType().Name == "DialogForm", f => Buttons(f).Single(b => b.Text.Replace("&", "") == "Save").PerformClick());
@@ -313,7 +313,7 @@ namespace SydeVel.Tests
         {
             Map("CustomerFacts", PropertyTypes.TargetMapping, "Customers");
             OpenLineageTab("CustomerFacts");
-            TreeGX tree = Get<TreeGX>(studio, "treeGX1");
+            TreeGX tree = Field<TreeGX>(studio, "treeGX1");
             GXNode node = GXNodes(tree.Nodes).Single(n => n.Text == " Table.GL.Customers");
             tree.SelectedNode = node;
 
@@ -321,13 +321,13 @@ namespace SydeVel.Tests
             {
                 string shown = null;
                 modals.On<TextEdit>(viewer => { shown = viewer.Text; viewer.Close(); });
-                Call(studio, "contextMenuStripDesigner_ItemClicked", null, new ToolStripItemClickedEventArgs(Get<ToolStripItem>(studio, "toolStripMenuItemDesignerProperties")));
+                Call(studio, "contextMenuStripDesigner_ItemClicked", null, new ToolStripItemClickedEventArgs(Field<ToolStripItem>(studio, "toolStripMenuItemDesignerProperties")));
                 Assert.Equal("Property Name : Target Mapping", shown);
             }
 
-            Call(studio, "contextMenuStripDesigner_ItemClicked", null, new ToolStripItemClickedEventArgs(Get<ToolStripItem>(studio, "toolStripMenuItemDesingerRemoveNode")));
+            Call(studio, "contextMenuStripDesigner_ItemClicked", null, new ToolStripItemClickedEventArgs(Field<ToolStripItem>(studio, "toolStripMenuItemDesingerRemoveNode")));
             Assert.Empty(MappingNodes("TargetMap"));
-            Assert.Equal(0, Get<DataGridView>(studio, "dataGridViewMappings").Rows.Count);
+            Assert.Equal(0, Field<DataGridView>(studio, "dataGridViewMappings").Rows.Count);
         }
 
         // ------------------------------------------------------------------ lineage
@@ -396,13 +396,13 @@ namespace SydeVel.Tests
 
         static string[] CategoryRows(Form editor)
         {
-            return Get<DataGridView>(editor, "dataGridViewMetadataSourceCategories").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToArray();
+            return Field<DataGridView>(editor, "dataGridViewMetadataSourceCategories").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToArray();
         }
 
         // The Object Picker's node of a table (or of the Table type), opened down to it as a user opens it.
         Node PickerNode(string name)
         {
-            AdvTree picker = Get<MetadataNavigationTree>(studio, "metadataNavigationTreeObjectPicker").NavigatorTree;
+            AdvTree picker = Field<MetadataNavigationTree>(studio, "metadataNavigationTreeObjectPicker").NavigatorTree;
             Node store = Child(picker.Nodes[0].Nodes, "Technical Metadata Store");
             Node type = Child(Open(Child(Open(Child(Open(Child(Open(store), "Finance")), "ERP")), "GL")), "Table");
             return name == null ? type : Child(Open(type), name);
@@ -411,7 +411,7 @@ namespace SydeVel.Tests
         // The picker's node dragged and dropped on the designer's mapping node of that name.
         void Drop(Node dragged, string target)
         {
-            TreeGX tree = Get<TreeGX>(studio, "treeGX1");
+            TreeGX tree = Field<TreeGX>(studio, "treeGX1");
             GXNode node = GXNodes(tree.Nodes).Single(n => n.Name == target);
             tree.RecalcLayout();
             Rectangle bounds = (Rectangle)typeof(GXNode).GetProperty("Bounds", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(node);
@@ -425,7 +425,7 @@ namespace SydeVel.Tests
 
         IEnumerable<string> MappingNodes(string branch)
         {
-            TreeGX tree = Get<TreeGX>(studio, "treeGX1");
+            TreeGX tree = Field<TreeGX>(studio, "treeGX1");
             return GXNodes(tree.Nodes).Single(n => n.Name == branch).Nodes.Cast<GXNode>().Select(n => n.Text).ToList();
         }
 
@@ -547,11 +547,6 @@ namespace SydeVel.Tests
             }
         }
 
-        static T Get<T>(object owner, string field)
-        {
-            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         static object Call(object owner, string method, params object[] args)
         {
             try
@@ -578,11 +573,5 @@ namespace SydeVel.Tests
             return nodes.Cast<Node>().Select(n => n.Text).ToArray();
         }
 
-        static Node Child(NodeCollection nodes, string text)
-        {
-            Node node = nodes.Cast<Node>().SingleOrDefault(n => n.Text == text);
-            Assert.True(node != null, "no node " + text + " among: " + string.Join(", ", nodes.Cast<Node>().Select(n => n.Text)));
-            return node;
-        }
     }
 }

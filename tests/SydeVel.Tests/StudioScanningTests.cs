@@ -24,7 +24,7 @@ using SydeVel.Studio.User_Controls;
 using SydeVel.Studio.Wizards;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
-using static SydeVel.Tests.ModalForms;
+using static SydeVel.Tests.FormHelpers;
 
 namespace SydeVel.Tests
 {
@@ -47,9 +47,9 @@ namespace SydeVel.Tests
                     Form dialog = Application.OpenForms.OfType<FileAdapter.ScannerConn>().FirstOrDefault(f => f.Visible);
                     if (dialog == null) return;
                     timer.Stop();
-                    StudioScanningTests.Field<TextBox>(dialog, "tbDirectories").Text = Environment.GetEnvironmentVariable(DirectoriesVariable);
-                    StudioScanningTests.Field<TextBox>(dialog, "tbFileExtensions").Text = Environment.GetEnvironmentVariable(ExtensionsVariable);
-                    StudioScanningTests.Field<CheckBox>(dialog, "cbRecursive").Checked = true;
+                    Field<TextBox>(dialog, "tbDirectories").Text = Environment.GetEnvironmentVariable(DirectoriesVariable);
+                    Field<TextBox>(dialog, "tbFileExtensions").Text = Environment.GetEnvironmentVariable(ExtensionsVariable);
+                    Field<CheckBox>(dialog, "cbRecursive").Checked = true;
                     dialog.AcceptButton.PerformClick();
                 };
                 timer.Start();
@@ -579,13 +579,6 @@ namespace SydeVel.Tests
             return node.Nodes;
         }
 
-        static Node Child(NodeCollection nodes, string text)
-        {
-            Node node = nodes.Cast<Node>().SingleOrDefault(n => n.Text == text);
-            Assert.True(node != null, "no node " + text + " among: " + string.Join(", ", nodes.Cast<Node>().Select(n => n.Text)));
-            return node;
-        }
-
         // The adapters grid's popup menu opened on the current row, and its item clicked.
         static void Popup(Form5 studio, string item)
         {
@@ -635,26 +628,6 @@ namespace SydeVel.Tests
                 Assert.True(watch.Elapsed < TimeSpan.FromSeconds(60), "timed out");
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
-            }
-        }
-
-        internal static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        static IEnumerable<Control> All(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c))
-                    yield return d;
             }
         }
 

@@ -15,7 +15,7 @@ using SydeVel.Studio;
 using SydeVel.Studio.Security;
 using SydeVel.Studio.User_Controls;
 using Xunit;
-using static SydeVel.Tests.ModalForms;
+using static SydeVel.Tests.FormHelpers;
 
 namespace SydeVel.Tests
 {
@@ -344,11 +344,6 @@ namespace SydeVel.Tests
             ClosingMessageBoxes(() => target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty }));
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         void ClosingMessageBoxes(Action action)
         {
             WhileModal<Form>(box => { messages.Add(box.Text); box.Close(); }, action, "MessageBoxForm");
@@ -367,11 +362,5 @@ namespace SydeVel.Tests
             return nodes.Cast<Node>().Select(n => n.Text).ToList();
         }
 
-        static Node Child(NodeCollection nodes, string text)
-        {
-            Node node = nodes.Cast<Node>().SingleOrDefault(n => n.Text == text);
-            Assert.True(node != null, "no node " + text + " among: " + string.Join(", ", Texts(nodes)));
-            return node;
-        }
     }
 }

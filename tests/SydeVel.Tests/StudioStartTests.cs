@@ -8,6 +8,7 @@ using SydeVel.MetaModel;
 using SydeVel.Studio;
 using SydeVel.Studio.User_Controls;
 using Xunit;
+using static SydeVel.Tests.FormHelpers;
 
 namespace SydeVel.Tests
 {
@@ -52,11 +53,5 @@ namespace SydeVel.Tests
             return node.Nodes;
         }
 
-        static Node Child(NodeCollection nodes, string text)
-        {
-            Node node = nodes.Cast<Node>().SingleOrDefault(n => n.Text == text);
-            Assert.True(node != null, "no node " + text + " among: " + string.Join(", ", nodes.Cast<Node>().Select(n => n.Text)));
-            return node;
-        }
     }
 }

@@ -19,7 +19,7 @@ using SydeVel.Studio;
 using SydeVel.Studio.User_Controls;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
-using static SydeVel.Tests.ModalForms;
+using static SydeVel.Tests.FormHelpers;
 
 namespace SydeVel.Tests
 {
@@ -453,25 +453,6 @@ namespace SydeVel.Tests
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
-        }
-
-        static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c)) yield return d;
-            }
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
         }
 
         #endregion
