@@ -20,14 +20,14 @@ namespace SydeVel.Tests
         }
 
         // The groups of a role type with Tag set as UserManagement's OK sends them: true for the checked ones.
-        Groups Checked(RoleType roleType, params string[] names)
+        internal static Groups Checked(Dal dal, RoleType roleType, params string[] names)
         {
             Groups groups = dal.GetGroups(roleType);
             foreach (Group g in groups) g.Tag = names.Contains(g.GroupName);
             return groups;
         }
 
-        Rights CheckedRights(RightType rightType, params string[] names)
+        internal static Rights CheckedRights(Dal dal, RightType rightType, params string[] names)
         {
             Rights rights = dal.GetRights(rightType);
             foreach (Right r in rights) r.Tag = names.Contains(r.Name);
@@ -48,7 +48,7 @@ namespace SydeVel.Tests
         [Fact]
         public void LoginIsSavedWithPasswordAndGroupsAndReadBack()
         {
-            Login login = NewLogin("jdoe", "s3cret", Checked(RoleType.ApplicationRole, "Contributor", "Browser"));
+            Login login = NewLogin("jdoe", "s3cret", Checked(dal, RoleType.ApplicationRole, "Contributor", "Browser"));
 
             Login exists = new Login("jdoe", "");
             Assert.True(dal.LoginExists(ref exists));
@@ -57,7 +57,7 @@ namespace SydeVel.Tests
             Assert.True(dal.LoginInGroup(login.LoginId, GroupNamed(RoleType.ApplicationRole, "Contributor").GroupId));
 
             // Saved again with Browser unchecked: that membership goes, the others stay.
-            dal.UpdateLogin(login, LoginType.SydeVel, Checked(RoleType.ApplicationRole, "Contributor"));
+            dal.UpdateLogin(login, LoginType.SydeVel, Checked(dal, RoleType.ApplicationRole, "Contributor"));
             Assert.False(dal.LoginInGroup(login.LoginId, GroupNamed(RoleType.ApplicationRole, "Browser").GroupId));
             Assert.True(dal.LoginInGroup(login.LoginId, GroupNamed(RoleType.ApplicationRole, "Contributor").GroupId));
         }
@@ -77,7 +77,7 @@ namespace SydeVel.Tests
         {
             Login member = NewLogin("jdoe", "pw", new Groups());
             Group group = new Group { GroupName = "Auditors", DisplayName = "Audit team", RoleType = RoleType.ApplicationRole };
-            dal.UpdateGroup(group, RoleType.ApplicationRole, CheckedRights(RightType.ApplicationRight, "Reader", "Data Dictionary"), new Logins { member });
+            dal.UpdateGroup(group, RoleType.ApplicationRole, CheckedRights(dal, RightType.ApplicationRight, "Reader", "Data Dictionary"), new Logins { member });
 
             Group read = GroupNamed(RoleType.ApplicationRole, "Auditors");
             Assert.Equal(new object[] { group.GroupId, "Audit team" }, new object[] { read.GroupId, read.DisplayName });
@@ -94,7 +94,7 @@ namespace SydeVel.Tests
         {
             Login admin = dal.GetLogin("admin");
             dal.UpdateGroup(GroupNamed(RoleType.ApplicationRole, "Administrator"), RoleType.ApplicationRole,
-                CheckedRights(RightType.ApplicationRight, "Security Management"), new Logins { admin });
+                CheckedRights(dal, RightType.ApplicationRight, "Security Management"), new Logins { admin });
 
             Hashtable groups, rights;
             DataLayer.RetrieveSecurityInformation(admin.LoginId, out groups, out rights);
@@ -113,9 +113,9 @@ namespace SydeVel.Tests
             repo.UpdateDataSource(new MetadataSource { Name = "ERP" });
             repo.UpdateCatalog(new Catalog { MetadataSourceName = "ERP", Name = "GL", Provider = "User Defined Catalog" });
             long catalogId = repo.GetMetadataCatalog("ERP", "GL").ID;
-            Login login = NewLogin("jdoe", "pw", Checked(RoleType.CatalogRole, CatalogRoles.CatalogWriter), catalogId);
+            Login login = NewLogin("jdoe", "pw", Checked(dal, RoleType.CatalogRole, CatalogRoles.CatalogWriter), catalogId);
             dal.UpdateGroup(GroupNamed(RoleType.CatalogRole, CatalogRoles.CatalogWriter), RoleType.CatalogRole,
-                CheckedRights(RightType.CatalogRight, CatalogPermission.CatalogWriter), new Logins { login });
+                CheckedRights(dal, RightType.CatalogRight, CatalogPermission.CatalogWriter), new Logins { login });
 
             Assert.True(dal.UserInCatalog(login.LoginId, catalogId));
             Assert.False(dal.UserInCatalog(login.LoginId, catalogId + 1));

@@ -219,12 +219,12 @@ namespace SydeVel.Tests
 
                 // A right held through a group grants the feature; a catalog role grants only in its catalog.
                 Group dictionary = new Group { GroupName = "Dictionary Editors", DisplayName = "Dictionary Editors", RoleType = RoleType.ApplicationRole };
-                dal.UpdateGroup(dictionary, RoleType.ApplicationRole, Rights(RightType.ApplicationRight, "Data Dictionary"), new Logins { dal.GetLogin("bob") });
+                dal.UpdateGroup(dictionary, RoleType.ApplicationRole, SecurityTests.CheckedRights(dal, RightType.ApplicationRight, "Data Dictionary"), new Logins { dal.GetLogin("bob") });
                 Repository repo = new Repository();
                 repo.UpdateDataSource(new MetadataSource { Name = "ERP" });
                 repo.UpdateCatalog(new Catalog { MetadataSourceName = "ERP", Name = "GL", Provider = "User Defined Catalog" });
                 long catalogId = repo.GetMetadataCatalog("ERP", "GL").ID;
-                dal.UpdateLogin(dal.GetLogin("bob"), LoginType.SydeVel, GroupsChecked(RoleType.CatalogRole, "Catalog Steward"), catalogId);
+                dal.UpdateLogin(dal.GetLogin("bob"), LoginType.SydeVel, SecurityTests.Checked(dal, RoleType.CatalogRole, "Catalog Steward"), catalogId);
             }
             using (Form5 studio = StartStudioAs("bob", "pw"))
             {
@@ -263,22 +263,8 @@ namespace SydeVel.Tests
 
         Login NewLogin(string name, string password, params string[] groups)
         {
-            dal.UpdateLogin(new Login(name, password), LoginType.SydeVel, GroupsChecked(RoleType.ApplicationRole, groups));
+            dal.UpdateLogin(new Login(name, password), LoginType.SydeVel, SecurityTests.Checked(dal, RoleType.ApplicationRole, groups));
             return dal.GetLogin(name);
-        }
-
-        Groups GroupsChecked(RoleType roleType, params string[] names)
-        {
-            Groups groups = dal.GetGroups(roleType);
-            foreach (Group g in groups) g.Tag = names.Contains(g.GroupName);
-            return groups;
-        }
-
-        Rights Rights(RightType rightType, params string[] names)
-        {
-            Rights rights = dal.GetRights(rightType);
-            foreach (Right r in rights) r.Tag = names.Contains(r.Name);
-            return rights;
         }
 
         long GroupId(string name)
