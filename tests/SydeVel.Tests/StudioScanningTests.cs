@@ -188,8 +188,10 @@ namespace SydeVel.Tests
             {
                 Call(studio, "buttonItemMainRefresh_Click");
                 SelectInNavigator(studio, catalog);
+                // Close aborts the scan's thread, whose finish handlers still log the status after
+                // the bar is full: the user closes the dialog once the scan has ended.
                 dialogs.On<ScanActionPrompt>(prompt => Click(Field<ButtonX>(prompt, "buttonXScanNow")))
-                    .On<frmProgress>(progress => progress.progressBar2.Style == ProgressBarStyle.Continuous, progress => Click(progress.buttonX1))
+                    .On<frmProgress>(progress => !progress.ScanThread.IsAlive, progress => Click(progress.buttonX1))
                     .Answer(DialogResult.OK);
                 // The popup's item opens the adapter's settings once the menu has closed.
                 Popup(studio, "toolStripMenuItem_LaunchScanner");
@@ -301,7 +303,7 @@ namespace SydeVel.Tests
                 settings.Show();
                 Page(settings, "Configured Adapters");
                 dialogs.On<ScanActionPrompt>(prompt => Click(Field<ButtonX>(prompt, "buttonXScanNow")))
-                    .On<frmProgress>(progress => progress.progressBar2.Style == ProgressBarStyle.Continuous, progress => Click(progress.buttonX1))
+                    .On<frmProgress>(progress => !progress.ScanThread.IsAlive, progress => Click(progress.buttonX1))
                     .Answer(DialogResult.OK);
                 DoubleClick(Field<DataGridViewX>(settings, "dataGridViewScanners"), 0);
 
@@ -400,7 +402,7 @@ namespace SydeVel.Tests
                     All(pages).OfType<Button>().Single(b => b.Text == "Next >").PerformClick();
                     Click(All(pages).OfType<Button>().Single(b => b.Text == "Finish"));
                 }).On<ScanActionPrompt>(prompt => Click(Field<ButtonX>(prompt, "buttonXScanNow")))
-                    .On<frmProgress>(progress => progress.progressBar2.Style == ProgressBarStyle.Continuous, progress => Click(progress.buttonX1))
+                    .On<frmProgress>(progress => !progress.ScanThread.IsAlive, progress => Click(progress.buttonX1))
                     .Answer(DialogResult.OK);
                 ClickLink(Field<LinkLabel>(settings, "Catalog_Scanning_Wizard"));
                 dialogs.Wait();
