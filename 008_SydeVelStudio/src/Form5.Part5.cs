@@ -10,6 +10,7 @@ using SydeVel.MetadataRepository;
 using SydeVel.Security;
 using SydeVel.Studio.Dialogs;
 using SydeVel.Studio.MetaModelDesignerDialogs;
+using SydeVel.Studio.NavigationHandlers;
 using SydeVel.Studio.Security;
 using SydeVel.Studio.User_Controls;
 using SydeVel.Studio.User_Controls.HTMLHelpers;
@@ -809,6 +810,18 @@ namespace SydeVel.Studio
             //
             this.buttonItemConnectionManager.Click += new System.EventHandler(this.buttonItemRepositoryConnectionManager_Click);
             this.dataGridViewScanners.ContextMenuStrip = this.PopupScanners;
+            // 
+            // propertiesEditor1
+            // 
+            this.propertiesEditor1 = new SydeVel.Studio.User_Controls.PropertiesEditor();
+            this.tabControlPanel11.Controls.Add(this.propertiesEditor1);
+            this.propertiesEditor1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.propertiesEditor1.Location = new System.Drawing.Point(1, 1);
+            this.propertiesEditor1.Name = "propertiesEditor1";
+            this.propertiesEditor1.Size = new System.Drawing.Size(749, 483);
+            this.propertiesEditor1.StudioInstance = this;
+            this.propertiesEditor1.TabIndex = 0;
+            this.propertiesEditor1.ObjectChanged += new SydeVel.Studio.User_Controls.PropertiesEditor.ObjectChangedDelegate(this.propertiesEditor1_ObjectChanged);
         }
 
         #region Form load
@@ -936,6 +949,8 @@ namespace SydeVel.Studio
             {
                 AppendLine(textBoxApplicationLogs, "Web Preview: " + ex.Message);
             }
+            if (previewMode == Navigation.PreviewMode.PropertiesEditor)
+                ShowInArtifactProperties(oobject);
             if (tabControlPreviewWindow.SelectedTab == tabItemArtifactLineageMappings)
                 InitializeMappings();
         }

@@ -7,6 +7,7 @@ using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using SydeVel.API;
 using SydeVel.MetaModel;
+using SydeVel.Studio.NavigationHandlers;
 using SydeVel.Studio.User_Controls.HTMLHelpers;
 using SydeVel.Studio.User_Controls.TreeHelpers;
 
@@ -141,9 +142,12 @@ namespace SydeVel.Studio
 
         #region Web preview
 
+        private Navigation.PreviewMode previewMode = Navigation.PreviewMode.HTMLPreview;
+
         /// <summary>
         /// Web Preview Mode: on, the preview is browsed (read only, its links followed); off, its
-        /// markup is edited with the editor's toolbar. The two switches are kept in step.
+        /// markup is edited with the editor's toolbar, and the Artifact Properties tab shows the
+        /// selected artifact in the Properties Editor. The two switches are kept in step.
         /// </summary>
         private void switchButtonItemWebPreviewMode_ValueChanged(object sender, EventArgs e)
         {
@@ -152,6 +156,47 @@ namespace SydeVel.Studio
             switchButtonItem3.Value = preview;
             htmlEditorControl_HTMLPreview.ReadOnly = preview;
             htmlEditorControl_HTMLPreview.ToolbarVisible = !preview;
+            Navigation.PreviewMode mode = preview ? Navigation.PreviewMode.HTMLPreview : Navigation.PreviewMode.PropertiesEditor;
+            if (mode == previewMode)
+                return;
+            previewMode = mode;
+            tabItemArtifactProperties.Visible = !preview;
+            tabControlPreviewWindow.SelectedTab = preview ? tabItemWebPreview : tabItemArtifactProperties;
+            if (!preview && oobject != null)
+                ShowInArtifactProperties(oobject);
+        }
+
+        /// <summary>
+        /// The Properties Editor of the Artifact Properties tab edits the artifact, its properties
+        /// read as the navigator reads them.
+        /// </summary>
+        private void ShowInArtifactProperties(MetadataObject artifact)
+        {
+            propertiesEditor1.MetadataObject = artifact;
+            propertiesEditor1.RepositoryQueryResultArgs = metadataNavigationTree1.QueryResultArgs;
+            propertiesEditor1.InitializeProperties();
+        }
+
+        /// <summary>
+        /// The Properties Editor saved the artifact: its preview, its history and the Properties
+        /// pane show it as saved.
+        /// </summary>
+        private void propertiesEditor1_ObjectChanged(string origin, MetadataObject mdObject)
+        {
+            oobject = mdObject;
+            ProgressMessageEvent(origin + ": " + mdObject.Name + " was saved.");
+            if (metadataPropertiesEditor1.Object is MetadataObject && ((MetadataObject)metadataPropertiesEditor1.Object).ID == mdObject.ID)
+                ShowInPropertiesPane(mdObject);
+            if (tabItemHistory.Visible)
+                ShowChangeHistory(mdObject);
+            try
+            {
+                new Browser().ShowObjectDetailsHTML(mdObject, htmlEditorControl_HTMLPreview);
+            }
+            catch (Exception ex)
+            {
+                cRaiseErrorEvent(ex.Message, 0, "Web Preview");
+            }
         }
 
         /// <summary>

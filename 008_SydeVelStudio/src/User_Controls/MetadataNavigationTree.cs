@@ -35,6 +35,8 @@ namespace SydeVel.Studio.User_Controls
 
 
         public AdvTree NavigatorTree { get { return mainTree; } }
+        /// <summary>The navigator's deleted filter, for the panes that read what it shows.</summary>
+        public RepositoryQueryResultArgs QueryResultArgs { get { return NavigatorRepositoryQueryResultArgs; } }
         /// <summary>
         /// These events forward straight to the inner tree's own events, so handlers attach to the
         /// tree itself.

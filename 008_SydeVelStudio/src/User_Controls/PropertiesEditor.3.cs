@@ -647,7 +647,9 @@ namespace SydeVel.Studio.User_Controls
         private void dateTimeInputAdvTree_TextChanged(object sender, EventArgs e)
         {
             // The cell stores the value formatted with DateTime.ToString, not the editor's display
-            // format.
+            // format. The editor is also cleared while no node is selected.
+            if (advTreeProperties.SelectedNode == null)
+                return;
             if (advTreeProperties.SelectedNode.Cells[1].Text != dateTimeInputAdvTree.Value.ToString())
             {
                 SetDirty(true);

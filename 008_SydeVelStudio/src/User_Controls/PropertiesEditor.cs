@@ -42,7 +42,7 @@ namespace SydeVel.Studio.User_Controls
         }
 
         private bool _IsDirty;
-        private API.RepositoryQueryResultArgs _NavigatorRepositoryQueryResultArgs;
+        private API.RepositoryQueryResultArgs _NavigatorRepositoryQueryResultArgs = new API.RepositoryQueryResultArgs();
         /// <summary>
         /// Each editor instance creates its own repository client.
         /// </summary>

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.AdvTree;
+using DevComponents.DotNetBar;
+using SydeVel.API;
+using SydeVel.ApplicationFramework;
+using SydeVel.MetaModel;
+using SydeVel.Studio;
+using SydeVel.Studio.User_Controls;
+using Xunit;
+using static SydeVel.Tests.FormHelpers;
+
+namespace SydeVel.Tests
+{
+    /// <summary>
+    /// The Properties Editor of the Artifact Details' Artifact Properties tab, in the main window
+    /// built as Program.Main builds it: with Web Preview Mode off it edits the artifact selected in
+    /// the navigator. Two artifacts of type Table (its custom properties of each kind) in ERP.GL;
+    /// Accounts has a body, a linked document, a source property and a mapping to Ledgers.
+    /// </summary>
+    public class StudioPropertiesEditorTests : IDisposable
+    {
+        readonly Repository repo;
+        readonly Form5 studio;
+        readonly MetadataObject accounts, ledgers;
+        readonly List<string> messages = new List<string>();
+
+        public StudioPropertiesEditorTests()
+        {
+            TestRepository.Create();
+            repo = new Repository();
+            Category finance = repo.GetCategory(repo.UpdateCategory(new Category { Name = "Finance", Type = DomainMappingTypes.MetadataSource }));
+            MetadataSource erp = new MetadataSource { Name = "ERP", CurrentCategory = finance };
+            erp.ID = repo.UpdateDataSource(erp);
+            repo.UpdateDomainMap(new ILDomainMap(finance.ID, finance.Name, erp.ID, DomainMappingTypes.MetadataSource, finance.Guid));
+            repo.UpdateCatalog(new Catalog { MetadataSourceName = "ERP", Name = "GL", IsStronglyDefinedTaxonomy = true, Provider = "User Defined Catalog" });
+            long table = repo.UpdateObjectType(new ObjectType("Table", "A table"));
+            repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Owner", ParentObjectType = table, MetadataDescription = "Who owns it", InputMask = "", ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.TextProperty });
+            repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Tier", ParentObjectType = table, InputMask = "", ValidValues = new[] { "Gold", "Silver" }, CustomPropertyType = CustomPropertyTypes.ValidValueListDropDown });
+            repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Active", ParentObjectType = table, InputMask = "", ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.BooleanCheckBox });
+            repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Code", ParentObjectType = table, InputMask = "LL-000", ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.TextPropertyWithMask });
+            accounts = Artifact("Accounts", table);
+            ledgers = Artifact("Ledgers", table);
+            accounts.PropertyCollection.Add(new Property("Owner", "Finance", PropertyTypes.UserDefined));
+            accounts.PropertyCollection.Add(new Property("Active", "True", PropertyTypes.UserDefined));
+            accounts.PropertyCollection.Add(new Property("Metadata-Body", "SELECT * FROM Accounts", PropertyTypes.MetadataBody));
+            accounts.PropertyCollection.Add(new Property("Specification", "Accounts spec|http://example.org/spec.html", PropertyTypes.LinkedDocument));
+            accounts.PropertyCollection.Add(new Property("Rows", "120", PropertyTypes.SourceProperty));
+            repo.UpdateObject(accounts);
+            repo.UpdateMetadataProperty(new Property { Name = "Source Mapping", PropertyType = PropertyTypes.SourceMapping, ParentObject = accounts.ID, ParentGUID = accounts.GUID, Value = ledgers.ID.ToString() }, true, true);
+
+            studio = new Form5(false);
+            studio.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            studio.Close();
+            studio.Dispose();
+            // Form5_Load marks the process as the Studio; the later tests of this process are not.
+            GlobalSettings.IsStudio = false;
+        }
+
+        MetadataObject Artifact(string name, long type)
+        {
+            MetadataObject o = new MetadataObject { MetadataSource = "ERP", MetadataCatalog = "GL", Parent = "GL", ParentId = 1, Name = name, ObjectTypeID = type, Description = name + " table", Comments = "Kept by finance" };
+            o.ID = repo.UpdateObject(o);
+            return repo.GetMetadataObject(o.ID);
+        }
+
+        [Fact]
+        public void WithWebPreviewOffTheArtifactPropertiesTabEditsTheSelectedArtifact()
+        {
+            Field<SwitchButtonItem>(studio, "switchButtonItem2").Value = false;
+            Select("Accounts");
+
+            TabItem tab = Field<TabItem>(studio, "tabItemArtifactProperties");
+            Assert.True(tab.Visible);
+            Assert.Same(tab, Field<DevComponents.DotNetBar.TabControl>(studio, "tabControlPreviewWindow").SelectedTab);
+            Assert.Equal(new[] { "Keyword Comments=Kept by finance", "Keyword Description=Accounts table" }, Rows(0));
+            Assert.Equal(new[] { "Rows=120" }, Rows(1));
+            Assert.Contains("Owner=Finance", Rows(2));
+            Assert.Equal(new[] { "Metadata-Body=SELECT * FROM Accounts" }, Rows(3));
+            Assert.Equal(new[] { "Specification=Accounts spec" }, Rows(4));
+            Assert.Equal(new[] { "Source Mapping=[ERP].[GL].[Ledgers]" }, Rows(5));
+
+            Select("Ledgers");
+            Assert.Equal(new[] { "Keyword Comments=Kept by finance", "Keyword Description=Ledgers table" }, Rows(0));
+        }
+
+        PropertiesEditor Editor { get { return Field<PropertiesEditor>(studio, "propertiesEditor1"); } }
+
+        AdvTree PropertyTree { get { return Field<AdvTree>(Editor, "advTreeProperties"); } }
+
+        string[] Rows(int group)
+        {
+            return PropertyTree.Nodes[group].Nodes.Cast<Node>().Select(n => n.Text + "=" + (n.Cells.Count > 1 ? n.Cells[1].Text : "")).ToArray();
+        }
+
+        void Select(string artifact)
+        {
+            AdvTree tree = Field<MetadataNavigationTree>(studio, "metadataNavigationTree1").NavigatorTree;
+            Node node = tree.Nodes[0];
+            foreach (string text in new[] { "Technical Metadata Store", "Finance", "ERP", "GL", "Table", artifact })
+            {
+                node.Expand();
+                node = Child(node.Nodes, text);
+            }
+            tree.SelectedNode = node;
+            Application.DoEvents();
+        }
+    }
+}
