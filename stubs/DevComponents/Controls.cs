@@ -676,6 +676,13 @@ namespace DevComponents.DotNetBar.Controls
             e.DrawFocusRectangle();
             base.OnDrawItem(e);
         }
+        // A drop-down list's text follows its selection: WinForms raises TextChanged then, Mono does not.
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (DropDownStyle == ComboBoxStyle.DropDownList)
+                OnTextChanged(EventArgs.Empty);
+        }
         public eDotNetBarStyle Style { get; set; }
         public string WatermarkText { get; set; }
         public bool WatermarkEnabled { get; set; } = true;
@@ -1013,6 +1020,12 @@ namespace DevComponents.Editors.DateTimeAdv
         public DateTimeInput()
         {
             ButtonClear.Changed += (s, e) => { ShowCheckBox = ButtonClear.Visible; };
+        }
+        // The text follows the value: WinForms raises TextChanged then, Mono does not.
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            OnTextChanged(EventArgs.Empty);
         }
         public DevComponents.DotNetBar.ElementStyle BackgroundStyle { get; } = new DevComponents.DotNetBar.ElementStyle();
         public DevComponents.DotNetBar.Controls.InputButtonSettings ButtonClear { get; } = new DevComponents.DotNetBar.Controls.InputButtonSettings();

@@ -4,10 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
 using SydeVel.API;
+using SydeVel.Interface.PropertyEditorControls;
 using SydeVel.ApplicationFramework;
 using SydeVel.MetaModel;
 using SydeVel.Studio;
+using SydeVel.Studio.Dialogs;
 using SydeVel.Studio.User_Controls;
 using Xunit;
 using static SydeVel.Tests.FormHelpers;
@@ -41,6 +44,9 @@ namespace SydeVel.Tests
             repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Tier", ParentObjectType = table, InputMask = "", ValidValues = new[] { "Gold", "Silver" }, CustomPropertyType = CustomPropertyTypes.ValidValueListDropDown });
             repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Active", ParentObjectType = table, InputMask = "", ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.BooleanCheckBox });
             repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Code", ParentObjectType = table, InputMask = "LL-000", ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.TextPropertyWithMask });
+            DateTimePickerConfig archived = new DateTimePickerConfig { DateTimeType = DateTimeTypes.CUSTOM, CustomFormat = "yyyy-MM-dd", ShowUpDown = true, ShowButtonDropDown = false, ShowButtonClear = true };
+            repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Archived", ParentObjectType = table, InputMask = SydeVel.IO.Serialization.Serialize(archived), ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.DateTimePicker });
+            repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Notes", ParentObjectType = table, InputMask = "", ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.HTMLText });
             accounts = Artifact("Accounts", table);
             ledgers = Artifact("Ledgers", table);
             accounts.PropertyCollection.Add(new Property("Owner", "Finance", PropertyTypes.UserDefined));
@@ -89,6 +95,67 @@ namespace SydeVel.Tests
 
             Select("Ledgers");
             Assert.Equal(new[] { "Keyword Comments=Kept by finance", "Keyword Description=Ledgers table" }, Rows(0));
+        }
+
+        [Fact]
+        public void EachPropertyIsEditedWithItsEditorAndSaveWritesTheObjectAndItsHistory()
+        {
+            Field<SwitchButtonItem>(studio, "switchButtonItem3").Value = false;
+            Select("Accounts");
+
+            Edit(0, "Keyword Description", "textBoxX_AdvTree", c => c.Text = "Chart of accounts");
+            Edit(2, "Tier", "comboBoxExAdvTree", c => ((ComboBox)c).SelectedIndex = 1);
+            Edit(2, "Active", "checkBoxX1AdvTree", c => ((CheckBox)c).Checked = false);
+            Edit(2, "Code", "maskedTextBoxAdvTree", c => c.Text = "GL-100");
+            DateTimePicker picker = (DateTimePicker)Edit(2, "Archived", "dateTimeInputAdvTree", c => ((DateTimePicker)c).Value = new DateTime(2013, 5, 1));
+            Assert.Equal("2013-05-01", picker.Text);
+            Assert.True(picker.ShowUpDown);
+            WhileModal<TextEdit>(form =>
+            {
+                form.LongText = "<B>Reviewed</B>";
+                Field<ButtonX>(form, "buttonOk").PerformClick();
+            }, () => Edit(2, "Notes", "textBoxX_AdvTree", c => ((Button)((TextBoxX)c).ButtonCustom.ItemReference).PerformClick()));
+            Assert.True(Editor.IsDirty);
+            Save();
+
+            MetadataObject saved = repo.GetMetadataObject(accounts.ID);
+            Assert.Equal("Chart of accounts", saved.Description);
+            Assert.Equal("Kept by finance", saved.Comments);
+            Assert.Equal(new[] { "Active=False", "Archived=" + new DateTime(2013, 5, 1), "Code=GL-100", "Notes=<b>Reviewed</b>", "Owner=Finance", "Tier=Silver" },
+                repo.GetCustomProperties(accounts.ID, accounts.ObjectTypeID, new RepositoryQueryResultArgs()).Cast<CustomProperty>().Select(p => p.Name + "=" + p.property.Value).OrderBy(t => t));
+            Assert.False(Editor.IsDirty);
+            Assert.Equal(new[] { "Properties have been updated!" }, messages);
+
+            // A second change, then the History tab lists both.
+            Edit(0, "Keyword Comments", "textBoxX_AdvTree", c => c.Text = "Audited");
+            Save();
+            Assert.Equal("Audited", repo.GetMetadataObject(accounts.ID).Comments);
+            Field<DevComponents.DotNetBar.TabControl>(studio, "tabControlPreviewWindow").SelectedTab = Field<TabItem>(studio, "tabItemHistory");
+            DataGridView history = Field<DataGridView>(studio, "dataGridViewChangeHistory");
+            Assert.Equal(new[] { "Changed|Updated Properties", "Changed|Updated Properties" }, history.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "|" + r.Cells[5].Value));
+        }
+
+        // Selects the property's row; its value cell hosts the named editor, which the user then uses.
+        Control Edit(int group, string property, string editor, Action<Control> use)
+        {
+            Node row = Child(PropertyTree.Nodes[group].Nodes, property);
+            PropertyTree.SelectedNode = row;
+            Control hosted = Field<Control>(Editor, editor);
+            Assert.Same(hosted, row.Cells[1].HostedControl);
+            use(hosted);
+            Assert.Equal(hosted is CheckBox ? ((CheckBox)hosted).Checked.ToString() : hosted is DateTimePicker ? ((DateTimePicker)hosted).Value.ToString() : hosted.Text, row.Cells[1].Text);
+            return hosted;
+        }
+
+        void Save()
+        {
+            Answering(DialogResult.OK, () => Field<ToolStripButton>(Editor, "toolStripButton_SaveAllChanges").PerformClick());
+        }
+
+        // Runs the action; each message box it shows is read and answered.
+        void Answering(DialogResult answer, Action action)
+        {
+            WhileModal<Form>(box => { messages.Add(MessageText(box)); box.DialogResult = answer; }, action, "MessageBoxForm");
         }
 
         PropertiesEditor Editor { get { return Field<PropertiesEditor>(studio, "propertiesEditor1"); } }

@@ -21,6 +21,9 @@ namespace SydeVel.Studio.User_Controls {
 		public DomainMappingTypes CategoryMappingType;
 		Category _SelectedCategory;
 
+		/// <summary>Raised when a category is picked.</summary>
+		public event EventHandler TextSelectionChanged;
+
 		public Category SelectedCategory {
 			get { 
 				return _SelectedCategory; 
@@ -112,6 +115,7 @@ namespace SydeVel.Studio.User_Controls {
 			if (e.Node.Tag != null) {
 				if (((AdvTreeTagItem) e.Node.Tag).oObject is Category) {
 					this._SelectedCategory = (Category) ((AdvTreeTagItem) e.Node.Tag).oObject;
+					TextSelectionChanged?.Invoke(this, EventArgs.Empty);
 				} else {
 					e.Cancel = true;
 					return;

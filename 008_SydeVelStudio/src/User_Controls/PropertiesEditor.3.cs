@@ -565,7 +565,8 @@ namespace SydeVel.Studio.User_Controls
         /// <summary>
         /// Each editor's change handler follows the same pattern. It sets the dirty flag only when
         /// the value really differs from the cell, and then copies the value into Cells[1] of the
-        /// selected node.
+        /// selected node. The editors are also cleared while the tree is refilled, when no node may
+        /// be selected: then there is no cell to copy to.
         /// </summary>
         private void textBoxX_AdvTree_TextChanged(object sender, EventArgs e)
         {
@@ -619,6 +620,8 @@ namespace SydeVel.Studio.User_Controls
 
         private void maskedTextBoxAdvTree_TextChanged(object sender, EventArgs e)
         {
+            if (advTreeProperties.SelectedNode == null)
+                return;
             if (advTreeProperties.SelectedNode.Cells[1].Text != maskedTextBoxAdvTree.Text)
             {
                 SetDirty(true);
@@ -628,6 +631,8 @@ namespace SydeVel.Studio.User_Controls
 
         private void integerInputAdvTree_ValueChanged(object sender, EventArgs e)
         {
+            if (advTreeProperties.SelectedNode == null)
+                return;
             if (advTreeProperties.SelectedNode.Cells[1].Text != integerInputAdvTree.Value.ToString())
             {
                 SetDirty(true);
@@ -637,6 +642,8 @@ namespace SydeVel.Studio.User_Controls
 
         private void checkBoxX1AdvTree_CheckedChanged(object sender, EventArgs e)
         {
+            if (advTreeProperties.SelectedNode == null)
+                return;
             if (advTreeProperties.SelectedNode.Cells[1].Text != checkBoxX1AdvTree.Checked.ToString())
             {
                 SetDirty(true);
@@ -647,7 +654,7 @@ namespace SydeVel.Studio.User_Controls
         private void dateTimeInputAdvTree_TextChanged(object sender, EventArgs e)
         {
             // The cell stores the value formatted with DateTime.ToString, not the editor's display
-            // format. The editor is also cleared while no node is selected.
+            // format.
             if (advTreeProperties.SelectedNode == null)
                 return;
             if (advTreeProperties.SelectedNode.Cells[1].Text != dateTimeInputAdvTree.Value.ToString())

@@ -27,24 +27,23 @@ namespace SydeVel.Studio.User_Controls {
             // Normal Properties
             propObj = new Property();
 
-            // Whichever keyword property either child node carries, Description is always read
-            // from the cell of Nodes[0].Nodes[0] and Comments from the cell of Nodes[1]. A
-            // property whose stored Value is empty is saved as "Not Indicated" instead of the cell
-            // text.
+            // Each keyword child node's cell is read as the keyword property its Tag carries, in
+            // whichever order the sort left them. A property whose stored Value is empty is saved
+            // as "Not Indicated" instead of the cell text.
             if ( advTreeProperties.Nodes[0].Nodes[0].Tag != null ) {
                 propObj = (Property)advTreeProperties.Nodes[0].Nodes[0].Tag;
                 if ( propObj.Name == "Keyword Description" ) {
                     mdObj.Description = (propObj.Value.Length > 0) ? advTreeProperties.Nodes[0].Nodes[0].Cells[1].Text : "Not Indicated";
                 }
                 if ( propObj.Name == "Keyword Comments" ) {
-                    mdObj.Comments = (propObj.Value.Length > 0) ? advTreeProperties.Nodes[0].Nodes[1].Cells[1].Text : "Not Indicated";
+                    mdObj.Comments = (propObj.Value.Length > 0) ? advTreeProperties.Nodes[0].Nodes[0].Cells[1].Text : "Not Indicated";
                 }
             }
 
             if ( advTreeProperties.Nodes[0].Nodes[1].Tag != null ) {
                 propObj = (Property)advTreeProperties.Nodes[0].Nodes[1].Tag;
                 if ( propObj.Name == "Keyword Description" ) {
-                    mdObj.Description = (propObj.Value.Length > 0) ? advTreeProperties.Nodes[0].Nodes[0].Cells[1].Text : "Not Indicated";
+                    mdObj.Description = (propObj.Value.Length > 0) ? advTreeProperties.Nodes[0].Nodes[1].Cells[1].Text : "Not Indicated";
                 }
                 if ( propObj.Name == "Keyword Comments" ) {
                     mdObj.Comments = (propObj.Value.Length > 0) ? advTreeProperties.Nodes[0].Nodes[1].Cells[1].Text : "Not Indicated";

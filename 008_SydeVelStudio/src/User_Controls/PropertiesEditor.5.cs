@@ -565,6 +565,7 @@ namespace SydeVel.Studio.User_Controls
             this.integerInputAdvTree = new DevComponents.Editors.IntegerInput();
             this.dateTimeInputAdvTree = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
             this.comboBoxExAdvTree = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.categoriesDropDownPicker1 = new SydeVel.Studio.User_Controls.CategoriesDropDownPicker();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.PopupMenuLinks = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.PopupMenuLinks_ManageLinks = new System.Windows.Forms.ToolStripMenuItem();
@@ -830,6 +831,7 @@ namespace SydeVel.Studio.User_Controls
             this.splitContainer1.Panel2.Controls.Add(this.integerInputAdvTree);
             this.splitContainer1.Panel2.Controls.Add(this.dateTimeInputAdvTree);
             this.splitContainer1.Panel2.Controls.Add(this.comboBoxExAdvTree);
+            this.splitContainer1.Panel2.Controls.Add(this.categoriesDropDownPicker1);
             this.splitContainer1.Panel2.Controls.Add(this.labelX1);
             this.splitContainer1.Size = new System.Drawing.Size(812, 320);
             this.splitContainer1.SplitterDistance = 278;
@@ -1866,6 +1868,16 @@ namespace SydeVel.Studio.User_Controls
             this.maskedTextBoxAdvTree.Text = "";
             this.maskedTextBoxAdvTree.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.maskedTextBoxAdvTree.TextMaskFormat = System.Windows.Forms.MaskFormat.IncludeLiterals;
+            this.maskedTextBoxAdvTree.TextChanged += new System.EventHandler(this.maskedTextBoxAdvTree_TextChanged);
+            // 
+            // categoriesDropDownPicker1
+            // 
+            this.categoriesDropDownPicker1.Location = new System.Drawing.Point(660, 4);
+            this.categoriesDropDownPicker1.Name = "categoriesDropDownPicker1";
+            this.categoriesDropDownPicker1.Size = new System.Drawing.Size(150, 22);
+            this.categoriesDropDownPicker1.TabIndex = 111;
+            this.categoriesDropDownPicker1.Visible = false;
+            this.categoriesDropDownPicker1.TextSelectionChanged += new System.EventHandler(this.categoriesDropDownPicker1_TextSelectionChanged);
             // 
             // integerInputAdvTree
             // 
