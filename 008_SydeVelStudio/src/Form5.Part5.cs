@@ -980,7 +980,7 @@ namespace SydeVel.Studio
         /// <summary>
         /// Mapping Designer... opens the lineage tab of the Artifact Details on the artifact.
         /// </summary>
-        private void metadataNavigationTree1_InitializeMapperContextMenuClick(MetadataObject oMetadataObject)
+        internal void metadataNavigationTree1_InitializeMapperContextMenuClick(MetadataObject oMetadataObject)
         {
             oobject = REPOS.GetMetadataObject(oMetadataObject.ID) ?? oMetadataObject;
             dockContainerItemObjectDetails.Visible = true;

@@ -187,7 +187,7 @@ namespace SydeVel.Studio
             ProgressMessageEvent(origin + ": " + mdObject.Name + " was saved.");
             if (metadataPropertiesEditor1.Object is MetadataObject && ((MetadataObject)metadataPropertiesEditor1.Object).ID == mdObject.ID)
                 ShowInPropertiesPane(mdObject);
-            if (tabItemHistory.Visible)
+            if (tabControlPreviewWindow.SelectedTab == tabItemHistory)
                 ShowChangeHistory(mdObject);
             try
             {

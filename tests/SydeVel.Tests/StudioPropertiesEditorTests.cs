@@ -11,6 +11,8 @@ using SydeVel.ApplicationFramework;
 using SydeVel.MetaModel;
 using SydeVel.Studio;
 using SydeVel.Studio.Dialogs;
+using SydeVel.Studio.MetaModelDesignerDialogs;
+using SydeVel.Studio.Wizards;
 using SydeVel.Studio.User_Controls;
 using Xunit;
 using static SydeVel.Tests.FormHelpers;
@@ -125,6 +127,9 @@ namespace SydeVel.Tests
                 repo.GetCustomProperties(accounts.ID, accounts.ObjectTypeID, new RepositoryQueryResultArgs()).Cast<CustomProperty>().Select(p => p.Name + "=" + p.property.Value).OrderBy(t => t));
             Assert.False(Editor.IsDirty);
             Assert.Equal(new[] { "Properties have been updated!" }, messages);
+            // ObjectChanged: the Studio's other views of the artifact show it as saved.
+            Assert.Equal("Chart of accounts", ((MetadataObject)Field<MetadataPropertiesEditor>(studio, "metadataPropertiesEditor1").Object).Description);
+            Assert.EndsWith("Properties Editor: Accounts was saved." + Environment.NewLine, Field<TextBox>(studio, "textBoxMessages").Text);
 
             // A second change, then the History tab lists both.
             Edit(0, "Keyword Comments", "textBoxX_AdvTree", c => c.Text = "Audited");
@@ -135,11 +140,81 @@ namespace SydeVel.Tests
             Assert.Equal(new[] { "Changed|Updated Properties", "Changed|Updated Properties" }, history.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "|" + r.Cells[5].Value));
         }
 
-        // Selects the property's row; its value cell hosts the named editor, which the user then uses.
-        Control Edit(int group, string property, string editor, Action<Control> use)
+        [Fact]
+        public void EachGroupsPopupOpensItsEditorOnTheArtifact()
+        {
+            Field<SwitchButtonItem>(studio, "switchButtonItem2").Value = false;
+            Select("Accounts");
+
+            Row(0, "Keyword Description");
+            Click("PopupMenuKeyword_Editor");
+            KeywordEditor keywords = Application.OpenForms.OfType<KeywordEditor>().Single();
+            Assert.Equal("Keyword Editor - Accounts", keywords.Text);
+            keywords.Close();
+            Assert.Equal("Table", Modal<PropertyBuilderWizard>(2, "Owner", "PopupMenuCustomProperties_PropertyWizard", w => w.ObjectType.Name));
+            Assert.Equal(accounts.ID.ToString(), Modal<FormAddLink>(4, "Specification", "PopupMenuLinks_ManageLinks", f => f.CurrentObject.ID));
+            Assert.Equal(accounts.ID.ToString(), Modal<BodyEditor>(3, "Metadata-Body", "PopupBody_BodyEditor", f => f.MetadataObject.ID));
+            Assert.Contains("SELECT * FROM Accounts", Modal<TextEdit>(3, "Metadata-Body", "PopupBody_Details", f => f.LongText));
+            Assert.Contains("<B>Object Name: </B>Ledgers", Modal<TextEdit>(5, "Source Mapping", "PopupMappings_Details", f => f.LongText));
+
+            Row(5, "Source Mapping");
+            Click("PopupMappings_MappingEditor");
+            Assert.Same(Field<TabItem>(studio, "tabItemArtifactLineageMappings"), Field<DevComponents.DotNetBar.TabControl>(studio, "tabControlPreviewWindow").SelectedTab);
+        }
+
+        [Fact]
+        public void SortFilterAndRefreshRebuildTheTree()
+        {
+            Field<SwitchButtonItem>(studio, "switchButtonItem2").Value = false;
+            Select("Accounts");
+            string[] ascending = Rows(2);
+            Assert.Equal(ascending.OrderBy(r => r, StringComparer.Ordinal), ascending);
+
+            Click("toolStripButtonPropertiesEditor_SortMode_Descending");
+            Assert.Equal(ascending.Reverse(), Rows(2));
+            Assert.Equal(new[] { "Keyword Description", "Keyword Comments" }, Rows(0).Select(r => r.Split('=')[0]));
+
+            Click("toolStripButtonPropertiesEditor_FilterMode_CustomPropertiesMode");
+            Assert.Equal(new[] { true, false, true, false, false, false, false }, PropertyTree.Nodes.Cast<Node>().Select(n => n.Visible));
+            Click("toolStripButtonPropertiesEditor_FilterMode_ShowAll");
+            Assert.True(PropertyTree.Nodes.Cast<Node>().All(n => n.Visible));
+
+            // Refresh with an unsaved change asks first; Cancel keeps the change.
+            Edit(0, "Keyword Description", "textBoxX_AdvTree", c => c.Text = "Chart of accounts");
+            Answering(DialogResult.Cancel, () => Click("toolStripButtonPropertiesEditorRefresh"));
+            Assert.Equal(new[] { "All Unsaved changes will be lost. Are you sure you wish to refresh all properties?" }, messages);
+            Assert.Contains("Keyword Description=Chart of accounts", Rows(0));
+            Answering(DialogResult.OK, () => Click("toolStripButtonPropertiesEditorRefresh"));
+            Assert.Contains("Keyword Description=Accounts table", Rows(0));
+            Assert.False(Editor.IsDirty);
+        }
+
+        // The row selected, its popup's item clicked: the dialog it shows is read and closed (and a
+        // message box after it answered).
+        string Modal<T>(int group, string property, string item, Func<T, object> read) where T : Form
+        {
+            string result = null;
+            Row(group, property);
+            Answering(DialogResult.OK, () => WhileModal<T>(f => { result = read(f).ToString(); f.Close(); }, () => Click(item)));
+            return result;
+        }
+
+        Node Row(int group, string property)
         {
             Node row = Child(PropertyTree.Nodes[group].Nodes, property);
             PropertyTree.SelectedNode = row;
+            return row;
+        }
+
+        void Click(string item)
+        {
+            Field<ToolStripItem>(Editor, item).PerformClick();
+        }
+
+        // Selects the property's row; its value cell hosts the named editor, which the user then uses.
+        Control Edit(int group, string property, string editor, Action<Control> use)
+        {
+            Node row = Row(group, property);
             Control hosted = Field<Control>(Editor, editor);
             Assert.Same(hosted, row.Cells[1].HostedControl);
             use(hosted);
@@ -149,7 +224,7 @@ namespace SydeVel.Tests
 
         void Save()
         {
-            Answering(DialogResult.OK, () => Field<ToolStripButton>(Editor, "toolStripButton_SaveAllChanges").PerformClick());
+            Answering(DialogResult.OK, () => Click("toolStripButton_SaveAllChanges"));
         }
 
         // Runs the action; each message box it shows is read and answered.

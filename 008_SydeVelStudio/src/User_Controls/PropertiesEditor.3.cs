@@ -694,6 +694,10 @@ namespace SydeVel.Studio.User_Controls
 
         private void ShowCustomPropertyWizard()
         {
+            SydeVel.Studio.Wizards.PropertyBuilderWizard frm = new SydeVel.Studio.Wizards.PropertyBuilderWizard();
+            frm.ObjectType = this.REPOS.GetObjectType(_MetadataObject.ObjectTypeID);
+            frm.ShowDialog(this);
+            MessageBox.Show("After Properties Editor is Closed add any new Properties to list refresh Properties");
         }
 
         private void ShowBodyEditor()
@@ -748,6 +752,9 @@ namespace SydeVel.Studio.User_Controls
 
         private void ToolStripDropDownNew_MappingWizard_Click(object sender, EventArgs e)
         {
+            SydeVel.Studio.Wizards.MappingWizard frm = new SydeVel.Studio.Wizards.MappingWizard();
+            frm.CurrentObjectId = _MetadataObject.ID;
+            frm.ShowDialog(this);
         }
 
         #endregion

@@ -253,8 +253,11 @@ namespace SydeVel.Studio.User_Controls {
             RedirectToNodeDoubleClickHandler();
         }
 
+        /// <summary>
+        /// The object's mappings are edited in the Studio's Mapping Designer.
+        /// </summary>
         private void PopupMappings_MappingEditor_Click(object sender, EventArgs e) {
-
+            StudioInstance.metadataNavigationTree1_InitializeMapperContextMenuClick(_MetadataObject);
         }
 
         /// <summary>

@@ -88,13 +88,13 @@ namespace SydeVel.Studio.User_Controls
             CustomProperty cp1 = new CustomProperty();
             CustomProperty cp2 = new CustomProperty();
 
-            if ((((Node)x).Tag != null) && (((Node)x).Tag).GetType().ToString().Trim() == " Property")
+            if ((((Node)x).Tag != null) && (((Node)x).Tag).GetType().ToString().Trim() == "SydeVel.MetaModel.Property")
                 { p1 = (Property)((Node)x).Tag; }
 
-            if ((((Node)x).Tag != null) && (((Node)x).Tag).GetType().ToString().Trim() == " Property")
+            if ((((Node)x).Tag != null) && (((Node)x).Tag).GetType().ToString().Trim() == "SydeVel.MetaModel.Property")
                 { p2 = (Property)((Node)y).Tag; }
 
-            if ((((Node)x).Tag != null) && (((Node)x).Tag).GetType().ToString().Trim() == " CustomProperty")
+            if ((((Node)x).Tag != null) && (((Node)x).Tag).GetType().ToString().Trim() == "SydeVel.MetaModel.CustomProperty")
             {
                 cp1 = (CustomProperty)((Node)x).Tag;
                 p1 = cp1.property.Clone();
@@ -102,7 +102,7 @@ namespace SydeVel.Studio.User_Controls
                 p1.Name = cp1.Name;
             }
 
-            if ((((Node)x).Tag != null) && (((Node)x).Tag).GetType().ToString().Trim() == " CustomProperty")
+            if ((((Node)x).Tag != null) && (((Node)x).Tag).GetType().ToString().Trim() == "SydeVel.MetaModel.CustomProperty")
             {
                 cp2 = (CustomProperty)((Node)y).Tag;
                 p2 = cp2.property.Clone();
