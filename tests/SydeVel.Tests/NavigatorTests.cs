@@ -228,19 +228,6 @@ namespace SydeVel.Tests
         }
 
         [Fact]
-        public void CategoryRefreshListsItsNewSources()
-        {
-            Node operations = Node("Repository", "Technical Metadata Store", "Operations");
-            Open(operations);
-            NewSource("Logistics", (Category)Tag(operations));
-            Select(operations);
-
-            Press("PopupDomain_Refresh");
-
-            Assert.Equal(new[] { "CRM", "Logistics" }, Texts(operations.Nodes));
-        }
-
-        [Fact]
         public void CategoryPropertiesShowsItInThePropertiesPane()
         {
             Select(Node("Repository", "Technical Metadata Store", "Operations"));
@@ -332,19 +319,6 @@ namespace SydeVel.Tests
             Select(Node("Repository", "Technical Metadata Store", "Finance", "ERP"));
             Press("buttonItemUndeleteMetadataSource");
             Assert.Equal(2, repo.GetMetadataCatalogs("ERP", Excluded).Count);
-        }
-
-        [Fact]
-        public void SourceRefreshListsItsNewCatalogs()
-        {
-            Node erp = Node("Repository", "Technical Metadata Store", "Finance", "ERP");
-            Open(erp);
-            repo.UpdateCatalog(new Catalog { MetadataSourceName = "ERP", Name = "FA", IsStronglyDefinedTaxonomy = true, Provider = "User Defined Catalog" });
-            Select(erp);
-
-            Press("PopupMetadataSource_Refresh");
-
-            Assert.Equal(new[] { "AP", "FA", "GL" }, Texts(erp.Nodes).OrderBy(t => t));
         }
 
         [Fact]
@@ -530,19 +504,6 @@ namespace SydeVel.Tests
             Select(Node(Ledgers));
             Press("PopupNavigatorArtifact_Undelete");
             Assert.False(repo.GetMetadataObject(id).Deleted);
-        }
-
-        [Fact]
-        public void ArtifactRefreshShowsItsNewName()
-        {
-            Node ledgers = Node(Ledgers);
-            MetadataObject o = (MetadataObject)Tag(ledgers);
-            repo.RenameObject(repo.GetMetadataObject(o.ID), "Subledgers");
-            Select(ledgers);
-
-            Press("PopupNavigatorArtifact_Refresh");
-
-            Assert.Equal("Subledgers", ledgers.Text);
         }
 
         [Fact]

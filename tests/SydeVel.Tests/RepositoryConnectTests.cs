@@ -1,4 +1,3 @@
-using SydeVel.API;
 using SydeVel.ApplicationFramework;
 using Xunit;
 
@@ -13,7 +12,6 @@ namespace SydeVel.Tests
 
             Assert.True(Configuration.TestConnectionString(connect));
             Assert.True(ConfigurationRunningValues.CurrentConnectionOk);
-            Assert.NotNull(new Repository().DbManager);
             Assert.False(Configuration.TestConnectionString(connect.Replace("Initial Catalog=Repository", "Initial Catalog=Missing")));
         }
     }

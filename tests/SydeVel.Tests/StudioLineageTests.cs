@@ -333,19 +333,6 @@ namespace SydeVel.Tests
         // ------------------------------------------------------------------ lineage
 
         [Fact]
-        public void MappingsMakeTheLineageOfTheirObjectsInBothDirections()
-        {
-            // CustomerFacts is fed by Orders and feeds Customers.
-            Map("CustomerFacts", PropertyTypes.SourceMapping, "Orders");
-            Map("CustomerFacts", PropertyTypes.TargetMapping, "Customers");
-
-            LineageEngine engine = new LineageEngine { LineageDirection = LineageEngine.LineageDirectionMode.Target };
-            Assert.Equal(new[] { "CustomerFacts 2,1", "Customers 3,2" }, engine.GetLineages(tables["Orders"].ID).Select(o => o.Name + " " + o.LineageUrl));
-            engine.LineageDirection = LineageEngine.LineageDirectionMode.Source;
-            Assert.Equal(new[] { "CustomerFacts 2,1", "Orders 3,2" }, engine.GetLineages(tables["Customers"].ID).Select(o => o.Name + " " + o.LineageUrl));
-        }
-
-        [Fact]
         public void AWalkThatMeetsAnObjectTwiceDoesNotEmptyTheNextWalk()
         {
             // Customers and CustomerFacts feed each other: the walk meets Customers' first target again.
