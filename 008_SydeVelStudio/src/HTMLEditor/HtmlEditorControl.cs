@@ -1,3 +1,8 @@
+// Stand-in for the Studio's HTML editor control (SydeVel.HTMLEditor.Editor: HtmlEditorControl and
+// its font and navigation types), which is not in the first commit: a control that renders an HTML
+// document and edits it in place, as the body editor and the web preview. There is no HTML rendering
+// engine here: the control shows and edits the document's markup as text, with a toolbar of the usual
+// editing commands; in a read-only document a double click on a link's markup follows it.
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
