@@ -730,3 +730,26 @@ INSERT INTO ObjectTypes (Serogate, ObjectTypeId, ObjectType, HasParent, HasChild
     VALUES (101, 3, 'File', '1', '0', 'A file', '0', '2013-01-01 00:00:00', 'admin', '3e5b2a6c-0d47-4f2e-9a51-1c3b9f6d0003', NULL);
 INSERT INTO ObjectTypesHierarchy (Serogate, ParentId, ObjectTypeId, Deleted, ParentGUID)
     VALUES (102, 19, 3, '0', '3e5b2a6c-0d47-4f2e-9a51-1c3b9f6d0019');
+
+-- Built-in categories and metadata sources the Studio names. Its navigator lists, under
+-- "Business Semantics and Taxonomies", the Semantics categories (CategoryType 10) whose parent is
+-- "Business Metadata" (id 4, as the navigator builds it) and the sources filed under
+-- "Business Metadata" (DomainMap rows of ItemType 2, MetadataSource). "User Defined" is where new
+-- categories and sources are made, "Business Terms", "Business Rules" and "Business Subject Areas"
+-- take catalogs only.
+INSERT INTO Categories (CategoryId, CategoryName, Description, Comments, ParentCategoryId, CategoryType, LastUpdated, ChangedBy, Deleted, GUID, ParentGUID)
+    VALUES (4, 'Business Metadata', 'Built in category of the business metadata', '', 0, 10, '2013-01-01 00:00:00', 'admin', '0', '6d1f0b52-8c3e-4a97-b2d4-5e7a9c0f1004', '');
+INSERT INTO Categories (CategoryId, CategoryName, Description, Comments, ParentCategoryId, CategoryType, LastUpdated, ChangedBy, Deleted, GUID, ParentGUID)
+    VALUES (5, 'User Defined', 'Categories and metadata sources made by the users', '', 4, 10, '2013-01-01 00:00:00', 'admin', '0', '6d1f0b52-8c3e-4a97-b2d4-5e7a9c0f1005', '6d1f0b52-8c3e-4a97-b2d4-5e7a9c0f1004');
+INSERT INTO MetadataSources (Serogate, MetadataSource, VersionInfo, ExtendedInfo, Description, Comments, LastUpdated, ChangedBy, Deleted, GUID)
+    VALUES (110, 'Business Terms', '', '', 'Business terms and their definitions', '', '2013-01-01 00:00:00', 'admin', '0', '6d1f0b52-8c3e-4a97-b2d4-5e7a9c0f1110');
+INSERT INTO MetadataSources (Serogate, MetadataSource, VersionInfo, ExtendedInfo, Description, Comments, LastUpdated, ChangedBy, Deleted, GUID)
+    VALUES (111, 'Business Rules', '', '', 'Business rules', '', '2013-01-01 00:00:00', 'admin', '0', '6d1f0b52-8c3e-4a97-b2d4-5e7a9c0f1111');
+INSERT INTO MetadataSources (Serogate, MetadataSource, VersionInfo, ExtendedInfo, Description, Comments, LastUpdated, ChangedBy, Deleted, GUID)
+    VALUES (112, 'Business Subject Areas', '', '', 'Subject area taxonomies', '', '2013-01-01 00:00:00', 'admin', '0', '6d1f0b52-8c3e-4a97-b2d4-5e7a9c0f1112');
+INSERT INTO DomainMap (DomainMapId, DomainName, ItemType, ItemId, LastUpdated, ChangedBy, Deleted, ParentCategoryID, ParentGUID, DomainGUID)
+    VALUES (113, 'Business Metadata', 2, 110, '2013-01-01 00:00:00', 'admin', '0', 4, '6d1f0b52-8c3e-4a97-b2d4-5e7a9c0f1004', '6d1f0b52-8c3e-4a97-b2d4-5e7a9c0f1113');
+INSERT INTO DomainMap (DomainMapId, DomainName, ItemType, ItemId, LastUpdated, ChangedBy, Deleted, ParentCategoryID, ParentGUID, DomainGUID)
+    VALUES (114, 'Business Metadata', 2, 111, '2013-01-01 00:00:00', 'admin', '0', 4, '6d1f0b52-8c3e-4a97-b2d4-5e7a9c0f1004', '6d1f0b52-8c3e-4a97-b2d4-5e7a9c0f1114');
+INSERT INTO DomainMap (DomainMapId, DomainName, ItemType, ItemId, LastUpdated, ChangedBy, Deleted, ParentCategoryID, ParentGUID, DomainGUID)
+    VALUES (115, 'Business Metadata', 2, 112, '2013-01-01 00:00:00', 'admin', '0', 4, '6d1f0b52-8c3e-4a97-b2d4-5e7a9c0f1004', '6d1f0b52-8c3e-4a97-b2d4-5e7a9c0f1115');

@@ -100,14 +100,14 @@ namespace SydeVel.Tests
             repo.Delete_MetadataSourceCascadeChildren("CRM", "");
             string[] all = { "Repository", "Technical Metadata Store", "(All) Metadata Sources" };
 
-            Assert.Equal(new[] { "Billing", "ERP" }, Texts(Open(Node(all))));
+            Assert.Equal(new[] { "Billing", "Business Rules", "Business Subject Areas", "Business Terms", "ERP" }, Texts(Open(Node(all))));
             Press("buttonItemIncludeDeleted");
-            Assert.Equal(new[] { "Billing", "CRM", "ERP" }, Texts(Open(Node(all))));
+            Assert.Equal(new[] { "Billing", "Business Rules", "Business Subject Areas", "Business Terms", "CRM", "ERP" }, Texts(Open(Node(all))));
             Press("buttonItemDeletedOnly");
             Assert.Equal(new[] { "CRM" }, Texts(Open(Node(all))));
             Assert.True(Item("buttonItemDeletedOnly").Checked);
             Press("buttonItemExcludeDeleted");
-            Assert.Equal(new[] { "Billing", "ERP" }, Texts(Open(Node(all))));
+            Assert.Equal(new[] { "Billing", "Business Rules", "Business Subject Areas", "Business Terms", "ERP" }, Texts(Open(Node(all))));
         }
 
         [Fact]

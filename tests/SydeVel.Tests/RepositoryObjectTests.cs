@@ -56,7 +56,7 @@ namespace SydeVel.Tests
             Assert.Equal(new object[] { sub, "Ledgers", root }, new object[] { child.ID, child.Name, child.ParentCategoryID });
             Assert.Equal("Ledgers", repo.GetCategory(sub).Name);
 
-            MetadataSource source = repo.GetMetadataSources(Args(Mode.ExcludeDeleted)).Cast<MetadataSource>().Single();
+            MetadataSource source = repo.GetMetadataSources(Args(Mode.ExcludeDeleted)).Cast<MetadataSource>().Single(s => s.Name == "ERP");
             Assert.Equal(new[] { "ERP", "ERP systems" }, new[] { source.Name, source.Description });
             Assert.Equal(source.ID, repo.GetMetadataSource("ERP").ID);
             Assert.Equal(catalog.ID, repo.GetMetadataCatalogs("ERP", Args(Mode.ExcludeDeleted)).Cast<Catalog>().Single().ID);
@@ -234,7 +234,7 @@ namespace SydeVel.Tests
 
             Assert.Equal(new[] { "again", "again", "again" }, new[] { repo.GetMetadataSource("ERP").Description, repo.GetMetadataCatalog(catalog.ID).Description, repo.GetObjectType(table).MetadataDescription });
             Assert.Equal(new[] { false, false, false, false }, new[] { repo.GetCategory(category).Deleted, repo.GetMetadataSource("ERP").Deleted, repo.GetMetadataCatalog(catalog.ID).Deleted, repo.GetObjectType(table).Deleted });
-            Assert.Single(repo.GetMetadataSources(Args(Mode.IncludeDeleted)));
+            Assert.Single(repo.GetMetadataSources(Args(Mode.IncludeDeleted)).Cast<MetadataSource>(), s => s.Name == "ERP");
             Assert.Single(repo.GetMetadataCatalogs(Args(Mode.IncludeDeleted)));
             Assert.Single(repo.GetMetadataObjectsByType(table, "ERP", "GL", "GL", Args(Mode.IncludeDeleted)));
         }

@@ -2,10 +2,12 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
+using DevComponents.DotNetBar;
 using SydeVel.API;
 using SydeVel.ApplicationFramework;
 using SydeVel.MetaModel;
 using SydeVel.Studio;
+using SydeVel.Studio.Dialogs;
 using SydeVel.Studio.User_Controls;
 using Xunit;
 using static SydeVel.Tests.FormHelpers;
@@ -43,6 +45,41 @@ namespace SydeVel.Tests
                 form.Close();
             }
             // Form5_Load marks the process as the Studio; the later tests of this process are not.
+            GlobalSettings.IsStudio = false;
+        }
+
+        [Fact]
+        public void NewUserMakesASourceAndACatalogUnderTheBuiltInUserDefinedCategory()
+        {
+            TestRepository.Create();
+            using (Form5 form = new Form5(false))
+            {
+                form.Show();
+                Application.DoEvents();
+                MetadataNavigationTree navigator = Field<MetadataNavigationTree>(form, "metadataNavigationTree1");
+                AdvTree tree = navigator.NavigatorTree;
+                Node userDefined = Child(Open(Child(tree.Nodes[0].Nodes, "Business Semantics and Taxonomies")), "User Defined");
+
+                // The user's clicks on the selected node's popup items, each dialog answered with a name.
+                tree.SelectedNode = userDefined;
+                WhileModal<CreateObject>(dialog =>
+                {
+                    Field<TextBox>(dialog, "textBoxObjectName").Text = "ERP";
+                    Field<Button>(dialog, "buttonOK").PerformClick();
+                }, () => Field<ButtonItem>(navigator, "PopupDomain_NewMetadataSource").RaiseClick());
+                tree.SelectedNode = Child(userDefined.Nodes, "ERP");
+                WhileModal<CreateCatalog>(dialog =>
+                {
+                    Field<TextBox>(dialog, "textBoxCatalogName").Text = "GL";
+                    Field<Button>(dialog, "buttonOK").PerformClick();
+                }, () => Field<ButtonItem>(navigator, "PopupMetadataSource_New").RaiseClick());
+
+                Child(tree.SelectedNode.Nodes, "GL");
+                Repository repo = new Repository();
+                Assert.Equal("User Defined", repo.GetItemsCategories(DomainMappingTypes.MetadataSource, repo.GetMetadataSource("ERP").ID, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted)).Cast<Category>().Single().Name);
+                Assert.Equal("User Defined Catalog", repo.GetMetadataCatalog("ERP", "GL").Provider);
+                form.Close();
+            }
             GlobalSettings.IsStudio = false;
         }
 

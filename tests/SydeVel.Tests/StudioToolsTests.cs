@@ -69,7 +69,7 @@ namespace SydeVel.Tests
 
             Modal(() => Click("buttonItemPurgeDeleted"));
 
-            Assert.Equal(new[] { "CRM" }, repo.GetMetadataSources(IncludingDeleted()).Cast<MetadataSource>().Select(s => s.Name));
+            Assert.Equal(new[] { "Business Rules", "Business Subject Areas", "Business Terms", "CRM" }, repo.GetMetadataSources(IncludingDeleted()).Cast<MetadataSource>().Select(s => s.Name));
             Assert.Equal(0, repo.DbManager.ExecuteDataSet(System.Data.CommandType.Text, "SELECT * FROM MetadataCatalogs").Tables[0].Rows.Count);
             Assert.StartsWith("This operation will permanently purge", messages[0]);
             Assert.Equal("Metadata flagged for deletion has been purged from the repository.", messages[1]);
