@@ -186,6 +186,8 @@ namespace DevComponents.DotNetBar
                     _tabs.Items.Add(tab);
                 }
                 _tabs.Visible = visible.Count > 1 || (AlwaysDisplayDockTab && visible.Count > 0);
+                // Mono places no tab added while the strip is not yet created (as when the bar is first shown).
+                _tabs.PerformLayout();
                 _caption.Visible = GrabHandleStyle == eGrabHandleStyle.Caption && visible.Count > 0;
                 _caption.Text = " " + Markup.Strip(AutoSyncBarCaption && shown != null ? shown.Text : Text);
 

@@ -24,10 +24,11 @@ using static SydeVel.Tests.FormHelpers;
 namespace SydeVel.Tests
 {
     /// <summary>
-    /// The Studio's Tools and Configuration tabs, its Style and File menus and the start page's
-    /// tiles, in the main window built as Program.Main builds it on a fresh repository. Each item is
-    /// clicked as the user clicks it; the dialogs and message boxes it shows are answered as the
-    /// user answers them (from a timer), and the repository and Config.xml are read back.
+    /// The Studio's Tools and Configuration tabs, its Style and File menus, the start page's tiles
+    /// and the left dock's tabs, in the main window built as Program.Main builds it on a fresh
+    /// repository. Each item is clicked as the user clicks it; the dialogs and message boxes it shows
+    /// are answered as the user answers them (from a timer), and the repository and Config.xml are
+    /// read back.
     /// </summary>
     public class StudioToolsTests : IDisposable
     {
@@ -278,6 +279,20 @@ namespace SydeVel.Tests
             Assert.Equal(eStyle.Metro, StyleManager.Style);
             Assert.Equal(Color.SeaGreen, StyleManager.ColorTint);
             Assert.Equal(Color.SeaGreen, Field<StyleManager>(studio, "styleManager1").MetroColorParameters.BaseColor);
+        }
+
+        [Fact]
+        public void EachTabOfTheLeftDockSelectsItsPaneWhereItIsDrawn()
+        {
+            Bar dock = Field<Bar>(studio, "barRepositoryExplorer");
+            foreach (string text in new[] { "Repository Designer", "Metadata Navigator" })
+            {
+                // A click rebuilds the tab strip.
+                ToolStrip tabs = dock.Controls.OfType<ToolStrip>().Single(t => t.Visible);
+                Rectangle tab = tabs.Items.Cast<ToolStripItem>().Single(t => t.Text == text).Bounds;
+                tabs.GetItemAt(tab.X + tab.Width / 2, tab.Y + tab.Height / 2).PerformClick();
+                Assert.Equal(text, dock.SelectedDockContainerItem.Text);
+            }
         }
 
         [Fact]
