@@ -4,6 +4,7 @@
 // and hide when nothing in them is visible. The RibbonControl shows its tabs (and the File button)
 // on a strip and the selected tab's RibbonPanel below; RibbonBars show their items as large buttons
 // with the group title underneath. ContextMenuBar holds popup items (ButtonItem.PopupMenu shows them).
+// Bars, the ribbon and panels whose style is StyleManagerControlled take the style manager's colours.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -230,6 +231,7 @@ namespace DevComponents.DotNetBar
         {
             base.OnHandleCreated(e);
             if (_dirty) DoRebuild();
+            StyleManager.Apply(this);
         }
 
         protected override void OnControlAdded(ControlEventArgs e)
@@ -529,7 +531,7 @@ namespace DevComponents.DotNetBar
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            Color c1 = Style.BackColor1.GetColor(), c2 = Style.BackColor2.GetColor();
+            Color c1 = Resolve(Style.BackColor1), c2 = Resolve(Style.BackColor2);
             if (c1.IsEmpty) c1 = BackColor;
             if (c2.IsEmpty) c2 = c1;
             var r = ClientRectangle;
@@ -555,10 +557,16 @@ namespace DevComponents.DotNetBar
             base.OnPaint(e);
             var text = Markup.Strip(Text);
             if (string.IsNullOrEmpty(text)) return;
-            var fc = Style.ForeColor.GetColor(); if (fc.IsEmpty) fc = ForeColor;
+            var fc = Resolve(Style.ForeColor); if (fc.IsEmpty) fc = ForeColor;
             using (var sf = new StringFormat { Alignment = Style.Alignment, LineAlignment = Style.LineAlignment, Trimming = StringTrimming.EllipsisCharacter })
             using (var b = new SolidBrush(fc))
                 e.Graphics.DrawString(text, Style.Font ?? Font, b, ClientRectangle, sf);
+        }
+
+        // A colour of the scheme is the style manager's (the panel's own colours) when the panel is StyleManagerControlled.
+        private Color Resolve(ColorEx color)
+        {
+            return ColorSchemeStyle == eDotNetBarStyle.StyleManagerControlled && color.Color.IsEmpty ? Color.Empty : color.GetColor();
         }
     }
 
@@ -773,6 +781,7 @@ namespace DevComponents.DotNetBar
         {
             base.OnHandleCreated(e);
             if (_dirty) DoRebuild();
+            StyleManager.Apply(this);
         }
 
         protected override void OnControlAdded(ControlEventArgs e)
@@ -846,7 +855,7 @@ namespace DevComponents.DotNetBar
         {
             _items = new SubItemsCollection(this);
             _strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = false, RenderMode = ToolStripRenderMode.System, ImageScalingSize = new Size(32, 32) };
-            _title = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleCenter, ForeColor = SystemColors.GrayText };
+            _title = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleCenter };
             _strip.ItemClicked += (s, e) => { var item = e.ClickedItem.Tag as BaseItem; var h = ItemClick; if (h != null && item != null) h(item, EventArgs.Empty); };
             Controls.Add(_strip);
             Controls.Add(_title);

@@ -243,7 +243,8 @@ namespace DevComponents.DotNetBar
         public ElementStyle this[string name] { get { return Find(s => s.Name == name); } }
     }
 
-    /// <summary>Sets the application-wide look; here it only records the choice.</summary>
+    /// <summary>Sets the application-wide look: the back and text colours of the bars, ribbons and
+    /// panels whose style is StyleManagerControlled, the back colour tinted by the custom colour.</summary>
     [ToolboxItem(true)]
     public class StyleManager : Component
     {
@@ -257,7 +258,49 @@ namespace DevComponents.DotNetBar
 
         public static eStyle Style { get { return _style; } set { _style = value; } }
         public static Color ColorTint { get; set; }
-        public static void ChangeStyle(eStyle newStyle, Color blendColor) { _style = newStyle; ColorTint = blendColor; }
+        public static void ChangeStyle(eStyle newStyle, Color blendColor)
+        {
+            _style = newStyle; ColorTint = blendColor;
+            foreach (Form f in Application.OpenForms) Apply(f);
+        }
+
+        // The back and text colours of each style; the styles the Studio does not offer look as Metro.
+        private static Color[] ColorsOf(eStyle style)
+        {
+            switch (style)
+            {
+                case eStyle.Office2007Blue: return new[] { Color.FromArgb(191, 219, 255), Color.FromArgb(21, 66, 139) };
+                case eStyle.Office2007Silver: return new[] { Color.FromArgb(208, 212, 221), Color.FromArgb(76, 83, 92) };
+                case eStyle.Office2007Black: return new[] { Color.FromArgb(165, 165, 165), Color.Black };
+                case eStyle.Office2007VistaGlass: return new[] { Color.FromArgb(200, 215, 230), Color.Black };
+                case eStyle.Office2010Blue: return new[] { Color.FromArgb(207, 221, 238), Color.FromArgb(30, 57, 91) };
+                case eStyle.Office2010Silver: return new[] { Color.FromArgb(233, 236, 238), Color.FromArgb(59, 59, 59) };
+                case eStyle.Office2010Black: return new[] { Color.FromArgb(150, 150, 150), Color.Black };
+                case eStyle.Windows7Blue: return new[] { Color.FromArgb(220, 230, 244), Color.FromArgb(30, 57, 91) };
+                case eStyle.VisualStudio2010Blue: return new[] { Color.FromArgb(156, 170, 193), Color.Black };
+                case eStyle.VisualStudio2012Light: return new[] { Color.FromArgb(239, 239, 242), Color.FromArgb(30, 30, 30) };
+                default: return new[] { Color.FromArgb(250, 250, 250), Color.FromArgb(43, 87, 154) };
+            }
+        }
+
+        /// <summary>Gives the controls whose style is StyleManagerControlled, and the tool strips in
+        /// them, the current style's colours (the other controls in them take these as their own).</summary>
+        internal static void Apply(Control control, bool inControlled = false)
+        {
+            var bar = control as Bar; var ribbon = control as RibbonControl; var panel = control as PanelEx; var strip = control as ToolStrip;
+            var style = bar != null ? bar.Style : ribbon != null ? ribbon.Style : panel != null ? panel.ColorSchemeStyle : eDotNetBarStyle.OfficeXP;
+            inControlled |= style == eDotNetBarStyle.StyleManagerControlled;
+            if (inControlled && (strip != null || style == eDotNetBarStyle.StyleManagerControlled))
+            {
+                Color[] colors = ColorsOf(_style);
+                Color back = ColorTint.IsEmpty ? colors[0] : Color.FromArgb((colors[0].R + ColorTint.R) / 2, (colors[0].G + ColorTint.G) / 2, (colors[0].B + ColorTint.B) / 2);
+                // Mono's ToolStrip hides Control's BackColor and ForeColor with its own.
+                if (strip != null) { strip.BackColor = back; strip.ForeColor = colors[1]; }
+                else { control.BackColor = back; control.ForeColor = colors[1]; }
+            }
+            foreach (Control c in control.Controls) Apply(c, inControlled);
+        }
+
         public static bool IsMetro(eStyle style) { return style == eStyle.Metro || style == eStyle.VisualStudio2012Light || style == eStyle.VisualStudio2012Dark || style == eStyle.Office2013 || style == eStyle.Office2016 || style == eStyle.OfficeMobile2014; }
     }
 

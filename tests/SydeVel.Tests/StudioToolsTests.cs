@@ -282,6 +282,24 @@ namespace SydeVel.Tests
         }
 
         [Fact]
+        public void StylesAndTheCustomColourChangeTheLookOfTheRibbonAndPanes()
+        {
+            Control ribbonTabs = Field<RibbonControl>(studio, "ribbonControl1").Controls.OfType<ToolStrip>().Single();
+            Control statusBar = Field<PanelEx>(studio, "panelEx2");
+            Click("buttonStyleOffice2010Blue");
+            Color[] blue = { Look(ribbonTabs), Look(statusBar) };
+            Click("buttonStyleOffice2010Black");
+            Color[] black = { Look(ribbonTabs), Look(statusBar) };
+            Field<ColorPickerDropDown>(studio, "buttonStyleCustom").SelectedColor = Color.SeaGreen;
+            Click("buttonStyleCustom");
+
+            Assert.NotEqual(blue[0], black[0]);
+            Assert.NotEqual(blue[1], black[1]);
+            Assert.NotEqual(black[0], Look(ribbonTabs));
+            Assert.NotEqual(black[1], Look(statusBar));
+        }
+
+        [Fact]
         public void EachTabOfTheLeftDockSelectsItsPaneWhereItIsDrawn()
         {
             Bar dock = Field<Bar>(studio, "barRepositoryExplorer");
@@ -388,6 +406,16 @@ namespace SydeVel.Tests
             RuleSet set = new RuleSet { Name = "File", Description = "Integration Rule" };
             set.Rules.Add(rule);
             return set;
+        }
+
+        // The colour the control is drawn in at its centre.
+        static Color Look(Control control)
+        {
+            using (Bitmap shot = new Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(shot, new Rectangle(Point.Empty, control.Size));
+                return shot.GetPixel(control.Width / 2, control.Height / 2);
+            }
         }
 
         void Click(string item)
