@@ -24,10 +24,11 @@ using static SydeVel.Tests.FormHelpers;
 namespace SydeVel.Tests
 {
     /// <summary>
-    /// The Studio's Tools and Configuration tabs, its Style and File menus and the start page's
-    /// tiles, in the main window built as Program.Main builds it on a fresh repository. Each item is
-    /// clicked as the user clicks it; the dialogs and message boxes it shows are answered as the
-    /// user answers them (from a timer), and the repository and Config.xml are read back.
+    /// The Studio's Tools and Configuration tabs, its Style and File menus, the start page's tiles
+    /// and the left dock's tabs, in the main window built as Program.Main builds it on a fresh
+    /// repository. Each item is clicked as the user clicks it; the dialogs and message boxes it shows
+    /// are answered as the user answers them (from a timer), and the repository and Config.xml are
+    /// read back.
     /// </summary>
     public class StudioToolsTests : IDisposable
     {
@@ -281,6 +282,38 @@ namespace SydeVel.Tests
         }
 
         [Fact]
+        public void StylesAndTheCustomColourChangeTheLookOfTheRibbonAndPanes()
+        {
+            Control ribbonTabs = Field<RibbonControl>(studio, "ribbonControl1").Controls.OfType<ToolStrip>().Single();
+            Control statusBar = Field<PanelEx>(studio, "panelEx2");
+            Click("buttonStyleOffice2010Blue");
+            Color[] blue = { Look(ribbonTabs), Look(statusBar) };
+            Click("buttonStyleOffice2010Black");
+            Color[] black = { Look(ribbonTabs), Look(statusBar) };
+            Field<ColorPickerDropDown>(studio, "buttonStyleCustom").SelectedColor = Color.SeaGreen;
+            Click("buttonStyleCustom");
+
+            Assert.NotEqual(blue[0], black[0]);
+            Assert.NotEqual(blue[1], black[1]);
+            Assert.NotEqual(black[0], Look(ribbonTabs));
+            Assert.NotEqual(black[1], Look(statusBar));
+        }
+
+        [Fact]
+        public void EachTabOfTheLeftDockSelectsItsPaneWhereItIsDrawn()
+        {
+            Bar dock = Field<Bar>(studio, "barRepositoryExplorer");
+            foreach (string text in new[] { "Repository Designer", "Metadata Navigator" })
+            {
+                // A click rebuilds the tab strip.
+                ToolStrip tabs = dock.Controls.OfType<ToolStrip>().Single(t => t.Visible);
+                Rectangle tab = tabs.Items.Cast<ToolStripItem>().Single(t => t.Text == text).Bounds;
+                tabs.GetItemAt(tab.X + tab.Width / 2, tab.Y + tab.Height / 2).PerformClick();
+                Assert.Equal(text, dock.SelectedDockContainerItem.Text);
+            }
+        }
+
+        [Fact]
         public void RegisterRefusesAProductKeyTheKeyCheckDoesNotAccept()
         {
             string key = Configuration.Settings.ProductKey;
@@ -373,6 +406,16 @@ namespace SydeVel.Tests
             RuleSet set = new RuleSet { Name = "File", Description = "Integration Rule" };
             set.Rules.Add(rule);
             return set;
+        }
+
+        // The colour the control is drawn in at its centre.
+        static Color Look(Control control)
+        {
+            using (Bitmap shot = new Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(shot, new Rectangle(Point.Empty, control.Size));
+                return shot.GetPixel(control.Width / 2, control.Height / 2);
+            }
         }
 
         void Click(string item)
