@@ -62,7 +62,7 @@ namespace SydeVel.Tests
     /// The Studio's adapters pane, catalog settings and scanning: adapters registered and
     /// unregistered from the main window, launched on the catalog selected in the navigator, the
     /// catalog's settings and configured adapters, the scan wizard, the progress dialog whose
-    /// Close stops the scan, and the scan logs with their viewer.
+    /// Close waits for the scan's end, and the scan logs with their viewer.
     /// </summary>
     public class StudioScanningTests : IDisposable
     {
@@ -208,35 +208,27 @@ namespace SydeVel.Tests
         }
 
         [Fact]
-        public void CloseStopsTheScanAndTheScanLogShowsWhy()
+        public void CloseIsDisabledWhileTheScanRuns()
         {
             Catalog catalog = MakeCatalog();
-            UserTypes(Folder("many", 2000), "*.txt");
+            UserTypes(Folder("many", 300), "*.txt");
             RegisterAdapter();
+            bool closeWhileRunning = true;
             using (Form5 studio = Studio())
             using (Dialogs dialogs = new Dialogs())
             {
                 Call(studio, "buttonItemMainRefresh_Click");
                 SelectInNavigator(studio, catalog);
                 dialogs.On<ScanActionPrompt>(prompt => Click(Field<ButtonX>(prompt, "buttonXScanNow")))
-                    .On<frmProgress>(progress => progress.txtLastStatus.Text == "Running!" && progress.buttonX1.Enabled, progress => Click(progress.buttonX1))
+                    .On<frmProgress>(progress => progress.txtLastStatus.Text == "Running!", progress => closeWhileRunning = progress.buttonX1.Enabled)
+                    .On<frmProgress>(progress => !progress.ScanThread.IsAlive && progress.buttonX1.Enabled, progress => Click(progress.buttonX1))
                     .Answer(DialogResult.OK);
                 DoubleClick(Field<DataGridViewX>(studio, "dataGridViewScanners"), 0);
                 dialogs.Wait();
 
-                long scan = Convert.ToInt64(Field<DataGridViewX>(studio, "dataGridViewScanHistory")[0, 0].Tag);
-                Until(() => ScanLog(scan).Any(message => message == "Thread was being aborted."));
-                Assert.True(Objects("File").Count < 2000);
-
-                // The Scan Logs pane's row opens the scan's log; its errors tell of the stopped scan.
-                dialogs.On<FormLogViewer>(viewer =>
-                {
-                    Field<ToolStripMenuItem>(viewer, "toolStripButtonLogViewer_ShowErrors").PerformClick();
-                    dialogs.Messages.AddRange(Field<DataGridView>(viewer, "dataGridViewLog").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[2].Value)));
-                    viewer.Close();
-                });
-                DoubleClick(Field<DataGridViewX>(studio, "dataGridViewScanHistory"), 0);
-                Assert.Contains("Thread was being aborted.", dialogs.Messages);
+                Assert.False(closeWhileRunning);
+                Assert.Equal(new[] { "Scaning has completed!" }, dialogs.Messages);
+                Assert.Equal(300, Objects("File").Count);
             }
         }
 

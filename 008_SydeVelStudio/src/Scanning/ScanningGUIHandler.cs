@@ -82,6 +82,9 @@ namespace SydeVel.Studio.Scanning
 			progress.txtMetadataSource.Text = this.ScanningControl.ScanArgs.DataSource.ToString();
 			progress.txtMetadataCatalog.Text = this.ScanningControl.ScanArgs.Catalog.ToString();
 			progress.txtLastStatus.Text = "Running!";
+			// The button stays disabled while the scan runs and is re-enabled only in the finished
+			// handler.
+			progress.buttonX1.Enabled = false;
 			progress.progressBar1.Value = progress.progressBar1.Minimum;
 			progress.progressBar2.Style = ProgressBarStyle. Marquee;
 			progress.progressBar2.Update();
