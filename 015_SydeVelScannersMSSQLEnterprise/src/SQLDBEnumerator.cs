@@ -285,7 +285,7 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                         // stored as the comment instead.
                         if (sp.IsEncrypted)
                         {
-                            Mapper.MapBaseProperties("THIS STORED PROCEDURE IS ENCRYPTED!", MetadataMapper.BaseProperties.ObjectBody);
+                            Mapper.MapBaseProperties("THIS STORED PROCEDURE IS ENCRYPTED!", MetadataMapper.BaseProperties.ObjectComments);
 
 
                         }
@@ -409,7 +409,7 @@ namespace SydeVel.Scanners.MSSQLEnterprise
 
                         if (sqlView.IsEncrypted)
                         {
-                            Mapper.MapBaseProperties("THIS VIEW IS ENCRYPTED!", MetadataMapper.BaseProperties.ObjectBody);
+                            Mapper.MapBaseProperties("THIS VIEW IS ENCRYPTED!", MetadataMapper.BaseProperties.ObjectComments);
 
 
                         }
