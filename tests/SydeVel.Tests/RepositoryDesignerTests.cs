@@ -521,6 +521,40 @@ namespace SydeVel.Tests
         }
 
         [Fact]
+        public void TheWizardsCategoryPickerListsAndPicksSubCategories()
+        {
+            const DomainMappingTypes entities = DomainMappingTypes.EntitySecurityToTimelessCategoryPairs;
+            long sales = repo.UpdateCategory(new Category { Name = "Sales", Type = entities });
+            foreach (string region in new[] { "East", "West" })
+                repo.UpdateCategory(new Category { Name = region, Type = entities, ParentCategoryID = sales });
+
+            string[] listed = null;
+            Category picked = null;
+            using (ObjectTypeEditor editor = Editor(repo.GetObjectType(3L)))
+            using (new Dialogs().On<PropertyBuilderWizard>(w =>
+            {
+                Wizard wizard = Field<Wizard>(w, "wizard1");
+                wizard.NavigateNext();
+                Field<TextBoxX>(w, "textBoxCustomPropertyName").Text = "Region";
+                Field<ComboBoxEx>(w, "comboBoxEx1").SelectedIndex = 3;   // Category List
+                wizard.NavigateNext();
+                Field<ComboBoxEx>(w, "comboBoxExCategoryFilter").SelectedIndex = 1;
+                Field<ButtonX>(w, "buttonX1CategoryPickerRefresh").PerformClick();
+                CategoriesDropDownPicker picker = Field<CategoriesDropDownPicker>(w, "categoriesDropDownPicker1");
+                ComboTree tree = Field<ComboTree>(picker, "comboTree1");
+                Node salesNode = Child(tree.Nodes[0].Nodes, "Sales");
+                listed = Texts(Open(salesNode));
+                tree.SelectedNode = salesNode.Nodes.Cast<Node>().LastOrDefault();
+                picked = picker.SelectedCategory;
+                w.Close();
+            }))
+                Field<ButtonItem>(editor, "buttonItemNewPropertyWizard").RaiseClick();
+
+            Assert.Equal(new[] { "East", "West" }, listed);
+            Assert.Equal("West", picked?.Name);
+        }
+
+        [Fact]
         public void DeletingACustomPropertyAsksThenFlagsItDeleted()
         {
             TextProperty(3, "Owner", "Who owns the file");

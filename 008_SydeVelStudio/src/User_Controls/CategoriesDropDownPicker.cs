@@ -46,7 +46,8 @@ namespace SydeVel.Studio.User_Controls {
 			// Nodes with no tag and Reference nodes are never expanded. Every other tag must be an
 			// AdvTreeTagItem, or these casts throw.
 			if (e.Node.Tag != null && ((AdvTreeTagItem) e.Node.Tag).DomainType != DomainTypes.Reference) {
-				DevComponents.AdvTree.Node newSubNode = new Node();
+				// The loading placeholder makes way for the children.
+				e.Node.Nodes.Clear();
 
 				if (((AdvTreeTagItem) e.Node.Tag).oObject is Category) {
 					// Child categories are loaded by the expanded category's ID, with deleted
@@ -63,10 +64,6 @@ namespace SydeVel.Studio.User_Controls {
 						new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted),
 						e.Node);
 				}
-
-
-				e.Node.Nodes.Clear();
-				e.Node.Nodes.Add(newSubNode);
 			}
 		}
 
