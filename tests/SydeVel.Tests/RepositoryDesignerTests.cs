@@ -555,6 +555,40 @@ namespace SydeVel.Tests
         }
 
         [Fact]
+        public void TheWizardsCategoryPickerListsAndPicksSubCategories()
+        {
+            const DomainMappingTypes entities = DomainMappingTypes.EntitySecurityToTimelessCategoryPairs;
+            long sales = repo.UpdateCategory(new Category { Name = "Sales", Type = entities });
+            foreach (string region in new[] { "East", "West" })
+                repo.UpdateCategory(new Category { Name = region, Type = entities, ParentCategoryID = sales });
+
+            string[] listed = null;
+            Category picked = null;
+            using (ObjectTypeEditor editor = Editor(repo.GetObjectType(3L)))
+            using (new Dialogs().On<PropertyBuilderWizard>(w =>
+            {
+                Wizard wizard = Field<Wizard>(w, "wizard1");
+                wizard.NavigateNext();
+                Field<TextBoxX>(w, "textBoxCustomPropertyName").Text = "Region";
+                Field<ComboBoxEx>(w, "comboBoxEx1").SelectedIndex = 3;   // Category List
+                wizard.NavigateNext();
+                Field<ComboBoxEx>(w, "comboBoxExCategoryFilter").SelectedIndex = 1;
+                Field<ButtonX>(w, "buttonX1CategoryPickerRefresh").PerformClick();
+                CategoriesDropDownPicker picker = Field<CategoriesDropDownPicker>(w, "categoriesDropDownPicker1");
+                ComboTree tree = Field<ComboTree>(picker, "comboTree1");
+                Node salesNode = Child(tree.Nodes[0].Nodes, "Sales");
+                listed = Texts(Open(salesNode));
+                tree.SelectedNode = salesNode.Nodes.Cast<Node>().LastOrDefault();
+                picked = picker.SelectedCategory;
+                w.Close();
+            }))
+                Field<ButtonItem>(editor, "buttonItemNewPropertyWizard").RaiseClick();
+
+            Assert.Equal(new[] { "East", "West" }, listed);
+            Assert.Equal("West", picked?.Name);
+        }
+
+        [Fact]
         public void DeletingACustomPropertyAsksThenFlagsItDeleted()
         {
             TextProperty(3, "Owner", "Who owns the file");
@@ -606,6 +640,36 @@ namespace SydeVel.Tests
                 Field<ToolStripMenuItem>(editor, "PopupObjectTypeProperties_MoveUp").PerformClick();
                 Assert.Equal(new[] { "Owner", "Format" }, Column(grid, 0));
             }
+        }
+
+        [Fact]
+        public void AMovedPropertyIsDetailedAndSavedAndADeletedOneStaysDeleted()
+        {
+            TextProperty(3, "Owner", "Who owns the file");
+            TextProperty(3, "Format", "File format");
+            TextProperty(3, "Size", "File size");
+
+            using (ObjectTypeEditor editor = Editor(repo.GetObjectType(3L)))
+            {
+                DataGridView grid = Grid(editor);
+                SelectRow(grid, 2);
+                using (new Dialogs().Answer(DialogResult.Yes))
+                    Field<ButtonItem>(editor, "buttonItemDeleteCustomProperty").RaiseClick();
+                SelectRow(grid, 0);
+                Field<ToolStripMenuItem>(editor, "PopupObjectTypeProperties_MoveDown").PerformClick();
+                Assert.Equal(new[] { "Format", "Owner" }, Column(grid, 0));
+
+                PropertySummary summary = null;
+                using (new Dialogs().On<PropertyDetails>(d => { summary = Field<PropertySummary>(d, "propertySummary1"); d.Close(); }))
+                    Field<ToolStripMenuItem>(editor, "detailsToolStripMenuItem").PerformClick();
+                Assert.Equal("Owner", summary.PropertyName);
+
+                grid[2, 1].Value = "Team that owns the file";
+                using (new Dialogs().Answer(DialogResult.OK))
+                    Field<ButtonItem>(editor, "buttonItemSaveCustomProperty").RaiseClick();
+            }
+            Assert.Equal("Team that owns the file", repo.GetCustomProperty("Owner", 3).MetadataDescription);
+            Assert.Equal(new[] { "Owner", "Format" }, PropertyNames(3, Mode.ExcludeDeleted));
         }
 
         [Fact]

@@ -150,10 +150,10 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
 
         private void LoadObjectTypeProperties()
         {
-            // Properties are re-read from the repository with DeletedMode.IncludeDeleted and replace the
+            // Properties are re-read from the repository with DeletedMode.ExcludeDeleted and replace the
             // type's collection. Any unsaved grid edits, order changes or Tag changes are lost on
             // every reload.
-            ObjectType.CustomProperties = REPOS.GetCustomProperties(0, _ObjectType.ID, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.IncludeDeleted));
+            ObjectType.CustomProperties = REPOS.GetCustomProperties(0, _ObjectType.ID, new RepositoryQueryResultArgs(RepositoryQueryResultArgs.DeletedMode.ExcludeDeleted));
 
             // Each row's Tag holds its CustomProperty. Selection, save, delete, details and
             // validation all cast Tag back to CustomProperty.
@@ -272,8 +272,8 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
 
         private void PopupObjectTypeProperties_MoveUp_Click(object sender, EventArgs e)
         {
-            // Only cell values are copied, as strings, into the re-inserted row. Its Tag is not
-            // copied. For example, a row at index 3 is removed and reinserted at index 2. The
+            // Cell values are copied, as strings, into the re-inserted row, and its Tag goes with
+            // it. For example, a row at index 3 is removed and reinserted at index 2. The
             // Opening handler disables Move Up for index 0, so the index stays at zero or above.
             int rowIndex = dataGridViewObjectTypeProperties.SelectedRows[0].Index;
             string[] rowData = new string[dataGridViewObjectTypeProperties.SelectedRows[0].Cells.Count];
@@ -281,9 +281,11 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
             {
                 rowData[l] = dataGridViewObjectTypeProperties.SelectedRows[0].Cells[l].Value.ToString();
             }
+            object tag = dataGridViewObjectTypeProperties.SelectedRows[0].Tag;
             dataGridViewObjectTypeProperties.Rows.RemoveAt(dataGridViewObjectTypeProperties.SelectedRows[0].Index);
             rowIndex--;
             dataGridViewObjectTypeProperties.Rows.Insert(rowIndex, rowData);
+            dataGridViewObjectTypeProperties.Rows[rowIndex].Tag = tag;
             dataGridViewObjectTypeProperties.Rows[rowIndex].Selected = true;
         }
 
@@ -297,9 +299,11 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
             {
                 rowData[l] = dataGridViewObjectTypeProperties.SelectedRows[0].Cells[l].Value.ToString();
             }
+            object tag = dataGridViewObjectTypeProperties.SelectedRows[0].Tag;
             dataGridViewObjectTypeProperties.Rows.RemoveAt(dataGridViewObjectTypeProperties.SelectedRows[0].Index);
             rowIndex++;
             dataGridViewObjectTypeProperties.Rows.Insert(rowIndex, rowData);
+            dataGridViewObjectTypeProperties.Rows[rowIndex].Tag = tag;
             dataGridViewObjectTypeProperties.Rows[rowIndex].Selected = true;
         }
 
