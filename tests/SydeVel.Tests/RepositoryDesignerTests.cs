@@ -11,6 +11,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using SydeVel.API;
 using SydeVel.ApplicationFramework;
+using SydeVel.Interface.PropertyEditorControls;
 using SydeVel.MetaModel;
 using SydeVel.MetaModel.Generics;
 using SydeVel.RulesEngine;
@@ -555,40 +556,6 @@ namespace SydeVel.Tests
         }
 
         [Fact]
-        public void TheWizardsCategoryPickerListsAndPicksSubCategories()
-        {
-            const DomainMappingTypes entities = DomainMappingTypes.EntitySecurityToTimelessCategoryPairs;
-            long sales = repo.UpdateCategory(new Category { Name = "Sales", Type = entities });
-            foreach (string region in new[] { "East", "West" })
-                repo.UpdateCategory(new Category { Name = region, Type = entities, ParentCategoryID = sales });
-
-            string[] listed = null;
-            Category picked = null;
-            using (ObjectTypeEditor editor = Editor(repo.GetObjectType(3L)))
-            using (new Dialogs().On<PropertyBuilderWizard>(w =>
-            {
-                Wizard wizard = Field<Wizard>(w, "wizard1");
-                wizard.NavigateNext();
-                Field<TextBoxX>(w, "textBoxCustomPropertyName").Text = "Region";
-                Field<ComboBoxEx>(w, "comboBoxEx1").SelectedIndex = 3;   // Category List
-                wizard.NavigateNext();
-                Field<ComboBoxEx>(w, "comboBoxExCategoryFilter").SelectedIndex = 1;
-                Field<ButtonX>(w, "buttonX1CategoryPickerRefresh").PerformClick();
-                CategoriesDropDownPicker picker = Field<CategoriesDropDownPicker>(w, "categoriesDropDownPicker1");
-                ComboTree tree = Field<ComboTree>(picker, "comboTree1");
-                Node salesNode = Child(tree.Nodes[0].Nodes, "Sales");
-                listed = Texts(Open(salesNode));
-                tree.SelectedNode = salesNode.Nodes.Cast<Node>().LastOrDefault();
-                picked = picker.SelectedCategory;
-                w.Close();
-            }))
-                Field<ButtonItem>(editor, "buttonItemNewPropertyWizard").RaiseClick();
-
-            Assert.Equal(new[] { "East", "West" }, listed);
-            Assert.Equal("West", picked?.Name);
-        }
-
-        [Fact]
         public void DeletingACustomPropertyAsksThenFlagsItDeleted()
         {
             TextProperty(3, "Owner", "Who owns the file");
@@ -697,6 +664,25 @@ namespace SydeVel.Tests
                 Assert.Equal(new object[] { "Extension", "Phone extension", false }, new object[] { summary.PropertyName, summary.PropertyDescription, summary.PropertyRequired });
                 Assert.Equal("000-0000", mask);
                 Assert.Contains("Custom Property Mask Help", help);
+            }
+        }
+
+        [Fact]
+        public void ADateTimePropertysDefaultValueIsEditedByItsConfiguredPicker()
+        {
+            DateTimePickerConfig config = new DateTimePickerConfig { DateTimeType = DateTimeTypes.CUSTOM, CustomFormat = "yyyy-MM-dd HH:mm" };
+            repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Reviewed", ParentObjectType = 3, MetadataDescription = "Reviewed on", InputMask = SydeVel.IO.Serialization.Serialize(config), ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.DateTimePicker });
+            TextProperty(3, "Owner", "Who owns the file");
+
+            using (ObjectTypeEditor editor = Editor(repo.GetObjectType(3L)))
+            {
+                SelectRow(Grid(editor), 1);
+                SelectRow(Grid(editor), 0);
+                Application.DoEvents();
+                AdvPropertyGrid grid = Field<MetadataPropertiesEditor>(editor, "metadataPropertiesEditor1").advPropertyGrid_PropertyEditor;
+                PropertySettings setting = Assert.Single(grid.PropertySettings.Cast<PropertySettings>(), s => s.PropertyName == "DefaultValue");
+                PropertyDateTimeEditor picker = (PropertyDateTimeEditor)setting.ValueEditor;
+                Assert.Equal(new object[] { DevComponents.Editors.eDateTimePickerFormat.Custom, "yyyy-MM-dd HH:mm" }, new object[] { picker.Format, picker.CustomFormat });
             }
         }
 

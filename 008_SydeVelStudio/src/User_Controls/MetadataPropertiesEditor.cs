@@ -280,7 +280,9 @@ namespace SydeVel.Studio.User_Controls
                 {
                     PropertySettings PS = new PropertySettings(e.PropertyName);
                     PS.ValueEditor = new PropertyDateTimeEditor();
-                    advPropertyGrid_PropertyEditor.PropertySettings.Add(PS);
+                    // A picker already set for the property (the object type editor's configured one) stays.
+                    if (!advPropertyGrid_PropertyEditor.PropertySettings.Contains(PS))
+                        advPropertyGrid_PropertyEditor.PropertySettings.Add(PS);
                     e.IsConverted = true;
                 }
             }
