@@ -380,6 +380,8 @@ namespace SydeVel.Studio
             dataGridViewDataDictionary.DataSource = dictionary;
             // The repository gives each new entry its key.
             dataGridViewDataDictionary.Columns["Serogate"].Visible = false;
+            // Entries are added with the navigator's Add New: Mono's grid fails on its own new-row line.
+            dataGridViewDataDictionary.AllowUserToAddRows = false;
         }
 
         /// <summary>

@@ -1076,7 +1076,17 @@ namespace DevComponents.DotNetBar.Controls
             UpdateState();
         }
 
-        private void AddNew_Click(object sender, EventArgs e) { if (_source != null && _source.AllowNew) _source.AddNew(); }
+        // The new item becomes the current one (Mono's binding source leaves the position where it
+        // was). Mono's data view announces a new row again as it is committed, and its grid then
+        // shows the row twice: the row is committed here, unannounced.
+        private void AddNew_Click(object sender, EventArgs e)
+        {
+            if (_source == null || !_source.AllowNew) return;
+            _source.Position = _source.IndexOf(_source.AddNew());
+            _source.RaiseListChangedEvents = false;
+            _source.EndEdit();
+            _source.RaiseListChangedEvents = true;
+        }
         private void Delete_Click(object sender, EventArgs e) { if (_source != null && _source.Count > 0 && _source.AllowRemove) _source.RemoveCurrent(); }
         private void First_Click(object sender, EventArgs e) { if (_source != null) _source.MoveFirst(); }
         private void Previous_Click(object sender, EventArgs e) { if (_source != null) _source.MovePrevious(); }

@@ -192,27 +192,36 @@ namespace SydeVel.Tests
         }
 
         [Fact]
-        public void DataDictionaryGridEditsAreSavedAll()
+        public void DataDictionaryEntriesAddedToAnEmptyDictionaryAreEditedAndSaved()
         {
-            repos.UpdateDictionaryObject("CUST_ID", "Customer key", "");
             Field<ButtonItem>("buttonItemDataDictionary").RaiseClick();
             DataGridView grid = Field<DataGridView>("dataGridViewDataDictionary");
-            Assert.Equal("CUST_ID", grid.Rows[0].Cells["ObjectName"].Value);
+            ButtonItem addNew = Field<ButtonItem>("bindingNavigatorAddNewItem");
 
-            grid.Rows[0].Cells["ShortDescription"].Value = "Customer number";
-            // Add New of the navigator, then the new row's values typed in.
-            Field<ButtonItem>("bindingNavigatorAddNewItem").RaiseClick();
-            grid.CurrentCell = grid.Rows[1].Cells["ObjectName"];
-            grid.Rows[1].Cells["ObjectName"].Value = "ORDER_NO";
-            grid.Rows[1].Cells["ShortDescription"].Value = "Order number";
-            // The grid validates the row as the user leaves it; the form's handler ends its edit.
-            typeof(DataGridView).GetMethod("OnRowValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 1) });
-            DataTable entries = ((DataView)Field<BindingNavigatorEx>("bindingNavigatorDataDictionary").BindingSource.List).Table;
-            Assert.Equal(new[] { "Modified", "Added" }, entries.Rows.Cast<DataRow>().Select(r => r.RowState.ToString()));
+            // Add New of the navigator, then the entry typed into the new row's cells.
+            addNew.RaiseClick();
+            Type(grid, 0, "ObjectName", "CUST_ID");
+            Type(grid, 0, "ShortDescription", "Customer key");
+            // The next Add New makes its row the current one: what is typed at once goes there.
+            addNew.RaiseClick();
+            Assert.Equal(new object[] { "2", 1 }, new object[] { Field<TextBoxItem>("bindingNavigatorPositionItem").Text, grid.CurrentCell.RowIndex });
+            Type(grid, 1, "ObjectName", "ORDER_NO");
+            Type(grid, 1, "ShortDescription", "Order number");
+            Type(grid, 0, "ShortDescription", "Customer number");
+            Assert.Equal(2, grid.Rows.Count);
             Field<ButtonItem>("buttonItemSaveAllDataDictionaryChanges").RaiseClick();
 
             Assert.Equal(new[] { "CUST_ID Customer number", "ORDER_NO Order number" }, repos.GetDataDictionary().Cast<DataDictionaryEntry>().Select(d => d.Name + " " + d.Description));
-            Assert.Equal(new[] { "CUST_ID", "ORDER_NO" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["ObjectName"].Value));
+            Assert.Equal(new[] { "CUST_ID", "ORDER_NO" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ObjectName"].Value));
+        }
+
+        // A click on the cell, the text typed and the cell left.
+        static void Type(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
         }
 
         [Fact]
