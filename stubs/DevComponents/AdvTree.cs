@@ -20,9 +20,8 @@ namespace DevComponents.AdvTree
     public enum eExpandButtonType { Rectangle, Ellipse, Image, Triangle }
     public enum eMultiSelectRule { SameParent, AnyNode }
     public enum eSelectionStyle { HighlightCells, FullRowSelect, NodeMarker }
-    public enum eNodeExpandVisibility { Auto, Visible, Hidden }
+    internal enum eNodeExpandVisibility { Auto, Visible, Hidden }
     public enum eView { Tree, Tile }
-    public enum eCellPartAlignment { NearCenter, NearTop, NearBottom, FarCenter, FarTop, FarBottom, CenterTop, CenterBottom, Default }
 
     public delegate void AdvTreeNodeEventHandler(object sender, AdvTreeNodeEventArgs e);
     public delegate void AdvTreeNodeCancelEventHandler(object sender, AdvTreeNodeCancelEventArgs e);
@@ -31,8 +30,6 @@ namespace DevComponents.AdvTree
     public delegate void CellEditEventHandler(object sender, CellEditEventArgs e);
     public delegate void TreeNodeMouseEventHandler(object sender, TreeNodeMouseEventArgs e);
     public delegate void MarkupLinkClickEventHandler(object sender, MarkupLinkClickEventArgs e);
-    public delegate void TreeDragDropEventHandler(object sender, TreeDragDropEventArgs e);
-    public delegate void AdvTreeNodeCollectionEventHandler(object sender, TreeNodeCollectionEventArgs e);
 
     public class AdvTreeNodeEventArgs : EventArgs
     {
@@ -53,9 +50,7 @@ namespace DevComponents.AdvTree
     }
     public class AdvTreeCellBeforeCheckEventArgs : AdvTreeCellEventArgs
     {
-        public AdvTreeCellBeforeCheckEventArgs(eTreeAction action, Cell cell, CheckState newCheckState) : base(action, cell) { NewCheckState = newCheckState; }
-        public CheckState NewCheckState { get; private set; }
-        public bool NewChecked { get { return NewCheckState == CheckState.Checked; } }
+        public AdvTreeCellBeforeCheckEventArgs(eTreeAction action, Cell cell) : base(action, cell) { }
         public bool Cancel { get; set; }
     }
     public class CellEditEventArgs : EventArgs
@@ -66,18 +61,16 @@ namespace DevComponents.AdvTree
         public string NewText { get; set; }
         public object NewValue { get { return NewText; } }
         public bool Cancel { get; set; }
-        public bool IsEditorValue { get; set; }
     }
     public class TreeNodeMouseEventArgs : EventArgs
     {
         public TreeNodeMouseEventArgs(Node node, MouseButtons button, int clicks, int delta, int x, int y)
         {
-            Node = node; Button = button; Clicks = clicks; Delta = delta; X = x; Y = y;
+            Node = node; Button = button; Clicks = clicks; X = x; Y = y;
         }
         public Node Node { get; private set; }
         public MouseButtons Button { get; private set; }
         public int Clicks { get; private set; }
-        public int Delta { get; private set; }
         public int X { get; private set; }
         public int Y { get; private set; }
         public Point Location { get { return new Point(X, Y); } }
@@ -87,24 +80,6 @@ namespace DevComponents.AdvTree
         public MarkupLinkClickEventArgs(string name, string href) { Name = name; HRef = href; }
         public string Name { get; private set; }
         public string HRef { get; private set; }
-    }
-    public class TreeDragDropEventArgs : AdvTreeNodeCancelEventArgs
-    {
-        public TreeDragDropEventArgs(eTreeAction action, Node node, Node oldParent, Node newParent, bool isCopy) : base(action, node)
-        {
-            OldParentNode = oldParent; NewParentNode = newParent; IsCopy = isCopy;
-        }
-        public Node OldParentNode { get; private set; }
-        public Node NewParentNode { get; set; }
-        public bool IsCopy { get; set; }
-        public int InsertPosition { get; set; } = -1;
-    }
-    public class TreeNodeCollectionEventArgs : EventArgs
-    {
-        public TreeNodeCollectionEventArgs(eTreeAction action, Node node, Node parentNode) { Action = action; Node = node; ParentNode = parentNode; }
-        public eTreeAction Action { get; private set; }
-        public Node Node { get; private set; }
-        public Node ParentNode { get; private set; }
     }
 
     /// <summary>Width of a column: absolute pixels, or a percentage of the tree's width.</summary>
@@ -116,7 +91,6 @@ namespace DevComponents.AdvTree
         public int Absolute { get { return _absolute; } set { _absolute = value; Fire(); } }
         public int Relative { get { return _relative; } set { _relative = value; Fire(); } }
         public bool AutoSize { get; set; }
-        public bool AutoSizeMinHeader { get; set; }
         private void Fire() { var h = Changed; if (h != null) h(this, EventArgs.Empty); }
     }
 
@@ -132,18 +106,14 @@ namespace DevComponents.AdvTree
         public string Text { get { return _text; } set { _text = value ?? ""; Changed(); } }
         public ColumnWidth Width { get; } = new ColumnWidth();
         public int MinimumWidth { get; set; }
-        public int MaxInputLength { get; set; }
         public bool StretchToFill { get; set; }
         public bool Visible { get { return _visible; } set { _visible = value; Changed(); } }
-        public bool SortingEnabled { get; set; } = true;
         public bool Editable { get; set; } = true;
-        public string DataFieldName { get; set; }
         public object Tag { get; set; }
         public Image Image { get; set; }
         public string StyleNormal { get; set; }
         public string StyleMouseOver { get; set; }
         public string StyleMouseDown { get; set; }
-        public int DisplayIndex { get; set; } = -1;
         internal AdvTree Tree { get; set; }
         internal int Left { get; set; }
         internal int ActualWidth { get; set; }
@@ -171,7 +141,6 @@ namespace DevComponents.AdvTree
         public NodeConnector(int lineWidth) { LineWidth = lineWidth; }
         public Color LineColor { get; set; } = SystemColors.ControlDark;
         public int LineWidth { get; set; } = 1;
-        public System.Drawing.Drawing2D.DashStyle DashStyle { get; set; } = System.Drawing.Drawing2D.DashStyle.Dot;
     }
 
     /// <summary>Images of a cell.</summary>
@@ -183,10 +152,6 @@ namespace DevComponents.AdvTree
         internal CellImages(Cell cell) { _cell = cell; }
         public Image Image { get { return _image; } set { _image = value; _cell.Changed(); } }
         public int ImageIndex { get { return _index; } set { _index = value; _cell.Changed(); } }
-        public Image ImageExpanded { get; set; }
-        public Image ImageMouseOver { get; set; }
-        public Image ImageDisabled { get; set; }
-        public string ImageKey { get; set; }
     }
 
     /// <summary>A cell of a node (cell 0 is the node's own text).</summary>
@@ -212,15 +177,11 @@ namespace DevComponents.AdvTree
         public ElementStyle StyleSelected { get; set; }
         public ElementStyle StyleMouseOver { get; set; }
         public ElementStyle StyleMouseDown { get; set; }
-        public ElementStyle StyleDisabled { get; set; }
         public bool Editable { get; set; } = true;
         public bool Selectable { get; set; } = true;
         public bool Enabled { get { return _enabled; } set { _enabled = value; Changed(); } }
         public bool WordWrap { get; set; }
-        public eCellPartAlignment ImageAlignment { get; set; }
-        public eCellPartAlignment CheckBoxAlignment { get; set; }
         public eCheckBoxStyle CheckBoxStyle { get; set; }
-        public bool CheckBoxThreeState { get; set; }
         public bool CheckBoxVisible { get { return _checkBoxVisible; } set { _checkBoxVisible = value; Changed(); } }
         public bool Checked
         {
@@ -249,9 +210,7 @@ namespace DevComponents.AdvTree
                 if (tree != null) tree.LayoutNow();
             }
         }
-        public bool HostedControlFocused { get { return _hosted != null && _hosted.Focused; } }
         [Browsable(false)] public Node Parent { get; internal set; }
-        [Browsable(false)] public bool IsSelected { get { return Parent != null && Parent.IsSelected; } }
         internal Rectangle Bounds { get; set; }
         internal void Changed() { var t = Parent == null ? null : Parent.TreeControl; if (t != null) t.InvalidateLayout(); }
         public override string ToString() { return _text; }
@@ -316,22 +275,17 @@ namespace DevComponents.AdvTree
         public string Text { get { return _cells[0].Text; } set { _cells[0].Text = value; } }
         public string Name { get; set; } = "";
         public object Tag { get; set; }
-        public object DataKey { get; set; }
-        public object BindingIndex2 { get; set; }
         public string Tooltip { get; set; }
         public CellCollection Cells { get { return _cells; } }
         public NodeCollection Nodes { get { return _nodes ?? (_nodes = new NodeCollection(this)); } }
         public bool HasChildNodes { get { return _nodes != null && _nodes.Count > 0; } }
         public Image Image { get { return _image; } set { _image = value; Changed(); } }
         public int ImageIndex { get { return _imageIndex; } set { _imageIndex = value; Changed(); } }
-        public Image ImageExpanded { get; set; }
-        public int ImageExpandedIndex { get; set; } = -1;
-        public string ImageKey { get; set; }
+        internal Image ImageExpanded { get; set; }
         public bool Checked { get { return _cells[0].Checked; } set { _cells[0].Checked = value; } }
         public CheckState CheckState { get { return _cells[0].CheckState; } set { _cells[0].CheckState = value; } }
         public bool CheckBoxVisible { get { return _cells[0].CheckBoxVisible; } set { _cells[0].CheckBoxVisible = value; } }
         public eCheckBoxStyle CheckBoxStyle { get { return _cells[0].CheckBoxStyle; } set { _cells[0].CheckBoxStyle = value; } }
-        public bool CheckBoxThreeState { get { return _cells[0].CheckBoxThreeState; } set { _cells[0].CheckBoxThreeState = value; } }
         public Control HostedControl { get { return _cells[0].HostedControl; } set { _cells[0].HostedControl = value; } }
         public bool Enabled { get { return _enabled; } set { _enabled = value; Changed(); } }
         public bool Visible { get { return _visible; } set { _visible = value; Changed(); } }
@@ -339,36 +293,17 @@ namespace DevComponents.AdvTree
         public bool Editable { get; set; } = true;
         public bool DragDropEnabled { get; set; } = true;
         public bool FullRowBackground { get; set; }
-        public eNodeExpandVisibility ExpandVisibility { get; set; }
+        internal eNodeExpandVisibility ExpandVisibility { get; set; }
         public ElementStyle Style { get; set; }
         public ElementStyle StyleSelected { get; set; }
         public ElementStyle StyleMouseOver { get; set; }
-        public ElementStyle StyleExpanded { get; set; }
-        public ElementStyle StyleDisabled { get; set; }
         /// <summary>A ContextMenuStrip, ContextMenu or DotNetBar popup item shown on right-click.</summary>
         public object ContextMenu { get; set; }
-        public NodeConnector ParentConnector { get; set; }
         public int Level { get { int l = 0; for (var p = Parent; p != null; p = p.Parent) l++; return l; } }
         public int Index { get { var c = OwningCollection; return c == null ? -1 : c.IndexOf(this); } }
         public Node NextNode { get { var c = OwningCollection; int i = Index; return c != null && i >= 0 && i + 1 < c.Count ? c[i + 1] : null; } }
         public Node PrevNode { get { var c = OwningCollection; int i = Index; return c != null && i > 0 ? c[i - 1] : null; } }
-        public Node FirstNode { get { return HasChildNodes ? _nodes[0] : null; } }
-        public Node LastNode { get { return HasChildNodes ? _nodes[_nodes.Count - 1] : null; } }
-        public Node NextVisibleNode { get { var t = TreeControl; return t == null ? null : t.RowAfter(this, 1); } }
-        public Node PrevVisibleNode { get { var t = TreeControl; return t == null ? null : t.RowAfter(this, -1); } }
-        public string FullPath
-        {
-            get
-            {
-                var t = TreeControl;
-                string sep = t == null ? "\\" : t.PathSeparator;
-                return Parent == null ? Text : Parent.FullPath + sep + Text;
-            }
-        }
-        public bool IsSelected { get { var t = TreeControl; return t != null && t.SelectedNodesInternal.Contains(this); } }
-        public bool IsEditing { get { var t = TreeControl; return t != null && t.EditingNode == this; } }
         public Rectangle Bounds { get { var t = TreeControl; return t == null ? Rectangle.Empty : t.GetNodeBounds(this); } }
-        public bool IsDisplayed { get { var t = TreeControl; return t != null && t.IsNodeShown(this); } }
 
         internal NodeCollection OwningCollection
         {
@@ -386,7 +321,6 @@ namespace DevComponents.AdvTree
         {
             if (_expanded) return;
             var t = TreeControl;
-            if (t != null && !t.RaiseBeforeExpand(this, action)) return;
             _expanded = true;
             if (t != null) { t.InvalidateLayout(); t.RaiseAfterExpand(this, action); }
         }
@@ -395,20 +329,16 @@ namespace DevComponents.AdvTree
         {
             if (!_expanded) return;
             var t = TreeControl;
-            if (t != null && !t.RaiseBeforeCollapse(this, action)) return;
             _expanded = false;
             if (t != null) { t.InvalidateLayout(); t.RaiseAfterCollapse(this, action); }
         }
         public void Toggle() { if (_expanded) Collapse(); else Expand(); }
         public void ExpandAll() { Expand(); if (_nodes != null) foreach (var n in _nodes.ToArray()) n.ExpandAll(); }
-        public void CollapseAll() { if (_nodes != null) foreach (var n in _nodes.ToArray()) n.CollapseAll(); Collapse(); }
-        public void EnsureVisible() { var t = TreeControl; if (t != null) t.EnsureNodeVisible(this); }
         public void Remove() { var c = OwningCollection; if (c != null) c.Remove(this); }
         public void Remove(eTreeAction action) { Remove(); }
         public void BeginEdit() { BeginEdit(0); }
         public void BeginEdit(int cellIndex) { var t = TreeControl; if (t != null) t.BeginCellEdit(this, cellIndex); }
         public void EndEdit(bool cancelChanges) { var t = TreeControl; if (t != null) t.EndCellEdit(cancelChanges); }
-        public void SelectedCell2() { }
         /// <summary>Raises the tree's NodeClick for this node (as a left click).</summary>
         public void RaiseClick() { var t = TreeControl; if (t != null) t.RaiseNodeClick(this, MouseButtons.Left, 1, 0, 0); }
         public void RaiseClick(eEventSource source) { RaiseClick(); }
@@ -418,12 +348,12 @@ namespace DevComponents.AdvTree
         /// <summary>A copy of the node without its child nodes.</summary>
         public Node Copy()
         {
-            var n = new Node(Text) { Name = Name, Tag = Tag, DataKey = DataKey, Image = _image, ImageIndex = _imageIndex, Checked = Checked, CheckBoxVisible = CheckBoxVisible, Style = Style, StyleSelected = StyleSelected, Enabled = _enabled, Tooltip = Tooltip };
+            var n = new Node(Text) { Name = Name, Tag = Tag, Image = _image, ImageIndex = _imageIndex, Checked = Checked, CheckBoxVisible = CheckBoxVisible, Style = Style, StyleSelected = StyleSelected, Enabled = _enabled, Tooltip = Tooltip };
             for (int i = 1; i < _cells.Count; i++) n.Cells.Add(new Cell(_cells[i].Text) { Name = _cells[i].Name, Tag = _cells[i].Tag, StyleNormal = _cells[i].StyleNormal, StyleSelected = _cells[i].StyleSelected });
             return n;
         }
         /// <summary>A copy of the node with copies of all its child nodes.</summary>
-        public Node DeepCopy()
+        internal Node DeepCopy()
         {
             var n = Copy();
             if (_nodes != null) foreach (var c in _nodes.ToArray()) n.Nodes.Add(c.DeepCopy());
@@ -504,8 +434,6 @@ namespace DevComponents.AdvTree
             foreach (var n in ordered) InnerList.Add(n);
             if (deep) foreach (var n in ordered) if (n.HasChildNodes) n.Nodes.SortCore(comparer, true);
         }
-        /// <summary>Adds to a free-standing (snapshot) collection without taking the node from its parent.</summary>
-        internal void AddWithoutOwnership(Node n) { InnerList.Add(n); }
         private bool Owned { get { return _ownerNode != null || _ownerTree != null; } }
         private sealed class ComparerAdapter : IComparer<Node>
         {
@@ -621,29 +549,15 @@ namespace DevComponents.AdvTree
         public event EventHandler SelectedIndexChanged;
         public event AdvTreeNodeEventHandler AfterExpand;
         public event AdvTreeNodeEventHandler AfterCollapse;
-        public event AdvTreeNodeCancelEventHandler BeforeExpand;
-        public event AdvTreeNodeCancelEventHandler BeforeCollapse;
         public event AdvTreeCellEventHandler AfterCheck;
         public event AdvTreeCellBeforeCheckEventHandler BeforeCheck;
         public event TreeNodeMouseEventHandler NodeClick;
         public event TreeNodeMouseEventHandler NodeDoubleClick;
         public event TreeNodeMouseEventHandler NodeMouseDown;
         public event TreeNodeMouseEventHandler NodeMouseUp;
-        public event TreeNodeMouseEventHandler NodeMouseMove;
-        public event EventHandler NodeMouseEnter;
-        public event EventHandler NodeMouseLeave;
-        public event CellEditEventHandler BeforeCellEdit;
         public event CellEditEventHandler CellEditEnding;
-        public event CellEditEventHandler AfterCellEdit;
-        public event EventHandler AfterCellEditComplete;
         public event MarkupLinkClickEventHandler MarkupLinkClick;
         public event AdvTreeNodeCancelEventHandler BeforeNodeDragStart;
-        public event TreeDragDropEventHandler BeforeNodeDrop;
-        public event TreeDragDropEventHandler AfterNodeDrop;
-        public event AdvTreeNodeCollectionEventHandler BeforeNodeInsert;
-        public event AdvTreeNodeCollectionEventHandler AfterNodeInsert;
-        public event AdvTreeNodeCollectionEventHandler BeforeNodeRemove;
-        public event AdvTreeNodeCollectionEventHandler AfterNodeRemove;
         #endregion
 
         #region properties
@@ -651,13 +565,11 @@ namespace DevComponents.AdvTree
         public NodeCollection Nodes { get { return _nodes; } }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ColumnHeaderCollection Columns { get { return _columns; } }
-        public bool ColumnsVisible { get; set; } = true;
+        internal bool ColumnsVisible { get; set; } = true;
         public ImageList ImageList { get { return _imageList; } set { _imageList = value; InvalidateLayout(); } }
         public int Indent { get; set; } = 16;
         public int ExpandWidth { get; set; } = 14;
         public eExpandButtonType ExpandButtonType { get; set; } = eExpandButtonType.Triangle;
-        public Image ExpandButtonImage { get; set; }
-        public Image CollapseButtonImage { get; set; }
         public bool MultiSelect { get; set; }
         public eMultiSelectRule MultiSelectRule { get; set; }
         public bool FullRowSelect { get; set; } = true;
@@ -677,27 +589,17 @@ namespace DevComponents.AdvTree
         public bool DeepSort { get; set; }
         public string PathSeparator { get; set; } = "\\";
         public bool CellEdit { get; set; }
-        public bool CheckBoxImageChecked2 { get; set; }
         public NodeConnector NodesConnector { get; set; }
         public NodeConnector RootConnector { get; set; }
         public ElementStyle NodeStyle { get; set; }
-        public ElementStyle NodeStyleSelected { get; set; }
         public ElementStyle CellStyleDefault { get; set; }
-        public ElementStyle CellStyleSelected { get; set; }
         public ElementStyleCollection Styles { get; } = new ElementStyleCollection();
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eColorSchemeStyle ColorSchemeStyle { get; set; }
         public eView View { get; set; }
         public string LicenseKey { get; set; }
-        public bool AutoScroll { get; set; } = true;
-        public bool DisplayRootNode2 { get; set; }
         public bool HotTracking { get; set; }
-        public bool KeyboardSearchEnabled { get; set; } = true;
-        public bool ExpandButtonSize2 { get; set; }
         public bool AntiAlias { get; set; }
-        public bool ShowFocusRectangle { get; set; }
-        public int NodeSpacing { get; set; }
-        public bool IsUpdateSuspended { get { return _updateCount > 0; } }
         public override string Text { get { return base.Text; } set { base.Text = value; } }
 
         /// <summary>The (first) selected node; setting it selects that node only.</summary>
@@ -706,15 +608,7 @@ namespace DevComponents.AdvTree
             get { return _selected.Count > 0 ? _selected[0] : null; }
             set { SelectNode(value, eTreeAction.Code); }
         }
-        /// <summary>A snapshot of the selected nodes.</summary>
-        public NodeCollection SelectedNodes
-        {
-            get { var c = new NodeCollection(); foreach (var n in _selected) c.AddWithoutOwnership(n); return c; }
-        }
-        internal List<Node> SelectedNodesInternal { get { return _selected; } }
         public int SelectedIndex { get { var n = SelectedNode; return n == null ? -1 : n.Index; } set { if (value >= 0 && value < _nodes.Count) SelectedNode = _nodes[value]; } }
-        internal Node EditingNode { get { return _editCell == null ? null : _editCell.Parent; } }
-        public bool IsCellEditing { get { return _editCell != null; } }
         #endregion
 
         void ISupportInitialize.BeginInit() { BeginUpdate(); }
@@ -745,7 +639,7 @@ namespace DevComponents.AdvTree
         }
 
         #region selection
-        public void SelectNode(Node node, eTreeAction action)
+        internal void SelectNode(Node node, eTreeAction action)
         {
             if (node != null && node.TreeControl != this) node = null;
             var current = SelectedNode;
@@ -799,12 +693,9 @@ namespace DevComponents.AdvTree
             RaiseSelectionEvents(node, action);
         }
 
-        public void ClearAndSelect2() { }
         #endregion
 
         #region events raised by nodes
-        internal bool RaiseBeforeExpand(Node n, eTreeAction a) { var args = new AdvTreeNodeCancelEventArgs(a, n); var h = BeforeExpand; if (h != null) h(this, args); return !args.Cancel; }
-        internal bool RaiseBeforeCollapse(Node n, eTreeAction a) { var args = new AdvTreeNodeCancelEventArgs(a, n); var h = BeforeCollapse; if (h != null) h(this, args); return !args.Cancel; }
         internal void RaiseAfterExpand(Node n, eTreeAction a) { var h = AfterExpand; if (h != null) h(this, new AdvTreeNodeEventArgs(a, n)); }
         internal void RaiseAfterCollapse(Node n, eTreeAction a)
         {
@@ -857,9 +748,6 @@ namespace DevComponents.AdvTree
         {
             return AllNodes(_nodes).FirstOrDefault(n => string.Equals(n.Text, text, ignoreCase ? StringComparison.CurrentCultureIgnoreCase : StringComparison.CurrentCulture));
         }
-        public Node FindNodeByName(string name) { return AllNodes(_nodes).FirstOrDefault(n => n.Name == name); }
-        public Node FindNodeByDataKey(object key) { return AllNodes(_nodes).FirstOrDefault(n => Equals(n.DataKey, key)); }
-        public Node FindNodeByBindingIndex2(int index) { return null; }
         private static IEnumerable<Node> AllNodes(NodeCollection nodes)
         {
             foreach (var n in nodes.ToArray())
@@ -869,7 +757,6 @@ namespace DevComponents.AdvTree
             }
         }
         public void ExpandAll() { BeginUpdate(); try { foreach (var n in _nodes.ToArray()) n.ExpandAll(); } finally { EndUpdate(); } }
-        public void CollapseAll() { BeginUpdate(); try { foreach (var n in _nodes.ToArray()) n.CollapseAll(); } finally { EndUpdate(); } }
 
         /// <summary>The node on the row at the given client point, or null.</summary>
         public Node GetNodeAt(Point p) { return GetNodeAt(p.X, p.Y); }
@@ -879,7 +766,7 @@ namespace DevComponents.AdvTree
             var r = RowAt(y);
             return r == null ? null : r.Node;
         }
-        public Cell GetCellAt(int x, int y)
+        internal Cell GetCellAt(int x, int y)
         {
             EnsureLayout();
             var r = RowAt(y);
@@ -1039,17 +926,6 @@ namespace DevComponents.AdvTree
         }
 
         private Row RowOf(Node n) { return _rows.FirstOrDefault(r => r.Node == n); }
-
-        internal Node RowAfter(Node n, int delta)
-        {
-            EnsureLayout();
-            int i = _rows.FindIndex(r => r.Node == n);
-            if (i < 0) return null;
-            i += delta;
-            return i >= 0 && i < _rows.Count ? _rows[i].Node : null;
-        }
-
-        internal bool IsNodeShown(Node n) { EnsureLayout(); return RowOf(n) != null; }
 
         internal Rectangle GetNodeBounds(Node n)
         {
@@ -1318,7 +1194,7 @@ namespace DevComponents.AdvTree
         private void ToggleCheck(Cell cell, eTreeAction action)
         {
             var newState = cell.CheckState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
-            var args = new AdvTreeCellBeforeCheckEventArgs(action, cell, newState);
+            var args = new AdvTreeCellBeforeCheckEventArgs(action, cell);
             var b = BeforeCheck; if (b != null) b(this, args);
             if (args.Cancel) return;
             cell.CheckState = newState;
@@ -1344,11 +1220,6 @@ namespace DevComponents.AdvTree
                         DoDragDrop(data, DragDropEffects.Copy | DragDropEffects.Move | DragDropEffects.Scroll);
                     }
                 }
-            }
-            else if (e.Button == MouseButtons.None)
-            {
-                var row = RowAt(e.Y);
-                if (row != null) { var h = NodeMouseMove; if (h != null) h(this, new TreeNodeMouseEventArgs(row.Node, e.Button, 0, 0, e.X, e.Y)); }
             }
         }
 
@@ -1454,14 +1325,9 @@ namespace DevComponents.AdvTree
             var target = GetNodeAt(PointToClient(new Point(drgevent.X, drgevent.Y)));
             if (target == null || target == node || IsDescendant(target, node)) return;
             bool copy = DragDropNodeCopyEnabled && drgevent.Effect == DragDropEffects.Copy;
-            var args = new TreeDragDropEventArgs(eTreeAction.Mouse, node, node.Parent, target, copy);
-            var b = BeforeNodeDrop; if (b != null) b(this, args);
-            if (args.Cancel || args.NewParentNode == null) return;
-            var moved = args.IsCopy ? node.DeepCopy() : node;
-            if (!args.IsCopy) node.Remove();
-            if (args.InsertPosition >= 0 && args.InsertPosition <= args.NewParentNode.Nodes.Count) args.NewParentNode.Nodes.Insert(args.InsertPosition, moved);
-            else args.NewParentNode.Nodes.Add(moved);
-            var a = AfterNodeDrop; if (a != null) a(this, new TreeDragDropEventArgs(eTreeAction.Mouse, moved, args.OldParentNode, args.NewParentNode, args.IsCopy));
+            var moved = copy ? node.DeepCopy() : node;
+            if (!copy) node.Remove();
+            target.Nodes.Add(moved);
         }
         #endregion
 
@@ -1471,9 +1337,6 @@ namespace DevComponents.AdvTree
             EndCellEdit(false);
             if (node == null || cellIndex < 0 || cellIndex >= node.Cells.Count) return;
             var cell = node.Cells[cellIndex];
-            var args = new CellEditEventArgs(cell, eTreeAction.Code, cell.Text);
-            var h = BeforeCellEdit; if (h != null) h(this, args);
-            if (args.Cancel) return;
             EnsureNodeVisible(node);
             EnsureLayout();
             var b = cell.Bounds;
@@ -1505,13 +1368,8 @@ namespace DevComponents.AdvTree
             {
                 var args = new CellEditEventArgs(cell, eTreeAction.Keyboard, text);
                 var h = CellEditEnding; if (h != null) h(this, args);
-                if (!args.Cancel)
-                {
-                    cell.Text = args.NewText;
-                    var a = AfterCellEdit; if (a != null) a(this, args);
-                }
+                if (!args.Cancel) cell.Text = args.NewText;
             }
-            var c = AfterCellEditComplete; if (c != null) c(this, EventArgs.Empty);
             if (CanFocus) Focus();
         }
         #endregion

@@ -15,7 +15,7 @@ using System.Windows.Forms;
 namespace DevComponents.DotNetBar
 {
     /// <summary>A toolbar, status bar, or dock window with tabs.</summary>
-    [ToolboxItem(true), DefaultEvent("ItemClick")]
+    [ToolboxItem(true)]
     public class Bar : Control, IItemHost, ISupportInitialize
     {
         private readonly SubItemsCollection _items;
@@ -35,7 +35,6 @@ namespace DevComponents.DotNetBar
             _strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = false, CanOverflow = true, RenderMode = ToolStripRenderMode.System };
             _tabs = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = false, RenderMode = ToolStripRenderMode.System, Visible = false };
             _caption = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText, Visible = false };
-            _strip.ItemClicked += (s, e) => { var item = e.ClickedItem.Tag as BaseItem; var h = ItemClick; if (h != null && item != null) h(item, EventArgs.Empty); };
             Controls.Add(_strip);
             Controls.Add(_tabs);
             Controls.Add(_caption);
@@ -43,14 +42,9 @@ namespace DevComponents.DotNetBar
             SetStyle(ControlStyles.ResizeRedraw, true);
         }
 
-        public event EventHandler ItemClick;
-        public event DockTabChangeEventHandler DockTabChange;
-
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public SubItemsCollection Items { get { return _items; } }
         public ImageList Images { get; set; }
-        public ImageList ImagesMedium { get; set; }
-        public ImageList ImagesLarge { get; set; }
         ImageList IItemHost.GetImages() { return Images; }
 
         public eLayoutType LayoutType { get { return _layoutType; } set { _layoutType = value; Rebuild(); } }
@@ -59,7 +53,6 @@ namespace DevComponents.DotNetBar
         public eDockSide DockSide { get; set; }
         public eGrabHandleStyle GrabHandleStyle { get; set; }
         public eTabStripAlignment DockTabAlignment { get; set; } = eTabStripAlignment.Bottom;
-        public eTabStripStyle DockTabStripStyle { get; set; }
         public bool AlwaysDisplayDockTab { get; set; }
         public bool AntiAlias { get; set; }
         public bool AutoHide { get; set; }
@@ -70,28 +63,18 @@ namespace DevComponents.DotNetBar
         public bool CanDockLeft { get; set; } = true;
         public bool CanDockRight { get; set; } = true;
         public bool CanDockTop { get; set; } = true;
-        public bool CanDockTab { get; set; } = true;
         public bool CanHide { get; set; }
         public bool CanMove { get; set; } = true;
-        public bool CanUndock { get; set; } = true;
         public bool CloseSingleTab { get; set; }
         public bool Stretch { get; set; }
         public bool TabNavigation { get; set; }
-        public bool RoundCorners { get; set; }
-        public bool WrapItemsDock { get; set; }
-        public bool WrapItemsFloat { get; set; }
         public bool MenuBar { get; set; }
-        public bool SingleLineColor { get; set; }
         public int ItemSpacing { get; set; }
-        public int DockLine { get; set; }
-        public int DockOffset { get; set; }
         public int PaddingLeft { get; set; }
         public int PaddingRight { get; set; }
         public int PaddingTop { get; set; }
         public int PaddingBottom { get; set; }
-        public eOrientation DockOrientation { get; set; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
-        public ColorScheme ColorScheme { get; } = new ColorScheme();
         public string LicenseKey { get; set; }
 
         private bool IsDockContainer { get { return _layoutType == eLayoutType.DockContainer || _items.OfType<DockContainerItem>().Any(); } }
@@ -132,21 +115,13 @@ namespace DevComponents.DotNetBar
             set
             {
                 if (value != null && !_items.Contains(value)) return;
-                var old = Effective;
                 _selected = value;
                 _selectedIndexPending = -1;
-                if (old != value)
-                {
-                    var h = DockTabChange;
-                    if (h != null) h(this, new DockTabChangeEventArgs(old, value));
-                }
                 Rebuild();
             }
         }
 
         public void RecalcLayout() { Rebuild(); }
-        public void RecalcSize() { Rebuild(); }
-        public void CloseDockTab(DockContainerItem item) { if (item != null) item.Visible = false; }
 
         void ISupportInitialize.BeginInit() { _initCount++; }
         void ISupportInitialize.EndInit() { if (--_initCount == 0) Rebuild(); }
@@ -296,53 +271,12 @@ namespace DevComponents.DotNetBar
         protected override Size DefaultSize { get { return new Size(200, 25); } }
     }
 
-    public delegate void DockTabChangeEventHandler(object sender, DockTabChangeEventArgs e);
-    public class DockTabChangeEventArgs : EventArgs
-    {
-        public DockTabChangeEventArgs(DockContainerItem oldTab, DockContainerItem newTab) { OldTab = oldTab; NewTab = newTab; }
-        public DockContainerItem OldTab { get; private set; }
-        public DockContainerItem NewTab { get; private set; }
-    }
-
-    /// <summary>Colour scheme of a bar (kept, not drawn with).</summary>
-    public class ColorScheme
-    {
-        public eDotNetBarStyle Style { get; set; }
-        public Color BarBackground { get; set; } = SystemColors.Control;
-        public Color BarBackground2 { get; set; } = SystemColors.Control;
-        public Color ItemText { get; set; } = SystemColors.ControlText;
-        public Color PanelBackground { get; set; } = SystemColors.Control;
-        public Color PanelBackground2 { get; set; } = SystemColors.Control;
-        public Color PanelText { get; set; } = SystemColors.ControlText;
-        public Color PanelBorder { get; set; } = SystemColors.ControlDark;
-    }
-
     /// <summary>Holds popup items (never shown itself); ButtonItem.PopupMenu shows an item's sub items.</summary>
     [ToolboxItem(true)]
     public class ContextMenuBar : Bar
     {
-        private readonly Dictionary<Control, BaseItem> _menus = new Dictionary<Control, BaseItem>();
         public ContextMenuBar() { base.Visible = false; }
         protected override void SetVisibleCore(bool value) { base.SetVisibleCore(false); }
-
-        /// <summary>Shows the item's sub items when the control is right-clicked.</summary>
-        public void SetContextMenuEx(Control control, BaseItem menu)
-        {
-            if (control == null) return;
-            if (!_menus.ContainsKey(control)) control.MouseUp += Control_MouseUp;
-            if (menu == null) { _menus.Remove(control); control.MouseUp -= Control_MouseUp; }
-            else _menus[control] = menu;
-        }
-        public BaseItem GetContextMenuEx(Control control) { BaseItem b; return control != null && _menus.TryGetValue(control, out b) ? b : null; }
-
-        private void Control_MouseUp(object sender, MouseEventArgs e)
-        {
-            if (e.Button != MouseButtons.Right) return;
-            BaseItem item;
-            if (!_menus.TryGetValue((Control)sender, out item)) return;
-            var b = item as ButtonItem;
-            if (b != null) b.PopupMenu(Control.MousePosition);
-        }
     }
 
     /// <summary>An edge (or the centre) of a form where bars dock.</summary>
@@ -354,9 +288,8 @@ namespace DevComponents.DotNetBar
         public DockSite() { }
         public DocumentDockContainer DocumentDockContainer { get; set; }
         public eDotNetBarStyle Style { get; set; }
-        public bool NeedsLayout { get; set; }
 
-        public Bar[] Bars { get { return Controls.OfType<Bar>().ToArray(); } }
+        internal Bar[] Bars { get { return Controls.OfType<Bar>().ToArray(); } }
 
         protected override void OnControlAdded(ControlEventArgs e)
         {
@@ -435,8 +368,6 @@ namespace DevComponents.DotNetBar
     /// <summary>Layout record of the bars in a document dock site.</summary>
     public abstract class DocumentBaseContainer
     {
-        public Rectangle LayoutBounds { get; set; }
-        public Rectangle DisplayBounds { get; set; }
         public Size MinimumSize { get; set; }
         public bool Visible { get; set; } = true;
     }
@@ -445,7 +376,7 @@ namespace DevComponents.DotNetBar
     {
         public DocumentBarContainer() { }
         public DocumentBarContainer(Bar bar) { Bar = bar; }
-        public DocumentBarContainer(Bar bar, int width, int height) { Bar = bar; LayoutBounds = new Rectangle(0, 0, width, height); }
+        public DocumentBarContainer(Bar bar, int width, int height) { Bar = bar; }
         public Bar Bar { get; set; }
     }
 
@@ -457,7 +388,7 @@ namespace DevComponents.DotNetBar
             if (documents != null) Documents.AddRange(documents);
             Orientation = orientation;
         }
-        public DocumentDockContainer(int width, int height) { LayoutBounds = new Rectangle(0, 0, width, height); }
+        public DocumentDockContainer(int width, int height) { }
         public List<DocumentBaseContainer> Documents { get; } = new List<DocumentBaseContainer>();
         public eOrientation Orientation { get; set; }
     }
@@ -484,25 +415,10 @@ namespace DevComponents.DotNetBar
         public bool EnableFullSizeDock { get; set; } = true;
         public string LicenseKey { get; set; }
         public Form ParentForm { get; set; }
-        public UserControl ParentUserControl { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public bool UseGlobalColorScheme { get; set; }
-        public bool ShowCustomizeContextMenu { get; set; } = true;
-        public bool AlwaysShowFullMenus { get; set; }
         public ImageList Images { get; set; }
-        public ImageList ImagesLarge { get; set; }
-        public ImageList ImagesMedium { get; set; }
-        public ColorScheme ColorScheme { get; } = new ColorScheme();
 
-        /// <summary>The bars on the manager's dock sites.</summary>
-        public Bar[] Bars
-        {
-            get
-            {
-                return new[] { BottomDockSite, TopDockSite, LeftDockSite, RightDockSite, FillDockSite, ToolbarBottomDockSite, ToolbarTopDockSite, ToolbarLeftDockSite, ToolbarRightDockSite }
-                    .Where(s => s != null).Distinct().SelectMany(s => s.Bars).ToArray();
-            }
-        }
         public void SuspendLayout() { }
         public void ResumeLayout() { }
     }
@@ -519,12 +435,8 @@ namespace DevComponents.DotNetBar
         public ItemStyle StyleMouseOver { get; } = new ItemStyle();
         public ItemStyle StyleMouseDown { get; } = new ItemStyle();
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
-        public ColorScheme ColorScheme { get; } = new ColorScheme();
         public Color CanvasColor { get; set; } = SystemColors.Control;
         public bool AntiAlias { get; set; }
-        public bool DisabledBackColor { get; set; }
-        public bool MarkupUsesStyleAlignment { get; set; }
-        public bool ShowFocusRectangle { get; set; }
 
         [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
         public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }
@@ -591,31 +503,19 @@ namespace DevComponents.DotNetBar
             _title.Click += (s, e) => { if (ExpandOnTitleClick) Expanded = !Expanded; };
             Controls.Add(_title);
         }
-        public event ExpandChangeEventHandler ExpandedChanging;
-        public event ExpandChangeEventHandler ExpandedChanged;
         public ItemStyle TitleStyle { get; } = new ItemStyle();
         public ItemStyle TitleStyleMouseOver { get; } = new ItemStyle();
         public string TitleText { get { return _title.Text; } set { _title.Text = Markup.Strip(value); } }
-        public int TitleHeight { get { return _title.Height; } set { _title.Height = value; } }
-        public bool ExpandOnTitleClick { get; set; } = true;
-        public bool ShowFocusRectangle { get; set; }
-        public bool HideControlsWhenCollapsed { get; set; }
-        public eCollapseDirection CollapseDirection { get; set; }
-        public eTitleButtonAlignment ExpandButtonAlignment { get; set; }
-        public bool ExpandButtonVisible { get; set; } = true;
+        internal bool ExpandOnTitleClick { get; set; } = true;
         public bool Expanded
         {
             get { return _expanded; }
             set
             {
                 if (_expanded == value) return;
-                var args = new ExpandedChangeEventArgs(eEventSource.Code, value);
-                var h = ExpandedChanging; if (h != null) h(this, args);
-                if (args.Cancel) return;
                 _expanded = value;
                 if (!value) { _expandedHeight = Height; Height = _title.Height; }
                 else if (_expandedHeight > 0) Height = _expandedHeight;
-                var h2 = ExpandedChanged; if (h2 != null) h2(this, args);
             }
         }
         protected override void OnControlAdded(ControlEventArgs e)
@@ -629,17 +529,6 @@ namespace DevComponents.DotNetBar
             var fc = TitleStyle.ForeColor.GetColor(); if (!fc.IsEmpty) _title.ForeColor = fc;
             base.OnLayout(levent);
         }
-    }
-
-    public enum eCollapseDirection { BottomToTop, TopToBottom, LeftToRight, RightToLeft }
-    public enum eTitleButtonAlignment { Left, Right }
-    public delegate void ExpandChangeEventHandler(object sender, ExpandedChangeEventArgs e);
-    public class ExpandedChangeEventArgs : EventArgs
-    {
-        public ExpandedChangeEventArgs(eEventSource source, bool newExpandedValue) { EventSource = source; NewExpandedValue = newExpandedValue; }
-        public eEventSource EventSource { get; private set; }
-        public bool NewExpandedValue { get; private set; }
-        public bool Cancel { get; set; }
     }
 
     /// <summary>The ribbon: a strip with the File button and the tabs, and the selected tab's panel.</summary>
@@ -661,9 +550,6 @@ namespace DevComponents.DotNetBar
             Controls.Add(_strip);
         }
 
-        public event EventHandler SelectedRibbonTabChanged;
-        public event EventHandler ExpandedChanged;
-
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public SubItemsCollection Items { get { return _items; } }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -671,26 +557,13 @@ namespace DevComponents.DotNetBar
         ImageList IItemHost.GetImages() { return Images; }
         public ImageList Images { get; set; }
         public eDotNetBarStyle Style { get; set; }
-        public bool CaptionVisible { get; set; }
-        public bool AutoExpand { get; set; } = true;
         public bool CanCustomize { get; set; } = true;
-        public bool MdiSystemItemVisible { get; set; }
-        public bool UseCustomizeDialog { get; set; }
-        public bool EnableQatPlacement { get; set; }
-        public bool FadeEffect { get; set; }
-        public bool AllowDrop2 { get; set; }
         public string LicenseKey { get; set; }
-        public RibbonLocalization SystemText { get; } = new RibbonLocalization();
         public string TitleText { get; set; }
         public bool ContainerControlProcessDialogKey { get; set; }
         public int TabGroupHeight { get; set; }
-        public int TabStripFont2 { get; set; }
         public Font KeyTipsFont { get; set; }
-        public Font TabStripFont { get; set; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
-        public ElementStyle CaptionStyle { get; } = new ElementStyle();
-        public ContextMenuBar GlobalContextMenuBar { get; set; }
-        public int CollapsedHeight { get { return StripHeight; } }
 
         public bool Expanded
         {
@@ -699,11 +572,10 @@ namespace DevComponents.DotNetBar
             {
                 if (_expanded == value) return;
                 _expanded = value; PerformLayout();
-                var h = ExpandedChanged; if (h != null) h(this, EventArgs.Empty);
             }
         }
 
-        public RibbonTabItem SelectedRibbonTabItem
+        internal RibbonTabItem SelectedRibbonTabItem
         {
             get { return _selectedTab; }
             set
@@ -713,7 +585,6 @@ namespace DevComponents.DotNetBar
                 foreach (var t in _items.OfType<RibbonTabItem>()) if (t != value && t.Checked) t.Checked = false;
                 if (!value.Checked) value.Checked = true;
                 ShowSelectedPanel();
-                var h = SelectedRibbonTabChanged; if (h != null) h(this, EventArgs.Empty);
             }
         }
 
@@ -806,27 +677,6 @@ namespace DevComponents.DotNetBar
         protected override Size DefaultSize { get { return new Size(600, 150); } }
     }
 
-    /// <summary>Texts of the ribbon's own commands (kept).</summary>
-    [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class RibbonLocalization
-    {
-        public string MaximizeRibbonText { get; set; } = "&Maximize the Ribbon";
-        public string MinimizeRibbonText { get; set; } = "Mi&nimize the Ribbon";
-        public string QatAddItemText { get; set; } = "&Add to Quick Access Toolbar";
-        public string QatCustomizeMenuLabel { get; set; } = "<b>Customize Quick Access Toolbar</b>";
-        public string QatCustomizeText { get; set; } = "&Customize Quick Access Toolbar...";
-        public string QatDialogAddButton { get; set; } = "&Add >>";
-        public string QatDialogCancelButton { get; set; } = "Cancel";
-        public string QatDialogCaption { get; set; } = "Customize Quick Access Toolbar";
-        public string QatDialogCategoriesLabel { get; set; } = "&Choose commands from:";
-        public string QatDialogOkButton { get; set; } = "OK";
-        public string QatDialogPlacementCheckbox { get; set; } = "&Place Quick Access Toolbar below the Ribbon";
-        public string QatDialogRemoveButton { get; set; } = "&Remove";
-        public string QatPlaceAboveRibbonText { get; set; } = "&Place Quick Access Toolbar above the Ribbon";
-        public string QatPlaceBelowRibbonText { get; set; } = "&Place Quick Access Toolbar below the Ribbon";
-        public string QatRemoveItemText { get; set; } = "&Remove from Quick Access Toolbar";
-    }
-
     /// <summary>The panel of a ribbon tab, holding its RibbonBars.</summary>
     [ToolboxItem(false)]
     public class RibbonPanel : Panel
@@ -837,7 +687,6 @@ namespace DevComponents.DotNetBar
         public ElementStyle StyleMouseOver { get; } = new ElementStyle();
         public ElementStyle StyleMouseDown { get; } = new ElementStyle();
         public RibbonTabItem RibbonTabItem { get; set; }
-        public bool CanvasColor2 { get; set; }
         public Color CanvasColor { get; set; }
     }
 
@@ -856,30 +705,20 @@ namespace DevComponents.DotNetBar
             _items = new SubItemsCollection(this);
             _strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = false, RenderMode = ToolStripRenderMode.System, ImageScalingSize = new Size(32, 32) };
             _title = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleCenter };
-            _strip.ItemClicked += (s, e) => { var item = e.ClickedItem.Tag as BaseItem; var h = ItemClick; if (h != null && item != null) h(item, EventArgs.Empty); };
             Controls.Add(_strip);
             Controls.Add(_title);
         }
 
-        public event EventHandler ItemClick;
-        public event EventHandler DialogLauncherClick;
-
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public SubItemsCollection Items { get { return _items; } }
         public ImageList Images { get; set; }
-        public ImageList ImagesLarge { get; set; }
-        public ImageList ImagesMedium { get; set; }
         ImageList IItemHost.GetImages() { return Images; }
         public eDotNetBarStyle Style { get; set; }
         public bool AutoOverflowEnabled { get; set; }
         public bool ContainerControlProcessDialogKey { get; set; }
-        public bool DialogLauncherVisible { get; set; }
-        public bool TitleVisible { get { return _title.Visible; } set { _title.Visible = value; } }
-        public bool AutoSizeItems { get; set; } = true;
         public eOrientation LayoutOrientation { get; set; }
         public int ItemSpacing { get; set; }
         public bool HorizontalItemAlignment { get; set; }
-        public bool ResizeItemsToFit { get; set; }
         public string LicenseKey { get; set; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public ElementStyle BackgroundMouseOverStyle { get; } = new ElementStyle();
@@ -954,7 +793,6 @@ namespace DevComponents.DotNetBar
         }
 
         public event CrumBarSelectionEventHandler SelectedItemChanging;
-        public event CrumBarSelectionEventHandler SelectedItemChanged;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public SubItemsCollection Items { get { return _items; } }
@@ -967,7 +805,7 @@ namespace DevComponents.DotNetBar
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         [Browsable(true)] public override bool AutoSize { get { return base.AutoSize; } set { base.AutoSize = value; } }
 
-        /// <summary>The selected item; setting it raises SelectedItemChanging (which may cancel) and SelectedItemChanged.</summary>
+        /// <summary>The selected item; setting it raises SelectedItemChanging (which may cancel).</summary>
         public CrumbBarItem SelectedItem
         {
             get { return _selected; }
@@ -979,14 +817,7 @@ namespace DevComponents.DotNetBar
                 if (args.Cancel) return;
                 _selected = value;
                 RebuildPath();
-                var h2 = SelectedItemChanged; if (h2 != null) h2(this, args);
             }
-        }
-
-        /// <summary>The selected item's path (texts joined by PathSeparator).</summary>
-        public string GetSelectedPath()
-        {
-            return string.Join(PathSeparator, PathTo(_selected).Select(i => Markup.Strip(i.Text)));
         }
 
         void IItemHost.OnItemsChanged() { RebuildPath(); }

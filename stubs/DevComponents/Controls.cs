@@ -22,13 +22,10 @@ namespace DevComponents.DotNetBar
         public eDotNetBarStyle Style { get; set; }
         public eButtonStyle ButtonStyle { get; set; }
         public eImagePosition ImagePosition { get; set; }
-        public eShortcut Shortcut { get; set; }
         public bool AutoExpandOnClick { get; set; }
         public bool Checked { get; set; }
-        public bool AutoCheckOnClick { get; set; }
         public string Tooltip { get; set; }
         public string OptionGroup { get; set; }
-        public bool FocusCuesEnabled { get; set; } = true;
         public SubItemsCollection SubItems { get { return _popupOwner.SubItems; } }
         private readonly ButtonItem _popupOwner = new ButtonItem();
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
@@ -54,16 +51,12 @@ namespace DevComponents.DotNetBar
         public StringAlignment TextLineAlignment { get { return _lineAlignment; } set { _lineAlignment = value; Invalidate(); } }
         public StringAlignment TextAlignment { get { return _alignment; } set { _alignment = value; Invalidate(); } }
         public bool WordWrap { get; set; }
-        public Color SingleLineColor { get; set; }
         public eBorderSide BorderSide { get; set; }
-        public eBorderType BorderType { get; set; }
         public int PaddingLeft { get; set; }
         public int PaddingRight { get; set; }
         public int PaddingTop { get; set; }
         public int PaddingBottom { get; set; }
         public bool AntiAlias { get; set; }
-        public bool ShowFocusRectangle { get; set; }
-        public Image Symbol { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public override string Text
         {
@@ -119,20 +112,16 @@ namespace DevComponents.DotNetBar
         public string Tooltip { get; set; }
         public Color BackColor { get; set; }
         public Color BackColor2 { get; set; }
-        public eTabItemColor PredefinedColor { get; set; }
         public Control AttachedControl
         {
             get { return _attached; }
             set { _attached = value; var p = value as TabControlPanel; if (p != null && p.TabItem != this) p.TabItem = this; Changed(); }
         }
         [Browsable(false)] public TabControl Parent { get; internal set; }
-        public bool IsSelected { get { return Parent != null && Parent.SelectedTab == this; } }
         internal void RaiseClick() { var h = Click; if (h != null) h(this, EventArgs.Empty); }
         private void Changed() { if (Parent != null) Parent.RefreshTabs(); }
         public override string ToString() { return Markup.Strip(_text); }
     }
-
-    public enum eTabItemColor { Default, Blue, Yellow, Green, Red, Purple, Cyan, Orange, Magenta }
 
     public class TabsCollection : Collection<TabItem>
     {
@@ -162,21 +151,14 @@ namespace DevComponents.DotNetBar
         }
 
         public event EventHandler SelectedTabChanged;
-        public event TabStripTabChangingEventHandler SelectedTabChanging;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public TabsCollection Tabs { get { return _tabs; } }
         public eTabStripStyle Style { get; set; }
         public eTabLayoutType TabLayoutType { get; set; }
-        public eTabStripAlignment TabAlignment { get; set; }
         public bool CanReorderTabs { get; set; }
         public bool CloseButtonVisible { get; set; }
-        public bool AutoCloseTabs { get; set; }
-        public bool ThemeAware { get; set; }
-        public bool FixedTabSize2 { get; set; }
-        public Size FixedTabSize { get; set; }
         public ImageList ImageList { get; set; }
-        public Color ColorScheme2 { get; set; }
         public Font SelectedTabFont { get { return _selectedFont; } set { _selectedFont = value; RefreshTabs(); } }
         public TabItem SelectedTab
         {
@@ -184,9 +166,6 @@ namespace DevComponents.DotNetBar
             set
             {
                 if (value == _selected) return;
-                var args = new TabStripTabChangingEventArgs(_selected, value, eEventSource.Code);
-                var h = SelectedTabChanging; if (h != null) h(this, args);
-                if (args.Cancel) return;
                 _selected = value;
                 RefreshTabs();
                 var h2 = SelectedTabChanged; if (h2 != null) h2(this, EventArgs.Empty);
@@ -199,16 +178,6 @@ namespace DevComponents.DotNetBar
         }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { RefreshTabs(); }
-
-        public TabItem CreateTab(string text)
-        {
-            var panel = new TabControlPanel { Dock = DockStyle.Fill };
-            var tab = new TabItem { Text = text, AttachedControl = panel };
-            panel.TabItem = tab;
-            Controls.Add(panel);
-            _tabs.Add(tab);
-            return tab;
-        }
 
         internal void RefreshTabs()
         {
@@ -255,16 +224,6 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public delegate void TabStripTabChangingEventHandler(object sender, TabStripTabChangingEventArgs e);
-    public class TabStripTabChangingEventArgs : EventArgs
-    {
-        public TabStripTabChangingEventArgs(TabItem oldTab, TabItem newTab, eEventSource source) { OldTab = oldTab; NewTab = newTab; EventSource = source; }
-        public TabItem OldTab { get; private set; }
-        public TabItem NewTab { get; private set; }
-        public eEventSource EventSource { get; private set; }
-        public bool Cancel { get; set; }
-    }
-
     /// <summary>The panel of a tab.</summary>
     [ToolboxItem(false)]
     public class TabControlPanel : PanelEx
@@ -307,62 +266,31 @@ namespace DevComponents.DotNetBar
             _next.Click += (s, e) => NavigateNext();
             _finish.Click += (s, e) => { var a = new CancelEventArgs(); var h = FinishButtonClick; if (h != null) h(this, a); };
             _cancel.Click += (s, e) => { var a = new CancelEventArgs(); var h = CancelButtonClick; if (h != null) h(this, a); };
-            _help.Click += (s, e) => { var a = new CancelEventArgs(); var h = HelpButtonClick; if (h != null) h(this, a); };
             Controls.Add(_header);
             Controls.Add(_buttons);
         }
 
         public event WizardCancelPageChangeEventHandler WizardPageChanging;
-        public event WizardPageChangeEventHandler WizardPageChanged;
         public event CancelEventHandler FinishButtonClick;
         public event CancelEventHandler CancelButtonClick;
-        public event CancelEventHandler HelpButtonClick;
-        public event CancelEventHandler BackButtonClick;
-        public event CancelEventHandler NextButtonClick;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public WizardPageCollection WizardPages { get { return _pages; } }
-        public string BackButtonText { get { return _back.Text; } set { _back.Text = value; } }
-        public string NextButtonText { get { return _next.Text; } set { _next.Text = value; } }
         public string FinishButtonText { get { return _finish.Text; } set { _finish.Text = value; } }
         public string CancelButtonText { get { return _cancel.Text; } set { _cancel.Text = value; } }
-        public string HelpButtonText { get { return _help.Text; } set { _help.Text = value; } }
         public bool HelpButtonVisible { get { return _help.Visible; } set { _help.Visible = value; } }
-        public bool CancelButtonVisible { get { return _cancel.Visible; } set { _cancel.Visible = value; } }
-        public int BackButtonWidth { get; set; }
-        public int NextButtonWidth { get; set; }
-        public int FinishButtonWidth { get; set; }
-        public int CancelButtonWidth { get; set; }
         public int FinishButtonTabIndex { get; set; }
-        public int ButtonHeight { get; set; }
-        public int ButtonSpacingMajor { get; set; }
-        public int ButtonSpacingMinor { get; set; }
-        public bool FinishButtonAlwaysVisible { get; set; } = true;
-        public Image HeaderImage { get; set; }
-        public Size HeaderImageSize { get; set; }
-        public bool HeaderImageVisible { get; set; }
-        public int HeaderHeight { get { return _header.Height; } set { _header.Height = value; } }
-        public bool HeaderDescriptionVisible { get { return _description.Visible; } set { _description.Visible = value; } }
-        public Font HeaderCaptionFont { get { return _title.Font; } set { _title.Font = value; } }
-        public Font HeaderDescriptionFont { get { return _description.Font; } set { _description.Font = value; } }
-        public Color HeaderTitleForeColor { get { return _title.ForeColor; } set { _title.ForeColor = value; } }
-        public Color HeaderDescriptionForeColor { get { return _description.ForeColor; } set { _description.ForeColor = value; } }
-        public Color FooterHeight2 { get; set; }
-        public int FooterHeight { get { return _buttons.Height; } set { _buttons.Height = value; } }
+        internal bool FinishButtonAlwaysVisible { get; set; } = true;
         public ElementStyle HeaderStyle { get; } = new ElementStyle();
-        public ElementStyle FooterStyle { get; } = new ElementStyle();
-        public ElementStyle ButtonStyle2 { get; } = new ElementStyle();
         public eWizardStyle ButtonStyle { get; set; }
         public string LicenseKey { get; set; }
-        public Form FormCancelButton { get; set; }
-        public Form FormAcceptButton { get; set; }
 
         public WizardPage SelectedPage
         {
             get { return _selected; }
             set { if (value != null && value != _selected) ChangePage(value, eWizardPageChangeSource.Code); }
         }
-        public int SelectedPageIndex
+        internal int SelectedPageIndex
         {
             get { return _selected == null ? -1 : _pages.IndexOf(_selected); }
             set { if (value >= 0 && value < _pages.Count) SelectedPage = _pages[value]; }
@@ -371,16 +299,12 @@ namespace DevComponents.DotNetBar
         public void NavigateNext()
         {
             int i = SelectedPageIndex;
-            var args = new CancelEventArgs(); var h = NextButtonClick; if (h != null) h(this, args);
-            if (args.Cancel) return;
             var next = _pages.Skip(i + 1).FirstOrDefault();
             if (next != null) ChangePage(next, eWizardPageChangeSource.NextButton);
         }
 
-        public void NavigateBack()
+        internal void NavigateBack()
         {
-            var args = new CancelEventArgs(); var h = BackButtonClick; if (h != null) h(this, args);
-            if (args.Cancel) return;
             WizardPage back = _history.Count > 0 ? _history.Peek() : _pages.Take(Math.Max(0, SelectedPageIndex)).LastOrDefault();
             if (back != null && ChangePage(back, eWizardPageChangeSource.BackButton) && _history.Count > 0 && _history.Peek() == back) _history.Pop();
         }
@@ -390,14 +314,11 @@ namespace DevComponents.DotNetBar
             var old = _selected;
             var args = new WizardCancelPageChangeEventArgs(newPage, old, source);
             var h = WizardPageChanging; if (h != null) h(this, args);
-            if (old != null) old.OnBeforePageDisplayedChange(args);
             if (args.Cancel || args.NewPage == null) return false;
             newPage = args.NewPage;
             if (source == eWizardPageChangeSource.NextButton && old != null) _history.Push(old);
             _selected = newPage;
             ShowSelected();
-            var h2 = WizardPageChanged; if (h2 != null) h2(this, new WizardPageChangeEventArgs(newPage, old, source));
-            newPage.RaiseAfterPageDisplayed(source);
             return true;
         }
 
@@ -460,38 +381,24 @@ namespace DevComponents.DotNetBar
     {
         private eWizardButtonState _back, _next, _finish, _cancel;
         public WizardPage() { InteriorPage = true; }
-        public event WizardCancelPageChangeEventHandler BeforePageDisplayed;
-        public event WizardPageChangeEventHandler AfterPageDisplayed;
-        public event WizardCancelPageChangeEventHandler BeforePageHidden;
         public string PageTitle { get; set; } = "";
         public string PageDescription { get; set; } = "";
-        public string PageHeaderImage2 { get; set; }
-        public Image PageHeaderImage { get; set; }
         public bool InteriorPage { get; set; }
         public bool AntiAlias { get; set; }
         public ElementStyle Style { get; } = new ElementStyle();
         public ElementStyle StyleMouseOver { get; } = new ElementStyle();
         public ElementStyle StyleMouseDown { get; } = new ElementStyle();
-        public eWizardButtonState BackButtonEnabled { get { return _back; } set { _back = value; Refresh2(); } }
+        internal eWizardButtonState BackButtonEnabled { get { return _back; } set { _back = value; Refresh2(); } }
         public eWizardButtonState NextButtonEnabled { get { return _next; } set { _next = value; Refresh2(); } }
         public eWizardButtonState FinishButtonEnabled { get { return _finish; } set { _finish = value; Refresh2(); } }
-        public eWizardButtonState CancelButtonEnabled { get { return _cancel; } set { _cancel = value; Refresh2(); } }
-        public eWizardButtonState BackButtonVisible { get; set; }
-        public eWizardButtonState NextButtonVisible { get; set; }
-        public eWizardButtonState FinishButtonVisible { get; set; }
-        public eWizardButtonState CancelButtonVisible { get; set; }
+        internal eWizardButtonState CancelButtonEnabled { get { return _cancel; } set { _cancel = value; Refresh2(); } }
+        internal eWizardButtonState BackButtonVisible { get; set; }
+        internal eWizardButtonState NextButtonVisible { get; set; }
+        internal eWizardButtonState FinishButtonVisible { get; set; }
+        internal eWizardButtonState CancelButtonVisible { get; set; }
         public eWizardButtonState HelpButtonVisible { get; set; }
         [Browsable(false)] public Wizard Wizard { get; internal set; }
         private void Refresh2() { if (Wizard != null && Wizard.SelectedPage == this) Wizard.UpdateButtons(); }
-        internal void OnBeforePageDisplayedChange(WizardCancelPageChangeEventArgs e)
-        {
-            var h = BeforePageHidden; if (h != null) h(this, e);
-            if (e.NewPage != null) { var h2 = e.NewPage.BeforePageDisplayed; if (h2 != null) h2(e.NewPage, e); }
-        }
-        internal void RaiseAfterPageDisplayed(eWizardPageChangeSource source)
-        {
-            var h = AfterPageDisplayed; if (h != null) h(this, new WizardPageChangeEventArgs(this, null, source));
-        }
     }
 
     public delegate void WizardCancelPageChangeEventHandler(object sender, WizardCancelPageChangeEventArgs e);
@@ -502,14 +409,6 @@ namespace DevComponents.DotNetBar
         public WizardPage OldPage { get; private set; }
         public eWizardPageChangeSource PageChangeSource { get; private set; }
         public bool Cancel { get; set; }
-    }
-    public delegate void WizardPageChangeEventHandler(object sender, WizardPageChangeEventArgs e);
-    public class WizardPageChangeEventArgs : EventArgs
-    {
-        public WizardPageChangeEventArgs(WizardPage newPage, WizardPage oldPage, eWizardPageChangeSource source) { NewPage = newPage; OldPage = oldPage; PageChangeSource = source; }
-        public WizardPage NewPage { get; private set; }
-        public WizardPage OldPage { get; private set; }
-        public eWizardPageChangeSource PageChangeSource { get; private set; }
     }
 }
 
@@ -529,9 +428,7 @@ namespace DevComponents.DotNetBar.Controls
         public bool Enabled { get { return _enabled; } set { _enabled = value; OnChanged(); } }
         public string Text { get { return _text; } set { _text = value ?? ""; OnChanged(); } }
         public Image Image { get; set; }
-        public int DisplayPosition { get; set; }
         public string Tooltip { get; set; }
-        public eShortcut Shortcut { get; set; }
         public bool Checked { get; set; }
         public Control ItemReference { get; internal set; }
         private void OnChanged() { var h = Changed; if (h != null) h(this, EventArgs.Empty); }
@@ -596,33 +493,22 @@ namespace DevComponents.DotNetBar.Controls
     [ToolboxItem(true)]
     public class TextBoxX : TextBox
     {
-        private readonly InputButtonSettings _custom, _custom2, _clear;
+        private readonly InputButtonSettings _custom, _clear;
         public TextBoxX()
         {
             var buttons = new InputButtons(this);
             _custom = buttons.Add("...", (s, e) => OnButtonCustomClick(e));
-            _custom2 = buttons.Add("...", (s, e) => { var h = ButtonCustom2Click; if (h != null) h(this, e); });
             _clear = buttons.Add("×", (s, e) => Text = "");
         }
         public event EventHandler ButtonCustomClick;
-        public event EventHandler ButtonCustom2Click;
         protected virtual void OnButtonCustomClick(EventArgs e) { var h = ButtonCustomClick; if (h != null) h(this, e); }
         public ElementStyle Border { get; } = new ElementStyle();
         public InputButtonSettings ButtonCustom { get { return _custom; } }
-        public InputButtonSettings ButtonCustom2 { get { return _custom2; } }
         public InputButtonSettings ButtonClear { get { return _clear; } }
         public string WatermarkText { get; set; }
-        public bool WatermarkEnabled { get; set; } = true;
         public Color WatermarkColor { get; set; } = SystemColors.GrayText;
-        public Font WatermarkFont { get; set; }
-        public eWatermarkBehavior WatermarkBehavior { get; set; }
-        public Color FocusHighlightColor { get; set; }
-        public bool FocusHighlightEnabled { get; set; }
-        public Color DisabledBackColor { get; set; }
         public eDotNetBarStyle Style { get; set; }
     }
-
-    public enum eWatermarkBehavior { HideOnFocus, HideNonEmpty }
 
     /// <summary>A text box with a drop-down button that shows DropDownControl (if any).</summary>
     [ToolboxItem(true)]
@@ -634,29 +520,22 @@ namespace DevComponents.DotNetBar.Controls
         {
             _dropDown = new InputButtons(this).Add("▾", (s, e) => OnButtonDropDownClick(new CancelEventArgs()));
         }
-        public event CancelEventHandler ButtonDropDownClick;
-        public event EventHandler DropDownChange;
         public InputButtonSettings ButtonDropDown { get { return _dropDown; } }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public Control DropDownControl { get; set; }
-        public bool IsPopupOpen { get { return _popup != null && _popup.Visible; } }
-        public bool AutoCloseDropDown { get; set; } = true;
         protected virtual void OnButtonDropDownClick(CancelEventArgs e)
         {
-            var h = ButtonDropDownClick; if (h != null) h(this, e);
             if (e.Cancel || DropDownControl == null) return;
             ShowDropDown();
         }
-        public void ShowDropDown()
+        internal void ShowDropDown()
         {
             if (DropDownControl == null) return;
             CloseDropDown();
             _popup = new ToolStripDropDown { AutoClose = true };
             var host = new ToolStripControlHost(DropDownControl) { AutoSize = false, Size = DropDownControl.Size };
             _popup.Items.Add(host);
-            _popup.Closed += (s, e) => { var h = DropDownChange; if (h != null) h(this, EventArgs.Empty); };
             _popup.Show(this, new Point(0, Height));
-            var h2 = DropDownChange; if (h2 != null) h2(this, EventArgs.Empty);
         }
         public void CloseDropDown() { if (_popup != null && _popup.Visible) _popup.Close(); }
     }
@@ -685,17 +564,7 @@ namespace DevComponents.DotNetBar.Controls
         }
         public eDotNetBarStyle Style { get; set; }
         public string WatermarkText { get; set; }
-        public bool WatermarkEnabled { get; set; } = true;
         public Color WatermarkColor { get; set; }
-        public Font WatermarkFont { get; set; }
-        public eWatermarkBehavior WatermarkBehavior { get; set; }
-        public bool DisabledBackColor2 { get; set; }
-        public Color DisabledBackColor { get; set; }
-        public Color DisabledForeColor { get; set; }
-        public bool FocusCuesEnabled { get; set; } = true;
-        public bool RenderBorder { get; set; }
-        public bool PreventEnterBeep { get; set; }
-        public bool ItemHeight2 { get; set; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
     }
 
@@ -706,18 +575,8 @@ namespace DevComponents.DotNetBar.Controls
         public CheckBoxX() { }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eCheckBoxStyle CheckBoxStyle { get; set; }
-        public eCheckBoxPosition CheckBoxPosition { get; set; }
-        public object CheckValue { get; set; }
-        public object CheckValueChecked { get; set; } = "Y";
-        public object CheckValueUnchecked { get; set; } = "N";
-        public object CheckValueIndeterminate { get; set; }
-        public bool TextVisible { get; set; } = true;
-        public bool FocusCuesEnabled { get; set; } = true;
-        public bool EnableMarkup { get; set; } = true;
         public eDotNetBarStyle Style { get; set; }
     }
-
-    public enum eCheckBoxPosition { Left, Right, Top, Bottom }
 
     /// <summary>A masked text box with optional clear/custom buttons.</summary>
     [ToolboxItem(true)]
@@ -728,20 +587,16 @@ namespace DevComponents.DotNetBar.Controls
         {
             var buttons = new InputButtons(this);
             _custom = buttons.Add("...", (s, e) => { var h = ButtonCustomClick; if (h != null) h(this, e); });
-            _dropDown = buttons.Add("▾", (s, e) => { var h = ButtonDropDownClick; if (h != null) h(this, new CancelEventArgs()); });
-            _clear = buttons.Add("×", (s, e) => { Text = ""; var h = ButtonClearClick; if (h != null) h(this, new CancelEventArgs()); });
+            _dropDown = buttons.Add("▾", (s, e) => { });
+            _clear = buttons.Add("×", (s, e) => Text = "");
         }
         public event EventHandler ButtonCustomClick;
-        public event CancelEventHandler ButtonClearClick;
-        public event CancelEventHandler ButtonDropDownClick;
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public InputButtonSettings ButtonClear { get { return _clear; } }
         public InputButtonSettings ButtonCustom { get { return _custom; } }
         public InputButtonSettings ButtonDropDown { get { return _dropDown; } }
         public string WatermarkText { get; set; }
         public eDotNetBarStyle Style { get; set; }
-        public Color FocusHighlightColor { get; set; }
-        public bool FocusHighlightEnabled { get; set; }
     }
 
     /// <summary>A data grid view.</summary>
@@ -761,11 +616,6 @@ namespace DevComponents.DotNetBar.Controls
         }
         public bool HighlightSelectedColumnHeaders { get; set; } = true;
         public bool SelectAllSignVisible { get; set; } = true;
-        public bool PaintEnhancedSelection { get; set; } = true;
-        public bool UseCustomBackgroundColor { get; set; }
-        public bool EnableCellMerging { get; set; }
-        public bool AlwaysHideHorizontalScrollBar2 { get; set; }
-        public bool PaintTopLeftCell2 { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public object Value { get; set; }
     }
@@ -777,9 +627,6 @@ namespace DevComponents.DotNetBar.Controls
         public ListViewEx() { }
         public ElementStyle Border { get; } = new ElementStyle();
         public Font ColumnHeaderFont { get; set; }
-        public bool DisabledBackColor2 { get; set; }
-        public Color DisabledBackColor { get; set; }
-        public bool FullRowSelect2 { get; set; }
     }
 
     /// <summary>A progress bar showing its text.</summary>
@@ -789,14 +636,11 @@ namespace DevComponents.DotNetBar.Controls
         public ProgressBarX() { }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eDotNetBarStyle Style { get; set; }
-        public bool TextVisible { get; set; }
-        public eProgressItemType ProgressType { get; set; }
         public eProgressBarItemColor ColorTable { get; set; }
         [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
         public override string Text { get { return base.Text; } set { base.Text = value; } }
     }
 
-    public enum eProgressItemType { Standard, Marquee }
     public enum eProgressBarItemColor { Normal, Paused, Error }
 
     /// <summary>A message bar with an image and text (markup shown as plain text).</summary>
@@ -813,23 +657,16 @@ namespace DevComponents.DotNetBar.Controls
             _label = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, AutoEllipsis = true };
             _close = new Button { Dock = DockStyle.Right, Width = 24, Text = "×", FlatStyle = FlatStyle.Flat };
             _options = new Button { Dock = DockStyle.Right, Width = 70, Text = "Options", FlatStyle = FlatStyle.Flat };
-            _close.Click += (s, e) => { var h = CloseClick; if (h != null) h(this, e); Visible = false; };
-            _options.Click += (s, e) => { var h = OptionsClick; if (h != null) h(this, e); };
+            _close.Click += (s, e) => Visible = false;
             _label.Click += (s, e) => OnClick(e);
             Controls.Add(_label); Controls.Add(_options); Controls.Add(_close); Controls.Add(_picture);
         }
-        public event EventHandler CloseClick;
-        public event EventHandler OptionsClick;
         public Image Image { get { return _picture.Image; } set { _picture.Image = value; } }
         public bool CloseButtonVisible { get { return _close.Visible; } set { _close.Visible = value; } }
         public bool OptionsButtonVisible { get { return _options.Visible; } set { _options.Visible = value; } }
-        public string OptionsText { get { return _options.Text; } set { _options.Text = value; } }
-        public eWarningBoxColorScheme ColorScheme { get; set; }
         [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
         public override string Text { get { return _markup; } set { _markup = value ?? ""; base.Text = _markup; _label.Text = Markup.Strip(_markup); } }
     }
-
-    public enum eWarningBoxColorScheme { Default, Green, Yellow, Red }
 
     /// <summary>A group box with a styled caption and background.</summary>
     [ToolboxItem(true)]
@@ -843,8 +680,6 @@ namespace DevComponents.DotNetBar.Controls
         public new ElementStyle Style { get; } = new ElementStyle();
         public new ElementStyle StyleMouseOver { get; } = new ElementStyle();
         public new ElementStyle StyleMouseDown { get; } = new ElementStyle();
-        public bool DrawTitleBox { get; set; } = true;
-        public bool IsShadowEnabled { get; set; }
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
@@ -906,7 +741,7 @@ namespace DevComponents.DotNetBar.Controls
         public int DropDownWidth { get { return _tree.Width; } set { _tree.Width = value; } }
         public string LicenseKey { get; set; }
         public string WatermarkText { get; set; }
-        public bool IsPopupOpen { get { return _popup != null && _popup.Visible; } }
+        internal bool IsPopupOpen { get { return _popup != null && _popup.Visible; } }
         public override string Text { get { return _text.Text; } set { _text.Text = value; } }
         public override Color BackColor { get { return base.BackColor; } set { base.BackColor = value; if (_text != null) _text.BackColor = value; } }
 
@@ -926,7 +761,7 @@ namespace DevComponents.DotNetBar.Controls
             }
         }
 
-        public void ShowDropDown()
+        internal void ShowDropDown()
         {
             CloseDropDown();
             _popup = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
@@ -965,8 +800,6 @@ namespace DevComponents.Editors
         public Image Image { get; set; }
         public int ImageIndex { get; set; } = -1;
         public Color ForeColor { get; set; }
-        public Font FontStyle2 { get; set; }
-        public bool IsSeparator { get; set; }
         public override string ToString() { return DevComponents.DotNetBar.Markup.Strip(Text); }
     }
 
@@ -978,16 +811,12 @@ namespace DevComponents.Editors
         public IntegerInput() { Minimum = int.MinValue; Maximum = int.MaxValue; DecimalPlaces = 0; }
         public DevComponents.DotNetBar.ElementStyle BackgroundStyle { get; } = new DevComponents.DotNetBar.ElementStyle();
         public new int Value { get { return (int)base.Value; } set { base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); } }
-        public object ValueObject { get { return Value; } set { Value = value == null ? 0 : Convert.ToInt32(value); } }
         public int MinValue { get { return (int)Minimum; } set { Minimum = value; } }
         public int MaxValue { get { return (int)Maximum; } set { Maximum = value; } }
         public bool ShowUpDown { get { return _showUpDown; } set { _showUpDown = value; } }
-        public string DisplayFormat { get; set; }
         public string WatermarkText { get; set; }
-        public bool AllowEmptyState { get; set; }
         public bool IsEmpty { get { return string.IsNullOrEmpty(base.Text); } }
         public DevComponents.DotNetBar.Controls.InputButtonSettings ButtonClear { get; } = new DevComponents.DotNetBar.Controls.InputButtonSettings();
-        public DevComponents.DotNetBar.Controls.InputButtonSettings ButtonCalculator { get; } = new DevComponents.DotNetBar.Controls.InputButtonSettings();
     }
 
     /// <summary>A floating-point editor (a NumericUpDown with decimals).</summary>
@@ -997,12 +826,9 @@ namespace DevComponents.Editors
         public DoubleInput() { Minimum = decimal.MinValue; Maximum = decimal.MaxValue; DecimalPlaces = 2; }
         public DevComponents.DotNetBar.ElementStyle BackgroundStyle { get; } = new DevComponents.DotNetBar.ElementStyle();
         public new double Value { get { return (double)base.Value; } set { base.Value = (decimal)value; } }
-        public object ValueObject { get { return Value; } set { Value = value == null ? 0 : Convert.ToDouble(value); } }
         public double MinValue { get { return (double)Minimum; } set { Minimum = (decimal)value; } }
         public double MaxValue { get { return (double)Maximum; } set { Maximum = (decimal)value; } }
         public bool ShowUpDown { get; set; } = true;
-        public double Increment2 { get; set; }
-        public string DisplayFormat { get; set; }
         public string WatermarkText { get; set; }
     }
 }
@@ -1030,14 +856,10 @@ namespace DevComponents.Editors.DateTimeAdv
         public DevComponents.DotNetBar.ElementStyle BackgroundStyle { get; } = new DevComponents.DotNetBar.ElementStyle();
         public DevComponents.DotNetBar.Controls.InputButtonSettings ButtonClear { get; } = new DevComponents.DotNetBar.Controls.InputButtonSettings();
         public DevComponents.DotNetBar.Controls.InputButtonSettings ButtonDropDown { get; } = new DevComponents.DotNetBar.Controls.InputButtonSettings();
-        public DevComponents.DotNetBar.Controls.InputButtonSettings ButtonFreeText { get; } = new DevComponents.DotNetBar.Controls.InputButtonSettings();
         public MonthCalendarItem MonthCalendar { get; } = new MonthCalendarItem();
         public bool IsPopupCalendarOpen { get; set; }
         public string WatermarkText { get; set; }
-        public bool AllowEmptyState { get; set; }
         public bool IsEmpty { get { return ShowCheckBox && !Checked; } }
-        public DateTime MinDate2 { get; set; }
-        public object ValueObject { get { return IsEmpty ? null : (object)Value; } set { if (value == null) { if (ShowCheckBox) Checked = false; } else Value = Convert.ToDateTime(value); } }
         public new DevComponents.Editors.eDateTimePickerFormat Format
         {
             get { return _format; }
@@ -1078,6 +900,5 @@ namespace DevComponents.Editors.DateTimeAdv
         public bool ClearButtonVisible { get; set; }
         public bool TodayButtonVisible { get; set; }
         public DateTime DisplayMonth { get; set; }
-        public DayOfWeek FirstDayOfWeek { get; set; }
     }
 }

@@ -98,7 +98,6 @@ namespace DevComponents.DotNetBar
         public event EventHandler Click;
         public event EventHandler TextChanged;
         public event EventHandler VisibleChanged;
-        public event EventHandler EnabledChanged;
 
         public string Name { get { return _name; } set { _name = value ?? ""; } }
         public virtual string Text { get { return _text; } set { _text = value ?? ""; RefreshViews(); var h = TextChanged; if (h != null) h(this, EventArgs.Empty); } }
@@ -115,25 +114,20 @@ namespace DevComponents.DotNetBar
                 var h = VisibleChanged; if (h != null) h(this, EventArgs.Empty);
             }
         }
-        public virtual bool Enabled { get { return _enabled; } set { _enabled = value; RefreshViews(); var h = EnabledChanged; if (h != null) h(this, EventArgs.Empty); } }
+        public virtual bool Enabled { get { return _enabled; } set { _enabled = value; RefreshViews(); } }
         public Image Image { get { return _image; } set { _image = value; RefreshViews(); } }
         public int ImageIndex { get { return _imageIndex; } set { _imageIndex = value; RefreshViews(); } }
         public bool Stretch { get; set; }
         public eItemAlignment ItemAlignment { get; set; }
-        public bool GlobalItem { get; set; }
-        public string GlobalName { get; set; }
         public string Category { get; set; }
         public string Description { get; set; }
         public bool AutoExpandOnClick { get; set; }
         public bool ShowSubItems { get; set; } = true;
         public bool CanCustomize { get; set; } = true;
-        public bool Displayed { get { return _visible && Views.Any(v => v.Owner != null); } }
         public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
         public AccessibleRole AccessibleRole { get; set; }
         public eDotNetBarStyle Style { get; set; }
-        public eShortcut[] Shortcuts { get; set; }
-        public Keys Shortcut { get; set; }
 
         /// <summary>The item this one is a sub item of (null for top-level items).</summary>
         [Browsable(false)] public BaseItem Parent { get; internal set; }
@@ -158,7 +152,6 @@ namespace DevComponents.DotNetBar
 
         public virtual void Refresh() { RefreshViews(); }
         public void Invalidate() { RefreshViews(); }
-        public void RecalcSize() { }
 
         /// <summary>The sub items changed: live drop-downs rebuild, or the showing control when the
         /// item's own view has to change (a button that got sub items, a container shown in line).</summary>
@@ -370,9 +363,6 @@ namespace DevComponents.DotNetBar
         public ButtonItem(string name, string text) : base(name, text) { }
 
         public event EventHandler CheckedChanged;
-        public event EventHandler PopupOpen;
-        public event EventHandler PopupClose;
-        public event EventHandler ExpandChange;
 
         public bool Checked
         {
@@ -387,7 +377,7 @@ namespace DevComponents.DotNetBar
             }
         }
         public string OptionGroup { get; set; }
-        public bool AutoCheckOnClick { get; set; }
+        internal bool AutoCheckOnClick { get; set; }
         public eButtonStyle ButtonStyle { get; set; }
         public eButtonColor ColorTable { get; set; }
         public eImagePosition ImagePosition { get; set; }
@@ -398,17 +388,8 @@ namespace DevComponents.DotNetBar
         public eMenuVisibility MenuVisibility { get; set; }
         public eHotTrackingStyle HotTrackingStyle { get; set; }
         public bool FontBold { get { return _fontBold; } set { _fontBold = value; RefreshViews(); } }
-        public bool FontItalic { get; set; }
-        public bool FontUnderline { get; set; }
         public Color ForeColor { get; set; }
-        public Color HotForeColor { get; set; }
-        public bool ShowSubItemsOnClick { get; set; }
-        public bool SplitButton { get; set; }
-        public string KeyTips { get; set; }
-        public ImageList ImageListSource { get; set; }
-        public Image HoverImage { get; set; }
-        public Image PressedImage { get; set; }
-        public Image DisabledImage { get; set; }
+        internal ImageList ImageListSource { get; set; }
         public bool Expanded { get { return _popup != null && _popup.Visible; } set { if (!value) ClosePopup(); } }
         public ICommand Command { get; set; }
         public object CommandParameter { get; set; }
@@ -463,9 +444,7 @@ namespace DevComponents.DotNetBar
         public void PopupMenu(Point p)
         {
             ClosePopup();
-            var h = PopupOpen; if (h != null) h(this, EventArgs.Empty);
             _popup = ItemViews.ShowPopup(this, p);
-            _popup.Closed += (s, e) => { var c = PopupClose; if (c != null) c(this, EventArgs.Empty); };
         }
         public void Popup(int x, int y) { PopupMenu(x, y); }
         public void Popup(Point p) { PopupMenu(p); }
@@ -515,11 +494,9 @@ namespace DevComponents.DotNetBar
         public StringAlignment TextLineAlignment { get; set; }
         public int Width { get; set; }
         public int Height { get; set; }
-        public eBorderType BorderType { get; set; }
         public eBorderSide BorderSide { get; set; }
         public Color BorderColor { get; set; }
         public bool WordWrap { get; set; }
-        public Color SingleLineColor { get; set; }
         public int PaddingLeft { get; set; }
         public int PaddingRight { get; set; }
         internal override ToolStripItem CreateView(bool inMenu, bool large)
@@ -542,13 +519,12 @@ namespace DevComponents.DotNetBar
         public TextBoxItem() { }
         public TextBoxItem(string name) : base(name) { }
         public TextBoxItem(string name, string text) : base(name) { _text = text ?? ""; }
-        public event EventHandler InputTextChanged;
+        internal event EventHandler InputTextChanged;
         public event KeyEventHandler KeyDown;
         public int TextBoxWidth { get; set; } = 64;
         public HorizontalAlignment TextAlign { get; set; }
         public Color WatermarkColor { get; set; }
         public string WatermarkText { get; set; }
-        public bool WatermarkEnabled { get; set; } = true;
         public int MaxLength { get; set; }
         public string Caption { get; set; }
         public override string Text
@@ -593,7 +569,6 @@ namespace DevComponents.DotNetBar
         public ComboBoxStyle DropDownStyle { get { return _combo.DropDownStyle; } set { _combo.DropDownStyle = value; } }
         public int DropDownHeight { get { return _combo.DropDownHeight; } set { if (value > 0) _combo.DropDownHeight = value; } }
         public int ItemHeight { get { return _combo.ItemHeight; } set { if (value > 0) _combo.ItemHeight = value; } }
-        public int ComboWidth { get { return _combo.Width; } set { _combo.Width = value; } }
         public string Caption { get; set; }
         public ComboBox ComboBoxEx { get { return _combo; } }
         private ToolStripControlHost _host;
@@ -635,7 +610,6 @@ namespace DevComponents.DotNetBar
         public int Step { get { return _step; } set { _step = value; } }
         public int Width { get; set; } = 136;
         public int LabelWidth { get; set; } = 38;
-        public bool LabelVisible { get; set; } = true;
         internal override ToolStripItem CreateView(bool inMenu, bool large)
         {
             var tb = new TrackBar { AutoSize = false, Height = 22, TickStyle = TickStyle.None, Minimum = _min, Maximum = _max, Value = _value };
@@ -664,10 +638,8 @@ namespace DevComponents.DotNetBar
             get { return _value; }
             set { if (_value == value) return; _value = value; RefreshViews(); var h = ValueChanged; if (h != null) h(this, EventArgs.Empty); }
         }
-        public string OnText { get; set; } = "ON";
-        public string OffText { get; set; } = "OFF";
-        public int SwitchWidth { get; set; }
-        public int ButtonWidth { get; set; }
+        internal string OnText { get; set; } = "ON";
+        internal string OffText { get; set; } = "OFF";
         internal override ToolStripItem CreateView(bool inMenu, bool large)
         {
             ToolStripItem v = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
@@ -691,13 +663,11 @@ namespace DevComponents.DotNetBar
         public ColorPickerDropDown() { }
         public ColorPickerDropDown(string name) : base(name) { }
         public ColorPickerDropDown(string name, string text) : base(name, text) { }
-        public event EventHandler SelectedColorChanged;
         public Color SelectedColor
         {
             get { return _selected; }
-            set { _selected = value; var h = SelectedColorChanged; if (h != null) h(this, EventArgs.Empty); }
+            set { _selected = value; }
         }
-        public bool DisplayMoreColors { get; set; } = true;
         internal override ToolStripItem CreateView(bool inMenu, bool large)
         {
             ToolStripItem v = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
@@ -725,9 +695,7 @@ namespace DevComponents.DotNetBar
         public eHorizontalItemsAlignment HorizontalItemAlignment { get; set; }
         public eVerticalItemsAlignment VerticalItemAlignment { get; set; }
         public int ItemSpacing { get; set; }
-        public bool MultiLine { get; set; }
         public Size MinimumSize { get; set; }
-        public bool ResizeItemsToFit { get; set; }
     }
 
     /// <summary>A tab of a dock window bar: shows its Control when selected.</summary>
@@ -743,8 +711,6 @@ namespace DevComponents.DotNetBar
             set { _control = value; StructureChanged(); }
         }
         public Size MinimumSize { get; set; }
-        public Size DefaultFloatingSize { get; set; }
-        public bool CanClose { get; set; } = true;
         /// <summary>Whether the item is its bar's selected tab; setting it selects the tab.</summary>
         public bool Selected
         {
@@ -773,14 +739,10 @@ namespace DevComponents.DotNetBar
             get { return _panel; }
             set { _panel = value; if (_panel != null) _panel.RibbonTabItem = this; }
         }
-        public eRibbonTabColor PredefinedColor { get; set; }
-        public bool ReducedSize { get; set; }
         public void Select() { Checked = true; }
         internal RibbonControl Ribbon { get { return Host as RibbonControl; } }
         public override void RaiseClick() { Checked = true; base.RaiseClick(); }
     }
-
-    public enum eRibbonTabColor { Default, Blue, Yellow, Green, Orange, Purple, Magenta }
 
     /// <summary>An item of a crumb bar (a level of the path, with its children as SubItems).</summary>
     public class CrumbBarItem : ButtonItem

@@ -70,7 +70,6 @@ namespace DevComponents.DotNetBar
         public PropertyDateTimeEditor(Editors.eDateTimePickerFormat format) { Format = format; }
         public Editors.eDateTimePickerFormat Format { get; set; } = Editors.eDateTimePickerFormat.Short;
         public string CustomFormat { get; set; }
-        public bool AllowEmptyState { get; set; }
         public bool ShowUpDown { get; set; }
         public override IPropertyValueEditor CreateEditor(PropertyDescriptor propertyDescriptor, object targetObject)
         {
@@ -103,7 +102,7 @@ namespace DevComponents.DotNetBar
         public PropertySliderEditor(int minValue, int maxValue, bool labelVisible, int step) : this(minValue, maxValue) { LabelVisible = labelVisible; Step = step; }
         public int MinValue { get; set; }
         public int MaxValue { get; set; } = 100;
-        public bool LabelVisible { get; set; } = true;
+        internal bool LabelVisible { get; set; } = true;
         public int Step { get; set; } = 1;
         public override IPropertyValueEditor CreateEditor(PropertyDescriptor propertyDescriptor, object targetObject)
         {
@@ -146,7 +145,6 @@ namespace DevComponents.DotNetBar
         public bool ReadOnly { get; set; }
         public bool Visible { get; set; } = true;
         public ElementStyle Style { get; set; }
-        public ElementStyle LabelStyle { get; set; }
         public ElementStyle ReadOnlyStyle { get; set; }
         public UITypeEditor UITypeEditor { get; set; }
         public PropertyValueEditor ValueEditor { get; set; }
@@ -268,7 +266,6 @@ namespace DevComponents.DotNetBar
         /// <summary>Selects the property in the grid so it stands out.</summary>
         public void StartHighlight() { StartHighlight(Color.Empty); }
         public void StartHighlight(Color color) { _grid.SelectGridItem(PropertyDescriptor.Name); }
-        public void StopHighlight() { }
     }
 
     /// <summary>The advanced property grid.</summary>
@@ -299,7 +296,6 @@ namespace DevComponents.DotNetBar
         public event PropertyChangedEventHandler PropertyValueChanged;
         public event PropertyChangedEventHandler PropertyChanged;
         public event EventHandler PropertiesLoaded;
-        public event EventHandler SelectedGridItemChanged2;
 
         public PropertySettingsCollection PropertySettings { get; } = new PropertySettingsCollection();
         /// <summary>The toolbar above the grid (shown when it has items).</summary>
@@ -310,17 +306,12 @@ namespace DevComponents.DotNetBar
         public bool SearchBoxVisible { get; set; } = true;
         public Color GridLinesColor { get; set; }
         public string LicenseKey { get; set; }
-        public ElementStyle SystemText { get; set; }
-        public bool HelpPanelVisible { get { return _grid.HelpVisible; } set { _grid.HelpVisible = value; } }
         public ePropertyGridHelpType HelpType
         {
             get { return _helpType; }
             set { _helpType = value; _grid.HelpVisible = value == ePropertyGridHelpType.HelpText || value == ePropertyGridHelpType.Panel; }
         }
-        public PropertySort PropertySort { get { return _grid.PropertySort; } set { _grid.PropertySort = value; } }
-        public string[] IgnoredProperties { get; set; }
-        public string[] IgnoredCategories { get; set; }
-        public bool SubPropertiesDefaultExpanded { get; set; }
+        internal string[] IgnoredProperties { get; set; }
 
         /// <summary>The object whose properties are shown.</summary>
         public object SelectedObject
@@ -341,9 +332,6 @@ namespace DevComponents.DotNetBar
             set { SelectedObject = value == null || value.Length == 0 ? null : value[0]; }
         }
 
-        /// <summary>Re-reads the property values from the selected object.</summary>
-        public void RefreshPropertyValues() { _grid.Refresh(); }
-        public void UpdatePropertyValue(string propertyName) { _grid.Refresh(); }
         public override void Refresh() { _grid.Refresh(); base.Refresh(); }
 
         /// <summary>

@@ -117,10 +117,9 @@ namespace DevComponents.DotNetBar
         private Color _color = Color.Empty;
         public Color Color { get { return _color; } set { _color = value; } }
         public eColorSchemePart ColorSchemePart { get; set; }
-        public int Alpha { get; set; } = 255;
         public bool IsEmpty { get { return _color.IsEmpty && ColorSchemePart == eColorSchemePart.None; } }
         /// <summary>The colour to draw with (Empty when neither is set).</summary>
-        public Color GetColor()
+        internal Color GetColor()
         {
             if (!_color.IsEmpty) return _color;
             return ColorSchemeMap.Resolve(ColorSchemePart);
@@ -137,10 +136,9 @@ namespace DevComponents.DotNetBar
         public ColorEx BorderColor { get; } = new ColorEx();
         public eBorderType Border { get; set; }
         public eBorderSide BorderSide { get; set; } = eBorderSide.All;
-        public int BorderWidth { get; set; } = 1;
         public int GradientAngle { get; set; }
         public StringAlignment Alignment { get; set; } = StringAlignment.Near;
-        public StringAlignment LineAlignment { get; set; } = StringAlignment.Center;
+        internal StringAlignment LineAlignment { get; set; } = StringAlignment.Center;
         public eCornerType CornerType { get; set; }
         public int CornerDiameter { get; set; }
         public Font Font { get; set; }
@@ -158,7 +156,7 @@ namespace DevComponents.DotNetBar
         public ElementStyle() { }
         public ElementStyle(Color backColor) { _backColor = backColor; }
 
-        public event EventHandler StyleChanged;
+        internal event EventHandler StyleChanged;
         protected void OnChanged() { var h = StyleChanged; if (h != null) h(this, EventArgs.Empty); }
 
         public string Name { get; set; } = "";
@@ -179,19 +177,13 @@ namespace DevComponents.DotNetBar
         public eStyleBorderType BorderBottom { get; set; }
         public eStyleBorderType BorderLeft { get; set; }
         public eStyleBorderType BorderRight { get; set; }
-        public int BorderWidth { get; set; }
         public int BorderTopWidth { get; set; }
         public int BorderBottomWidth { get; set; }
         public int BorderLeftWidth { get; set; }
         public int BorderRightWidth { get; set; }
         public Color BorderColor { get { return _borderColor; } set { _borderColor = value; OnChanged(); } }
         public eColorSchemePart BorderColorSchemePart { get; set; }
-        public Color BorderTopColor { get; set; }
         public eColorSchemePart BorderTopColorSchemePart { get; set; }
-        public Color BorderBottomColor { get; set; }
-        public eColorSchemePart BorderBottomColorSchemePart { get; set; }
-        public Color BorderLeftColor { get; set; }
-        public Color BorderRightColor { get; set; }
 
         public Color TextColor { get { return _textColor; } set { _textColor = value; OnChanged(); } }
         public eColorSchemePart TextColorSchemePart { get; set; }
@@ -205,19 +197,15 @@ namespace DevComponents.DotNetBar
         public int PaddingBottom { get; set; }
         public int PaddingLeft { get; set; }
         public int PaddingRight { get; set; }
-        public int MarginTop { get; set; }
-        public int MarginBottom { get; set; }
-        public int MarginLeft { get; set; }
-        public int MarginRight { get; set; }
 
         /// <summary>The background colour to draw (Empty when none is set).</summary>
-        public Color GetBackColor()
+        internal Color GetBackColor()
         {
             if (!_backColor.IsEmpty) return _backColor;
             return BackColorSchemePart == eColorSchemePart.None ? Color.Empty : ColorSchemeMap.Resolve(BackColorSchemePart);
         }
         /// <summary>The text colour to draw (Empty when none is set).</summary>
-        public Color GetTextColor()
+        internal Color GetTextColor()
         {
             if (!_textColor.IsEmpty) return _textColor;
             return TextColorSchemePart == eColorSchemePart.None ? Color.Empty : ColorSchemeMap.Resolve(TextColorSchemePart);
@@ -253,7 +241,6 @@ namespace DevComponents.DotNetBar
         public StyleManager(IContainer container) { if (container != null) container.Add(this); }
 
         public eStyle ManagerStyle { get { return _style; } set { _style = value; } }
-        public Color ManagerColorTint { get; set; }
         public Metro.ColorTables.MetroColorGeneratorParameters MetroColorParameters { get; set; }
 
         public static eStyle Style { get { return _style; } set { _style = value; } }
@@ -321,7 +308,6 @@ namespace DevComponents.DotNetBar
         public SuperTooltip() { }
         public SuperTooltip(IContainer container) : this() { if (container != null) container.Add(this); }
         public string LicenseKey { get; set; }
-        public eDotNetBarStyle DefaultTooltipSettings { get; set; }
 
         public void SetSuperTooltip(object component, SuperTooltipInfo info)
         {
@@ -333,10 +319,6 @@ namespace DevComponents.DotNetBar
             var item = component as BaseItem;
             if (item != null) item.Tooltip = text;
         }
-        public SuperTooltipInfo GetSuperTooltip(object component)
-        {
-            SuperTooltipInfo info; return component != null && _infos.TryGetValue(component, out info) ? info : null;
-        }
         protected override void Dispose(bool disposing) { if (disposing) _tip.Dispose(); base.Dispose(disposing); }
     }
 
@@ -345,22 +327,15 @@ namespace DevComponents.DotNetBar
         public SuperTooltipInfo() { }
         public SuperTooltipInfo(string headerText, string footerText, string bodyText, Image bodyImage, Image footerImage, eTooltipColor color)
         {
-            HeaderText = headerText; FooterText = footerText; BodyText = bodyText; BodyImage = bodyImage; FooterImage = footerImage; Color = color;
+            HeaderText = headerText; BodyText = bodyText; Color = color;
         }
         public SuperTooltipInfo(string headerText, string footerText, string bodyText, Image bodyImage, Image footerImage, eTooltipColor color, bool headerVisible, bool footerVisible, Size customSize)
             : this(headerText, footerText, bodyText, bodyImage, footerImage, color)
         {
-            HeaderVisible = headerVisible; FooterVisible = footerVisible; CustomSize = customSize;
         }
         public string HeaderText { get; set; }
-        public string FooterText { get; set; }
-        public string BodyText { get; set; }
-        public Image BodyImage { get; set; }
-        public Image FooterImage { get; set; }
+        internal string BodyText { get; set; }
         public eTooltipColor Color { get; set; }
-        public bool HeaderVisible { get; set; } = true;
-        public bool FooterVisible { get; set; } = true;
-        public Size CustomSize { get; set; }
         internal string ToText()
         {
             string h = Markup.Strip(HeaderText), b = Markup.Strip(BodyText);
@@ -386,9 +361,9 @@ namespace DevComponents.DotNetBar
         public bool Enabled { get { return _tip.Active; } set { _tip.Active = value; } }
 
         public void SetBalloonCaption(Control control, string caption) { _captions[control] = caption; Update(control); }
-        public string GetBalloonCaption(Control control) { string s; return _captions.TryGetValue(control, out s) ? s : null; }
+        internal string GetBalloonCaption(Control control) { string s; return _captions.TryGetValue(control, out s) ? s : null; }
         public void SetBalloonText(Control control, string text) { _texts[control] = text; Update(control); }
-        public string GetBalloonText(Control control) { string s; return _texts.TryGetValue(control, out s) ? s : null; }
+        internal string GetBalloonText(Control control) { string s; return _texts.TryGetValue(control, out s) ? s : null; }
         private void Update(Control c)
         {
             string cap = GetBalloonCaption(c), text = GetBalloonText(c);
@@ -442,35 +417,17 @@ namespace DevComponents.DotNetBar.Metro.ColorTables
     [Serializable]
     public struct MetroColorGeneratorParameters
     {
-        public MetroColorGeneratorParameters(Color canvasColor, Color baseColor) { CanvasColor = canvasColor; BaseColor = baseColor; ThemeName = null; }
+        public MetroColorGeneratorParameters(Color canvasColor, Color baseColor) { CanvasColor = canvasColor; BaseColor = baseColor; }
         public Color CanvasColor { get; set; }
         public Color BaseColor { get; set; }
-        public string ThemeName { get; set; }
         public static readonly MetroColorGeneratorParameters Default = new MetroColorGeneratorParameters(Color.White, Color.FromArgb(43, 87, 154));
     }
 }
 
 namespace DevComponents.DotNetBar.Rendering
 {
-    /// <summary>Colour table of the Office 2007 renderer (kept, not drawn with).</summary>
-    public class Office2007ColorTable
-    {
-        public Office2007ColorTable() { }
-        public Office2007ColorTable(eOffice2007ColorScheme scheme, Color blendColor) { ColorScheme = scheme; BlendColor = blendColor; }
-        public eOffice2007ColorScheme ColorScheme { get; set; }
-        public Color BlendColor { get; set; }
-    }
-    public enum eOffice2007ColorScheme { Blue, Black, Silver, VistaGlass }
-    public class BaseRenderer { }
-    public class Office2007Renderer : BaseRenderer
-    {
-        public Office2007ColorTable ColorTable { get; set; } = new Office2007ColorTable();
-    }
-    /// <summary>Holds the renderer all controls use.</summary>
-    public static class GlobalManager
-    {
-        public static BaseRenderer Renderer { get; set; } = new Office2007Renderer();
-    }
+    // The code names this namespace only.
+    internal static class RenderingNamespace { }
 }
 
 namespace DevComponents.DotNetBar.Design

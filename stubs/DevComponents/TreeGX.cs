@@ -97,10 +97,8 @@ namespace DevComponents.Tree
         public NodeConnector(int lineWidth, eNodeConnectorType type) { LineWidth = lineWidth; ConnectorType = type; }
         public eNodeConnectorType ConnectorType { get; set; } = eNodeConnectorType.Line;
         public eConnectorCap EndCap { get; set; }
-        public eConnectorCap StartCap { get; set; }
         public int LineWidth { get; set; } = 1;
         public Color LineColor { get; set; } = SystemColors.ControlDark;
-        public bool UnderlineNoBorder { get; set; }
     }
 
     /// <summary>A node of a TreeGX diagram.</summary>
@@ -118,7 +116,6 @@ namespace DevComponents.Tree
         public string Name { get; set; } = "";
         public string Text { get { return _text; } set { _text = value ?? ""; Changed(); } }
         public object Tag { get; set; }
-        public object DataKey { get; set; }
         public Image Image { get; set; }
         public int ImageIndex { get; set; } = -1;
         public bool Visible { get { return _visible; } set { _visible = value; Changed(); } }
@@ -128,13 +125,12 @@ namespace DevComponents.Tree
         public ElementStyle StyleMouseOver { get; set; }
         /// <summary>A ContextMenuStrip, ContextMenu or DotNetBar popup item shown on right-click.</summary>
         public object ContextMenu { get; set; }
-        public NodeConnector ParentConnector { get; set; }
+        internal NodeConnector ParentConnector { get; set; }
         [Browsable(false)] public Node Parent { get; internal set; }
         public NodeCollection Nodes { get { return _nodes ?? (_nodes = new NodeCollection(this)); } }
         public bool HasChildNodes { get { return _nodes != null && _nodes.Count > 0; } }
         public TreeGX TreeControl { get { Node n = this; while (n.Parent != null) n = n.Parent; return n.OwnerTree; } }
         public int Index { get { var c = Parent != null ? Parent.Nodes : (OwnerTree != null ? OwnerTree.Nodes : null); return c == null ? -1 : c.IndexOf(this); } }
-        public string FullPath { get { var t = TreeControl; string sep = t == null ? "\\" : t.PathSeparator; return Parent == null ? Text : Parent.FullPath + sep + Text; } }
         public bool Expanded { get { return _expanded; } set { if (value) Expand(); else Collapse(); } }
         public void Expand() { if (_expanded) return; _expanded = true; var t = TreeControl; if (t != null) { t.LayoutChanged(); t.RaiseAfterExpand(this); } }
         public void Collapse() { if (!_expanded) return; _expanded = false; var t = TreeControl; if (t != null) { t.LayoutChanged(); t.RaiseAfterCollapse(this); } }
@@ -206,7 +202,7 @@ namespace DevComponents.Tree
         public NodeCollection Nodes { get { return _nodes; } }
         public ElementStyleCollection Styles { get; } = new ElementStyleCollection();
         public ElementStyle NodeStyle { get; set; }
-        public ElementStyle NodeStyleSelected { get; set; }
+        internal ElementStyle NodeStyleSelected { get; set; }
         public NodeConnector NodesConnector { get; set; }
         public NodeConnector RootConnector { get; set; }
         public eDiagramFlow DiagramLayoutFlow { get; set; } = eDiagramFlow.LeftToRight;
