@@ -189,14 +189,7 @@ namespace SydeVel.Studio
                 ShowInPropertiesPane(mdObject);
             if (tabControlPreviewWindow.SelectedTab == tabItemHistory)
                 ShowChangeHistory(mdObject);
-            try
-            {
-                new Browser().ShowObjectDetailsHTML(mdObject, htmlEditorControl_HTMLPreview);
-            }
-            catch (Exception ex)
-            {
-                cRaiseErrorEvent(ex.Message, 0, "Web Preview");
-            }
+            ShowWebPreview();
         }
 
         /// <summary>
@@ -229,6 +222,14 @@ namespace SydeVel.Studio
             if (oobject == null)
                 return;
             oobject = REPOS.GetMetadataObject(oobject.ID) ?? oobject;
+            ShowWebPreview();
+        }
+
+        /// <summary>
+        /// The web preview shows the artifact held; a failure goes to the Log Entries pane.
+        /// </summary>
+        private void ShowWebPreview()
+        {
             try
             {
                 new Browser().ShowObjectDetailsHTML(oobject, htmlEditorControl_HTMLPreview);
