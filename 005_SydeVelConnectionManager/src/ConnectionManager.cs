@@ -287,6 +287,10 @@ namespace SydeVel.ConnectionManager
                 Guid id = Guid.NewGuid();
                 string GUID = id.ToString();
                 newConn.GUID = GUID;
+                if (Conn != null && Mode == LaunchMode.EditConnection)
+                {
+                    newConn.GUID = Conn.GUID;
+                }
                 //check for existing
                 foreach (ConnectionObject exconn in Configuration.ConnectionObjectsSerializableWrapper.ConnectionObjects)
                 {
@@ -304,6 +308,10 @@ namespace SydeVel.ConnectionManager
                 if (!IsExisting)
                 {
                     newConn.OLEDBConnectString = newConn.GetOLEDStringFromConnectString();
+                    if (newConn.IsDefaultConnection)
+                    {
+                        SetDefaultConnection(newConn.OLEDBConnectString);
+                    }
 
                     if (Configuration.ConnectionObjectsSerializableWrapper.ConnectionObjects.Count == 0)
                     {
