@@ -29,15 +29,17 @@ namespace SydeVel.ApplicationFramework {
 					string connectionString = string.Empty ;
 
 					try {
-						// With the XML source off, the string comes from the registry. Otherwise
-						// the encrypted hex in Settings is decrypted and read as ASCII.
+						// With the XML source off, the string comes from the registry. With it on,
+						// or when the registry has none, the encrypted hex in Settings is decrypted
+						// and read as ASCII.
 						if ( Configuration.UseXMLConnectionsConfiguration == false ) {
 							connectionString = Repository.GetRepositoryConnectionStringFromRegistry();
 							if ( !string.IsNullOrEmpty( connectionString ) ) {
 								RepositoryConnectionString = connectionString;
 							}
 
-						} else if ( ( Configuration.UseXMLConnectionsConfiguration ) || ( string.IsNullOrEmpty( connectionString ) ) ) { // if connectionString is still not initialized. load it from the config file
+						}
+						if ( ( Configuration.UseXMLConnectionsConfiguration ) || ( string.IsNullOrEmpty( connectionString ) ) ) { // if connectionString is still not initialized. load it from the config file
 							connectionString = Encoding.ASCII.GetString( Encryption.TripleDESDecrypt( HexEncoding.GetBytes( Configuration.Settings.ConnectionString ) ) );
 							if ( !string.IsNullOrEmpty( connectionString ) ) {
 								RepositoryConnectionString = connectionString;
