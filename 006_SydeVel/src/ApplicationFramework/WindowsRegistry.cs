@@ -78,9 +78,8 @@ namespace SydeVel.ApplicationFramework
 			try
 			{
 				RegistryKey mainKey;
-				// Writes under a key whose name ends in a period, which is a different key from
-				// the ones the getters read.
-				mainKey = Registry.LocalMachine.CreateSubKey("Software\\SydeVel.");
+				// Writes under the same key that GetSetting reads.
+				mainKey = Registry.LocalMachine.CreateSubKey("Software\\SydeVel\\Repository");
 				mainKey.SetValue(key, keyValue);
 			}
 			catch (Exception e) 
