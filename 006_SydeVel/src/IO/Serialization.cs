@@ -32,9 +32,9 @@ namespace SydeVel.IO
                 m.Position = 0;
                 byte[] xmlb = new byte[m.Length];
                 m.Read(xmlb, 0, xmlb.Length);
-                // ASCII decoding turns any non-ASCII character in the data into '?', so such
-                // values do not round-trip.
-                return Encoding.ASCII.GetString(xmlb);
+                // The serializer writes UTF-8, so the bytes are decoded as UTF-8 to keep
+                // non-ASCII characters intact.
+                return Encoding.UTF8.GetString(xmlb);
             }
             catch(Exception)
             { return null; }
@@ -90,7 +90,7 @@ namespace SydeVel.IO
             m.Position = 0;
             byte[] xmlb = new byte[m.Length];
             m.Read(xmlb, 0, xmlb.Length);
-            return Encoding.ASCII.GetString(xmlb);
+            return Encoding.UTF8.GetString(xmlb);
         }
 
         public static object Deserialize(TextReader xml, Type t)
@@ -103,9 +103,8 @@ namespace SydeVel.IO
         public static object Deserialize(string xml, Type t)
         {
             MemoryStream m = new MemoryStream();
-            // Encodes as ASCII to match Serialize, so non-ASCII text is lost on the way in as
-            // well.
-            byte[] xmlb = Encoding.ASCII.GetBytes(xml);
+            // Encodes as UTF-8 to match Serialize.
+            byte[] xmlb = Encoding.UTF8.GetBytes(xml);
             m.Write(xmlb, 0, xmlb.Length);
             XmlSerializer x = new XmlSerializer(t);
             m.Position = 0;
