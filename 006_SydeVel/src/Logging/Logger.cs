@@ -8,11 +8,10 @@ namespace SydeVel.Logging
     public class Logger
     {
         /// <summary>
-        /// The fields are static but set in the instance constructor, so creating any Logger
-        /// changes the source for every instance.
+        /// The fields are set in the instance constructor, so each Logger keeps its own source.
         /// </summary>
-        static string CurrentLog;
-        static string ErrorHandlerSource;
+        string CurrentLog;
+        string ErrorHandlerSource;
 
 
         public Logger(string LogFrom)
