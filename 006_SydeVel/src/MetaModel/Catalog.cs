@@ -14,8 +14,7 @@ namespace SydeVel.MetaModel
 	public class Catalog
 	{
 		/// <summary>
-		/// The parameterless constructor is the only one that creates the object-type and
-		/// child-object collections; the keyed constructor leaves both null.
+		/// Both constructors create the object-type and child-object collections.
 		/// </summary>
 		public Catalog()
 		{
@@ -24,8 +23,6 @@ namespace SydeVel.MetaModel
             // system use.
 			//
             SetGlobalConstructorDefaults();
-			// Without this, CatalogObjectTypes returns null for catalogs built with the keyed
-			// constructor unless a caller assigns it.
 			mDataCatalogObjectTypes = new ObjectTypes();
 			_CalalogMetadataObjects = new CatalogTypeObjects();
             mDescription = "No Description Provided";
@@ -46,6 +43,8 @@ namespace SydeVel.MetaModel
             mComments = "No Comments Provided";
             // The StrongTaxonomy argument overrides the field initializer, which is true.
             m_bIUseExplicitParentIds = StrongTaxonomy;
+            mDataCatalogObjectTypes = new ObjectTypes();
+            _CalalogMetadataObjects = new CatalogTypeObjects();
         }
 
         /// <summary>
@@ -541,7 +540,7 @@ namespace SydeVel.MetaModel
         [Description("Flag for Directory recursion. Used by File based scanners.")]
         public CatalogTypeObjects ChildMetadataObjects
         {
-            // Null for catalogs built with the keyed constructor.
+            // Created by both constructors.
             get { return _CalalogMetadataObjects; }
             set { _CalalogMetadataObjects = value; }
         }
@@ -555,7 +554,7 @@ namespace SydeVel.MetaModel
         [Browsable(false)]
         public ObjectTypes CatalogObjectTypes
         {
-            // Null for catalogs built with the keyed constructor.
+            // Created by both constructors.
             get { return mDataCatalogObjectTypes;}
             set { mDataCatalogObjectTypes = value;}
         }
