@@ -78,6 +78,7 @@ namespace SydeVel.MetaModel.Data
             foreach (DataRow dr in ds.Tables[0].Rows) //go thru the DataSet
 			{
 				Link oLink = new Link();
+				Hydrate(oLink, dr);
 				links.Add(oLink);
 			}
 			return links;
@@ -89,7 +90,8 @@ namespace SydeVel.MetaModel.Data
 		/// 
 		public static Link Hydrate(this Link o, DataRow r)
 		{
-			o.LinkUrl = r["URL"].ToString().Trim();
+			// Rows of a catalog's file scan types carry the extension in FileType, not URL.
+			o.LinkUrl = r[r.Table.Columns.Contains("URL") ? "URL" : "FileType"].ToString().Trim();
 			o.MetadataCatalogName = r["MetadataCatalogName"].ToString().Trim();
 			o.MetadataSourceName = r["MetadataSourceName"].ToString().Trim();
 
@@ -291,7 +293,11 @@ namespace SydeVel.MetaModel.Data
 			// LastUpdated and ChangedBy.
 			o.LastUpdated = SqlOLEDBHelper.DBToString(r["ObjectLastUpdated"]);
 			o.ChangedBy = SqlOLEDBHelper.DBToString(r["ObjectChangedBy"]);
-			o.Body = o.PropertyCollection["Metadata-Body"].ToString();
+			o.PropertyCollection = new Repository().GetPropertiesFromHistory((long)o.ID, SqlOLEDBHelper.DBToLong(r["IndexKey"]));
+			if (o.PropertyCollection.Count > 0)
+			{
+				o.Body = o.PropertyCollection.PropertyValueByName("Metadata-Body");
+			}
 			o.PropertyCollection.Remove("Metadata-Body");
 			o.Deleted = Convert.ToBoolean(SqlOLEDBHelper.DBToInt32(r["Deleted"]));
 			
