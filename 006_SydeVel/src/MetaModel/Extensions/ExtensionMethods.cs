@@ -25,13 +25,13 @@ namespace SydeVel.MetaModel.Extensions
         {
             var parameterValue = String.Empty;
 
-            // Only works for a single named value of the enum. An undefined number or a
-            // combination of flags turns into text that names no field, so fieldInfo comes back
-            // null and the attribute lookup fails.
+            // A description is found only for a single named value of the enum. An undefined
+            // number or a combination of flags turns into text that names no field, so fieldInfo
+            // comes back null and the text from ToString is returned.
             var fieldInfo = currentEnum.GetType().GetField(currentEnum.ToString());
             
             var descriptionAttribute =
-            (DescriptionAttribute)Attribute.GetCustomAttribute(fieldInfo, typeof(DescriptionAttribute));
+            fieldInfo == null ? null : (DescriptionAttribute)Attribute.GetCustomAttribute(fieldInfo, typeof(DescriptionAttribute));
 
             if (descriptionAttribute != null)
             {
