@@ -588,14 +588,14 @@ namespace SydeVel.MetaModel
         }
 
         /// <summary>
-        /// The stored name is not trimmed here, unlike the lookups, so a stored " Owner" is not
-        /// removed by "Owner". Only the first match is removed.
+        /// The stored name is trimmed, as in the lookups, so a stored " Owner" is removed by
+        /// "Owner". Only the first match is removed.
         /// </summary>
         public void Remove(string name)
         {
             foreach (Property property in this)
             {
-                if (property.Name.ToUpper() == name.ToUpper())
+                if (property.Name.Trim().ToUpper() == name.ToUpper())
                 {
                     // Returning straight after the removal matters: letting the foreach continue
                     // over the changed list would throw InvalidOperationException.
@@ -789,16 +789,21 @@ namespace SydeVel.MetaModel
         {
             object obj2 = null;
             string str = value as string;
-            // Text whose first letter is not its first character yields a new, empty ChangeInfo,
-            // and none of the text is read into it. For "12 Jan" the first letter 'J' is at 3, so
-            // a new ChangeInfo results. Text that starts with a letter, has no letter, or is null
+            // Text whose first letter is not its first character yields the property's current
+            // ChangeInfo (a new, empty one when there is no context), and none of the text is read
+            // into it. For "12 Jan" the first letter 'J' is at 3, so the current ChangeInfo is
+            // kept. Text that starts with a letter, has no letter, or is null
             // or empty goes to the base converter.
             if (!string.IsNullOrEmpty(str))
             {
                 char ch = str.FirstOrDefault<char>(new Func<char, bool>(char.IsLetter));
                 if (str.IndexOf(ch) > 0)
                 {
-                    obj2 = new ChangeInfo();
+                    if ((context != null) && (context.Instance != null) && (context.PropertyDescriptor != null))
+                    {
+                        obj2 = context.PropertyDescriptor.GetValue(context.Instance);
+                    }
+                    obj2 = obj2 ?? new ChangeInfo();
                 }
             }
             return (obj2 ?? base.ConvertFrom(context, culture, value));
