@@ -1059,11 +1059,11 @@ namespace SydeVel.MetaModel
                                 {
                                     Operator =
                                         (PropertyValidationProperty.LogicalOperator)PropertyValidationProperty.LogicalOperator.Parse(
-                                            typeof(PropertyValidationProperty), name.Substring(count), true)
+                                            typeof(PropertyValidationProperty.LogicalOperator), name.Substring(count), true)
                                     ,
-                                    Argument = result.ToString(),
-                                    Message = result.ToString(),
-                                    Name = result.ToString()
+                                    Argument = name,
+                                    Message = name,
+                                    Name = name
                                 };
 
                 }
