@@ -21,7 +21,7 @@ namespace SydeVel.MetaModel
         MetadataObjects _CatalogMetadataObjects;
 
         /// <summary>
-        /// Not marked XmlIgnore, so XML serialization will try to write whatever object is attached
+        /// The property is marked XmlIgnore, so XML serialization skips whatever object is attached
         /// here.
         /// </summary>
         object _Tag;
@@ -59,6 +59,7 @@ namespace SydeVel.MetaModel
         /// <summary>
         /// Tag used for object mapping
         /// </summary>
+        [System.Xml.Serialization.XmlIgnore()]
         public object Tag
         {
             // Opaque slot for the caller's own mapping object. Nothing in this class reads it.
