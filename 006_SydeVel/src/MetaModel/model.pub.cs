@@ -652,6 +652,7 @@ namespace SydeVel.MetaModel
 
             mObjectName = ObjectName;
             _ObjectTypeID = ObjectTypeId;
+            _IsDirty = IsDirty;
 
 
             _properties = new MetaModel.Properties();
