@@ -15,7 +15,7 @@ namespace SydeVel.MetadataRepository
         {
             IRepository<T> result = null;
             Type type = typeof(T);
-            if (type == typeof(AdaptersScanningRepository))
+            if (typeof(IRepository<T>).IsAssignableFrom(typeof(AdaptersScanningRepository)))
                 result = new AdaptersScanningRepository() as IRepository<T>;
             return result;
         }
