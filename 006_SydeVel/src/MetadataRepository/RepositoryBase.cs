@@ -89,7 +89,10 @@ namespace SydeVel.MetadataRepository
                         // The WHERE on the old value means that if another writer has already
                         // moved the counter, the update changes no row.
                         SQLString = "Update Serogates set NextSerogate = " + theNextKey + " where NextSerogate = " + NextKey;
-                        DbManager.ExecuteNonQuery(CommandType.Text, SQLString);
+                        if (DbManager.ExecuteNonQuery(CommandType.Text, SQLString) != 1)
+                        {
+                            return GetNextKey;
+                        }
                     }
                     // The value read is returned, not the incremented one. Example: with 57
                     // stored, this returns 57 and leaves 58 in the table.
@@ -156,8 +159,11 @@ namespace SydeVel.MetadataRepository
                             // Reserves the range by storing N + number + 1. Example: N = 100 and
                             // number = 3 hands out 101, 102 and 103 and stores 104. The value N
                             // itself is not handed out by this method.
-                            SQLString = @"Update Serogates set NextSerogate = " + Difference;
-                            DbManager.ExecuteNonQuery(CommandType.Text, SQLString);
+                            SQLString = @"Update Serogates set NextSerogate = " + Difference + " where NextSerogate = " + NextKeyNum;
+                            if (DbManager.ExecuteNonQuery(CommandType.Text, SQLString) != 1)
+                            {
+                                return GetNextKeys(number, UseRecycled);
+                            }
                         }
                         for (int i = 1; i <= number; i++)
                         {
@@ -212,7 +218,7 @@ namespace SydeVel.MetadataRepository
                     {
                         if (isOracle)
                         {
-                            SQLString = "UPDATE Recycle SET Locked = '1' , Guid='" + obtainKeysGuid + "'  WHERE RecycleThis IN (SELECT RecycleThis FROM (SELECT RecycleThis FROM Recycle) WHERE ROWNUM <= " + number + ")";
+                            SQLString = "UPDATE Recycle SET Locked = '1' , Guid='" + obtainKeysGuid + "'  WHERE (Locked !='1' or Locked IS NULL) AND RecycleThis IN (SELECT RecycleThis FROM (SELECT RecycleThis FROM Recycle Where (Locked !='1' or Locked IS NULL)) WHERE ROWNUM <= " + number + ")";
                             DbManager.ExecuteNonQuery(CommandType.Text, SQLString);
                         }
                         else
@@ -382,8 +388,11 @@ namespace SydeVel.MetadataRepository
                     // stored as the next counter value.
                     Difference = NextKeyNum + (number + 1);
 
-                    SQLString = @"Update Serogates set NextSerogate = " + Difference;
-                    DbManager.ExecuteNonQuery(CommandType.Text, SQLString);
+                    SQLString = @"Update Serogates set NextSerogate = " + Difference + " where NextSerogate = " + NextKeyNum;
+                    if (DbManager.ExecuteNonQuery(CommandType.Text, SQLString) != 1)
+                    {
+                        return GetNextKeysBatch(number);
+                    }
 
                     return keys;
                 }
@@ -439,8 +448,11 @@ namespace SydeVel.MetadataRepository
 
                     Difference = NextKeyNum + (number + 1);
 
-                    SQLString = @"Update Serogates set NextSerogate = " + Difference;
-                    DbManager.ExecuteScalar(CommandType.Text, SQLString);
+                    SQLString = @"Update Serogates set NextSerogate = " + Difference + " where NextSerogate = " + NextKeyNum;
+                    if (DbManager.ExecuteNonQuery(CommandType.Text, SQLString) != 1)
+                    {
+                        return GetNextPropertyKeysBatch(number);
+                    }
 
                     return keys;
                 }
@@ -480,9 +492,13 @@ namespace SydeVel.MetadataRepository
                     if (!isOracle)
                     {
                         // Guarded by the old value, so a concurrent change leaves the row
-                        // untouched. The value read, not the incremented one, is returned.
+                        // untouched and the key is read again. The value read, not the
+                        // incremented one, is returned.
                         SQLString = "Update SnapShotSerogates set NextSerogate = " + theNextKey + " where NextSerogate = " + NextKey;
-                        DbManager.ExecuteScalar(CommandType.Text, SQLString);
+                        if (DbManager.ExecuteNonQuery(CommandType.Text, SQLString) != 1)
+                        {
+                            return GetNextSnapshotKey;
+                        }
                     }
 
 
