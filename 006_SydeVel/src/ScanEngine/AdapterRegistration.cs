@@ -243,9 +243,9 @@ namespace SydeVel.ScanEngine
                 StreamWriter streamWriter = new StreamWriter(fileStream);
                 if (File.Exists(path))
                 {
-                    // Uses the bare file name, so it depends on the working directory being the
-                    // dll's folder. A missing dll produces an empty script.
-                    streamWriter.WriteLine(string.Format("regsvr32.exe /s \"{0}\"", Path.GetFileName(path)));
+                    // Uses the full path, so it does not depend on the working directory.
+                    // A missing dll produces an empty script.
+                    streamWriter.WriteLine(string.Format("regsvr32.exe /s \"{0}\"", Path.GetFullPath(path)));
                 }
                 streamWriter.Flush();
                 streamWriter.Close();
