@@ -207,7 +207,7 @@ namespace SydeVel.ScanEngine
 
         public bool MapParentObject(MetadataObject oObject)
         {
-            CurrentWorkingObject.Parent = oObject.Parent;
+            CurrentWorkingObject.Parent = oObject.Name;
             CurrentWorkingObject.ParentGUID = oObject.GUID;
             CurrentWorkingObject.ParentId = oObject.ID;
             // The taxonomy flag follows the catalog, not the object passed in.
@@ -490,7 +490,8 @@ namespace SydeVel.ScanEngine
                     // Rule changes are written onto oo before the caller saves it. This is why
                     // every save method runs the rules first.
                     art.ApplyChanges(oo);
-                    this.cRaiseErrorMessageEvent(art.ProcessingMessage + @" - " + oo.ObjectTypeName + @" - " + oo.Name, 1, @"Processing Rules Engine");
+                    if (this.cRaiseErrorMessageEvent != null)
+                        this.cRaiseErrorMessageEvent(art.ProcessingMessage + @" - " + oo.ObjectTypeName + @" - " + oo.Name, 1, @"Processing Rules Engine");
                 }
             }
             return true;
