@@ -285,8 +285,7 @@ public class ScannerBaseNet : InfiniteMarshalByRefObjectBase, IProcessingEvents,
   /// <returns></returns>
 	public bool InitializeScannerArguments(ScannerArguments ScanArgs)
   {
-		InitializeScannerArguments(ScanArgs.ToObjectArgs());
-		return true;
+		return InitializeScannerArguments(ScanArgs.ToObjectArgs());
 	}
 
   /// <summary>
