@@ -232,10 +232,17 @@ namespace SydeVel.ScanEngine
                 // ADD PROGRESS ENTRIES
                 CallerEvents.ProgressMessageEvent("Verifying and Creating Object Types..." + ot.Name);
 
+                bool blnExists = false;
                 foreach (SydeVel.MetaModel.ObjectType oei in existingObjectTypes)
                 {
-                    ot.ID = APIDataFetch.UpdateObjectType(ot);
+                    if (oei.Name == ot.Name)
+                    {
+                        ot.ID = oei.ID;
+                        blnExists = true;
+                        break;
+                    }
                 }
+                if (!blnExists) { ot.ID = APIDataFetch.UpdateObjectType(ot); }
                 CallerEvents.ProgressPercentEvent(++ktr);
             }
             CallerEvents.ResetProgressEvent(100);
@@ -465,7 +472,7 @@ namespace SydeVel.ScanEngine
                         // The body is carried as an ordinary property of type MetadataBody, so it
                         // goes through the same checksum and insert/update path as the other
                         // properties.
-                        oMetadataObject.PropertyCollection.Add(new SydeVel.MetaModel.Property("Metadata-Body", oMetadataObject.Body.Replace("'", "''"), SydeVel.MetaModel.PropertyTypes.MetadataBody));
+                        oMetadataObject.PropertyCollection.Add(new SydeVel.MetaModel.Property("Metadata-Body", oMetadataObject.Body, SydeVel.MetaModel.PropertyTypes.MetadataBody));
                     }
 
                     blnDoQuery = false;
@@ -872,6 +879,8 @@ namespace SydeVel.ScanEngine
             catch (Exception ex)
             {
                 ReportError(ex, ex.TargetSite.ToString());
+                oTransCmd.Dispose();
+                return false;
             }
             finally
             {
@@ -880,8 +889,7 @@ namespace SydeVel.ScanEngine
 
             oTransCmd.Dispose();
 
-            // Returns true even when the inserts failed. Those errors are reported only through
-            // ReportError.
+            // Failed inserts were reported through ReportError and returned false above.
             return true;
         }
 
@@ -1040,9 +1048,9 @@ namespace SydeVel.ScanEngine
                                                             set OC.Description= OC2.ObjectName 
                                                             from ObjectsCache OC, ObjectsCache OC2 
                                                             where OC2.ParentElementId=OC.ElementId 
-                                                            and OC2.ObjectTypeName='XML Element-Value'  //Note hard coded Element Value object type name
+                                                            and OC2.ObjectTypeName='XML Element-Value'  --Note hard coded Element Value object type name
                                                             and oc.GUID='{0}'
-                                                            and oc2.GUID='{1}')",
+                                                            and oc2.GUID='{1}'",
     (object)m_szGUID, (object)m_szGUID);
 
             }
@@ -1052,15 +1060,15 @@ namespace SydeVel.ScanEngine
                                     SET OC2.Description =
                                     (
                                     Select 
-                                    OC.ObjectName,
+                                    OC.ObjectName
                                     from ObjectsCache OC 
                                     where OC2.ParentElementId=OC.ElementId
-                                    AND OC2.ObjectTypeName='XML Element-Value') 
+                                    AND OC2.ObjectTypeName='XML Element-Value'
                                     and oc.GUID='{0}'
                                     and oc2.GUID='{1}')
                                     WHERE EXISTS (select 1 from ObjectsCache OC
                                     where OC2.ParentElementId=OC.ElementId 
-                                    AND OC2.ObjectTypeName='XML Element-Value')
+                                    AND OC2.ObjectTypeName='XML Element-Value'
                                     and oc.GUID='{2}'
                                     and oc2.GUID='{3}')", (object)m_szGUID, (object)m_szGUID, (object)m_szGUID, (object)m_szGUID);
 
@@ -1073,9 +1081,9 @@ namespace SydeVel.ScanEngine
                                                         set OC.Comments= OC2.ObjectName 
                                                         from ObjectsCache OC, ObjectsCache OC2 
                                                         where OC2.ParentElementId=OC.ElementId 
-                                                        and OC2.ObjectTypeName='XML Element-Value' //NOTE HARD CODED XML ELEMENT VALUE TYPE
+                                                        and OC2.ObjectTypeName='XML Element-Value' --NOTE HARD CODED XML ELEMENT VALUE TYPE
                                                         and oc.GUID='{0}'
-                                                        and oc2.GUID='{1}')",
+                                                        and oc2.GUID='{1}'",
     (object)m_szGUID, (object)m_szGUID);
 
             }
@@ -1085,15 +1093,15 @@ namespace SydeVel.ScanEngine
                                     SET OC2.Comments =
                                     (
                                     Select 
-                                    OC.ObjectName,
+                                    OC.ObjectName
                                     from ObjectsCache OC 
                                     where OC2.ParentElementId=OC.ElementId
-                                    AND OC2.ObjectTypeName='XML Element-Value') 
+                                    AND OC2.ObjectTypeName='XML Element-Value'
                                     and oc.GUID='{0}'
                                     and oc2.GUID='{1}')
                                     WHERE EXISTS (select 1 from ObjectsCache OC
                                     where OC2.ParentElementId=OC.ElementId 
-                                    AND OC2.ObjectTypeName='XML Element-Value')
+                                    AND OC2.ObjectTypeName='XML Element-Value'
                                     and oc.GUID='{2}'
                                     and oc2.GUID='{3}')", (object)m_szGUID, (object)m_szGUID, (object)m_szGUID, (object)m_szGUID);
 
