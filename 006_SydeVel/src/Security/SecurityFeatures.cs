@@ -91,6 +91,7 @@ namespace SydeVel.Security
                             break;
 
 
+                        case SecurityFeatures.Feature_Settings.ModifyAll:
                         case SecurityFeatures.Feature_Settings.CreateCatalogs:
                             if (SqlOLEDBHelper.DBToInt32(oRow["ModifyAll"]) == 1) RetValue = true; else RetValue = false;
                             break;
