@@ -62,7 +62,7 @@ namespace SydeVel.Utilities
                     PropertyDataType = "string ";
                 }
                 buffer.Append(PropertyDataType);
-                buffer.Append("_" + cCollection[i].Name.ToString().Replace(" ", "___"));
+                buffer.Append("_" + ToIdentifier(cCollection[i].Name.ToString()));
                 buffer.Append(";");
                 buffer.Append(Environment.NewLine);
             }
@@ -79,18 +79,18 @@ namespace SydeVel.Utilities
                 }
                 buffer.Append("public ");
                 buffer.Append(PropertyDataType);
-                buffer.Append(cCollection[i].Name.ToString().Replace(" ", "___"));
+                buffer.Append(ToIdentifier(cCollection[i].Name.ToString()));
                 buffer.Append(Environment.NewLine);
                 buffer.Append("{");
                 buffer.Append(Environment.NewLine);
                 buffer.Append("get");
                 buffer.Append("{");
-                buffer.Append("return _" + cCollection[i].Name.ToString().Replace(" ", "___") + ";");
+                buffer.Append("return _" + ToIdentifier(cCollection[i].Name.ToString()) + ";");
                 buffer.Append("}");
                 buffer.Append(Environment.NewLine);
                 buffer.Append("set");
                 buffer.Append("{");
-                buffer.Append("_" + cCollection[i].Name.ToString().Replace(" ", "___") + " =  value;");
+                buffer.Append("_" + ToIdentifier(cCollection[i].Name.ToString()) + " =  value;");
                 buffer.Append("}");
                 buffer.Append(Environment.NewLine);
                 buffer.Append("}");
@@ -110,6 +110,19 @@ namespace SydeVel.Utilities
 
             return buffer.ToString();
 
+        }
+        private string ToIdentifier(string name)
+        {
+            StringBuilder id = new StringBuilder();
+            foreach (char c in name.Replace(" ", "___"))
+            {
+                id.Append(char.IsLetterOrDigit(c) || c == '_' ? c : '_');
+            }
+            if (id.Length == 0 || char.IsDigit(id[0]))
+            {
+                id.Insert(0, '_');
+            }
+            return RuntimeCompiler.CreateValidIdentifier(id.ToString());
         }
         /// <summary>
         /// Compiles in memory with the options set by Initialize. Error texts are gathered but not
@@ -141,10 +154,10 @@ namespace SydeVel.Utilities
             {
                 for (int i = 0; i <= (cCollection.Count - 1); i++)
                 {
-                    // Matches on the same space-to-triple-underscore rule used during code
+                    // Matches on the same name mapping used during code
                     // generation. If the two ever differ, the property is silently left at its
                     // default.
-                    if (cCollection[i].property.Name.Replace(" ", "___") == property.Name)
+                    if (ToIdentifier(cCollection[i].property.Name) == property.Name)
                     {
                         if (cCollection[i].CustomPropertyType == SydeVel.MetaModel.CustomPropertyTypes.DateTimePicker)
                         {
