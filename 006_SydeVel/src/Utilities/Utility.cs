@@ -199,7 +199,7 @@ namespace SydeVel.Utilities {
 			{
 				isCollectionType = false;
 				// remove any and all interface types like IEnumerator or IEnumerable,collections includes arrays
-				isCollectionType = typeof(IEnumerable).IsAssignableFrom(p.PropertyType);
+				isCollectionType = typeof(IEnumerable).IsAssignableFrom(p.PropertyType) && p.PropertyType != typeof(string);
 				if(!isCollectionType)
 				{
 					Object value = p.GetValue(atype, null);
