@@ -432,7 +432,7 @@ namespace SydeVel.Utilities
 				if(bFlag)
 				{
 					string szValue = XMLProcessor.m_arrListOfFieldNames[x];
-					nStart = szTempNode.IndexOf(" " + szValue + " =") + szValue.Length + 2;
+					nStart = szTempNode.Contains(" " + szValue + " =") ? szTempNode.IndexOf(" " + szValue + " =") + szValue.Length + 3 : szTempNode.IndexOf(" " + szValue + "=") + szValue.Length + 2;
 					nEnd = m_szCurrentNode.IndexOf("\"", nStart + 1);
 					if(nEnd < 0)
 						nEnd = m_szCurrentNode.IndexOf("'", nStart + 1);
