@@ -64,7 +64,7 @@ namespace SydeVel.Interface
 
         public static bool ValidateDirectoryPath(string strValue)
         {
-            if (Regex.IsMatch(strValue, @"^+[0-9]\.[0-9]+$", RegexOptions.Singleline))
+            if (Regex.IsMatch(strValue, @"^[a-zA-Z]:\\(?:[^\\/:*?""<>|\r\n]+\\)*[^\\/:*?""<>|\r\n]*$", RegexOptions.Singleline))
             { 
                 return true; 
             }
