@@ -431,7 +431,8 @@ namespace SydeVel.Studio.Dialogs
             // Only rows whose first-cell Tag is a Category can be removed; row 0 carries
             // DomainTypes.Repository in its Tag, so the built-in Repository Metadata row is never
             // unmapped here. With MultiSelect off, SelectedRows[0] is the one selected row.
-            if (dataGridViewMetadataSourceCategories.SelectedRows[0].Cells[0].Tag is Category)
+            if (dataGridViewMetadataSourceCategories.SelectedRows.Count > 0 &&
+                dataGridViewMetadataSourceCategories.SelectedRows[0].Cells[0].Tag is Category)
             {
                 Category selectedCategory = (Category) dataGridViewMetadataSourceCategories.SelectedRows[0]
                     .Cells[0].Tag;
