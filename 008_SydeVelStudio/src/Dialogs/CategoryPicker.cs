@@ -47,16 +47,16 @@ namespace SydeVel.Studio.Dialogs
 			set{ _OOCategory = value; }
 		}
 		/// <summary>
-		/// Only walks the tree when some node is selected. Checked nodes are appended to the
-		/// existing collection rather than a fresh one, and any failure partway through returns
-		/// whatever was gathered so far.
+		/// Walks the whole tree on every read and gathers the checked nodes into a fresh
+		/// collection, and any failure partway through returns whatever was gathered so far.
 		/// </summary>
 		public Categories SelectedCategories 
 		{
 			get
 			{
-				if (advTreeCategoryPicker.SelectedNode != null)
+				if (advTreeCategoryPicker.Nodes != null)
 				{
+					_Categories = new Categories();
 					try
 					{
 						foreach (Node node in advTreeCategoryPicker.Nodes)
@@ -79,7 +79,7 @@ namespace SydeVel.Studio.Dialogs
 		/// </summary>
 		private void RecurseCheckedNodes(Node oNode)
 		{
-			if (oNode.Checked)
+			if (oNode.Checked && oNode.Tag is Category)
 			{
 				_Categories.Add((Category)oNode.Tag);
 			}
@@ -260,6 +260,7 @@ namespace SydeVel.Studio.Dialogs
 
 		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
+			this.DialogResult = DialogResult.OK;
 			this.Close();
 		}
 
