@@ -68,11 +68,13 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
 	    }
 
 	    /// <summary>
-	    /// This also fires when a row is deselected, so the preset text is written again for that
-	    /// row's index.
+	    /// This also fires when a row is deselected; that case is ignored so the current mask text
+	    /// is kept.
 	    /// </summary>
 	    private void listViewEx1_ItemSelectionChanged_1(object sender, ListViewItemSelectionChangedEventArgs e)
         {
+	        if (!e.IsSelected)
+		        return;
 	        // Cases follow the row order in InitializeComponent; index 9 (Custom) has no case and
 	        // keeps whatever text is typed.
 	        switch (e.ItemIndex)
