@@ -439,7 +439,8 @@ namespace SydeVel.Studio.NavigationHandlers
                                 }
 
                                 ObjectType_Creator.DomainType = SydeVel.MetaModel.DomainTypes.Category;
-                                ((SydeVel.MetaModel.Category)ObjectType_Creator.ObjectToCreate).Type = ((SydeVel.MetaModel.Category)CurrentSelectedObject).Type; 
+                                if (CurrentSelectedObject != null)
+                                    ((SydeVel.MetaModel.Category)ObjectType_Creator.ObjectToCreate).Type = ((SydeVel.MetaModel.Category)CurrentSelectedObject).Type; 
 
                                 // Launch Dialog...
                                 ObjectType_Creator.ShowDialog(_NavigationSelectedControl);
