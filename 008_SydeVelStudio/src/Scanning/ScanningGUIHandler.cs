@@ -40,9 +40,10 @@ namespace SydeVel.Studio.Scanning
 				// The scan runs off the UI thread so the modal dialog below stays responsive;
 				// every scan event handler therefore marshals back through Invoke.
 				System.Threading.Thread thr = new System.Threading.Thread(ScanMetadataData);
+				IntPtr progressHandle = progress.Handle;
 				thr.Start();
-				// The thread is started before the dialog receives it and before ShowDialog, so
-				// scan events may arrive before the dialog's handle exists.
+				// The thread is started before the dialog receives it and before ShowDialog; the
+				// dialog's handle already exists, so scan events wait for the dialog's message loop.
 				progress.ScanThread = thr;
 				progress.ScanControl = this.ScanningControl;
 
