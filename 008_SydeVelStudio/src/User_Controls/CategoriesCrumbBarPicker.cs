@@ -68,16 +68,14 @@ namespace SydeVel.Studio.User_Controls
                     {
                         if (oItemX.Tag != null)
                         {
-                            // This compares the type name with a string that starts with a space.
-                            // Trim removes every space from the name, so the comparison only
-                            // matches if the type name itself returns that exact text.
-                            if (oItemX.Tag.GetType().ToString().Trim() == " Domain")
+                            // This compares the short type name of the tag, without its namespace.
+                            if (oItemX.Tag.GetType().Name == "Domain")
                             {
                                 RootItem = oItemX;
                                 RecurseCrumbs(oItemX);
                             }
 
-                            if (oItemX.Tag.GetType().ToString().Trim() == " Category")
+                            if (oItemX.Tag.GetType().Name == "Category")
                             {
                                 RecurseCrumbs(oItemX);
                             }
@@ -100,7 +98,7 @@ namespace SydeVel.Studio.User_Controls
 
             // Matches by ID, not by reference. Matching needs _OOCategory to be set, and the first
             // match ends the search down that branch.
-            if ((oItem.Tag != null) && (oItem.Tag.GetType().ToString().Trim() != " Domain") && ( ( (Category)oItem.Tag).ID == _OOCategory.ID))
+            if ((oItem.Tag != null) && (oItem.Tag.GetType().Name != "Domain") && ( ( (Category)oItem.Tag).ID == _OOCategory.ID))
             {
                 crumbBar1.SelectedItem = oItem;
                 oItem.ImageIndex = 37;
