@@ -221,12 +221,13 @@ namespace SydeVel.Studio.User_Controls {
 
 		/// <summary>
 		/// Save and Refresh share this handler. Both write the current values, reload the
-		/// configuration and rebuild the grid so it shows the reloaded values.
+		/// configuration and rebind the grid so it shows the reloaded values.
 		/// </summary>
 		private void button_Click(object sender, System.EventArgs e) {
 			Configuration.SaveConfig();
 			Configuration.LoadConfig();
-			this.Initialize();
+			this.advPropertyGrid_Configuration.SelectedObject = null;
+			this.advPropertyGrid_Configuration.SelectedObject = Configuration.Settings;
 		}
 
 		private void advPropertyGrid_Configuration_ProvideUITypeEditor(object sender, DevComponents.DotNetBar.ProvideUITypeEditorEventArgs e) {
