@@ -238,6 +238,9 @@ namespace SydeVel.Studio.User_Controls
                                 this.PopupDomain_NewCategory.Visible = true;
                                 PopupDomain_Rename.Visible = false;
                                 PopupDomain_NewCategory.Text = "Create New Category...";
+                                PopupDomain_Delete.Visible = false;
+                                buttonItemUndeleteCategory.Enabled = false;
+                                buttonItemUndeleteCategory.Visible = false;
                                 PopupDomain_NewMetadataSource.Visible = false;
                                 PopupDomain_ConnectionManager.Visible = false;
                                 PopupDomain.PopupMenu(Cursor.Position.X, Cursor.Position.Y);
@@ -1416,8 +1419,9 @@ namespace SydeVel.Studio.User_Controls
 
         private void RefreshParentNode()
         {
-            mainTree.SelectedNode.Parent.Collapse();
-            mainTree.SelectedNode.Expand();
+            Node parentNode = mainTree.SelectedNode.Parent;
+            parentNode.Collapse();
+            parentNode.Expand();
         }
         /// <summary>
         /// Closes every popup when focus leaves the tree, so no menu stays open over another
