@@ -454,7 +454,9 @@ namespace SydeVel.Studio.User_Controls
             node.Tag = Oproperty;
             node.ImageIndex = 42;
             node.Text = Oproperty.Name;
-            REPOS.GetMetadataObject(Convert.ToInt32(Oproperty.Value.Trim()));            
+            MetaModel.MetadataObject OMetadataObject = REPOS.GetMetadataObject(Convert.ToInt32(Oproperty.Value.Trim()));
+            String MappedTo = "[" + OMetadataObject.MetadataSource + "].[" + OMetadataObject.MetadataCatalog + "].[" + OMetadataObject.Name + "]";
+            node.Cells.Add(new Cell(MappedTo));
             node.Cells[0].StyleSelected = CurrentCellSelectedStyle;
             node.ContextMenu = PopupMappings;
             advTreeProperties.Nodes[5].Nodes.Add(node);
