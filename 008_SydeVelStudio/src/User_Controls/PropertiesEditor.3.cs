@@ -235,15 +235,18 @@ namespace SydeVel.Studio.User_Controls
         }
 
         /// <summary>
-        /// The Left key moves the selection to the previous sibling. On the first sibling, PrevNode
-        /// is null.
+        /// The Left key moves the selection to the previous sibling. On the first sibling the
+        /// selection stays.
         /// </summary>
         private void advTreeProperties_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             advTreeProperties.SelectionBox = false;
             if (e.KeyCode == Keys.Left)
             {
-                advTreeProperties.SelectedNode = advTreeProperties.SelectedNode.PrevNode;
+                if (advTreeProperties.SelectedNode != null && advTreeProperties.SelectedNode.PrevNode != null)
+                {
+                    advTreeProperties.SelectedNode = advTreeProperties.SelectedNode.PrevNode;
+                }
             }
         }
 
@@ -539,8 +542,8 @@ namespace SydeVel.Studio.User_Controls
 
         private void advTreeProperties_MarkupLinkClick_1(object sender, DevComponents.AdvTree.MarkupLinkClickEventArgs e)
         {
-            // The "SeeAlsoMarkup" link opens the add-link dialog. Any other href is treated as an
-            // address and passed as the argument to the default browser, after the user confirms.
+            // The "SeeAlsoMarkup" link opens the add-link dialog. Any other href that is an
+            // absolute address is passed, quoted, to the default browser after the user confirms.
             if (e.HRef == "SeeAlsoMarkup")
             {
                 SydeVel.Studio.MetaModelDesignerDialogs.FormAddLink frm = new MetaModelDesignerDialogs.FormAddLink();
@@ -554,9 +557,14 @@ namespace SydeVel.Studio.User_Controls
             {
                 if (MessageBox.Show(this, "Do you wish to open this link using your default browser?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question)== DialogResult.Yes)
                 {
+                    Uri linkUri;
+                    if (!Uri.TryCreate(e.HRef, UriKind.Absolute, out linkUri))
+                    {
+                        return;
+                    }
                     Process p = new Process();
                     p.StartInfo.FileName = Interface.DataAccess.GetDefaultBrowserPath();
-                    p.StartInfo.Arguments = e.HRef;
+                    p.StartInfo.Arguments = "\"" + linkUri.AbsoluteUri + "\"";
                     p.Start();
                 }
             }
