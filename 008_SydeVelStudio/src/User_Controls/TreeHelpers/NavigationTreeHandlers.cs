@@ -556,7 +556,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
 
                     if (OCollection != null)
                     {
-                        CreateObjectTypeSubNodes(e.Node, TOjb, ReadonlyMode, OCollection, DomainTypes.CatalogDomain);
+                        CreateObjectTypeSubNodes(e.Node, OCatalog, ReadonlyMode, OCollection, DomainTypes.CatalogDomain);
                         // Catalog security folders are added only outside read-only mode, and only
                         // when the object type query returned a collection.
                         if (ReadonlyMode == false)
