@@ -112,9 +112,9 @@ namespace SydeVel.Studio.User_Controls.UITypeEditors
                     _lbox.Focus();
                     if (_lbox.Items.Count > 0)
                     {
-                        // The first item is preselected, so closing the drop-down without a click
-                        // still yields the first item.
-                        _lbox.SelectedIndex = 0;
+                        // The current item is preselected, so closing the drop-down without a click
+                        // keeps the current selection.
+                        _lbox.SelectedItem = property.SelectedItem;
                     }
 
                     // Blocks until the drop-down is closed.
