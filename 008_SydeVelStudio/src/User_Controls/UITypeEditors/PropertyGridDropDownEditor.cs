@@ -54,6 +54,7 @@ namespace SydeVel.Studio.User_Controls.UITypeEditors
             editor.DropDownStyle = ComboBoxStyle.DropDownList;
             editor.FlatStyle = FlatStyle.Standard;
             editor.IntegralHeight = false;
+            editor.Items = this.Items;
 
             editor.ItemHeight = 16;
             editor.Size = new System.Drawing.Size(16, 16);
@@ -82,17 +83,25 @@ namespace SydeVel.Studio.User_Controls.UITypeEditors
                 }
                 set
                 {
-                    // The edit value always goes in as its string form, so null throws.
-                    this.SelectedValue = value.ToString();
+                    // The edit value always goes in as its string form; null stays null.
+                    this.SelectedValue = value == null ? null : value.ToString();
                 }
             }
 
                 public string[] Items
                 {
                     get
-                    { return Items; }
+                    {
+                        string[] items = new string[base.Items.Count];
+                        base.Items.CopyTo(items, 0);
+                        return items;
+                    }
                     set
-                    { this.SelectedValue = value; } 
+                    {
+                        base.Items.Clear();
+                        if (value != null)
+                            base.Items.AddRange(value);
+                    } 
                 }
 
             protected override void OnSelectedValueChanged(EventArgs e)
