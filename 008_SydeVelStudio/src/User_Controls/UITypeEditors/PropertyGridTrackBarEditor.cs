@@ -53,11 +53,11 @@ namespace SydeVel.Studio.User_Controls.UITypeEditors
                 }
                 set
                 {
-                    // Null maps to 0. TrackBar throws ArgumentOutOfRangeException for any value
-                    // outside Minimum..Maximum; for example, 0 fails with limits of 1 to 10.
+                    // Null maps to 0, or to the nearer limit when 0 is outside Minimum..Maximum:
+                    // TrackBar throws ArgumentOutOfRangeException for any value outside them.
                     if (value == null)
                     {
-                        this.Value = 0;
+                        this.Value = Math.Max(this.Minimum, Math.Min(this.Maximum, 0));
                         return;
                     }
                     // This unboxes the value, so a boxed value that is not an int throws
