@@ -175,25 +175,25 @@ namespace SydeVel.Studio.Wizards {
         }
 
         private void comboBoxExBooleanDropDownPreview_MouseDoubleClick(object sender, MouseEventArgs e) {
-            if (comboBoxExYesNoDropDown.SelectedText == "Yes")
+            if (comboBoxExBooleanDropDownPreview.SelectedText == "Yes")
                 comboBoxExBooleanDropDownPreview.SelectedText = "No";
+            else if (comboBoxExBooleanDropDownPreview.SelectedText == "True")
+                comboBoxExBooleanDropDownPreview.SelectedText = "False";
+            else if (comboBoxExBooleanDropDownPreview.SelectedText == "False")
+                comboBoxExBooleanDropDownPreview.SelectedText = "True";
             else
                 comboBoxExBooleanDropDownPreview.SelectedText = "Yes";
-            if (comboBoxExYesNoDropDown.SelectedText == "True")
-                comboBoxExBooleanDropDownPreview.SelectedText = "False";
-            else
-                comboBoxExBooleanDropDownPreview.SelectedText = "No";
         }
 
         private void comboBoxExYesNoDropDown_MouseDoubleClick(object sender, MouseEventArgs e) {
             if (comboBoxExYesNoDropDown.SelectedText == "Yes")
                 comboBoxExYesNoDropDown.SelectedText = "No";
+            else if (comboBoxExYesNoDropDown.SelectedText == "True")
+                comboBoxExYesNoDropDown.SelectedText = "False";
+            else if (comboBoxExYesNoDropDown.SelectedText == "False")
+                comboBoxExYesNoDropDown.SelectedText = "True";
             else
                 comboBoxExYesNoDropDown.SelectedText = "Yes";
-            if (comboBoxExYesNoDropDown.SelectedText == "True")
-                comboBoxExYesNoDropDown.SelectedText = "False";
-            else
-                comboBoxExYesNoDropDown.SelectedText = "No";
         }
 
         /// <summary>
