@@ -231,11 +231,16 @@ namespace SydeVel.Studio.Wizards
         /// Maps each row of the mask list to a preset mask in MaskedTextBox syntax, where 0 is a
         /// required digit and 9 an optional one. For example, "(999) 000-0000" leaves the three
         /// bracketed digits optional. The case numbers must follow the row order in the list view.
-        /// This event also fires for the row being deselected, so one click can set the text twice,
-        /// and the later event decides the result.
+        /// This event also fires for the row being deselected, and that event is ignored so only
+        /// the selected row sets the text.
         /// </summary>
         private void listViewEx1_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
         {
+            if (!e.IsSelected)
+            {
+                return;
+            }
+
             switch (e.ItemIndex)
             {
                 case 0:
