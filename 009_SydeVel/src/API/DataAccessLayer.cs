@@ -307,12 +307,12 @@ namespace SydeVel.API {
         }
 
         /// <summary>
-        /// Calling ToString on the scalar result throws NullReferenceException when no source
-        /// matches.
+        /// Returns null when no source matches.
         /// </summary>
         public string FetchDataSourceChecksum(string DataSource) {
             string sqlGetSources = "SELECT GUID FROM MetadataSources WHERE MetadataSource = \'" + EscapeSqlText(DataSource) + "\'";
-            return SqlOLEDBHelper.ExecuteScalar(ConfigurationRunningValues.RepositoryConnectionString, CommandType.Text, sqlGetSources).ToString();
+            object ret = SqlOLEDBHelper.ExecuteScalar(ConfigurationRunningValues.RepositoryConnectionString, CommandType.Text, sqlGetSources);
+            return ret == null ? null : ret.ToString();
 
         }
 
@@ -342,8 +342,8 @@ namespace SydeVel.API {
 
         /// <summary>
         /// Lists objects together with a count of children that share their deleted state. With
-        /// ParentId &gt; 0, children are linked by ParentId; otherwise, when a parent name is
-        /// given, they are linked by name.
+        /// ParentId &gt; 0, children are linked by ParentId; otherwise they are linked by
+        /// name.
         /// </summary>
         public DataSet FetchMetadataObjects(long ObjectType, string szDataSourceName,
             string szCatalogName, string szParent, long ParentId, RepositoryQueryResultArgs QueryResultArgsArgs) {
@@ -351,11 +351,10 @@ namespace SydeVel.API {
             string sql = "SELECT A.MetadataSource, A.MetadataCatalog, A.ObjectName, COUNT(B.Serogate) AS ChildCount, A.Serogate, A.Description, A.Comments, A.Parent, A.ObjectType,";
             sql += " A.ObjectTypeName, A.ChangedBy, A.LastUpdated, A.CheckedOut, A.Deleted, A.ParentId, A.GUID, A.ParentGUID";
             sql += " FROM  MetadataOrganicObjects  A LEFT OUTER JOIN";
-            // If ParentId is 0 or less and szParent is empty, no join target is added. The SQL
-            // then has LEFT OUTER JOIN with no table, and the query fails.
+            // If ParentId is 0 or less, children are joined by parent name.
             if (ParentId > 0) {
                 sql += " MetadataOrganicObjects  B ON B.ParentId = A.Serogate AND A.MetadataSource = B.MetadataSource AND A.MetadataCatalog = B.MetadataCatalog";
-            } else if (szParent != "") {
+            } else {
                 sql += " MetadataOrganicObjects  B ON B.Parent = A.ObjectName AND A.MetadataSource = B.MetadataSource AND A.MetadataCatalog = B.MetadataCatalog";
             }
             // This condition belongs to the ON clause, so children whose Deleted flag differs are
