@@ -254,7 +254,9 @@ namespace SydeVel.API
 
 			//First, move this *HUGE* property value to the object before
 			//removing it form the property collection.
-			o.Body = o.PropertyCollection["Metadata-Body"].ToString();
+			o.PropertyCollection = new Repository().GetPropertiesFromHistory(o.ID, SqlOLEDBHelper.DBToLong(r["IndexKey"]));
+			if (o.PropertyCollection.Count > 0)
+				o.Body = o.PropertyCollection.PropertyValueByName("Metadata-Body");
 			//Now, remove it from the engine propertycollection (ADO-style lazy loading)
 			//This is to avoid lag when rendering the tree view into the UI
 			o.PropertyCollection.Remove("Metadata-Body");
