@@ -258,7 +258,7 @@ namespace SydeVel.API
                     {
                         if (OLERepository)
                         {
-                            szCommand = "UPDATE Recycle SET Locked = '1' , Guid='" + g.ToString() + "'  WHERE RecycleThis IN (SELECT RecycleThis FROM (SELECT RecycleThis FROM Recycle) WHERE ROWNUM <= " + number + ")";
+                            szCommand = "UPDATE Recycle SET Locked = '1' , Guid='" + g.ToString() + "'  WHERE (Locked !='1' or Locked IS NULL) AND RecycleThis IN (SELECT RecycleThis FROM (SELECT RecycleThis FROM Recycle Where (Locked !='1' or Locked IS NULL)) WHERE ROWNUM <= " + number + ")";
                             SqlOLEDBHelper.ExecuteNonQ(szCommand, ConfigurationRunningValues.RepositoryConnectionString);
 
                         }
@@ -547,7 +547,8 @@ namespace SydeVel.API
         {
             string delStatement = "delete from OrganicFileTypes Where MetadataSourceName= '" + SqlText(metadataSourceName) + "'";
             if (metadataCatalogName != null)
-                delStatement = delStatement + " AND MetadataCatalogName = '" + SqlText(metadataCatalogName) + "' AND FileType='" + SqlText(extension) + "'";
+                delStatement = delStatement + " AND MetadataCatalogName = '" + SqlText(metadataCatalogName) + "'";
+            delStatement = delStatement + " AND FileType='" + SqlText(extension) + "'";
             OleDbCommand cmd = new OleDbCommand();
 
             SqlOLEDBHelper.ExecuteNonQ(
@@ -720,10 +721,8 @@ namespace SydeVel.API
                     "Update MetadataSources set Deleted = '1', LastUpdated= '" +
                     DateTime.Now.ToString() + "', ChangedBy='" +
                     CURRENT_USER_NAME + "' " +
-                    " WHERE MetadataCatalog='" +
+                    " WHERE MetadataSource='" +
                     SqlText(MetadataSource) +
-                    "' AND MetadataCatalog='" +
-                    SqlText(MetadataCatalog) +
                     "'";
             SqlOLEDBHelper.ExecuteNonQ(
                 szCommand,
@@ -1533,7 +1532,7 @@ namespace SydeVel.API
                         "', PurgeOrgDeleted= '" + sPurgeDel[0] + "', PurgeChanges= '" + sPurgeChangeHistory[0] + "', InferTaxonomy= '" + sAllowRepeatingTypesinTaxonomy[0]+
                         "', IsStronglyDefinedTaxonomy= '" + sIsStronglyDefinedTaxonomy[0] + "'," +
                         " ChangeRetention = " + metadataCatalog.ChangeRetention + ", CatalogSteward = '" + SqlText(Convert.ToString(metadataCatalog.DataSteward)) +
-                        "', Telephone = '" + SqlText(Convert.ToString(metadataCatalog.Phone)) + "', Email= '" + SqlText(Convert.ToString(metadataCatalog.Email)) + "', LastUpdated='" + DateTime.Now.ToString() +
+                        "', Telephone = '" + SqlText(Convert.ToString(metadataCatalog.Phone)) + "', Email= '" + SqlText(Convert.ToString(metadataCatalog.Email)) + "', szKey = '" + szKey + "', LastUpdated='" + DateTime.Now.ToString() +
                         "', ChangedBy='" + CURRENT_USER_NAME + "', Deleted='0',ObjectType = " + metadataCatalog.ObjectTypeID +
                         ", DefaultPublicationMode = '" + ((int)metadataCatalog.DefaultPublicationMode) + "', GUID = '" + theGUID + "', ParentMetadataSourceGUID = '" +
                         theParentGUID + "', PublicationMode = '" + (int)metadataCatalog.PublicationMode + "'" +
@@ -1665,7 +1664,7 @@ namespace SydeVel.API
                     {
                         szCommand =
                             "DELETE FROM MetadataDictionary WHERE Serogate = " +
-                            dr["Serogate"];
+                            dr["Serogate", DataRowVersion.Original];
 
                         SqlOLEDBHelper.ExecuteNonQ(
                             szCommand,
@@ -1839,7 +1838,7 @@ namespace SydeVel.API
                                 "'" + SqlText(oMetadataObject.ChangedBy) + "', " +
                                 "'" + 0 + "', " +
                                 oMetadataObject.ParentId +
-                                    ",' " +
+                                    ",'" +
                                 SqlText(oMetadataObject.ParentGUID) +
                                 "', '" +
                                 SqlText(oMetadataObject.GUID) + "')";
@@ -1854,7 +1853,7 @@ namespace SydeVel.API
                     if (oMetadataObject.Body != null && oMetadataObject.Body.Trim().Length > 0)
                         oMetadataObject.PropertyCollection.Add(new Property(
                                                     "Metadata-Body",
-                                                    oMetadataObject.Body.Replace("'", "''"),
+                                                    oMetadataObject.Body,
                                                     PropertyTypes.MetadataBody));
 
                     try
@@ -2096,7 +2095,7 @@ namespace SydeVel.API
                 if ((string)Parts[i] != "")
                 {
 
-                    long rval = this.DAL.FetchPropertyPartKeyValue(p.ID, 1, ref nx);
+                    long rval = this.DAL.FetchPropertyPartKeyValue(p.ID, i, ref nx);
                     if (rval <= 0)
                     {
                         szCommand = "INSERT INTO MetadataParts(Serogate,ParentProperty,PartSequence,MetadataPart,GUID,ParentGUID)" +
@@ -2134,6 +2133,10 @@ namespace SydeVel.API
             {
                 if (sqlsafe)
                     oProperty.Value = oProperty.Value.Replace("'", "''");
+                string szStoredValue = oProperty.Value;
+                if (oProperty.PropertyType != PropertyTypes.SourceMapping && oProperty.PropertyType != PropertyTypes.TargetMapping &&
+                    oProperty.Value.Length > ConfigurationRunningValues.PropertyStorageChunkSize)
+                    szStoredValue = "Long Text Data";
 
                 string szCheck;
                 if (oProperty.PropertyType == PropertyTypes.SourceMapping || oProperty.PropertyType == PropertyTypes.TargetMapping)
@@ -2168,7 +2171,7 @@ namespace SydeVel.API
                         values.Tables[0].Rows[0]["Deleted"].ToString() != "0")
                     {
 
-                        szCommand = "UPDATE MetadataProperties SET PropertyValue = '" + oProperty.Value +
+                        szCommand = "UPDATE MetadataProperties SET PropertyValue = '" + szStoredValue +
                                     "', ChangedBy = '" + CURRENT_USER_NAME + "', LastUpdated = '" +
                                     DateTime.Now.ToString() + "' , Checksum='" + oProperty.Checksum + "' , ValueChecksum='" + oProperty.ValueChecksum
                                     + "' , Deleted = '0' WHERE Serogate = " + oProperty.ID;
@@ -2197,7 +2200,7 @@ namespace SydeVel.API
                          ", '" +
                          SqlText(oProperty.Name) +
                          "', '" +
-                         oProperty.Value +
+                         szStoredValue +
                          "', " +
                          (int)oProperty.PropertyType +
                          ", '" +
@@ -2263,7 +2266,7 @@ namespace SydeVel.API
                 if ((string)Parts[i] != "")
                 {
 
-                    long rval = this.DAL.FetchPropertyPartKeyValue(PropertyKey, 1, ref nextPart);
+                    long rval = this.DAL.FetchPropertyPartKeyValue(PropertyKey, i, ref nextPart);
                     if (rval <= 0)
                     {
                         szCommand = "INSERT INTO MetadataParts(Serogate,ParentProperty,PartSequence,MetadataPart,GUID,ParentGUID)" +
@@ -2756,7 +2759,7 @@ namespace SydeVel.API
                 "Update MetadataOrganicObjects Set MetadataCatalog='" + SqlText(NewName) + "' Where MetadataCatalog='" + SqlText(oCatalog.Name) + "'");
                 dbManager.ExecuteNonQuery(
                 CommandType.Text,
-                "Update MetadataOrganicObjects Set Parent='" + SqlText(NewName) + "' Where Parent='" + SqlText(oCatalog.Name) + "' AND ParentId=1 OR ParentId is NULL OR ParentId=0 AND MetadataSource='" + SqlText(oCatalog.MetadataSourceName) + "'");
+                "Update MetadataOrganicObjects Set Parent='" + SqlText(NewName) + "' Where Parent='" + SqlText(oCatalog.Name) + "' AND (ParentId=1 OR ParentId is NULL OR ParentId=0) AND MetadataSource='" + SqlText(oCatalog.MetadataSourceName) + "'");
                 return true;
             }
             catch (Exception e)
@@ -2840,11 +2843,11 @@ namespace SydeVel.API
 
             string szCommand =
                     "SELECT Serogate,ObjectName,MetadataSource,MetadataCatalog,ObjectType,ObjectTypeName,Description,Comments,Parent,ParentId,Guid,ParentGuid,LastUpdated,ChangedBy,ObjectDeleted from MetadataMasterView " +
-                    "where ObjectName like '%" + SqlText(keyword) + "%' OR PropertyName like '%" + SqlText(keyword) + "%' OR Description like '%" + SqlText(keyword) +
+                    "where (ObjectName like '%" + SqlText(keyword) + "%' OR PropertyName like '%" + SqlText(keyword) + "%' OR Description like '%" + SqlText(keyword) +
                     "%' or Comments  like '%" + SqlText(keyword) +
                     "%' or PropertyValue like '%" + SqlText(keyword) +
                     "%' or MetadataPart like '%" + SqlText(keyword) +
-                    "%' and (" +
+                    "%') and (" +
                         "ObjectDeleted='0')";
 
             DataSet ds = SqlOLEDBHelper.ExecuteDataset(
@@ -4356,7 +4359,7 @@ namespace SydeVel.API
         {
             string szCommand = "delete FROM  MetadataObjectsMart where CAST(SnapShot AS datetime) < getdate()- " + numDays;
 
-            SqlOLEDBHelper.ExecuteNonQ(ConfigurationRunningValues.RepositoryConnectionString, szCommand);
+            SqlOLEDBHelper.ExecuteNonQ(szCommand, ConfigurationRunningValues.RepositoryConnectionString);
         }
         public VersionInfo GetRepositoryVersionInfo()
         {
