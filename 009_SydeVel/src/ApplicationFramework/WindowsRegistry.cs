@@ -82,7 +82,7 @@ namespace SydeVel.ApplicationFramework { /// <summary>
 		{
 			try
 			{
-				RegistryKey sk1 = Registry.LocalMachine.CreateSubKey("Software\\SydeVel.");
+				RegistryKey sk1 = Registry.LocalMachine.CreateSubKey("Software\\SydeVel\\Repository");
 				sk1.SetValue(key, keyValue);
 			}
 			catch(Exception ex)
