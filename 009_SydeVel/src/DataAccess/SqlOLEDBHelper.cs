@@ -413,9 +413,8 @@ namespace SydeVel.DataAccess
         {
             //M: Create & populate command with stored procedure name, call overloaded UpdateDS
             OleDbCommand cmd = new OleDbCommand();
-            // commandParameters is not forwarded; null is passed, so any parameters given to this
-            // overload are ignored.
-            PrepareCommand(cmd, connection, (OleDbTransaction)null, commandType, commandText, null);
+            // commandParameters is forwarded so a parameterised select can shape the commands.
+            PrepareCommand(cmd, connection, (OleDbTransaction)null, commandType, commandText, commandParameters);
             // cmd must be the SELECT that shaped the DataSet, because the command builder derives
             // the update, insert and delete statements from it.
             UpdateDS(ds, cmd);
