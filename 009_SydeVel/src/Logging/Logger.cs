@@ -10,11 +10,11 @@ namespace SydeVel.Logging
    public class Logger
 	{
         /// <summary>
-        /// Both fields are static, so every Logger writes with the path and source of the most
-        /// recently constructed instance.
+        /// Both fields belong to each instance, so every Logger writes with its own path and
+        /// source.
         /// </summary>
-        private static string CurrentLog;
-        private static string ErrorHandlerSource;
+        private string CurrentLog;
+        private string ErrorHandlerSource;
 
         public Logger(string LogFrom)
         {
