@@ -198,6 +198,7 @@ namespace SydeVel.MetaModel
                               string Parent, long ParentId, bool IsDirty)
         {
             SetConstructorGlobalDefaults();
+            _IsDirty = IsDirty;
             mDataSource = MetadataSource;
             mCatalog = MetadataCatalog;
             m_szParentId = ParentId;
