@@ -689,11 +689,11 @@ namespace SydeVel.MetaModel
         public void Remove(string name)
         {
 
-            // Unlike the other lookups, the stored name is not trimmed here. A name with
-            // surrounding spaces can satisfy Exists yet never be removed.
+            // Like the other lookups, the stored name is trimmed here, so whatever satisfies
+            // Exists can be removed.
             foreach (Property prop in this)
             {
-                if (prop.Name.ToUpper() == name.ToUpper())
+                if (prop.Name.Trim().ToUpper() == name.ToUpper())
                 {
                     InnerList.Remove(prop);
                     // The loop ends right after changing the list, so at most the first match is
@@ -896,9 +896,11 @@ namespace SydeVel.MetaModel
                 int numIndex = inputString.IndexOf(inputString.FirstOrDefault(char.IsLetter));
                 if (numIndex > 0)
                 {
-                    // The input text is not parsed. Any accepted string produces a fresh, default
-                    // ChangeInfo.
-                    retObj = new ChangeInfo();
+                    // The input text is not parsed. Any accepted string keeps the property's
+                    // current ChangeInfo, or gives a fresh, default one when there is no context.
+                    if ((context != null) && (context.Instance != null) && (context.PropertyDescriptor != null))
+                        retObj = context.PropertyDescriptor.GetValue(context.Instance);
+                    retObj = retObj ?? new ChangeInfo();
                 }
             }
             // Unaccepted strings and non-strings go to the base converter, which does not convert
