@@ -176,10 +176,7 @@ namespace SydeVel.ScanEngine
             {
                 CallerEvents.ProgressMessageEvent("Verifying and Creating Object Types..." + objectType.Name);
 
-                foreach (MetaModel.ObjectType ot in allObjectTypes)
-                {
-                    objectType.ID = APIDataFetch.UpdateObjectType(objectType);
-                }
+                objectType.ID = APIDataFetch.UpdateObjectType(objectType);
 
                 CallerEvents.ProgressPercentEvent(++i);
             }
@@ -395,7 +392,7 @@ namespace SydeVel.ScanEngine
 
                     if (oObject.Body != null && oObject.Body.Trim().Length > 0)
                     {
-                        oObject.PropertyCollection.Add(new MetaModel.Property("Metadata-Body", oObject.Body.Replace("'", "''"), MetaModel.PropertyTypes.MetadataBody));
+                        oObject.PropertyCollection.Add(new MetaModel.Property("Metadata-Body", oObject.Body, MetaModel.PropertyTypes.MetadataBody));
                     }
                     foundIt = false;
 
@@ -767,7 +764,8 @@ namespace SydeVel.ScanEngine
             {
                 strSQL2 = "UPDATE MetadataOrganicObjects moo Set (Description , Comments, ChangedBy , LastUpdated , CheckedOut ,Deleted)  " +
                           " = (SELECT  oc.Description , oc.Comments,  '" + SqlEscape(m_szCurrentUserName) +
-                          "', '" + System.DateTime.Now + "', '0',oc.Deleted  FROM ObjectsCache oc WHERE moo.Serogate = oc.Serogate AND oc.Properties = 'DUPLICATE')";
+                          "', '" + System.DateTime.Now + "', '0',oc.Deleted  FROM ObjectsCache oc WHERE moo.Serogate = oc.Serogate AND oc.Properties = 'DUPLICATE')" +
+                          " WHERE EXISTS (SELECT 1 FROM ObjectsCache oc WHERE moo.Serogate = oc.Serogate AND oc.Properties = 'DUPLICATE')";
             }
             else
             {
@@ -842,12 +840,12 @@ namespace SydeVel.ScanEngine
                                     "from ObjectsCache OC, ObjectsCache OC2 " +
                                     "where OC2.ParentElementId=OC.ElementId and OC2.parentid=0 and OC.parentid=0";
             else
-                udatePParentIdSQL = "update OC2 " +
-                                    "SET OC2.ParentId = OC.Serogate," +
-                                    "OC2.ObjectParentGUID=OC.ObjectGuid," +
-                                    "OC2.Parent=OC.ObjectName " +
-                                    "from ObjectsCache OC, ObjectsCache OC2 " +
-                                    "where OC2.ParentElementId=OC.ElementId and OC2.parentid=0 and OC.parentid=0";
+                udatePParentIdSQL = "UPDATE ObjectsCache OC2 " +
+                                    "SET (ParentId, ObjectParentGUID, Parent) = (SELECT OC.Serogate, OC.ObjectGuid, OC.ObjectName " +
+                                    "from ObjectsCache OC " +
+                                    "where OC2.ParentElementId=OC.ElementId and OC.parentid=0) " +
+                                    "where OC2.parentid=0 and EXISTS (SELECT 1 from ObjectsCache OC " +
+                                    "where OC2.ParentElementId=OC.ElementId and OC.parentid=0)";
 
 
             string udateDescSQL = string.Empty;
@@ -857,9 +855,11 @@ namespace SydeVel.ScanEngine
                                         "from ObjectsCache OC, ObjectsCache OC2 " +
                                         "where OC2.ParentElementId=OC.ElementId and OC2.ObjectTypeName='XML Element-Value'";
             else
-                udateDescSQL = "UPDATE ObjectsCache OC2 " +
-                                    "SET OC2.Description = (Select OC.ObjectName " +
-                                    "from ObjectsCache OC " +
+                udateDescSQL = "UPDATE ObjectsCache OC " +
+                                    "SET Description = (Select OC2.ObjectName " +
+                                    "from ObjectsCache OC2 " +
+                                    "where OC2.ParentElementId=OC.ElementId AND OC2.ObjectTypeName='XML Element-Value') " +
+                                    "where EXISTS (Select 1 from ObjectsCache OC2 " +
                                     "where OC2.ParentElementId=OC.ElementId AND OC2.ObjectTypeName='XML Element-Value')";
 
 
@@ -870,9 +870,11 @@ namespace SydeVel.ScanEngine
                                         "from ObjectsCache OC, ObjectsCache OC2 " +
                                         "where OC2.ParentElementId=OC.ElementId and OC2.ObjectTypeName='XML Element-Value'";
             else
-                udateCommenttSQL = "UPDATE ObjectsCache OC2 " +
-                                    "SET OC2.Comments= (Select OC.ObjectName " +
-                                    "from ObjectsCache OC " +
+                udateCommenttSQL = "UPDATE ObjectsCache OC " +
+                                    "SET Comments= (Select OC2.ObjectName " +
+                                    "from ObjectsCache OC2 " +
+                                    "where OC2.ParentElementId=OC.ElementId AND OC2.ObjectTypeName='XML Element-Value') " +
+                                    "where EXISTS (Select 1 from ObjectsCache OC2 " +
                                     "where OC2.ParentElementId=OC.ElementId AND OC2.ObjectTypeName='XML Element-Value')";
 
 
