@@ -178,9 +178,8 @@ namespace SydeVel.ScanEngine
         /// <returns></returns>
         public bool MapParentObject(MetadataObject oObject)
         {
-            // The new object's Parent takes the parent's own Parent name, while ParentGUID and
-            // ParentId take the parent's own identity.
-            CurrentWorkingObject.Parent = oObject.Parent;
+            // The new object's Parent, ParentGUID and ParentId all take the parent's own identity.
+            CurrentWorkingObject.Parent = oObject.Name;
             CurrentWorkingObject.ParentGUID = oObject.GUID;
             CurrentWorkingObject.ParentId = oObject.ID;
             CurrentWorkingObject.IsPartOfStrongTaxonomy = MetadataCatalog.IsStronglyDefinedTaxonomy;
