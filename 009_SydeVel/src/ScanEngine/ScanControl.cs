@@ -484,9 +484,9 @@ namespace SydeVel.ScanEngine
                         WriteLogs(1001, this.ScannerObject.ScannerType + " Scanning completed with critical errors! Check the Scan Logs for more information." + CurrentObjectCount + " objects scanned", Application.ProductName.ToString());
                         break;
                     }
-                // This branch leaves ScanJobStatus unchanged.
                 case ScanJobCompletionStatus.Completion_Status_Errors:
                     {
+                        ScanJobStatus = ScanJobStatusValues.Errors.ToString();
                         WriteLogs(1001, this.ScannerObject.ScannerType + " Scanning completed with errors!" + CurrentObjectCount + " objects scanned", Application.ProductName.ToString());
                         break;
                     }
@@ -731,8 +731,8 @@ namespace SydeVel.ScanEngine
             try
             {
                 // CurrentScanJobKey starts at 0, so the first call finds no row and inserts; later
-                // calls in the same run update that row. The key is cast to int here, so a key
-                // above Int32 range would throw and the call would return 0.
+                // calls in the same run update that row. A key above Int32 range is reported as
+                // Int32.MaxValue, which still marks the row as found.
                 int result = RetrieveScanJobKey(this.CurrentScanJobKey);
                 if (result > 0)
                 {
@@ -791,7 +791,8 @@ namespace SydeVel.ScanEngine
         public int RetrieveScanJobKey(long ScanJobKey)
         {
             string strSQL = "SELECT Serogate from ScanJobs where serogate=" + ScanJobKey;
-            return Convert.ToInt32(DataAccess.SqlOLEDBHelper.ExecuteScalar(ConfigurationRunningValues.RepositoryConnectionString, CommandType.Text, strSQL));
+            long key = Convert.ToInt64(DataAccess.SqlOLEDBHelper.ExecuteScalar(ConfigurationRunningValues.RepositoryConnectionString, CommandType.Text, strSQL));
+            return (int)Math.Min(key, int.MaxValue);
         }
 
         /// <summary>
@@ -853,7 +854,8 @@ namespace SydeVel.ScanEngine
         public int RetrieveScanJobHistoryKey(long ScanJobHistoryKey)
         {
             string strSQL = "SELECT Serogate from ScanningHistory where serogate=" + ScanJobHistoryKey;
-            return Convert.ToInt32(DataAccess.SqlOLEDBHelper.ExecuteScalar(ConfigurationRunningValues.RepositoryConnectionString, CommandType.Text, strSQL));
+            long key = Convert.ToInt64(DataAccess.SqlOLEDBHelper.ExecuteScalar(ConfigurationRunningValues.RepositoryConnectionString, CommandType.Text, strSQL));
+            return (int)Math.Min(key, int.MaxValue);
         }
 
         public void UpdateScanErrorsHistory(Int64 Number, String Message, String Source)
@@ -905,11 +907,9 @@ namespace SydeVel.ScanEngine
                         {
                             foreach (DataRow getrow in oDataset.Tables[0].Rows)
                             {
-                                // An object counts as gone when its LastUpdated is older than the
-                                // catalog's LastUpdated, i.e. the scan did not touch it. This
-                                // relies on the catalog timestamp being at or before the start of
-                                // the scan that refreshed the objects.
-                                if (Convert.ToDateTime(getrow["LastUpdated"]) < Convert.ToDateTime(this.Catalog.LastUpdated))
+                                // An object counts as gone when its LastUpdated is older than
+                                // this scan's start, i.e. the scan did not touch it.
+                                if (Convert.ToDateTime(getrow["LastUpdated"]) < this.ScanTimeStarted.AddTicks(-(this.ScanTimeStarted.Ticks % TimeSpan.TicksPerSecond)))
                                 {
                                     // apply deleted flags
                                     strSQL = "Update MetadataOrganicObjects SET Deleted ='1' WHERE serogate= " + getrow["Serogate"];
