@@ -418,7 +418,7 @@ namespace SydeVel.ScanEngine
                 PostScanDeletedCheck();
                 ScanTimeFinished = DateTime.Now;
                 // Call the Scan has finished event
-                if (this.ScanWarnings > 0)
+                if (this.ScanWarnings > 0 && this.ScanErrors == 0)
                 {
                     this.ScanStatus = ScanningStatus.Warnings;
                     this.myScanFinished(ScanJobCompletionStatus.Completion_Status_Warnings);
@@ -484,6 +484,7 @@ namespace SydeVel.ScanEngine
                                Application.ProductName.ToString());
                     break;
                 case ScanJobCompletionStatus.Completion_Status_Errors:
+                    ScanJobStatus = ScanJobStatusValues.Errors.ToString();
                     WriteLogs(1001, this.ScannerObject.ScannerType + " Scanning completed with errors!" + CurrentObjectCount + " objects scanned",
                                Application.ProductName.ToString());
                     break;
@@ -712,7 +713,8 @@ namespace SydeVel.ScanEngine
         public int RetrieveScanJobKey(long ScanJobKey)
         {
             string strSql = "SELECT Serogate from ScanJobs where serogate=" + ScanJobKey;
-            return Convert.ToInt32(SqlOLEDBHelper.ExecuteScalar(ConfigurationRunningValues.RepositoryConnectionString, CommandType.Text, strSql));
+            long key = Convert.ToInt64(SqlOLEDBHelper.ExecuteScalar(ConfigurationRunningValues.RepositoryConnectionString, CommandType.Text, strSql));
+            return (int)Math.Min(key, int.MaxValue);
         }
 
         public long UpdateScanJobHistory()
@@ -753,7 +755,8 @@ namespace SydeVel.ScanEngine
         public int RetrieveScanJobHistoryKey(long ScanJobHistoryKey)
         {
             string strSql = "SELECT Serogate from ScanningHistory where serogate=" + ScanJobHistoryKey;
-            return Convert.ToInt32(SqlOLEDBHelper.ExecuteScalar(ConfigurationRunningValues.RepositoryConnectionString, CommandType.Text, strSql));
+            long key = Convert.ToInt64(SqlOLEDBHelper.ExecuteScalar(ConfigurationRunningValues.RepositoryConnectionString, CommandType.Text, strSql));
+            return (int)Math.Min(key, int.MaxValue);
         }
 
         public void UpdateScanErrorsHistory(long Number, string Message, string Source)
@@ -799,11 +802,11 @@ namespace SydeVel.ScanEngine
                         {
                             foreach (DataRow dr in ds.Tables[0].Rows)
                             {
-                                // A row whose LastUpdated is older than the catalog's LastUpdated
+                                // A row whose LastUpdated is older than this scan's start time
                                 // was not touched by this scan, so the object is taken as gone
                                 // from the source and flagged Deleted='1'. Rows that are already
                                 // deleted are left out by the query.
-                                if (Convert.ToDateTime(dr["LastUpdated"]) < Convert.ToDateTime(this.Catalog.LastUpdated))
+                                if (Convert.ToDateTime(dr["LastUpdated"]) < ScanTimeStarted.AddTicks(-(ScanTimeStarted.Ticks % TimeSpan.TicksPerSecond)))
                                 {
                                     strSql = "Update MetadataOrganicObjects SET Deleted ='1' WHERE serogate= " + dr["Serogate"];
                                     SqlOLEDBHelper.ExecuteNonQ(strSql, ConfigurationRunningValues.RepositoryConnectionString);
