@@ -234,9 +234,7 @@ namespace SydeVel.ScanEngine
     {
       // used in .NET 4.x only
 
-      InitializeScannerArguments(ScanArgs.ToObjectArgs());
-
-      return true; 
+      return InitializeScannerArguments(ScanArgs.ToObjectArgs());
     }
 
     protected bool InitializeScannerArguments(object[] szScannerArgs)
