@@ -61,12 +61,12 @@ namespace SydeVel.Security
 								dr["DenyAll"]) == 1 ? true : false;
 							break;
 						case Feature_Settings.CreateSubjectArea:
-							// CreateSubjectArea and CreateCatalogs both read the ModifyAll column.
-							// DataDictionary and ModifyAll have no case here, so they keep the
-							// default.
+							// CreateSubjectArea, CreateCatalogs and ModifyAll read the ModifyAll
+							// column. DataDictionary has no case here, so it keeps the default.
 							bIsPermited = SqlOLEDBHelper.DBToInt32(
 								dr["ModifyAll"]) == 1 ? true : false;
 							break;
+						case Feature_Settings.ModifyAll:
 						case Feature_Settings.CreateCatalogs:
 							bIsPermited = SqlOLEDBHelper.DBToInt32(
 								dr["ModifyAll"]) == 1 ? true : false;
@@ -83,14 +83,14 @@ namespace SydeVel.Security
 				}
 
 				/// <summary>
-				/// Looks up the local computer name, not the parameter. Convert.ToInt32 turns a
-				/// missing row (null) into 0.
+				/// Looks up the given machine name, or this computer's for null. Convert.ToInt32
+				/// turns a missing row (null) into 0.
 				/// </summary>
 				public static long GetMachineGUID(string MachineName)
 				{
 					string s;
 					s = "select Serogate from RemoteFeature WHERE MachineName ='"
-						+ System.Environment.MachineName + "'";
+						+ (MachineName ?? System.Environment.MachineName).Replace("'", "''") + "'";
 
 					return Convert.ToInt32(SqlOLEDBHelper.ExecuteScalar(ConfigurationRunningValues.RepositoryConnectionString, 
 						CommandType.Text, s));
