@@ -179,7 +179,7 @@ namespace SydeVel.Utilities
 				// Same as above with 10 added: a missing encoding key gives a start of 9 rather
 				// than a negative value.
 				nPosStart = szVersionCode.IndexOf(@"encoding=""", nPosEnd) + 10;
-				if (nPosStart < 0)
+				if (nPosStart < 10)
 				{
 					szXMLEncoding = "";
 					return false;
@@ -384,8 +384,8 @@ namespace SydeVel.Utilities
 					string szName;
 
 					szName=XMLProcessor.m_arrListOfFieldNames[i];
-					// Only finds the form with a space before '=' as written, " FIELDNAME =".
-					nPosStart=szTemp1.IndexOf(" " + szName + " =")+szName.Length+2;
+					// Finds the form " FIELDNAME =" and, failing that, " FIELDNAME=".
+					nPosStart=szTemp1.Contains(" " + szName + " =") ? szTemp1.IndexOf(" " + szName + " =")+szName.Length+3 : szTemp1.IndexOf(" " + szName + "=")+szName.Length+2;
 					nPosEnd=m_szCurrentNode.IndexOf(@"""",nPosStart+1);
 
 					if (nPosEnd < 0) nPosEnd=m_szCurrentNode.IndexOf("'",nPosStart+1);
