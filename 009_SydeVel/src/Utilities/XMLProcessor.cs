@@ -146,19 +146,18 @@ namespace SydeVel.Utilities
 			}
 			else
 			{
-				for(nRetVal=1;nRetVal<m_arrXMLData.Count;nRetVal++)
+				for(nRetVal=1;nRetVal+nCurrentPos<m_arrXMLData.Count;nRetVal++)
 				{
-					// Reads relative to nCurrentPos while the bound is the list count, so near the
-					// end of the data this index can pass the end of the list.
+					// Reads relative to nCurrentPos, bounded by the list count.
 					szLine=(string)m_arrXMLData[nRetVal+nCurrentPos];
 					szLine=szLine.TrimStart(new char[]{' ','\t'});
 					
 					if (szLine.StartsWith("</") && !szCompLine.Contains("<") && !szCompLine.Contains(">"))
 					{	//If XML file is corrupt......do not add.
 						m_objXMLScanner.CurrentNode = szLine; //Set Node to this line.
-						// The extra 1 makes the caller also step past this closing line, which
+						// The caller's own increment steps past this closing line, which
 						// becomes the current node.
-						return nRetVal+1; //Return Line Number
+						return nRetVal; //Return Line Number
 					}
 
 					if (szLine.StartsWith("<"))
@@ -214,8 +213,9 @@ namespace SydeVel.Utilities
 				{
 					ParseFile(szFilename);
 				}
-				catch(Exception)
+				catch(Exception ex)
 				{
+					CallerEvents.cRaiseErrorEvent(ex.Message,0,"ParseFile");
 					return m_arrXMLScanner;
 				}
 
