@@ -221,6 +221,8 @@ namespace CallaRia
             appPool3.ProcessModel.IdentityType = Microsoft.Web.Administration.ProcessModelIdentityType.SpecificUser;
             appPool3.Enable32BitAppOnWin64 = true;
             appPool3.ProcessModel.LoadUserProfile = true;
+            appPool3.ProcessModel.UserName = username;
+            appPool3.ProcessModel.Password = password;
             serverManager.CommitChanges();
 
             try
