@@ -28,6 +28,7 @@ namespace Package.BrareRo {
 
         // Data
         private DatabaseProperties m_DatabaseProperties;
+        private bool m_CallerCollations;
 
         /// <summary>
         /// Shows and edits the given DatabaseProperties in place; the object is written only when
@@ -48,6 +49,7 @@ namespace Package.BrareRo {
             {
                 comboBoxCollation.Items.Clear();
                 comboBoxCollation.Items.Add("<server default>");
+                m_CallerCollations = true;
                 comboBoxCollation.Items.AddRange(collations);
             }
             else
@@ -463,6 +465,7 @@ namespace Package.BrareRo {
 
         private void cmbCompatibitity_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            if (m_CallerCollations) return;
             // The selection is read before the list is cleared, because Clear drops SelectedItem.
             string oldSelectedCollation = comboBoxCollation.SelectedItem as string;
             // With nothing selected, the first item of the current list is kept as the one to
