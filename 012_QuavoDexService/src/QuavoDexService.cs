@@ -83,7 +83,7 @@ namespace QuavoDexService
     }
 
 
-    [ServiceBehavior(IncludeExceptionDetailInFaults = true)]
+    [ServiceBehavior(IncludeExceptionDetailInFaults = false)]
     public class QuavoDexService : IQuavoDexContract
     {
         private SydeVel.API.Repository mRepository;
