@@ -112,22 +112,26 @@ namespace MSExcelAdapter
             if (!LoadFromScanArgs(scanArgs))
             {
                 cRaiseErrorEvent("Error loading scanner args, aborting", 1, "Excel Adapter");
+                mExcelApp.Dispose();
                 return -1;
             }
 
             if(string.IsNullOrWhiteSpace(mMetadataSource))
             {
                 cRaiseErrorEvent("Metadata Source is empty, aborting", 1, "Excel Adapter");
+                mExcelApp.Dispose();
                 return -1;
             }
             if(string.IsNullOrWhiteSpace(mMetadataCatalog))
             {
                 cRaiseErrorEvent("Metadata Catalog is empty, aborting", 1, "Excel Adapter");
+                mExcelApp.Dispose();
                 return -1;
             }
             if(string.IsNullOrWhiteSpace(mExcelFilePath))
             {
                 cRaiseErrorEvent("Excel file path is empty, aborting", 1, "Excel Adapter");
+                mExcelApp.Dispose();
                 return -1;
             }
             if (mExcelApp == null)
@@ -140,16 +144,19 @@ namespace MSExcelAdapter
             if (mExcelApp.HasOpenFile == false)
             {
                 cRaiseErrorEvent("Error loading Excel document, aborting", 1, "Excel Adapter");
+                mExcelApp.Dispose();
                 return -1;
             }
             if(string.IsNullOrWhiteSpace(mExcelWorksheet))
             {
                 cRaiseErrorEvent("Excel Worksheet value is empty, aborting", 1, "Excel Adapter");
+                mExcelApp.Dispose();
                 return -1;
             }
             if(mMetaObjectMapping == null)
             {
                 cRaiseErrorEvent("Object mapping is empty, aborting", 1, "Excel Adapter");
+                mExcelApp.Dispose();
                 return -1;
             }
 
