@@ -141,15 +141,17 @@ namespace MSExcelAdapter
                         // Index 0 is the placeholder, so a saved type that matches the first
                         // repository type gives cnt = 1.
                         int cnt = -1;
+                        int match = 0;
                         foreach (ObjectType type in this.mObjectTypes)
                         {
                             cnt++;
                             if (map.Value == type.Name)
                             {
+                                match = cnt;
                                 break;
                             }
                         }
-                        this.cmboObjectType.SelectedIndex = cnt;
+                        this.cmboObjectType.SelectedIndex = match;
                         break;
                     case MetaObjectMapType.Property:
                         propSelectionCollection.Add(map.Value);
@@ -218,28 +220,35 @@ namespace MSExcelAdapter
             }
 
             // if the the path indicated is a UNC path
-            // or it is the full path, then there is nothing to
-            // do, the else the path is relative and needs 
+            // or it is the full path, then it is kept as
+            // is, the else the path is relative and needs 
             // to be rationalized.
             if (this.tbExcelFilePath.Text.StartsWith("\\\\")
                 || this.tbExcelFilePath.Text.Substring(1).StartsWith(":\\"))
             {
-                return;
+                // the path is already full
             }
             else
             {
-                // update the text box to the full name
-                this.tbExcelFilePath.Text = Path.GetFullPath(this.tbExcelFilePath.Text);
-
-                // if the current file is different, set the
-                // the current workbook name and disable the 
-                // load worksheet button
-                if (this.mCurrentExcelFile.ToUpper() != this.tbExcelFilePath.Text.ToUpper())
+                try
                 {
-                    this.mCurrentExcelFile = this.tbExcelFilePath.Text;
-
-                    this.btnLoad.Enabled = true;
+                    // update the text box to the full name
+                    this.tbExcelFilePath.Text = Path.GetFullPath(this.tbExcelFilePath.Text);
                 }
+                catch (Exception)
+                {
+                    // Text that is not a valid path is left as typed.
+                }
+            }
+
+            // if the current file is different, set the
+            // the current workbook name and enable the 
+            // load worksheet button
+            if (this.mCurrentExcelFile.ToUpper() != this.tbExcelFilePath.Text.ToUpper())
+            {
+                this.mCurrentExcelFile = this.tbExcelFilePath.Text;
+
+                this.btnLoad.Enabled = true;
             }
         }
 
