@@ -16,9 +16,8 @@ namespace SydeVel.Utilities
                 // would raise.
                 this.Items.Add(item);  
             }  
-            // Reports only the last index as added. For an empty input on an empty list, this
-            // index is -1.
-            OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, this.Items.Count - 1));  
+            // Reports a reset so that bound views reload every item that was added.
+            OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));  
         } 
 
         public void AddRange(System.Collections.IEnumerable items)  
@@ -29,7 +28,7 @@ namespace SydeVel.Utilities
             {  
                 this.Items.Add(item);  
             }  
-            OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, this.Items.Count - 1));  
+            OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));  
         } 
     }  
 }
