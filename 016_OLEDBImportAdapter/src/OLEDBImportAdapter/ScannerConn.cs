@@ -111,25 +111,31 @@ namespace OLEDBImportAdapter
             this.mConnectionString = connectionString;
             if (!string.IsNullOrWhiteSpace(mConnectionString))
             {
-                GetTableInfo();
-                // The tables list holds "Schema.Name" strings, so the saved table must match that
-                // form to be selected.
-                cmboTables.SelectedItem = argsWrapper.ScanArgs.CustomProperties[OLEDB_TABLE];
-                // Setting SelectedItem may already have fired SelectedIndexChanged and loaded the
-                // columns; calling this again rebuilds the column lists so the saved mapping is
-                // applied to the right table.
-                GetColumnInfo();
+                try
+                {
+                    GetTableInfo();
+                    // The tables list holds "Schema.Name" strings, so the saved table must match that
+                    // form to be selected.
+                    cmboTables.SelectedItem = argsWrapper.ScanArgs.CustomProperties[OLEDB_TABLE];
+                    // Setting SelectedItem may already have fired SelectedIndexChanged and loaded the
+                    // columns; calling this again rebuilds the column lists so the saved mapping is
+                    // applied to the right table.
+                    GetColumnInfo();
 
-                //
-                // initialize mapping from saved config
-                //
-                var mapping = MetaObjectMapping.FromJSON(argsWrapper.ScanArgs.CustomProperties[MAPPING_CONFIG]);
-                LoadObjectMapping(mapping);
+                    //
+                    // initialize mapping from saved config
+                    //
+                    var mapping = MetaObjectMapping.FromJSON(argsWrapper.ScanArgs.CustomProperties[MAPPING_CONFIG]);
+                    LoadObjectMapping(mapping);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
         /// <summary>
-        /// Fills the tables combo with "Schema.Name" entries. Exceptions propagate to the caller,
-        /// and in the constructor nothing catches them.
+        /// Fills the tables combo with "Schema.Name" entries. Exceptions propagate to the caller.
         /// </summary>
         private void GetTableInfo()
         {
@@ -165,16 +171,19 @@ namespace OLEDBImportAdapter
                     case MetaObjectMapType.Body: cmboBodyLongText.SelectedItem = mo.Value; break;
                     case MetaObjectMapType.ObjectType:
                         // Index of the saved object type name in mObjectTypes. If no name matches,
-                        // the loop runs to the end and the last type is selected, not the
-                        // placeholder.
+                        // the placeholder is selected.
                         var idx = -1;
+                        var found = false;
                         foreach (var type in mObjectTypes)
                         {
                             ++idx;
                             if (mo.Value == type.Name)
+                            {
+                                found = true;
                                 break;
+                            }
                         }
-                        cmboObjectType.SelectedIndex = idx; break;
+                        cmboObjectType.SelectedIndex = found ? idx : 0; break;
                     case MetaObjectMapType.Property: shadowListBox.Add(mo.Value); break;
                 }
             }
