@@ -45,10 +45,10 @@ namespace OLEDBImportAdapter
             string connstr = connection.ConnectionString;
             string userName = null;
 
-            if (connstr.Contains(ORACLE_OLEDB)) {
+            if (connstr.Contains(ORACLE_OLEDB) && connstr.IndexOf("User ID=", StringComparison.OrdinalIgnoreCase) >= 0) {
                 // Takes the value after "User ID=" up to the next ';' or to the end of the string,
-                // for example "User ID=scott;..." gives "SCOTT". The lookup is case-sensitive.
-                int start = connstr.IndexOf("User ID=") + 8;
+                // for example "User ID=scott;..." gives "SCOTT". The lookup is case-insensitive.
+                int start = connstr.IndexOf("User ID=", StringComparison.OrdinalIgnoreCase) + 8;
                 int semicolon = connstr.Substring(start).IndexOf(";");
                 int end = (semicolon < 0 ? connstr.Length - start : semicolon) + start;
                 int len = end - start;
