@@ -12,7 +12,7 @@ namespace SydeVel.Utilities
     {
         /// <summary>
         /// Items are added to the inner list directly, so no per-item ListChanged events fire. A
-        /// single ItemAdded event follows, even when the input is empty.
+        /// single Reset event follows, even when the input is empty.
         /// </summary>
         public void AddRange(IEnumerable<T> items)
         {
@@ -20,7 +20,7 @@ namespace SydeVel.Utilities
             {
                 this.Items.Add(item);
             }
-            this.OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, this.Items.Count - 1));
+            this.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
         }
 
         public void AddRange(System.Collections.IEnumerable items)
@@ -31,7 +31,7 @@ namespace SydeVel.Utilities
                 // InvalidCastException.
                 this.Items.Add((T)item);
             }
-            this.OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, this.Items.Count - 1));
+            this.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
         }
     }
 }
