@@ -349,7 +349,7 @@ namespace OracleSchemaAdapter
                         string lsIndexColumns = string.Empty;
                         loIndexDataSet = mgr.ExecuteDataSet(CommandType.Text, string.Format(@"select * From DBA_indexes where OWNER = upper('{0}') AND INDEX_NAME not like 'BIN$%' AND 
                         UPPER(TABLE_NAME)=UPPER('{1}')",EscapeSqlLiteral(CurrentSchema),EscapeSqlLiteral(lsTableName)));
-                        if (loIndexDataSet.Tables[0].Rows.Count > 0)
+                        if (loIndexDataSet.Tables[0].Rows.Count > 0 && loColumnDataSet.Tables[0].Rows.IndexOf(loColumnRow) == 0)
                         {
                             foreach (DataRow loIndexRow in loIndexDataSet.Tables[0].Rows)
                             {
@@ -396,7 +396,7 @@ namespace OracleSchemaAdapter
                         loConstraintsDataSet = mgr.ExecuteDataSet(CommandType.Text, string.Format(@"select * From DBA_constraints where OWNER =
                             upper('{0}') AND CONSTRAINT_NAME not like 'BIN$%' AND 
                             UPPER(TABLE_NAME)=UPPER('{1}') ",EscapeSqlLiteral(CurrentSchema),EscapeSqlLiteral(lsTableName)));
-                        if (loConstraintsDataSet.Tables[0].Rows.Count > 0)
+                        if (loConstraintsDataSet.Tables[0].Rows.Count > 0 && loColumnDataSet.Tables[0].Rows.IndexOf(loColumnRow) == 0)
                         {
                             foreach (DataRow loConstraintRow in loConstraintsDataSet.Tables[0].Rows)
                             {
@@ -555,9 +555,9 @@ namespace OracleSchemaAdapter
             CallerEvents.ProgressMessageEvent.Invoke("Processing functions...");
 
             string loUDFName = string.Empty;
-            // LINE and TEXT are inside the DISTINCT, so this query returns one row per source
-            // line, not one per function. Each row maps and saves a function object.
-            foDataSet = mgr.ExecuteDataSet(CommandType.Text,string.Format(@"select distinct OWNER,NAME,TYPE,LINE,TEXT From DBA_source where OWNER =
+            // DISTINCT collapses the source lines to one row per function. Each row maps and
+            // saves a function object.
+            foDataSet = mgr.ExecuteDataSet(CommandType.Text,string.Format(@"select distinct OWNER,NAME,TYPE From DBA_source where OWNER =
             upper('{0}') and type = 'FUNCTION' AND NAME not like 'BIN$%'  ",EscapeSqlLiteral(CurrentSchema)));
             foreach (DataRow loRow in foDataSet.Tables[0].Rows)
             {
