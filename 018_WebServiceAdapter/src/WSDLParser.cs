@@ -183,9 +183,13 @@ namespace WebServiceAdapter
         [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
         public WebService GetWebService(string url)
         {
-            if (!url.ToUpper().Contains("HTTP://"))
+            if (!url.ToUpper().Contains("HTTP://") && !url.ToUpper().Contains("HTTPS://"))
             {
                 mBasePath = Path.GetDirectoryName(url);
+            }
+            else
+            {
+                mBasePath = url;
             }
 
             XmlReader reader = null;
@@ -343,7 +347,7 @@ namespace WebServiceAdapter
                     }
                     if (typeof(EnumMemberDeclaration) == child.GetType())
                     {
-                        contract.Members.Add(new BaseMember() { Name = child.GetText(), Type = new BaseType() { Name = "int" } });
+                        contract.Members.Add(new BaseMember() { Name = ((EntityDeclaration)child).Name, Type = new BaseType() { Name = "int" } });
                     }
                 }
                 results.Contracts.Add(contract);
@@ -460,13 +464,23 @@ namespace WebServiceAdapter
                 {
                     continue;
                 }
-                if (!location.ToUpper().Contains("HTTP://"))
+                if (null != mBasePath && mBasePath.Contains("://") && !location.Contains("://"))
+                {
+                    // relative location of a remote WSDL, resolve it against the WSDL URL
+                    location = new Uri(new Uri(mBasePath), location).AbsoluteUri;
+                }
+                else if (!location.ToUpper().Contains("HTTP://") && !location.ToUpper().Contains("HTTPS://"))
                 {
                     // this is a relative path name, we'll try to make it into a full path name
                     location = Path.GetFullPath(Path.Combine(mBasePath, location));
                     while (!File.Exists(location))
                     {
-                        mBasePath = Path.GetFullPath(Path.Combine(mBasePath, ".."));
+                        string parentPath = Path.GetFullPath(Path.Combine(mBasePath, ".."));
+                        if (parentPath == mBasePath)
+                        {
+                            throw new FileNotFoundException("Schema file not found", location);
+                        }
+                        mBasePath = parentPath;
 
                         // try to find base file name
                         string fileName = Path.GetFileName(location);
