@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.IO;
@@ -47,8 +48,7 @@ namespace XmlParserLib
     }
 
     /// <summary>
-    /// Only this constructor creates the worker thread; an instance built with the other
-    /// constructor has no thread for Start or Stop to use.
+    /// Creates the worker thread; the other constructor chains to this one.
     /// </summary>
     public FileSystemWalker()
     {
@@ -56,7 +56,7 @@ namespace XmlParserLib
       mStop = false;
     }
 
-    public FileSystemWalker(FileSystemWalkerParams fileSystemWalkerParams)
+    public FileSystemWalker(FileSystemWalkerParams fileSystemWalkerParams) : this()
     {
       this.FileSystemWalkerParams = fileSystemWalkerParams;
     }
@@ -65,7 +65,7 @@ namespace XmlParserLib
     {
       // A Thread can be started only once, so a second Start after the walk has finished does
       // nothing.
-      if (!mWorker.IsAlive)
+      if (mWorker.ThreadState == ThreadState.Unstarted)
       {
         State = FileSystemWalkerState.Started;
         mWorker.Start();
@@ -102,25 +102,31 @@ namespace XmlParserLib
 
       // GetFiles lists only this folder; subfolders are handled by the recursion below, so the
       // SearchOption is never passed to the framework.
-      foreach (string filePath in Directory.GetFiles(folder, searchPattern))
+      try
       {
-        if (!mStop)
-        {
-          fileFoundEventArgs = new FileFoundEventArgs();
-          fileFoundEventArgs.FilePath = filePath;
-          OnFileFound(fileFoundEventArgs);
-        }
-      }
-
-      if (SearchOption.AllDirectories == searchOption)
-      {
-        foreach (string subDir in Directory.GetDirectories(folder))
+        foreach (string filePath in Directory.GetFiles(folder, searchPattern))
         {
           if (!mStop)
           {
-            WalkFolder(subDir, searchPattern, searchOption);
+            fileFoundEventArgs = new FileFoundEventArgs();
+            fileFoundEventArgs.FilePath = filePath;
+            OnFileFound(fileFoundEventArgs);
           }
         }
+
+        if (SearchOption.AllDirectories == searchOption)
+        {
+          foreach (string subDir in Directory.GetDirectories(folder))
+          {
+            if (!mStop)
+            {
+              WalkFolder(subDir, searchPattern, searchOption);
+            }
+          }
+        }
+      }
+      catch (UnauthorizedAccessException)
+      {
       }
     }
 
