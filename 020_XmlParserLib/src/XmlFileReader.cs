@@ -357,7 +357,7 @@ namespace XmlParserLib
 
               // Text nodes have no IdHolder of their own, so only elements get their fully
               // qualified value stored for their children.
-              if (XmlReadType.InnerText != xmlReadEventArgs.ReadType)
+              if (foundReadable && XmlReadType.InnerText != xmlReadEventArgs.ReadType)
               {
                 idHolders[reader.Depth].FullyQualifiedValue = xmlReadEventArgs.FullyQualifiedValue;
               }
@@ -399,6 +399,10 @@ namespace XmlParserLib
         xmlReadEventArgs.Value = message;
         xmlReadEventArgs.ReadType = XmlReadType.Error;
         OnRead(xmlReadEventArgs);
+      }
+      finally
+      {
+        reader.Close();
       }
 
       // Create an end-of-file record.
@@ -448,8 +452,8 @@ namespace XmlParserLib
     }
 
     /// <summary>
-    /// Loops until a key is taken. If there is no Repository or it returns no keys this never
-    /// returns, and after a stop GetKeys adds nothing.
+    /// Loops until a key is taken. With no Repository, or once stopped with the pool empty, it
+    /// returns 0; if the Repository returns no keys it keeps asking.
     /// </summary>
     private long GetKey()
     {
@@ -459,6 +463,10 @@ namespace XmlParserLib
       do
       {
         if (mKeysBag.TryTake(out key))
+        {
+          loop = false;
+        }
+        else if (mStop || null == Repository)
         {
           loop = false;
         }
