@@ -245,9 +245,9 @@ namespace XmlParserLib
 
       if (XmlReadType.EOF == e.ReadType)
       {
-        // mNumFiles is changed by the walker thread and many pool threads without a lock or
+        // mNumFiles is changed by the walker thread and many pool threads, so it is updated with
         // Interlocked.
-        mNumFiles--;
+        Interlocked.Decrement(ref mNumFiles);
       }
     }
 
@@ -279,7 +279,7 @@ namespace XmlParserLib
     {
       // Counted before the read is queued, so the count can't reach zero while this file is still
       // being read.
-      mNumFiles++;
+      Interlocked.Increment(ref mNumFiles);
       mXmlFileReader.ReadAsync(e.FilePath);
     }
 
