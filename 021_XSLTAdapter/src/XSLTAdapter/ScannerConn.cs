@@ -286,7 +286,14 @@ namespace XSLTAdapter
         return;
       }
 
-      tbXSLTFilePath.Text = Path.GetFullPath(tbXSLTFilePath.Text);
+      try
+      {
+        tbXSLTFilePath.Text = Path.GetFullPath(tbXSLTFilePath.Text);
+      }
+      catch (Exception)
+      {
+        // Text that is not a valid path is left as typed.
+      }
     }
 
     private void tbXSDFilePath_Leave(object sender, EventArgs e)
@@ -302,7 +309,14 @@ namespace XSLTAdapter
         return;
       }
 
-      tbXSDFilePath.Text = Path.GetFullPath(tbXSDFilePath.Text);
+      try
+      {
+        tbXSDFilePath.Text = Path.GetFullPath(tbXSDFilePath.Text);
+      }
+      catch (Exception)
+      {
+        // Text that is not a valid path is left as typed.
+      }
     }
 
     private void btnAddDirectory_Click(object sender, EventArgs e)
@@ -346,6 +360,11 @@ namespace XSLTAdapter
 
         // The clicked entry moves back into the text box for editing and leaves the list. It is
         // added again only through Add or Enter.
+        if (lbDirectories.SelectedValue == null)
+        {
+          return;
+        }
+
         var kvp = (KeyValuePair<int, string>)lbDirectories.SelectedValue;
         tbDirectoryPath.Text = kvp.Value;
         Directories.Remove(kvp);
@@ -357,6 +376,11 @@ namespace XSLTAdapter
       if (mIsFileExtensionsListBoxClicked)
       {
         mIsFileExtensionsListBoxClicked = false;
+
+        if (lbFileExtensions.SelectedValue == null)
+        {
+          return;
+        }
 
         var kvp = (KeyValuePair<int, string>)lbFileExtensions.SelectedValue;
         tbFileExtension.Text = kvp.Value;
