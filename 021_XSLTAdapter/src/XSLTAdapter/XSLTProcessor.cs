@@ -406,13 +406,13 @@ namespace XSLTAdapter
 
             // Parse for directories
             string directories = scanArgs.CustomProperties[ScannerConn.DIRECTORIES];
-            // Entries are split on commas and never trimmed. For example, "C:\a, C:\b" gives the
-            // second folder as " C:\b" with a leading space.
+            // Entries are split on commas and trimmed. For example, "C:\a, C:\b" gives the
+            // second folder as "C:\b" without a leading space.
             if(!string.IsNullOrWhiteSpace(directories))
             {
                 foreach (string d in directories.Split(','))
                 {
-                    mDirectories.Add(d);
+                    mDirectories.Add(d.Trim());
                 }
             }
 
@@ -422,7 +422,7 @@ namespace XSLTAdapter
             {
                 foreach (string e in extensions.Split(','))
                 {
-                    mFileExtensions.Add(e);
+                    mFileExtensions.Add(e.Trim());
                 }
             }
 
