@@ -95,8 +95,7 @@ namespace SydeVel.IO
             // Create truncates any earlier content.
             using (System.IO.FileStream stream = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite))
             {
-                // ASCII encoding turns every non-ASCII character into '?'.
-                byte[] bytes = Encoding.ASCII.GetBytes(data);
+                byte[] bytes = Encoding.UTF8.GetBytes(data);
                 stream.Write(bytes, 0, bytes.Length);
             }
             // Marks the file System after each write, so the next WriteConfigFile clears this
