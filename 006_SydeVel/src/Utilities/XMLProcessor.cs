@@ -149,7 +149,7 @@ namespace SydeVel.Utilities
 				if(szTemp.StartsWith("</") && !szBuild.Contains("<") && !szBuild.Contains(">"))
 				{
 					m_objXMLScanner.CurrentNode = szTemp;
-					return x + 1;
+					return x;
 				}
 
 				if(szTemp.StartsWith("<"))
@@ -199,8 +199,9 @@ namespace SydeVel.Utilities
 			{
 				ParseFile(szFilename);
 			}
-			catch(System.Exception)
+			catch(System.Exception err)
 			{
+				CallerEvents.cRaiseErrorEvent(err.Message, 0, "ParseFile");
 			}
 
 			return m_arrXMLScanner;
