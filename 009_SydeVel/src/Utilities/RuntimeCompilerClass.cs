@@ -40,8 +40,8 @@ namespace SydeVel.Utilities
 		/// <summary>
 		/// Emits one backing field and one public property per entry. Spaces in a name become three
 		/// underscores, so "Due Date" becomes the property Due___Date over the field _Due___Date.
-		/// Names with other characters that are not valid in an identifier, or two names that map
-		/// to the same identifier, give compile errors.
+		/// Other characters not valid in an identifier become underscores, and a leading digit or a
+		/// keyword gets one in front. Two names that map to the same identifier give compile errors.
 		/// </summary>
 		private string GetGeneratedClassCode(CustomProperties cCollection)
 		{
@@ -74,7 +74,7 @@ namespace SydeVel.Utilities
 				else { szLoopString = "string "; }
 
 				clsStringBuilder.Append(szLoopString);
-				clsStringBuilder.Append(@"_" + cCollection[lpIdx].Name.ToString().Replace(" ", "___"));
+				clsStringBuilder.Append(@"_" + ToIdentifier(cCollection[lpIdx].Name.ToString()));
 				clsStringBuilder.Append(";");
 				clsStringBuilder.Append(System.Environment.NewLine);
 			}
@@ -90,18 +90,18 @@ namespace SydeVel.Utilities
 
 				clsStringBuilder.Append(@"public ");
 				clsStringBuilder.Append(szLoopString);
-				clsStringBuilder.Append(cCollection[lpIdx].Name.ToString().Replace(" ", "___"));
+				clsStringBuilder.Append(ToIdentifier(cCollection[lpIdx].Name.ToString()));
 				clsStringBuilder.Append(System.Environment.NewLine);
 				clsStringBuilder.Append("{");
 				clsStringBuilder.Append(System.Environment.NewLine);
 				clsStringBuilder.Append("get");
 				clsStringBuilder.Append("{");
-				clsStringBuilder.Append(@"return _" + cCollection[lpIdx].Name.ToString().Replace(" ", "___") + ";");
+				clsStringBuilder.Append(@"return _" + ToIdentifier(cCollection[lpIdx].Name.ToString()) + ";");
 				clsStringBuilder.Append("}");
 				clsStringBuilder.Append(System.Environment.NewLine);
 				clsStringBuilder.Append("set");
 				clsStringBuilder.Append("{");
-				clsStringBuilder.Append(@"_" + cCollection[lpIdx].Name.ToString().Replace(" ", "___") + " =  value;");
+				clsStringBuilder.Append(@"_" + ToIdentifier(cCollection[lpIdx].Name.ToString()) + " =  value;");
 				clsStringBuilder.Append(@"}");
 				clsStringBuilder.Append(System.Environment.NewLine);
 				clsStringBuilder.Append(@"}");
@@ -125,6 +125,20 @@ namespace SydeVel.Utilities
 			return clsStringBuilder.ToString();
 		}
 
+		private string ToIdentifier(string szName)
+		{
+			System.Text.StringBuilder sbName = new System.Text.StringBuilder();
+			foreach (char c in szName.Replace(" ", "___"))
+			{
+				sbName.Append(char.IsLetterOrDigit(c) || c == '_' ? c : '_');
+			}
+			if (sbName.Length == 0 || char.IsDigit(sbName[0]))
+			{
+				sbName.Insert(0, '_');
+			}
+			return RuntimeCompiler.CreateValidIdentifier(sbName.ToString());
+		}
+
 		/// <summary>
 		/// Compile errors are gathered into a message that goes nowhere. A failed build is only
 		/// seen later, when CompiledAssembly is used.
@@ -145,8 +159,8 @@ namespace SydeVel.Utilities
 		}
 
 		/// <summary>
-		/// Property names are matched by applying the same space-to-"___" rule used when the class
-		/// was generated. If that rule changes in one place and not the other, values are silently
+		/// Property names are matched by applying the same name mapping used when the class was
+		/// generated. If that rule changes in one place and not the other, values are silently
 		/// left unset.
 		/// </summary>
 		public object CreateObject(CustomProperties cCollection)
@@ -167,7 +181,7 @@ namespace SydeVel.Utilities
 
 				for (int lpIdx = 0; lpIdx < cCollection.Count; lpIdx++)
 				{
-					if (cCollection[lpIdx].property.Name.Replace(" ", "___") == pi.Name)
+					if (ToIdentifier(cCollection[lpIdx].property.Name) == pi.Name)
 					{
 						if (cCollection[lpIdx].CustomPropertyType == CustomPropertyTypes.DateTimePicker)
 						{
