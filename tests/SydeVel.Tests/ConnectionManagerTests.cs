@@ -105,6 +105,34 @@ namespace SydeVel.Tests
         }
 
         [Fact]
+        public void EditingTheDefaultConnectionKeepsItTheDefault()
+        {
+            string edited = Repos(), first = Repos(), second = Repos();
+            Saved(0, first, second);
+
+            using (CM form = Open())
+            {
+                Select(form, 0);
+                Dialog(edited, () => Item(form, "buttonItemEdit").RaiseClick());
+
+                Assert.Equal(edited, Configuration.ConnectionObjects.Cast<ConnectionObject>().Single(c => c.IsDefaultConnection).ConnectString);
+                Assert.Equal("Provider=SQLOLEDB;" + edited, ConfigurationRunningValues.RepositoryConnectionString);
+            }
+        }
+
+        [Fact]
+        public void SavedConnectionsKeepAccentedNames()
+        {
+            string connect = "Data Source=" + Path.Combine(Path.GetTempPath(), "Zürich") + ";Initial Catalog=Répertoire";
+            Saved(0, connect);
+
+            using (CM form = Open())
+            {
+                Assert.Equal(new[] { Server(connect), "Répertoire" }, Cells(List(form).Items[0]).Take(2));
+            }
+        }
+
+        [Fact]
         public void RemovingTheDefaultConnectionClearsTheRepositoryConnection()
         {
             string first = Repos(), second = Repos();
