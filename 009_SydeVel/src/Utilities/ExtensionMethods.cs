@@ -25,7 +25,7 @@ namespace SydeVel.Utilities
             DescriptionAttribute attribute;
             var field = currentEnum.GetType().GetField(currentEnum.ToString());
             attribute =
-                (DescriptionAttribute) Attribute.GetCustomAttribute(field, typeof (DescriptionAttribute));
+                field == null ? null : (DescriptionAttribute) Attribute.GetCustomAttribute(field, typeof (DescriptionAttribute));
 
             if (attribute != null) result = attribute.Description;
             else result = currentEnum.ToString();
