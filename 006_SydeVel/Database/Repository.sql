@@ -40,7 +40,7 @@
 -- ------------------------------------------------------------------ key generators ----
 
 -- Exactly one row. GetNextKey returns NextSerogate and stores NextSerogate+1
--- (WHERE NextSerogate = old value). GetNextKeysBatch stores the new value with no WHERE.
+-- (WHERE NextSerogate = old value). GetNextKeysBatch stores the new value the same way.
 -- GetRepositoryVersionInfo / ConnectionManager / CallaRia read ReposVersion, ReposBuild.
 CREATE TABLE Serogates (
     NextSerogate    INTEGER NOT NULL,

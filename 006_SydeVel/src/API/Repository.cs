@@ -3595,7 +3595,8 @@ namespace SydeVel.API
                     if (!isOracle)
                     {
                         sqlString = "Update Serogates set NextSerogate = " + nKey + " where NextSerogate = " + rowValue;
-                        DbManager.ExecuteNonQuery(CommandType.Text, sqlString);
+                        if (DbManager.ExecuteNonQuery(CommandType.Text, sqlString) != 1)
+                            return GetNextKey;
                     }
 
                 }
@@ -3765,9 +3766,10 @@ namespace SydeVel.API
                 //Must update the serogate counter
                 if (!isOracle)
                 {
-                    sqlString = "Update Serogates set NextSerogate = " + keye;
+                    sqlString = "Update Serogates set NextSerogate = " + keye + " where NextSerogate = " + (keye - uncoveredKeys);
 
-                    DbManager.ExecuteNonQuery(CommandType.Text, sqlString);
+                    if (DbManager.ExecuteNonQuery(CommandType.Text, sqlString) != 1)
+                        return GetNextKeysBatch(count);
                 }
             }
             return retList;
@@ -3797,7 +3799,8 @@ namespace SydeVel.API
                     if (!isOracle)
                     {
                         sqlString = "Update SnapShotSerogates set NextSerogate = " + retKey + " where NextSerogate = " + nKey;
-                        DbManager.ExecuteNonQuery(CommandType.Text, sqlString);
+                        if (DbManager.ExecuteNonQuery(CommandType.Text, sqlString) != 1)
+                            return GetNextSnapshotKey;
                     }
                 }
                 return nKey;
