@@ -93,7 +93,8 @@ namespace SydeVel.API
         {
             string sqlString = "delete from OrganicFileTypes Where MetadataSourceName= '" + metadataSourceName + "'";
             if (metadataCatalogName != null)
-                sqlString = sqlString + " AND MetadataCatalogName = '" + metadataCatalogName + "' AND FileType='" + extension + "'";
+                sqlString = sqlString + " AND MetadataCatalogName = '" + metadataCatalogName + "'";
+            sqlString = sqlString + " AND FileType='" + extension + "'";
 
             OleDbCommand cmd = new OleDbCommand();
             SqlOLEDBHelper.ExecuteNonQ(sqlString, ConfigurationRunningValues.RepositoryConnectionString);
@@ -2332,7 +2333,7 @@ namespace SydeVel.API
                     {
                         if (sKey.Length <= 0)
                             sKey = " ";
-                        sqlString = "UPDATE MetadataCatalogs SET  Description = '" + metadataCatalog.Description + "', Comments = '" + metadataCatalog.Comments + "', Rescan = '" + tTel[0] + "', Recursive = '" + tRec[0] + "', CheckForDeletions = '" + tCfD[0] + "', RequireApproval= '" + tApp[0] + "', AutoApprove= '" + tApC[0] + "', UseThesaurus= '" + tTha[0] + "', PurgeOrgDeleted= '" + tPOR[0] + "', PurgeChanges= '" + tPCh[0] + "', InferTaxonomy= '" + tIDT[0] + "', IsStronglyDefinedTaxonomy= '" + tSDT[0] + "', ChangeRetention = " + metadataCatalog.ChangeRetention + ", CatalogSteward = '" + metadataCatalog.DataSteward + "', Telephone = '" + metadataCatalog.Phone + "', Email= '" + metadataCatalog.Email + "', LastUpdated='" + DateTime.Now.ToString() + "', ChangedBy='" + CURRENT_USER_NAME + "', Deleted='0',ObjectType = " + metadataCatalog.ObjectTypeID + ", DefaultPublicationMode = '" + (int)metadataCatalog.DefaultPublicationMode + "', GUID = '" + tGUID + "', ParentMetadataSourceGUID = '" + tPGUID + "', PublicationMode = '" + (int)metadataCatalog.PublicationMode + "' WHERE Serogate = " + dkey;
+                        sqlString = "UPDATE MetadataCatalogs SET  Description = '" + metadataCatalog.Description + "', Comments = '" + metadataCatalog.Comments + "', Rescan = '" + tTel[0] + "', Recursive = '" + tRec[0] + "', CheckForDeletions = '" + tCfD[0] + "', RequireApproval= '" + tApp[0] + "', AutoApprove= '" + tApC[0] + "', UseThesaurus= '" + tTha[0] + "', PurgeOrgDeleted= '" + tPOR[0] + "', PurgeChanges= '" + tPCh[0] + "', InferTaxonomy= '" + tIDT[0] + "', IsStronglyDefinedTaxonomy= '" + tSDT[0] + "', ChangeRetention = " + metadataCatalog.ChangeRetention + ", CatalogSteward = '" + metadataCatalog.DataSteward + "', Telephone = '" + metadataCatalog.Phone + "', Email= '" + metadataCatalog.Email + "', szKey = '" + sKey + "', LastUpdated='" + DateTime.Now.ToString() + "', ChangedBy='" + CURRENT_USER_NAME + "', Deleted='0',ObjectType = " + metadataCatalog.ObjectTypeID + ", DefaultPublicationMode = '" + (int)metadataCatalog.DefaultPublicationMode + "', GUID = '" + tGUID + "', ParentMetadataSourceGUID = '" + tPGUID + "', PublicationMode = '" + (int)metadataCatalog.PublicationMode + "' WHERE Serogate = " + dkey;
 
                     }
 
@@ -2635,7 +2636,7 @@ namespace SydeVel.API
                     //this will get the body regardless of whether the props have it or not
                     if (oMetadataObject.Body != null && oMetadataObject.Body.Trim().Length > 0)
                     {
-                        oMetadataObject.PropertyCollection.Add(new Property("Metadata-Body", oMetadataObject.Body.Replace("'", "''"), PropertyTypes.MetadataBody));
+                        oMetadataObject.PropertyCollection.Add(new Property("Metadata-Body", oMetadataObject.Body, PropertyTypes.MetadataBody));
                     }
                     try
                     {
@@ -2709,7 +2710,7 @@ namespace SydeVel.API
                     //this will get the body regardless of whether the props have it or not
                     if (oMetadataObject.Body != null && oMetadataObject.Body.Trim().Length > 0)
                     {
-                        oMetadataObject.PropertyCollection.Add(new Property("Metadata-Body", oMetadataObject.Body.Replace("'", "''"), PropertyTypes.MetadataBody));
+                        oMetadataObject.PropertyCollection.Add(new Property("Metadata-Body", oMetadataObject.Body, PropertyTypes.MetadataBody));
                     }
                     try
                     {
