@@ -282,7 +282,8 @@ namespace SydeVel.DataAccess
         {
             string szSQLString;
             szSQLString = "SELECT GUID FROM MetadataSources WHERE MetadataSource = '" + EscapeSqlValue(DataSource) + "'";
-            return SqlOLEDBHelper.ExecuteScalar(ConfigurationRunningValues.RepositoryConnectionString, CommandType.Text, szSQLString).ToString();
+            object ret = SqlOLEDBHelper.ExecuteScalar(ConfigurationRunningValues.RepositoryConnectionString, CommandType.Text, szSQLString);
+            return ret == null ? null : ret.ToString();
         }
 
 		public int FetchCatalogKey(string DataSource,string Catalog)
