@@ -221,6 +221,21 @@ namespace SydeVel.Tests
         }
 
         [Fact]
+        public void HistoryKeepsTheBodyAsItWasSubmitted()
+        {
+            Seed();
+            MetadataObject customer = Artifact("Customer", table);
+            customer.Body = "Buyers and payers";
+            repos.UpdateObject(customer);
+            repos.SubmitChangeObject(customer, ChangeInfo.ChangeStatus.StatusPending);
+            MetadataObject now = repos.GetMetadataObject(customer.ID);
+            now.Body = "Buyers only";
+            repos.UpdateObject(now);
+
+            Assert.Equal("Buyers and payers", Assert.Single(repos.GetOrganicHistoryObjects(customer.ID, Live).Cast<MetadataObject>()).Body);
+        }
+
+        [Fact]
         public void SnapshotsAreListedByTimeSearchedAndReadByKey()
         {
             Seed();

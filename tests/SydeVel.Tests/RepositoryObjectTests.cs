@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SydeVel.API;
 using SydeVel.MetaModel;
+using SydeVel.ScanEngine;
 using Xunit;
 using Mode = SydeVel.API.RepositoryQueryResultArgs.DeletedMode;
 
@@ -104,6 +105,23 @@ namespace SydeVel.Tests
             Assert.Equal(3, repo.GetProperties(id, Args(Mode.ExcludeDeleted)).Count);
             Assert.Equal("Gold", repo.GetProperty(id, "Tier").Value);
             Assert.Equal(id, repo.GetMetadataObjectsByType(table, "ERP", "GL", "GL", Args(Mode.ExcludeDeleted)).Cast<MetadataObject>().Single().ID);
+        }
+
+        [Fact]
+        public void AnAdapterStoresTheBodyAsScanned()
+        {
+            MakeCatalog("ERP", "GL");
+            long table = repo.UpdateObjectType("Table");
+            // As an adapter writes through its mapper: the first scan inserts, a rescan updates.
+            MetadataMapper mapper = new MetadataMapper(new ScannerArguments { DataSource = "ERP", Catalog = "GL" }, true, m => { }, (m, n, s) => { });
+            mapper.CurrentWorkingObject = new MetadataObject { MetadataSource = "ERP", MetadataCatalog = "GL", ObjectTypeID = table, Name = "Accounts", Parent = "GL", ParentId = 1, Body = "It's new" };
+            long id = mapper.InsertObject();
+            Assert.Equal("It's new", repo.GetMetadataObject(id).Body);
+
+            mapper.CurrentWorkingObject = repo.GetMetadataObject(id);
+            mapper.CurrentWorkingObject.Body = "It's changed";
+            mapper.UpdateObject();
+            Assert.Equal("It's changed", repo.GetMetadataObject(id).Body);
         }
 
         [Fact]
