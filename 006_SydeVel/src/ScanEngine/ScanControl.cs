@@ -498,7 +498,7 @@ namespace SydeVel.ScanEngine
 
                 //Calc run values and return to caller
                 //Store status and number of items scanned, as well as runtime!
-                if (ScanWarnings > 0)
+                if (ScanWarnings > 0 && ScanErrors == 0)
                 {
                     ScanStatus = ScanningStatus.Warnings;
                     mScanFinished(ScanJobCompletionStatus.Completion_Status_Warnings);
@@ -854,6 +854,10 @@ namespace SydeVel.ScanEngine
                     // Raised with no null check. If nothing is subscribed, the exception is caught
                     // below and the scan job is marked Errors.
                     ProgressMessageEvent("Marking changes since last scan...");
+                    // Catalog was read before PersistScanSettings stamped it for this scan, so its
+                    // LastUpdated is the previous scan's; objects this scan missed are older than
+                    // this scan's start.
+                    Catalog.LastUpdated = ScanTimeStarted.ToString();
                     DeletedCount += AdaptersRepos.PostScanDeletedFlagUpdateObjects(ScanArgs, Catalog);
                 }
                 else
