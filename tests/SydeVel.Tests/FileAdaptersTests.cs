@@ -155,6 +155,51 @@ namespace SydeVel.Tests
         }
 
         [Fact]
+        public void FileAdapterRescanMarksAFileRemovedSinceAsDeleted()
+        {
+            string docs = Path.Combine(work, "docs");
+            Write("docs/a.txt", "alpha");
+            string gone = Write("docs/b.txt", "bravo");
+            repo.UpdateDataSource(new MetadataSource { Name = "FileShare", Description = "FileShare files" });
+            repo.UpdateCatalog(new Catalog { MetadataSourceName = "FileShare", Name = "Docs", Description = "Scanned", IsStronglyDefinedTaxonomy = true,
+                Provider = "User Defined Catalog", CheckForDeletionsOnRescan = true });
+            Scanner adapter = Register("File Adapter");
+            Action<ScannerArguments> settings = args =>
+            {
+                args.CustomProperties["Directories"] = docs;
+                args.CustomProperties["FileExtensions"] = "*.txt";
+            };
+
+            using (ScanControl control = Scan(repo.GetMetadataCatalog("FileShare", "Docs"), adapter, settings)) { }
+            // Times are stored to the second: the rescan starts in a later one.
+            System.Threading.Thread.Sleep(1100);
+            File.Delete(gone);
+            using (ScanControl control = Scan(repo.GetMetadataCatalog("FileShare", "Docs"), adapter, settings)) { }
+
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+            Assert.Equal(new[] { "a.txt" }, Objects("FileShare", "Docs", "File").Select(f => f.Name));
+        }
+
+        [Fact]
+        public void FileAdapterStoresABodyWithApostrophesAsTheFileHoldsIt()
+        {
+            string notes = Path.Combine(work, "notes");
+            Write("notes/ann.txt", "Ann's list: don't skip");
+            Catalog catalog = MakeCatalog("FileShare", "Notes");
+
+            using (ScanControl control = Scan(catalog, Register("File Adapter"), args =>
+            {
+                args.CustomProperties["Directories"] = notes;
+                args.CustomProperties["FileExtensions"] = "*.txt";
+            }))
+            {
+                Assert.True(errors.Count == 0, string.Join("\n", errors));
+            }
+
+            Assert.Equal("Ann's list: don't skip", repo.GetBodyProperty(Objects("FileShare", "Notes", "File").Single().ID).Value);
+        }
+
+        [Fact]
         public void XmlAdapterParsesTheXmlFilesIntoFileRootElementAndValueObjects()
         {
             string feeds = Path.Combine(work, "feeds");
@@ -193,6 +238,34 @@ namespace SydeVel.Tests
             Assert.Equal(order.ID, total.ParentId);
             MetadataObject value = Objects("Feeds", "Orders", "XML Element-Value").Single(o => o.ParentId == total.ID);
             Assert.Equal(new[] { "total.12.50", "12.50" }, new[] { value.Name, value.Description });
+        }
+
+        [Fact]
+        public void XmlAdapterMapsElementTextToItsElementInAFileWithComments()
+        {
+            string feeds = Path.Combine(work, "feeds");
+            Write("feeds/orders.xml", "<orders><!-- one order --><order id=\"7\" name=\"First\"><total>12.50</total></order></orders>");
+            Catalog catalog = MakeCatalog("Feeds", "Orders");
+
+            using (ScanControl control = Scan(catalog, Register("XML Adapter"), args =>
+            {
+                args.PathArray = new[] { feeds };
+                args.CustomProperties["TextToParentObject"] = "True";
+                args.CustomProperties["TextToDescription"] = "True";
+                args.CustomProperties["TextToComments"] = "True";
+                args.CustomProperties["ObjectNameFromValueFlag"] = "True";
+                args.CustomProperties["ObjectName"] = "name";
+                args.CustomProperties["BatchSize"] = "1000";
+            }))
+            {
+                // Neither the comment before the first child nor the inner-text remaps raise anything.
+                Assert.True(errors.Count == 0, string.Join("\n", errors));
+                Assert.Equal(ScanControl.ScanJobCompletionStatus.Completion_Status_Success, finished);
+            }
+
+            MetadataObject total = Objects("Feeds", "Orders", "XML Metadata Element").Single(o => o.Name == "order.total");
+            MetadataObject text = Objects("Feeds", "Orders", "XML Metadata Element").Single(o => o.ParentId == total.ID);
+            Assert.Equal(new[] { "12.50", "12.50" }, new[] { text.Description, text.Comments });
         }
 
         [Fact]
