@@ -263,11 +263,11 @@ namespace FileAdapter
             var strDirectories = scanArgs.CustomProperties[ScannerConn.DIRECTORIES];
             if (!String.IsNullOrWhiteSpace(strDirectories))
             {
-                // The list is split on commas with no trimming, so a space after a comma stays
-                // part of the next folder or pattern.
+                // The list is split on commas and each entry trimmed, so a space after a comma
+                // is not part of the next folder or pattern.
                 foreach (var item in strDirectories.Split(","[0]))
                 {
-                    mDirectories.Add(item);
+                    mDirectories.Add(item.Trim());
                 }
             }
 
@@ -276,7 +276,7 @@ namespace FileAdapter
             {
                 foreach (var item in strFileExt.Split(","[0])) // seperate by delimiter
                 {
-                    mFileExtensions.Add(item);
+                    mFileExtensions.Add(item.Trim());
                 }
             }
 
