@@ -148,6 +148,41 @@ namespace SydeVel.Tests
             Assert.Empty(Imported());
         }
 
+        [Fact]
+        public void OleDbSettingsOpenWhenTheSavedDatabaseIsGone()
+        {
+            ScannerArguments args = new ScannerArguments { DataSource = "Sales", Catalog = "Products" };
+            args.CustomProperties["OleDbConnString"] = MakeSourceTable().Replace("Shop", "Gone");
+            args.CustomProperties["OleDbTable"] = "main.Products";
+            args.CustomProperties["MappingConfig"] = Mapping("Code", "Title", "Product");
+            var shown = new List<string>();
+            bool saved = true;
+
+            // The user reads the error, then cancels the settings dialog to fix the connection.
+            FormHelpers.WhileModal<System.Windows.Forms.Form>(f => { shown.Add(f.GetType().Name + ":" + FormHelpers.MessageText(f)); f.Close(); },
+                () => saved = new OLEDBImportAdapter.OLEDBImportProcessor().SetUserParams(ref args));
+
+            Assert.False(saved);
+            Assert.Contains(shown, m => m.Contains("Gone"));
+            Assert.Contains(shown, m => m.StartsWith("ScannerConn:"));
+        }
+
+        [Fact]
+        public void OleDbSettingsOfARemovedObjectTypeReopenWithNoTypeChosen()
+        {
+            ScannerArguments args = new ScannerArguments { DataSource = "Sales", Catalog = "Products" };
+            args.CustomProperties["OleDbConnString"] = MakeSourceTable();
+            args.CustomProperties["OleDbTable"] = "main.Products";
+            args.CustomProperties["MappingConfig"] = Mapping("Code", "Title", "Retired");
+            int chosen = -1;
+
+            FormHelpers.WhileModal<OLEDBImportAdapter.ScannerConn>(f => { chosen = FormHelpers.Field<System.Windows.Forms.ComboBox>(f, "cmboObjectType").SelectedIndex; f.Close(); },
+                () => new OLEDBImportAdapter.OLEDBImportProcessor().SetUserParams(ref args));
+
+            // Index 0 is "Select an object type"; the repository's types follow it.
+            Assert.Equal(0, chosen);
+        }
+
         // A workbook as a user saves it: sheet "Stock" (header row Code, Title, Price), and another sheet first.
         string MakeWorkbook(bool headerRow)
         {
