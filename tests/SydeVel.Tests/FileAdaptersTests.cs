@@ -313,6 +313,33 @@ namespace SydeVel.Tests
             Assert.All(chapters, c => Assert.Equal(dune.ID, c.ParentId));
         }
 
+        [Fact]
+        public void XsltAdapterSearchesEveryListedFolderAndExtensionWrittenWithSpaces()
+        {
+            string xsd = Write("schema/item.xsd", "<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema'><xs:element name='item' type='xs:string'/></xs:schema>");
+            string xslt = Write("schema/item.xslt",
+                "<xsl:stylesheet version='1.0' xmlns:xsl='http://www.w3.org/1999/XSL/Transform' xmlns='http://www.jalnevio.com/'>" +
+                "<xsl:template match='/item'><MetadataObjects><MetadataObject><Name><xsl:value-of select='.'/></Name><ObjectTypeName>Item</ObjectTypeName>" +
+                "</MetadataObject></MetadataObjects></xsl:template></xsl:stylesheet>");
+            Write("east/one.xml", "<item>One</item>");
+            Write("west/two.data", "<item>Two</item>");
+            Catalog catalog = MakeCatalog("Stock", "Items");
+
+            using (ScanControl control = Scan(catalog, Register("XSLT Adapter"), args =>
+            {
+                args.Recursive = false;
+                args.CustomProperties["XSLTFilePath"] = xslt;
+                args.CustomProperties["XSDFilePath"] = xsd;
+                args.CustomProperties["Directories"] = Path.Combine(work, "east") + ", " + Path.Combine(work, "west");
+                args.CustomProperties["FileExtensions"] = "*.xml, *.data";
+            }))
+            {
+                Assert.True(errors.Count == 0, string.Join("\n", errors));
+            }
+
+            Assert.Equal(new[] { "One", "Two" }, Objects("Stock", "Items", "Item").Select(o => o.Name));
+        }
+
         const string CalcWsdl =
             "<wsdl:definitions xmlns:soap='http://schemas.xmlsoap.org/wsdl/soap/' xmlns:tns='http://example.org/calc' xmlns:s='http://www.w3.org/2001/XMLSchema'" +
             " xmlns:wsdl='http://schemas.xmlsoap.org/wsdl/' targetNamespace='http://example.org/calc'>" +
@@ -340,7 +367,7 @@ namespace SydeVel.Tests
             "<s:element name='GetCustomer'><s:complexType><s:sequence><s:element name='id' type='s:string' minOccurs='0'/></s:sequence></s:complexType></s:element>" +
             "<s:element name='GetCustomerResponse'><s:complexType><s:sequence><s:element name='GetCustomerResult' type='tns:Customer' minOccurs='0'/></s:sequence></s:complexType></s:element>" +
             "<s:complexType name='Customer'><s:sequence><s:element name='Name' type='s:string' minOccurs='0'/><s:element name='Level' type='tns:Level'/></s:sequence></s:complexType>" +
-            "<s:simpleType name='Level'><s:restriction base='s:string'><s:enumeration value='Gold'/><s:enumeration value='Silver'/></s:restriction></s:simpleType>" +
+            "<s:simpleType name='Level'><s:restriction base='s:string'><s:enumeration value='Gold'/><s:enumeration value='Silver'/><s:enumeration value='Gold Plus'/></s:restriction></s:simpleType>" +
             "</s:schema>";
 
         [Fact]
@@ -364,7 +391,8 @@ namespace SydeVel.Tests
             Assert.Equal(new[] { "a", "b", "id" }, Objects("Services", "Calc", "Parameter Object").Select(o => o.Name));
             Assert.Equal(new[] { "Customer", "int" }, Objects("Services", "Calc", "Return Object").Select(o => o.Name));
             Assert.Equal(new[] { "Customer", "Level" }, Objects("Services", "Calc", "Contract Object").Select(o => o.Name));
-            Assert.Equal(new[] { "Gold", "Level", "Name", "Silver" }, Objects("Services", "Calc", "Contract Member Object").Select(o => o.Name));
+            // "Gold Plus" is no identifier: its member is GoldPlus, under an XmlEnum attribute.
+            Assert.Equal(new[] { "Gold", "GoldPlus", "Level", "Name", "Silver" }, Objects("Services", "Calc", "Contract Member Object").Select(o => o.Name));
         }
 
         [Fact]
