@@ -710,6 +710,10 @@ namespace SydeVel.Tests
             Assert.IsType<DropDownListPropertyEditor>(service.Editor);
             Assert.Equal("Silver", CustomValue(id, "Tier"));
             Assert.Equal("Silver", GridValue("Tier").ToString());
+
+            // Closed again without a click, the drop-down keeps the value.
+            EditWithGridEditor("Tier", new EditorService(null, control => { }));
+            Assert.Equal("Silver", CustomValue(id, "Tier"));
         }
 
         [Fact]

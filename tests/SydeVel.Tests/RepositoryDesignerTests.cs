@@ -739,6 +739,24 @@ namespace SydeVel.Tests
             Assert.Contains("<b>00000</b> a five digit zip code", help);
         }
 
+        [Fact]
+        public void MaskEditorKeepsAMaskTypedAfterAPresetWasPicked()
+        {
+            using (MaskEditor editor = new MaskEditor())
+            {
+                using (new Dialogs().On<MaskEditor>(d =>
+                {
+                    Field<ListViewEx>(d, "listViewEx1").Items[8].Selected = true;
+                    // Typed, then Enter: focus leaves the box and its Validated handler runs.
+                    Field<TextBoxX>(d, "textBox_Mask").Text = "LL-000";
+                    Call(d, "textBox_Mask_Validated", null, null);
+                    Field<ButtonX>(d, "buttonX2").PerformClick();
+                }))
+                    editor.ShowDialog();
+                Assert.Equal("LL-000", editor.Value);
+            }
+        }
+
         // Fills the first rule of the rules editor's list (adding one), then clicks OK.
         static void WriteRule(Form dialog, string condition, string then)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
@@ -187,6 +188,19 @@ namespace SydeVel.Tests
             Answering(DialogResult.OK, () => Click("toolStripButtonPropertiesEditorRefresh"));
             Assert.Contains("Keyword Description=Accounts table", Rows(0));
             Assert.False(Editor.IsDirty);
+        }
+
+        [Fact]
+        public void LeftOnTheFirstRowOfAGroupKeepsItSelected()
+        {
+            Field<SwitchButtonItem>(studio, "switchButtonItem2").Value = false;
+            Select("Accounts");
+            Node first = Row(0, "Keyword Comments");
+
+            Answering(DialogResult.OK, () => typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(PropertyTree, new object[] { new PreviewKeyDownEventArgs(Keys.Left) }));
+
+            Assert.Same(first, PropertyTree.SelectedNode);
         }
 
         // The row selected, its popup's item clicked: the dialog it shows is read and closed (and a
