@@ -59,14 +59,14 @@ namespace ILMetaEngine
                     {
                         this.Init();
                     }
-                    __IMetaDataQuery_SinkHelper obj2 = new __IMetaDataQuery_SinkHelper();
+                    __IMetaDataQuery_SinkHelper helper = new __IMetaDataQuery_SinkHelper();
                     int pdwCookie = 0;
                     // The sink is advised before its delegate is set, so a callback arriving in
                     // between finds a null delegate and is ignored.
-                    this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
-                    obj2.m_dwCookie = pdwCookie;
-                    obj2.m_SQLProgressPercentDelegate = value;
-                    this.m_aEventSinkHelpers.Add(obj2);
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_SQLProgressPercentDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {
@@ -138,12 +138,12 @@ namespace ILMetaEngine
                     {
                         this.Init();
                     }
-                    __IMetaDataQuery_SinkHelper obj2 = new __IMetaDataQuery_SinkHelper();
+                    __IMetaDataQuery_SinkHelper helper = new __IMetaDataQuery_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise(obj2, out pdwCookie);
-                    obj2.m_dwCookie = pdwCookie;
-                    obj2.m_EngineRaiseErrorDelegate = value;
-                    this.m_aEventSinkHelpers.Add(obj2);
+                    this.m_ConnectionPoint.Advise(helper, out pdwCookie);
+                    helper.m_dwCookie = pdwCookie;
+                    helper.m_EngineRaiseErrorDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
                 }
                 finally
                 {

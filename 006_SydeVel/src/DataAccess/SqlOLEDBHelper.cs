@@ -145,11 +145,11 @@ namespace SydeVel.DataAccess
         {
             OleDbConnection connection = GetConnection(connectionString);
             cmd.Connection = connection;
-            OleDbConnectionOwnership external = OleDbConnectionOwnership.External;
+            OleDbConnectionOwnership owner = OleDbConnectionOwnership.External;
             if (cmd.Connection.State != System.Data.ConnectionState.Open)
             {
                 cmd.Connection.Open();
-                external = OleDbConnectionOwnership.Internal;
+                owner = OleDbConnectionOwnership.Internal;
             }
             try
             {
@@ -164,7 +164,7 @@ namespace SydeVel.DataAccess
             }
             finally
             {
-                if (external == OleDbConnectionOwnership.Internal)
+                if (owner == OleDbConnectionOwnership.Internal)
                 {
                     connection.Close();
                 }
@@ -239,13 +239,13 @@ namespace SydeVel.DataAccess
         /// </summary>
         public static void UpdateDS(System.Data.DataSet ds, OleDbCommand cmd)
         {
-            OleDbConnectionOwnership internal2 = OleDbConnectionOwnership.External;
+            OleDbConnectionOwnership owner = OleDbConnectionOwnership.External;
             try
             {
                 if (cmd.Connection.State != System.Data.ConnectionState.Open)
                 {
                     cmd.Connection.Open();
-                    internal2 = OleDbConnectionOwnership.Internal;
+                    owner = OleDbConnectionOwnership.Internal;
                 }
                 OleDbDataAdapter adapter = new OleDbDataAdapter(cmd);
                 OleDbCommandBuilder builder = new OleDbCommandBuilder(adapter);
@@ -261,7 +261,7 @@ namespace SydeVel.DataAccess
             }
             finally
             {
-                if (internal2 == OleDbConnectionOwnership.Internal)
+                if (owner == OleDbConnectionOwnership.Internal)
                 {
                     cmd.Connection.Close();
                 }
@@ -343,13 +343,13 @@ namespace SydeVel.DataAccess
         public static System.Data.DataSet ExecuteDataset(OleDbCommand cmd)
         {
             System.Data.DataSet ds = null;
-            OleDbConnectionOwnership external = OleDbConnectionOwnership.External;
+            OleDbConnectionOwnership owner = OleDbConnectionOwnership.External;
             try
             {
                 if (cmd.Connection.State != System.Data.ConnectionState.Open)
                 {
                     cmd.Connection.Open();
-                    external = OleDbConnectionOwnership.Internal;
+                    owner = OleDbConnectionOwnership.Internal;
                 }
                 OleDbDataAdapter da = new OleDbDataAdapter(cmd);
                 ds = new System.Data.DataSet();
@@ -362,7 +362,7 @@ namespace SydeVel.DataAccess
             }
             finally
             {
-                if (external == OleDbConnectionOwnership.Internal)
+                if (owner == OleDbConnectionOwnership.Internal)
                 {
                     cmd.Connection.Close();
                 }
@@ -393,18 +393,18 @@ namespace SydeVel.DataAccess
         /// </summary>
         internal static void ThrowException(Exception e, OleDbCommand cmd)
         {
-            bool flag = false;
+            bool badConnectionPool = false;
             string connectionString = cmd.Connection.ConnectionString;
-            if (flag)
+            if (badConnectionPool)
             {
                 if (!_badConnectionPools.ContainsKey(connectionString))
                 {
                     _badConnectionPools[connectionString] = 0;
                 }
-                int num = Convert.ToInt32(_badConnectionPools[connectionString]);
-                _badConnectionPools[connectionString] = num + 1;
+                int failures = Convert.ToInt32(_badConnectionPools[connectionString]);
+                _badConnectionPools[connectionString] = failures + 1;
             }
-            if (!flag)
+            if (!badConnectionPool)
             {
                 SqlOLEDBHelper.ErrorLogger.WriteError(new DataAccessException("An exception of type " + e.GetType().ToString() + " was received when executing the sql statement '" + CommandToString(cmd, SqlOLEDBHelper.ParamsToList.In) + "'.", e));
             }
@@ -444,16 +444,16 @@ namespace SydeVel.DataAccess
         /// </summary>
         public static object ExecuteScalar(OleDbCommand cmd)
         {
-            OleDbConnectionOwnership external = OleDbConnectionOwnership.External;
+            OleDbConnectionOwnership owner = OleDbConnectionOwnership.External;
             if (cmd.Connection.State != System.Data.ConnectionState.Open)
             {
                 cmd.Connection.Open();
-                external = OleDbConnectionOwnership.Internal;
+                owner = OleDbConnectionOwnership.Internal;
             }
-            object obj2 = null;
+            object result = null;
             try
             {
-                obj2 = cmd.ExecuteScalar();
+                result = cmd.ExecuteScalar();
             }
             catch (Exception exception)
             {
@@ -462,12 +462,12 @@ namespace SydeVel.DataAccess
             }
             finally
             {
-                if (external == OleDbConnectionOwnership.Internal)
+                if (owner == OleDbConnectionOwnership.Internal)
                 {
                     cmd.Connection.Close();
                 }
             }
-            return obj2;
+            return result;
         }
 
         public static object ExecuteScalar(OleDbTransaction transaction, System.Data.CommandType commandType, string commandText)
@@ -513,7 +513,7 @@ namespace SydeVel.DataAccess
         /// </summary>
         public static OleDbDataReader ExecuteReader(OleDbCommand cmd)
         {
-            bool flag = false;
+            bool failed = false;
             OleDbConnectionOwnership owner = OleDbConnectionOwnership.External;
             OleDbDataReader reader = null;
             try
@@ -533,13 +533,13 @@ namespace SydeVel.DataAccess
             }
             catch (Exception exception)
             {
-                flag = true;
+                failed = true;
                 ThrowException(exception, cmd);
                 throw;
             }
             finally
             {
-                if ((owner == OleDbConnectionOwnership.Internal) || flag)
+                if ((owner == OleDbConnectionOwnership.Internal) || failed)
                 {
                     cmd.Connection.Close();
                 }

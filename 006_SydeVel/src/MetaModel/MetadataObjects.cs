@@ -18,11 +18,11 @@ namespace SydeVel.MetaModel
         {
             get
             {
-                foreach (MetadataObject obj2 in this)
+                foreach (MetadataObject metadataObject in this)
                 {
-                    if (obj2.Name == index)
+                    if (metadataObject.Name == index)
                     {
-                        return obj2;
+                        return metadataObject;
                     }
                 }
                 return null;

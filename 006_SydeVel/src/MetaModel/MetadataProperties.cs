@@ -557,14 +557,14 @@ namespace SydeVel.MetaModel
         public int IndexOf(Property p)
         {
             int num = -1;
-            int num2 = 0;
+            int position = 0;
             foreach (Property property in this)
             {
                 if ((property.Name.Trim().ToUpper() == p.Name.ToUpper()) && (property.Value.ToUpper() == p.Value.ToUpper()))
                 {
-                    return num2;
+                    return position;
                 }
-                num2++;
+                position++;
             }
             return num;
         }
@@ -575,14 +575,14 @@ namespace SydeVel.MetaModel
         public int IndexOf(string name, string val)
         {
             int num = -1;
-            int num2 = 0;
+            int position = 0;
             foreach (Property property in this)
             {
                 if ((property.Name.Trim().ToUpper() == name.ToUpper()) && (property.Value.ToUpper() == val.ToUpper()))
                 {
-                    return num2;
+                    return position;
                 }
-                num2++;
+                position++;
             }
             return num;
         }
@@ -787,26 +787,26 @@ namespace SydeVel.MetaModel
 
         public override object ConvertFrom(ITypeDescriptorContext context, global::System.Globalization.CultureInfo culture, object value)
         {
-            object obj2 = null;
-            string str = value as string;
+            object result = null;
+            string text = value as string;
             // Text whose first letter is not its first character yields the property's current
             // ChangeInfo (a new, empty one when there is no context), and none of the text is read
             // into it. For "12 Jan" the first letter 'J' is at 3, so the current ChangeInfo is
             // kept. Text that starts with a letter, has no letter, or is null
             // or empty goes to the base converter.
-            if (!string.IsNullOrEmpty(str))
+            if (!string.IsNullOrEmpty(text))
             {
-                char ch = str.FirstOrDefault<char>(new Func<char, bool>(char.IsLetter));
-                if (str.IndexOf(ch) > 0)
+                char ch = text.FirstOrDefault<char>(new Func<char, bool>(char.IsLetter));
+                if (text.IndexOf(ch) > 0)
                 {
                     if ((context != null) && (context.Instance != null) && (context.PropertyDescriptor != null))
                     {
-                        obj2 = context.PropertyDescriptor.GetValue(context.Instance);
+                        result = context.PropertyDescriptor.GetValue(context.Instance);
                     }
-                    obj2 = obj2 ?? new ChangeInfo();
+                    result = result ?? new ChangeInfo();
                 }
             }
-            return (obj2 ?? base.ConvertFrom(context, culture, value));
+            return (result ?? base.ConvertFrom(context, culture, value));
         }
 
         /// <summary>
@@ -815,13 +815,13 @@ namespace SydeVel.MetaModel
         /// </summary>
         public override object ConvertTo(ITypeDescriptorContext context, global::System.Globalization.CultureInfo culture, object value, Type destinationType)
         {
-            object obj2 = null;
+            object result = null;
             ChangeInfo info = value as ChangeInfo;
             if ((info != null) && (destinationType == typeof(string)))
             {
-                obj2 = info.ToString();
+                result = info.ToString();
             }
-            return (obj2 ?? base.ConvertTo(context, culture, value, destinationType));
+            return (result ?? base.ConvertTo(context, culture, value, destinationType));
         }
     }
 }

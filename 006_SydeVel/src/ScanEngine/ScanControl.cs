@@ -159,30 +159,30 @@ namespace SydeVel.ScanEngine
         {
             add
             {
-                ScanFinishedEventHandler2 h2 = mScanFinished;
+                ScanFinishedEventHandler2 current = mScanFinished;
                 ScanFinishedEventHandler2 comparand;
                 do
                 {
-                    comparand = h2;
+                    comparand = current;
                     // Lock-free add. CompareExchange stores the combined delegate only if the
                     // field still holds the comparand, and the loop retries when another thread
                     // changed it in the meantime.
-                    h2 = (ScanFinishedEventHandler2)System.Threading.Interlocked.CompareExchange(ref mScanFinished, (ScanFinishedEventHandler2)System.Delegate.Combine(comparand, value), comparand);
+                    current = (ScanFinishedEventHandler2)System.Threading.Interlocked.CompareExchange(ref mScanFinished, (ScanFinishedEventHandler2)System.Delegate.Combine(comparand, value), comparand);
                 }
-                while (h2 != comparand);
+                while (current != comparand);
             }
             remove
             {
-                ScanFinishedEventHandler2 h2 = mScanFinished;
+                ScanFinishedEventHandler2 current = mScanFinished;
                 ScanFinishedEventHandler2 comparand;
                 do
                 {
-                    comparand = h2;
+                    comparand = current;
                     // This is the same compare-and-swap loop as the add accessor, used here to
                     // remove a handler without taking a lock.
-                    h2 = (ScanFinishedEventHandler2)System.Threading.Interlocked.CompareExchange(ref mScanFinished, (ScanFinishedEventHandler2)System.Delegate.Remove(comparand, value), comparand);
+                    current = (ScanFinishedEventHandler2)System.Threading.Interlocked.CompareExchange(ref mScanFinished, (ScanFinishedEventHandler2)System.Delegate.Remove(comparand, value), comparand);
                 }
-                while (h2 != comparand);
+                while (current != comparand);
             }
         }
 
@@ -192,25 +192,25 @@ namespace SydeVel.ScanEngine
         {
             add
             {
-                ScanStartedEventHandler2 h2 = mScanStarted;
+                ScanStartedEventHandler2 current = mScanStarted;
                 ScanStartedEventHandler2 comparand;
                 do
                 {
-                    comparand = h2;
-                    h2 = (ScanStartedEventHandler2)System.Threading.Interlocked.CompareExchange(ref mScanStarted, (ScanStartedEventHandler2)System.Delegate.Combine(comparand, value), comparand);
+                    comparand = current;
+                    current = (ScanStartedEventHandler2)System.Threading.Interlocked.CompareExchange(ref mScanStarted, (ScanStartedEventHandler2)System.Delegate.Combine(comparand, value), comparand);
                 }
-                while (h2 != comparand);
+                while (current != comparand);
             }
             remove
             {
-                ScanStartedEventHandler2 h2 = mScanStarted;
+                ScanStartedEventHandler2 current = mScanStarted;
                 ScanStartedEventHandler2 comparand;
                 do
                 {
-                    comparand = h2;
-                    h2 = (ScanStartedEventHandler2)System.Threading.Interlocked.CompareExchange(ref mScanStarted, (ScanStartedEventHandler2)System.Delegate.Remove(comparand, value), comparand);
+                    comparand = current;
+                    current = (ScanStartedEventHandler2)System.Threading.Interlocked.CompareExchange(ref mScanStarted, (ScanStartedEventHandler2)System.Delegate.Remove(comparand, value), comparand);
                 }
-                while (h2 != comparand);
+                while (current != comparand);
             }
         }
         /// <summary>

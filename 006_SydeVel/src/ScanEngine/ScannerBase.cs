@@ -364,9 +364,9 @@ namespace SydeVel.ScanEngine
 
                 // When the catalog has no stored objects, this run is treated as the first scan of
                 // that data source and catalog.
-                int i1 = r.GetCatalogObjectsCount(ScanArgs.DataSource, ScanArgs.Catalog);
+                int catalogObjectCount = r.GetCatalogObjectsCount(ScanArgs.DataSource, ScanArgs.Catalog);
 
-                if (i1 == 0)
+                if (catalogObjectCount == 0)
                 {
                     InitialScan = true;
                 }
@@ -440,9 +440,9 @@ namespace SydeVel.ScanEngine
             ScanArgs.Recursive = Convert.ToBoolean(szScannerArgs.GetValue(10));
 
             // The Repository property creates a new instance on every access.
-            int i1 = Repository.GetCatalogObjectsCount(ScanArgs.DataSource, ScanArgs.Catalog);
+            int catalogObjectCount = Repository.GetCatalogObjectsCount(ScanArgs.DataSource, ScanArgs.Catalog);
 
-            if (i1 == 0)
+            if (catalogObjectCount == 0)
             {
                 InitialScan = true;
             }

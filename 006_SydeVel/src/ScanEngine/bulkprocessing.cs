@@ -616,7 +616,7 @@ namespace SydeVel.ScanEngine
             CallerEvents.ProgressMessageEvent("Serializing Properties and Calculating Deltas... ");
 
             //Get all existing properties, modified and new
-            bool flag = false;
+            bool propertyExists = false;
 
             try
             {
@@ -679,7 +679,7 @@ namespace SydeVel.ScanEngine
                     else
                         oroProperty.ModifiedBy = m_szCurrentUserName;
 
-                    flag = false;
+                    propertyExists = false;
                     // A property counts as existing only when its checksum matches AND the parent,
                     // name and type are all equal. Anything else falls through to an INSERT with a
                     // fresh key.
@@ -691,7 +691,7 @@ namespace SydeVel.ScanEngine
 
                         if (oroProperty.ParentObject == oExistingProperty.ParentObject && oroProperty.Name == oExistingProperty.Name && oroProperty.PropertyType == oExistingProperty.PropertyType)
                         {
-                            flag = true;
+                            propertyExists = true;
 
 
                             if (oroProperty.ID > 0)
@@ -719,7 +719,7 @@ namespace SydeVel.ScanEngine
 
                         }
                     }
-                    if (flag == false)
+                    if (propertyExists == false)
                     {
                         NewCounter++;
 

@@ -203,7 +203,7 @@ namespace SydeVel.Studio.Security
 			userPicker.RoleType = this._group.RoleType;
 			userPicker.MultiSelect = true;
 			userPicker.ShowDialog(this);
-			bool flag = false;
+			bool alreadyListed = false;
 			// Logins is null when nothing was picked, and then the list is left unchanged.
 			if (userPicker.Logins != null)
 			{
@@ -211,16 +211,16 @@ namespace SydeVel.Studio.Security
 				{
 					// Reset for each picked login. A login whose LoginName is already listed is
 					// skipped, so picking it twice adds nothing.
-					flag = false;
+					alreadyListed = false;
 					foreach (Node node in this.advTreeGroupMembership.Nodes)
 					{
 						if (((Login)node.Tag).LoginName == current.LoginName)
 						{
-							flag = true;
+							alreadyListed = true;
 							break;
 						}
 					}
-					if (!flag)
+					if (!alreadyListed)
 					{
 						DevComponents.AdvTree.Node node = new DevComponents.AdvTree.Node();
 						node.ImageIndex = 75;
