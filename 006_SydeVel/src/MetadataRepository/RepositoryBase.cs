@@ -178,9 +178,9 @@ namespace SydeVel.MetadataRepository
                     }
                 }
             }
-            catch(Exception YUOCH)
+            catch(Exception ex)
             {
-                CriticalErrorHandler(YUOCH, "SydeVel.API.GetNextKeys");
+                CriticalErrorHandler(ex, "SydeVel.API.GetNextKeys");
                 // After a failure the list may be empty, so callers must check its Count against
                 // what they asked for.
                 return keys;
@@ -268,9 +268,9 @@ namespace SydeVel.MetadataRepository
                     return keys;
                 }
             }
-            catch (Exception YUOCH)
+            catch (Exception ex)
             {
-                CriticalErrorHandler(YUOCH, "SydeVel.API.GetRecycledKeys");
+                CriticalErrorHandler(ex, "SydeVel.API.GetRecycledKeys");
                 return keys;
             }
         }
@@ -289,7 +289,7 @@ namespace SydeVel.MetadataRepository
 
             List<string> insertOracle = new List<string>();
 
-            int temp1;
+            int recycleKey;
 
             try
             {
@@ -298,16 +298,16 @@ namespace SydeVel.MetadataRepository
                 {
                     // Each key is cast to int before it is written, so only keys within the Int32
                     // range go in unchanged.
-                    temp1 = (int)key;
+                    recycleKey = (int)key;
 
                     if (isOracle)
                     {
-                        insertOracle.Add("Insert Into Recycle (RecycleThis) VALUES (" + temp1 + ") ");
+                        insertOracle.Add("Insert Into Recycle (RecycleThis) VALUES (" + recycleKey + ") ");
                     }
                     else
                     {
                         // For SQL Server all inserts go as one batch in a single command.
-                        SQLString.Append("Insert Into Recycle (RecycleThis) VALUES (" + temp1 + ") ");
+                        SQLString.Append("Insert Into Recycle (RecycleThis) VALUES (" + recycleKey + ") ");
                     }
 
                 }
@@ -318,16 +318,16 @@ namespace SydeVel.MetadataRepository
                 else
                 {
                     // For Oracle each insert is sent as its own command.
-                    foreach (string temp in insertOracle)
+                    foreach (string insertSql in insertOracle)
                     {
-                        DbManager.ExecuteNonQuery(CommandType.Text, temp);
+                        DbManager.ExecuteNonQuery(CommandType.Text, insertSql);
                     }
                 }
                 ret = true;
             }
-            catch (Exception YNOCH)
+            catch (Exception ex)
             {
-                CriticalErrorHandler(YNOCH, "SydeVel.API.SaveKeysToRecycle");
+                CriticalErrorHandler(ex, "SydeVel.API.SaveKeysToRecycle");
                 ret = false;
             }
 

@@ -277,7 +277,7 @@ namespace SydeVel.ScanEngine
             string[] FileExtensions = ToString((object[])szScannerArgs[9]);
             System.Collections.ArrayList outfiles = new System.Collections.ArrayList();
             SearchOption so;
-            string strlog1 = "";
+            string searchPattern = "";
 
             if (bRecursive)
             {
@@ -288,19 +288,19 @@ namespace SydeVel.ScanEngine
                 so = SearchOption.TopDirectoryOnly;
             }
 
-            int sCount1 = BasePaths.Length;
+            int pathCount = BasePaths.Length;
 
             // A null array in slot 8 or 9 makes ToString return null, and reading .Length here
             // then throws.
             for (k = 0, m = FileExtensions.Length; k < m; k++)
             {
                 // An extension of "xml" becomes the search pattern "*.xml".
-                strlog1 = "*." + FileExtensions[k];
-                for (i = 0; i < sCount1; i++)
+                searchPattern = "*." + FileExtensions[k];
+                for (i = 0; i < pathCount; i++)
                 {
                     // A file that matches two listed extensions, or sits under two overlapping
                     // base paths, is added once for each match. Nothing removes duplicates.
-                    ScanFilter = Directory.GetFiles(BasePaths[i], strlog1, so);
+                    ScanFilter = Directory.GetFiles(BasePaths[i], searchPattern, so);
 
                     for (j = 0, l = ScanFilter.Length; j < l; j++)
                     {
