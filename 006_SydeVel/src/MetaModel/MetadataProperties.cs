@@ -556,7 +556,6 @@ namespace SydeVel.MetaModel
         /// </summary>
         public int IndexOf(Property p)
         {
-            int num = -1;
             int position = 0;
             foreach (Property property in this)
             {
@@ -566,7 +565,7 @@ namespace SydeVel.MetaModel
                 }
                 position++;
             }
-            return num;
+            return -1;
         }
 
         /// <summary>
@@ -574,7 +573,6 @@ namespace SydeVel.MetaModel
         /// </summary>
         public int IndexOf(string name, string val)
         {
-            int num = -1;
             int position = 0;
             foreach (Property property in this)
             {
@@ -584,7 +582,7 @@ namespace SydeVel.MetaModel
                 }
                 position++;
             }
-            return num;
+            return -1;
         }
 
         /// <summary>

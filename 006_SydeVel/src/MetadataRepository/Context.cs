@@ -14,7 +14,6 @@ namespace SydeVel.MetadataRepository
         public static IRepository<T> CreateRepository<T>()
         {
             IRepository<T> result = null;
-            Type type = typeof(T);
             if (typeof(IRepository<T>).IsAssignableFrom(typeof(AdaptersScanningRepository)))
                 result = new AdaptersScanningRepository() as IRepository<T>;
             return result;
