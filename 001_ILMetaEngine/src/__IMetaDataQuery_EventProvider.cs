@@ -41,7 +41,7 @@ namespace ILMetaEngine
             // in-memory layout, not the text form.
             guid = new Guid(pBytes);
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_ConnectionPoint = point;
             // A fresh list each time, because removing the last sink sets the list to null.
             this.m_aEventSinkHelpers = new ArrayList();
         }

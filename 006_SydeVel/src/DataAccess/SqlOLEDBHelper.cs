@@ -280,7 +280,7 @@ namespace SydeVel.DataAccess
             int count = 0;
             for (int i = 0; i < coll.Count; i++)
             {
-                System.Data.ParameterDirection direction = ((System.Data.IDataParameter) coll[i]).Direction;
+                System.Data.ParameterDirection direction = coll[i].Direction;
                 // InputOutput parameters pass both the In and the Out filter. ReturnValue shows
                 // only under All.
                 if (paramsToList != SqlOLEDBHelper.ParamsToList.All)

@@ -52,7 +52,7 @@ namespace SydeVel.MetadataRepository
             DataSet ds = DbManager.ExecuteDataSet(CommandType.Text, String.Format(@"select * from Scanners where MachineName ='{0}'  
                 AND WizardTab = '1' AND (ProgId='ILGenericNetAdapterProxy.ILScanner' ) ORDER BY ScannerType", 
                 Environment.MachineName.ToString()));
-            return (Scanners)ModelHydration.Hydrate(aps, ds);
+            return ModelHydration.Hydrate(aps, ds);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace SydeVel.MetadataRepository
             // Expects at least one matching row for this machine; with none, Rows[0] throws
             // instead of returning an empty Scanner.
             DataRow dr = ds.Tables[0].Rows[0];
-            return (Scanner)ModelHydration.Hydrate(aps, dr);
+            return ModelHydration.Hydrate(aps, dr);
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace SydeVel.MetadataRepository
 
             // Hydration runs only when the query produced a table; otherwise the empty collection
             // goes back.
-            if (ds.Tables.Count > 0) { return (Scanners)ModelHydration.Hydrate(aps, ds); }
+            if (ds.Tables.Count > 0) { return ModelHydration.Hydrate(aps, ds); }
              
             return aps;
         }

@@ -181,7 +181,7 @@ namespace SydeVel.RulesEngine
 
             // Now validate and execute the rules.
             RuleValidation validation = new RuleValidation(typeof(RuleArtifact), null);
-            RuleExecution execution = new RuleExecution(validation, (object)art);
+            RuleExecution execution = new RuleExecution(validation, art);
             ruleSet.Execute(execution);
 
 
@@ -282,7 +282,7 @@ namespace SydeVel.RulesEngine
                     rule.Priority = int.Parse(ruleNode.SelectSingleNode("@Priority").InnerText);
                     rule.ReevaluationBehavior = GetEnumValue<RuleReevaluationBehavior>(ruleNode.SelectSingleNode("@ReevaluationBehavior").InnerText);
 
-                    rule.Condition = (RuleExpressionCondition)proxy.ParseCondition(ruleNode.SelectSingleNode("Condition").InnerText);
+                    rule.Condition = proxy.ParseCondition(ruleNode.SelectSingleNode("Condition").InnerText);
 
                     foreach (XmlNode actionNode in ruleNode.SelectNodes("ThenActions/Action"))
                     {

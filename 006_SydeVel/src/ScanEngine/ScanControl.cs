@@ -167,7 +167,7 @@ namespace SydeVel.ScanEngine
                     // Lock-free add. CompareExchange stores the combined delegate only if the
                     // field still holds the comparand, and the loop retries when another thread
                     // changed it in the meantime.
-                    current = (ScanFinishedEventHandler2)System.Threading.Interlocked.CompareExchange(ref mScanFinished, (ScanFinishedEventHandler2)System.Delegate.Combine(comparand, value), comparand);
+                    current = System.Threading.Interlocked.CompareExchange(ref mScanFinished, (ScanFinishedEventHandler2)System.Delegate.Combine(comparand, value), comparand);
                 }
                 while (current != comparand);
             }
@@ -180,7 +180,7 @@ namespace SydeVel.ScanEngine
                     comparand = current;
                     // This is the same compare-and-swap loop as the add accessor, used here to
                     // remove a handler without taking a lock.
-                    current = (ScanFinishedEventHandler2)System.Threading.Interlocked.CompareExchange(ref mScanFinished, (ScanFinishedEventHandler2)System.Delegate.Remove(comparand, value), comparand);
+                    current = System.Threading.Interlocked.CompareExchange(ref mScanFinished, (ScanFinishedEventHandler2)System.Delegate.Remove(comparand, value), comparand);
                 }
                 while (current != comparand);
             }
@@ -197,7 +197,7 @@ namespace SydeVel.ScanEngine
                 do
                 {
                     comparand = current;
-                    current = (ScanStartedEventHandler2)System.Threading.Interlocked.CompareExchange(ref mScanStarted, (ScanStartedEventHandler2)System.Delegate.Combine(comparand, value), comparand);
+                    current = System.Threading.Interlocked.CompareExchange(ref mScanStarted, (ScanStartedEventHandler2)System.Delegate.Combine(comparand, value), comparand);
                 }
                 while (current != comparand);
             }
@@ -208,7 +208,7 @@ namespace SydeVel.ScanEngine
                 do
                 {
                     comparand = current;
-                    current = (ScanStartedEventHandler2)System.Threading.Interlocked.CompareExchange(ref mScanStarted, (ScanStartedEventHandler2)System.Delegate.Remove(comparand, value), comparand);
+                    current = System.Threading.Interlocked.CompareExchange(ref mScanStarted, (ScanStartedEventHandler2)System.Delegate.Remove(comparand, value), comparand);
                 }
                 while (current != comparand);
             }
@@ -480,7 +480,7 @@ namespace SydeVel.ScanEngine
                 //Announce Scan start out...
                 mScanStarted();
                
-                int iRetVal = (int)mScannerProxy.ScanMetadata(ref scanArgs);
+                int iRetVal = mScannerProxy.ScanMetadata(ref scanArgs);
                 if (iRetVal == 0)
                 {
                     bRetVal = true;

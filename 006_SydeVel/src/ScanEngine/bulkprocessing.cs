@@ -928,14 +928,14 @@ namespace SydeVel.ScanEngine
                                         moo.ChangedBy = OC.ChangedBy,
                                         moo.LastUpdated='{1}',
                                         moo.Deleted='0',
-                                        moo.CheckedOut='0'", (object)m_szGUID, (object)DateTime.Now);
+                                        moo.CheckedOut='0'", m_szGUID, DateTime.Now);
             }
             else
             {
                 szSql = string.Format(@"UPDATE moo Set Description = oc.Description , Comments = oc.Comments, 
                             ChangedBy = oc.ChangedBy, LastUpdated = '{0}', CheckedOut = '0',
                             Deleted = '0'  FROM MetadataOrganicObjects  moo, ObjectsCache  oc  
-                            WHERE moo.Serogate = oc.Serogate AND oc.Properties = 'DUPLICATE' AND oc.GUID='{1}'", (object)DateTime.Now, (object)m_szGUID);
+                            WHERE moo.Serogate = oc.Serogate AND oc.Properties = 'DUPLICATE' AND oc.GUID='{1}'", DateTime.Now, m_szGUID);
             }
 
 
@@ -949,7 +949,7 @@ namespace SydeVel.ScanEngine
                 ,Comments,Parent,ObjectType,ObjectTypeName
                 ,ChangedBy,'{0}','0','0',ParentId,ObjectGUID,ObjectParentGUID,Checksum
                  FROM ObjectsCache oc
-                WHERE oc.Properties = 'NEW' AND oc.GUID='{1}'", (object)DateTime.Now.ToString(), (object)m_szGUID);
+                WHERE oc.Properties = 'NEW' AND oc.GUID='{1}'", DateTime.Now.ToString(), m_szGUID);
 
             try
             { 
@@ -1016,7 +1016,7 @@ namespace SydeVel.ScanEngine
                                 from ObjectsCache OC, ObjectsCache OC2 
                                 where OC2.ParentElementId=OC.ElementId
                                 and oc.GUID='{0}'
-                                    and oc2.GUID='{1}'", (object)m_szGUID, (object)m_szGUID);
+                                    and oc2.GUID='{1}'", m_szGUID, m_szGUID);
 
             }
             else
@@ -1038,7 +1038,7 @@ namespace SydeVel.ScanEngine
                                     WHERE EXISTS (select 1 from ObjectsCache OC
                                     where OC2.ParentElementId=OC.ElementId 
                                     and oc.GUID='{2}'
-                                    and oc2.GUID='{3}')", (object)m_szGUID, (object)m_szGUID, (object)m_szGUID, (object)m_szGUID);
+                                    and oc2.GUID='{3}')", m_szGUID, m_szGUID, m_szGUID, m_szGUID);
 
             }
 
@@ -1051,7 +1051,7 @@ namespace SydeVel.ScanEngine
                                                             and OC2.ObjectTypeName='XML Element-Value'  --Note hard coded Element Value object type name
                                                             and oc.GUID='{0}'
                                                             and oc2.GUID='{1}'",
-    (object)m_szGUID, (object)m_szGUID);
+    m_szGUID, m_szGUID);
 
             }
             else
@@ -1070,7 +1070,7 @@ namespace SydeVel.ScanEngine
                                     where OC2.ParentElementId=OC.ElementId 
                                     AND OC2.ObjectTypeName='XML Element-Value'
                                     and oc.GUID='{2}'
-                                    and oc2.GUID='{3}')", (object)m_szGUID, (object)m_szGUID, (object)m_szGUID, (object)m_szGUID);
+                                    and oc2.GUID='{3}')", m_szGUID, m_szGUID, m_szGUID, m_szGUID);
 
             }
 
@@ -1084,7 +1084,7 @@ namespace SydeVel.ScanEngine
                                                         and OC2.ObjectTypeName='XML Element-Value' --NOTE HARD CODED XML ELEMENT VALUE TYPE
                                                         and oc.GUID='{0}'
                                                         and oc2.GUID='{1}'",
-    (object)m_szGUID, (object)m_szGUID);
+    m_szGUID, m_szGUID);
 
             }
             else
@@ -1103,7 +1103,7 @@ namespace SydeVel.ScanEngine
                                     where OC2.ParentElementId=OC.ElementId 
                                     AND OC2.ObjectTypeName='XML Element-Value'
                                     and oc.GUID='{2}'
-                                    and oc2.GUID='{3}')", (object)m_szGUID, (object)m_szGUID, (object)m_szGUID, (object)m_szGUID);
+                                    and oc2.GUID='{3}')", m_szGUID, m_szGUID, m_szGUID, m_szGUID);
 
             }
 

@@ -34,7 +34,7 @@ namespace SydeVel.Security
             System.Data.DataSet ds = dbmanager.
                 ExecuteDataSet(System.Data.CommandType.Text, string.Format("Select * from SecurityGroups Where RoleType={0}", Convert.ToInt32(roleType)));
 
-            return (Groups)Hydration.Hydrate(groups, ds);
+            return Hydration.Hydrate(groups, ds);
         }
         /// <summary>
         /// Return users 
@@ -67,7 +67,7 @@ namespace SydeVel.Security
                WHERE (SecurityGroups.RoleType = {0})", Convert.ToInt16(roleType));
             }
             System.Data.DataSet ds = dbmanager.ExecuteDataSet(CommandType.Text, sql);
-            lDetail = (Logins)Hydration.Hydrate(lDetail, ds);
+            lDetail = Hydration.Hydrate(lDetail, ds);
             foreach (Login l in lDetail)
             {
                 l.ParentCatalog = CatalogId;
@@ -119,7 +119,7 @@ namespace SydeVel.Security
             GROUP BY  SecurityGroups.SecurityGroupID,  SecurityGroups.Name,  Users.UserId,SecurityGroups.DisplayName,SecurityGroups.RoleType
             HAVING ( Users.UserId = {1})", CatalogId, UserId);
             System.Data.DataSet ds = dbmanager.ExecuteDataSet(CommandType.Text, sql);
-            return (Groups)Hydration.Hydrate(groups, ds);
+            return Hydration.Hydrate(groups, ds);
 
         }
         public Rights GetUserCatalogPermissions(long UserId, long CatalogId)
@@ -136,14 +136,14 @@ namespace SydeVel.Security
             GROUP BY  SecurityRight.SecurityRightID,  SecurityRight.SecurityRight,  Users.UserId,SecurityRight.SecurityRightDescription,SecurityRight.SecurityRightType
             HAVING ( Users.UserId = {1})", CatalogId, UserId);
             System.Data.DataSet ds = dbmanager.ExecuteDataSet(CommandType.Text, sql);
-            return (Rights)Hydration.Hydrate(groups, ds);
+            return Hydration.Hydrate(groups, ds);
         }
         public Rights GetRights(RightType rightType)
         {
             Rights rights = new Rights();
             System.Data.DataSet ds = dbmanager.
                 ExecuteDataSet(System.Data.CommandType.Text, string.Format("Select * from SecurityRight Where SecurityRightType={0}", Convert.ToInt16(rightType)));
-            return (Rights)Hydration.Hydrate(rights, ds);
+            return Hydration.Hydrate(rights, ds);
         }
         public Rights GetRights(long GroupId)
         {
@@ -159,7 +159,7 @@ namespace SydeVel.Security
             System.Data.DataSet ds = dbmanager.ExecuteDataSet(CommandType.Text, sql);
             
 
-            return (Rights)Hydration.Hydrate(rights, ds);
+            return Hydration.Hydrate(rights, ds);
         }
         /// <summary>
         /// returns all rights for a group (role)
@@ -189,7 +189,7 @@ namespace SydeVel.Security
                 HAVING ( SecurityGroups.SecurityGroupID = {0})", GroupId);
 
             System.Data.DataSet ds = dbmanager.ExecuteDataSet(CommandType.Text, sql);
-            return (Logins)Hydration.Hydrate(lDetail, ds);
+            return Hydration.Hydrate(lDetail, ds);
 
         }
         /// <summary>
@@ -301,7 +301,7 @@ namespace SydeVel.Security
             if (ds.Tables[0].Rows.Count > 0)
             {
                 login.LoginId = Convert.ToInt32(ds.Tables[0].Rows[0]["UserId"]);
-                return (Login)Hydration.Hydrate(login, ds.Tables[0].Rows[0]);
+                return Hydration.Hydrate(login, ds.Tables[0].Rows[0]);
             }
             return login;
         }

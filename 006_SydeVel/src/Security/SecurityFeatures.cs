@@ -181,7 +181,7 @@ namespace SydeVel.Security
             }
 
 
-            SqlOLEDBHelper.ExecuteNonQ(s, (string)ConfigurationRunningValues.RepositoryConnectionString);
+            SqlOLEDBHelper.ExecuteNonQ(s, ConfigurationRunningValues.RepositoryConnectionString);
         }
 
     }

@@ -106,19 +106,19 @@ namespace SydeVel.Studio.Dialogs
 			{
 				case DomainMappingTypes.ObjectType:
 				{
-					this.Icon = GDI.ImageToIcon((Image)ControlResources.TYPEMaster);
+					this.Icon = GDI.ImageToIcon(ControlResources.TYPEMaster);
 					this.Text="Object Type Repository Categories";
 					break;
 				}
 				case DomainMappingTypes.MetadataSource:
 				{
-					this.Icon = GDI.ImageToIcon((Image)ControlResources.MetadataSourceIcon);
+					this.Icon = GDI.ImageToIcon(ControlResources.MetadataSourceIcon);
 					this.Text="Metadata Repository Categories";
 					break;
 				}
 				case DomainMappingTypes.Semantics:
 				{
-					this.Icon = GDI.ImageToIcon((Image)ControlResources.MetadataSourceIcon);
+					this.Icon = GDI.ImageToIcon(ControlResources.MetadataSourceIcon);
 					this.Text="Business Semantics and Taxonomies Categories";
 					break;
 				}

@@ -438,7 +438,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
             if (dataGridViewObjectTypeProperties.SelectedRows.Count > 0)
             {
                 CustomProperty property = (CustomProperty)dataGridViewObjectTypeProperties.SelectedRows[0].Tag;
-                if ((CustomProperty)property != null)
+                if (property != null)
                     switch (property.CustomPropertyType)
                     {
                         case CustomPropertyTypes.TextProperty:

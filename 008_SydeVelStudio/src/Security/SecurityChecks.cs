@@ -49,7 +49,7 @@ namespace SydeVel.Studio.Security
             // The principal is copied from ConfigurationRunningValues onto the thread before each
             // check, so the demand sees the signed-in user and not whatever the thread held
             // before.
-            Thread.CurrentPrincipal = (IPrincipal)ConfigurationRunningValues.CurrentPrincipal;
+            Thread.CurrentPrincipal = ConfigurationRunningValues.CurrentPrincipal;
             foreach (var item in FeatureRolesAndPermissions)
             {
                 // The demand matches both the current user name and the role, and the third
@@ -143,7 +143,7 @@ namespace SydeVel.Studio.Security
         /// </summary>
         public static bool CheckSecurityRole(Form sender, string SecurityRole)
         {
-            Thread.CurrentPrincipal = (IPrincipal)ConfigurationRunningValues.CurrentPrincipal;
+            Thread.CurrentPrincipal = ConfigurationRunningValues.CurrentPrincipal;
             var SecurityIndx = new PrincipalPermission(Thread.CurrentPrincipal.Identity.Name, SecurityRole, true);
             try
             {
@@ -163,7 +163,7 @@ namespace SydeVel.Studio.Security
         /// </summary>
         public static bool CheckSecurityPermission(Form sender, string Permission)
         {
-            Thread.CurrentPrincipal = (IPrincipal)ConfigurationRunningValues.CurrentPrincipal;
+            Thread.CurrentPrincipal = ConfigurationRunningValues.CurrentPrincipal;
             // A principal that is not a SecurityPrincipal has no permission list, so the check
             // always returns false for it.
             if ((Thread.CurrentPrincipal) is SecurityPrincipal)
@@ -179,7 +179,7 @@ namespace SydeVel.Studio.Security
         /// </summary>
         public static void GetUserDetails(Form sender, EventArgs e)
         {
-            Thread.CurrentPrincipal = (IPrincipal)ConfigurationRunningValues.CurrentPrincipal;
+            Thread.CurrentPrincipal = ConfigurationRunningValues.CurrentPrincipal;
             if ((Thread.CurrentPrincipal.Identity) is UserIdentity)
             {
                 var Identity = ((UserIdentity)(Thread.CurrentPrincipal.Identity));

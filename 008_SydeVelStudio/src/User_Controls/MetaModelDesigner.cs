@@ -446,7 +446,7 @@ namespace SydeVel.Studio.User_Controls
             {
                 // Check to see if we are on an empty space...
                 Point newPoint = new Point(e.X, e.Y);
-                Node currentNode = (Node)treeObjectHeirarchy.GetNodeAt(newPoint);
+                Node currentNode = treeObjectHeirarchy.GetNodeAt(newPoint);
 
 
                 if (currentNode != null)

@@ -395,7 +395,7 @@ namespace SydeVel.Studio.User_Controls
                                     PopupMetadataCatalog_NewObject.Text = "New Taxonomy Root Artifact...";
                                     buttonItemSetDownStreamMappings.Visible = true;
                                 }
-                                else if (((Catalog)oMetadataCatalog) != null && oMetadataCatalog.Deleted)
+                                else if (oMetadataCatalog != null && oMetadataCatalog.Deleted)
                                 {
                                     PopupMetadataCatalog_Delete.Visible = false;
                                     PopupMetadataCatalog_UnDelete.Enabled = true;
@@ -1312,7 +1312,7 @@ namespace SydeVel.Studio.User_Controls
                         MessageBox.Show("Cannot Delete built-in admin account. If you wish to secure this account edit properties and change the password to a more secure password.", "SydeVel Security", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    var o = (object)((AdvTreeTagItem)mainTree.SelectedNode.Tag).oObject;
+                    var o = ((AdvTreeTagItem)mainTree.SelectedNode.Tag).oObject;
                     {
                         if ((o != null) && ((o is Login)))
                         {

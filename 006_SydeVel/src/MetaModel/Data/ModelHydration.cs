@@ -293,7 +293,7 @@ namespace SydeVel.MetaModel.Data
 			// LastUpdated and ChangedBy.
 			o.LastUpdated = SqlOLEDBHelper.DBToString(r["ObjectLastUpdated"]);
 			o.ChangedBy = SqlOLEDBHelper.DBToString(r["ObjectChangedBy"]);
-			o.PropertyCollection = new Repository().GetPropertiesFromHistory((long)o.ID, SqlOLEDBHelper.DBToLong(r["IndexKey"]));
+			o.PropertyCollection = new Repository().GetPropertiesFromHistory(o.ID, SqlOLEDBHelper.DBToLong(r["IndexKey"]));
 			if (o.PropertyCollection.Count > 0)
 			{
 				o.Body = o.PropertyCollection.PropertyValueByName("Metadata-Body");
@@ -800,7 +800,7 @@ namespace SydeVel.MetaModel.Data
 			// below, the definition gets an empty Property.
 			if( ParentObjectId > 0 )
 			{
-				oProp.property = (Property)new Repository().GetProperty(ParentObjectId, oProp.Name);
+				oProp.property = new Repository().GetProperty(ParentObjectId, oProp.Name);
 			}
 
 			// After this point oProp.property is never null, so callers can read it without

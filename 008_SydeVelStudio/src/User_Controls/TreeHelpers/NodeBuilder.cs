@@ -69,7 +69,7 @@ namespace SydeVel.Studio.User_Controls.TreeHelpers
 
                     // The tag wraps the same Category instance, so later edits through the tag
                     // reach the model object.
-                    ExpandingNode.Tag = new AdvTreeTagItem(cd as Category, MetaModel.DomainTypes.Category);
+                    ExpandingNode.Tag = new AdvTreeTagItem(cd, MetaModel.DomainTypes.Category);
 
                     break;
                 case MetaModel.DomainTypes.TechnicalMetadataContainer:
