@@ -180,15 +180,15 @@ namespace SydeVel.MetaModel
 	}
 	
 	public enum PublicationMode
-	{	Design	    	= (int) 0, // ID in table ADM_MetadataCatalog must be the same
-		Test   			= (int) 1,
-		Published   	= (int) 2,
-		Proposed    	= (int) 3,
-		Development 	= (int) 4,
-        QA				= (int) 5,
-        Review			= (int) 6,
-        Logical			= (int) 7,
-        Physical		= (int) 8
+	{	Design	    	= 0, // ID in table ADM_MetadataCatalog must be the same
+		Test   			= 1,
+		Published   	= 2,
+		Proposed    	= 3,
+		Development 	= 4,
+        QA				= 5,
+        Review			= 6,
+        Logical			= 7,
+        Physical		= 8
 	}
 
 	/// <summary>
@@ -269,19 +269,19 @@ namespace SydeVel.MetaModel
 	}
 
 	public enum UserMode
-	{	ReadOnly    = (int) 0,
-		EditMode    = (int) 1,
-		AddNew      = (int) 2,
-		ExpertUser  = (int) 3
+	{	ReadOnly    = 0,
+		EditMode    = 1,
+		AddNew      = 2,
+		ExpertUser  = 3
 	}
 	
 	/// <summary>
 	/// ReadOnly is 0 here as in UserMode, but the two enums are separate types.
 	/// </summary>
 	public enum CatalogTypes
-	{	ReadOnly			= (int) 0,
-		UserDefined			= (int) 1,
-                SubjectAreaTaxonomy	= (int) 2
+	{	ReadOnly			= 0,
+		UserDefined			= 1,
+                SubjectAreaTaxonomy	= 2
 
 	}
 
@@ -289,10 +289,10 @@ namespace SydeVel.MetaModel
 	/// StatusPending is 0, so a default value reads as pending.
 	/// </summary>
 	public enum ChangeStatus
-	{	StatusPending	= (int) 0, 
-		StatusDenied	= (int) 1,
-		StatusApproved	= (int) 2,
-		StatusAudit		= (int) 3
+	{	StatusPending	= 0, 
+		StatusDenied	= 1,
+		StatusApproved	= 2,
+		StatusAudit		= 3
 	}
 
     /// <summary>
