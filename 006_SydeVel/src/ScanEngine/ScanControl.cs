@@ -672,7 +672,7 @@ namespace SydeVel.ScanEngine
         public void ScannerProxy_cRaiseError(string Message, int Number, string Source)
         {
             //Count Errors
-            if (Number == 0) ScanWarnings++;
+            if (Number == (int)ErrorLevel.Warning) ScanWarnings++;
             else if (Number > 1) ScanErrors++;
 
             if (cRaiseErrorEvent != null)

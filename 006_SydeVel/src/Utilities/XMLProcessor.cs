@@ -33,7 +33,7 @@ namespace SydeVel.Utilities
 
 		public XMLProcessor(IProcessingEvents ICallerProcessingEvents, string MetadataCatalog)
 		{
-			m_arrListOfFieldNames = new string[5] {"FIELDNAME", "BUSINESSNAME", "DBNAME", "SOURCENAME", "OBJECTNAME"};
+			m_arrListOfFieldNames = new string[NUMBER_OF_NAMES] {"FIELDNAME", "BUSINESSNAME", "DBNAME", "SOURCENAME", "OBJECTNAME"};
 			m_nParentID = 0;
 			m_nElementID = 0;
 			m_szFilename = "";
