@@ -1,6 +1,6 @@
 // Stand-in for ICSharpCode.NRefactory (C# parser, syntax tree and type system), which NuGet does not
 // serve. It hands on to Roslyn (Microsoft.CodeAnalysis.CSharp): the source is parsed by Roslyn and
-// given back as an NRefactory-shaped tree, with the members the WSDL adapter (018 WSDLParser) calls.
+// given back as an NRefactory-shaped tree, with the members the WSDL adapter (WebServiceAdapter WSDLParser) calls.
 // As in NRefactory, a type's base list and a method's parameter list are flat children of the
 // declaration (":" token, base types; "(" token, parameters, ")" token), keywords are token nodes
 // with a TokenRole, modifiers are CSharpModifierToken nodes, names are Identifier nodes and types

@@ -14,7 +14,7 @@ using Mode = SydeVel.API.RepositoryQueryResultArgs.DeletedMode;
 namespace SydeVel.Tests
 {
     /// <summary>
-    /// The OLE DB import (016) and Excel (014) adapters, each registered as the Studio registers a
+    /// The OLE DB import (OLEDBImportAdapter) and Excel (MSExcelAdapter) adapters, each registered as the Studio registers a
     /// custom .NET adapter and run through ScanControl (its own AppDomain, IScannerBaseNet) with the
     /// settings their ScannerConn dialogs write.
     /// </summary>
