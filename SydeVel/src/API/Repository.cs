@@ -2301,6 +2301,7 @@ namespace SydeVel.API
             try
             {
                 dkey = tKey;
+                OleDbCommand cmd = new OleDbCommand();
                 string sKey;
                 sKey = "";
                 if (metadataCatalog.Key != null && metadataCatalog.Key.Length > 0)
@@ -2333,7 +2334,9 @@ namespace SydeVel.API
                     {
                         if (sKey.Length <= 0)
                             sKey = " ";
-                        sqlString = "UPDATE MetadataCatalogs SET  Description = '" + metadataCatalog.Description + "', Comments = '" + metadataCatalog.Comments + "', Rescan = '" + tTel[0] + "', Recursive = '" + tRec[0] + "', CheckForDeletions = '" + tCfD[0] + "', RequireApproval= '" + tApp[0] + "', AutoApprove= '" + tApC[0] + "', UseThesaurus= '" + tTha[0] + "', PurgeOrgDeleted= '" + tPOR[0] + "', PurgeChanges= '" + tPCh[0] + "', InferTaxonomy= '" + tIDT[0] + "', IsStronglyDefinedTaxonomy= '" + tSDT[0] + "', ChangeRetention = " + metadataCatalog.ChangeRetention + ", CatalogSteward = '" + metadataCatalog.DataSteward + "', Telephone = '" + metadataCatalog.Phone + "', Email= '" + metadataCatalog.Email + "', szKey = '" + sKey + "', LastUpdated='" + DateTime.Now.ToString() + "', ChangedBy='" + CURRENT_USER_NAME + "', Deleted='0',ObjectType = " + metadataCatalog.ObjectTypeID + ", DefaultPublicationMode = '" + (int)metadataCatalog.DefaultPublicationMode + "', GUID = '" + tGUID + "', ParentMetadataSourceGUID = '" + tPGUID + "', PublicationMode = '" + (int)metadataCatalog.PublicationMode + "' WHERE Serogate = " + dkey;
+                        sqlString = "UPDATE MetadataCatalogs SET  Description = '" + metadataCatalog.Description + "', Comments = '" + metadataCatalog.Comments + "', Rescan = '" + tTel[0] + "', Recursive = '" + tRec[0] + "', CheckForDeletions = '" + tCfD[0] + "', RequireApproval= '" + tApp[0] + "', AutoApprove= '" + tApC[0] + "', UseThesaurus= '" + tTha[0] + "', PurgeOrgDeleted= '" + tPOR[0] + "', PurgeChanges= '" + tPCh[0] + "', InferTaxonomy= '" + tIDT[0] + "', IsStronglyDefinedTaxonomy= '" + tSDT[0] + "', ChangeRetention = " + metadataCatalog.ChangeRetention + ", CatalogSteward = '" + metadataCatalog.DataSteward + "', Telephone = '" + metadataCatalog.Phone + "', Email= '" + metadataCatalog.Email + "', szKey = ?, LastUpdated='" + DateTime.Now.ToString() + "', ChangedBy='" + CURRENT_USER_NAME + "', Deleted='0',ObjectType = " + metadataCatalog.ObjectTypeID + ", DefaultPublicationMode = '" + (int)metadataCatalog.DefaultPublicationMode + "', GUID = '" + tGUID + "', ParentMetadataSourceGUID = '" + tPGUID + "', PublicationMode = '" + (int)metadataCatalog.PublicationMode + "' WHERE Serogate = " + dkey;
+                        cmd.Parameters.Add(new OleDbParameter("szKey", OleDbType.VarWChar, 255, "szKey"));
+                        cmd.Parameters["szKey"].Value = sKey;
 
                     }
 
@@ -2353,7 +2356,8 @@ namespace SydeVel.API
                             + sKey + "','" + DateTime.Now.ToString() + "','" + CURRENT_USER_NAME + "','0'," + metadataCatalog.ObjectTypeID + ",'" + (int)metadataCatalog.DefaultPublicationMode + "','" + (int)metadataCatalog.PublicationMode + "','" + tGUID + "','" + tPGUID + "')";
                 }
 
-                SqlOLEDBHelper.ExecuteNonQ(sqlString, ConfigurationRunningValues.RepositoryConnectionString);
+                cmd.CommandText = sqlString;
+                SqlOLEDBHelper.ExecuteNonQ(cmd, ConfigurationRunningValues.RepositoryConnectionString);
                 return dkey;
 
             }
@@ -3767,7 +3771,9 @@ namespace SydeVel.API
                 //Must update the serogate counter
                 if (!isOracle)
                 {
-                    sqlString = "Update Serogates set NextSerogate = " + keye + " where NextSerogate = " + (keye - uncoveredKeys);
+                    sqlString = "Update Serogates set NextSerogate = " + keye + " where NextSerogate = ?";
+                    DbManager.CreateParameters(1);
+                    DbManager.AddParameters(0, "NextSerogate", keye - uncoveredKeys);
 
                     if (DbManager.ExecuteNonQuery(CommandType.Text, sqlString) != 1)
                         return GetNextKeysBatch(count);

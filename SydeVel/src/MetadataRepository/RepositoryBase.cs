@@ -159,7 +159,9 @@ namespace SydeVel.MetadataRepository
                             // Reserves the range by storing N + number + 1. Example: N = 100 and
                             // number = 3 hands out 101, 102 and 103 and stores 104. The value N
                             // itself is not handed out by this method.
-                            SQLString = @"Update Serogates set NextSerogate = " + Difference + " where NextSerogate = " + NextKeyNum;
+                            SQLString = @"Update Serogates set NextSerogate = " + Difference + " where NextSerogate = ?";
+                            DbManager.CreateParameters(1);
+                            DbManager.AddParameters(0, "NextSerogate", NextKeyNum);
                             if (DbManager.ExecuteNonQuery(CommandType.Text, SQLString) != 1)
                             {
                                 return GetNextKeys(number, UseRecycled);
@@ -388,7 +390,9 @@ namespace SydeVel.MetadataRepository
                     // stored as the next counter value.
                     Difference = NextKeyNum + (number + 1);
 
-                    SQLString = @"Update Serogates set NextSerogate = " + Difference + " where NextSerogate = " + NextKeyNum;
+                    SQLString = @"Update Serogates set NextSerogate = " + Difference + " where NextSerogate = ?";
+                    DbManager.CreateParameters(1);
+                    DbManager.AddParameters(0, "NextSerogate", NextKeyNum);
                     if (DbManager.ExecuteNonQuery(CommandType.Text, SQLString) != 1)
                     {
                         return GetNextKeysBatch(number);
@@ -448,7 +452,9 @@ namespace SydeVel.MetadataRepository
 
                     Difference = NextKeyNum + (number + 1);
 
-                    SQLString = @"Update Serogates set NextSerogate = " + Difference + " where NextSerogate = " + NextKeyNum;
+                    SQLString = @"Update Serogates set NextSerogate = " + Difference + " where NextSerogate = ?";
+                    DbManager.CreateParameters(1);
+                    DbManager.AddParameters(0, "NextSerogate", NextKeyNum);
                     if (DbManager.ExecuteNonQuery(CommandType.Text, SQLString) != 1)
                     {
                         return GetNextPropertyKeysBatch(number);
