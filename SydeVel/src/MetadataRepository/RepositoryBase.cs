@@ -159,10 +159,7 @@ namespace SydeVel.MetadataRepository
                             // Reserves the range by storing N + number + 1. Example: N = 100 and
                             // number = 3 hands out 101, 102 and 103 and stores 104. The value N
                             // itself is not handed out by this method.
-                            SQLString = @"Update Serogates set NextSerogate = " + Difference + " where NextSerogate = ?";
-                            DbManager.CreateParameters(1);
-                            DbManager.AddParameters(0, "NextSerogate", NextKeyNum);
-                            if (DbManager.ExecuteNonQuery(CommandType.Text, SQLString) != 1)
+                            if (!MoveSerogateCounter(Difference, NextKeyNum))
                             {
                                 return GetNextKeys(number, UseRecycled);
                             }
@@ -390,10 +387,7 @@ namespace SydeVel.MetadataRepository
                     // stored as the next counter value.
                     Difference = NextKeyNum + (number + 1);
 
-                    SQLString = @"Update Serogates set NextSerogate = " + Difference + " where NextSerogate = ?";
-                    DbManager.CreateParameters(1);
-                    DbManager.AddParameters(0, "NextSerogate", NextKeyNum);
-                    if (DbManager.ExecuteNonQuery(CommandType.Text, SQLString) != 1)
+                    if (!MoveSerogateCounter(Difference, NextKeyNum))
                     {
                         return GetNextKeysBatch(number);
                     }
@@ -452,10 +446,7 @@ namespace SydeVel.MetadataRepository
 
                     Difference = NextKeyNum + (number + 1);
 
-                    SQLString = @"Update Serogates set NextSerogate = " + Difference + " where NextSerogate = ?";
-                    DbManager.CreateParameters(1);
-                    DbManager.AddParameters(0, "NextSerogate", NextKeyNum);
-                    if (DbManager.ExecuteNonQuery(CommandType.Text, SQLString) != 1)
+                    if (!MoveSerogateCounter(Difference, NextKeyNum))
                     {
                         return GetNextPropertyKeysBatch(number);
                     }
@@ -463,6 +454,17 @@ namespace SydeVel.MetadataRepository
                     return keys;
                 }
             }
+        }
+
+        /// <summary>
+        /// Stores next as the Serogates counter, guarded by the value read: false when another
+        /// writer moved the counter first, so the caller reads it again.
+        /// </summary>
+        private bool MoveSerogateCounter(long next, long read)
+        {
+            DbManager.CreateParameters(1);
+            DbManager.AddParameters(0, "NextSerogate", read);
+            return DbManager.ExecuteNonQuery(CommandType.Text, @"Update Serogates set NextSerogate = " + next + " where NextSerogate = ?") == 1;
         }
 
         /// <summary>
