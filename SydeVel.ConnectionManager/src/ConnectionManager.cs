@@ -308,16 +308,16 @@ namespace SydeVel.ConnectionManager
                 if (!IsExisting)
                 {
                     newConn.OLEDBConnectString = newConn.GetOLEDStringFromConnectString();
-                    if (newConn.IsDefaultConnection)
-                    {
-                        SetDefaultConnection(newConn.OLEDBConnectString);
-                    }
 
                     if (Configuration.ConnectionObjectsSerializableWrapper.ConnectionObjects.Count == 0)
                     {
                         SetDefaultConnection(newConn.OLEDBConnectString);
                         Configuration.ConnectionObjectsSerializableWrapper.DefaultConnection = newConn.GUID;
                         
+                    }
+                    else if (newConn.IsDefaultConnection)
+                    {
+                        SetDefaultConnection(newConn.OLEDBConnectString);
                     }
                     Configuration.ConnectionObjectsSerializableWrapper.ConnectionObjects.Add(newConn);
                 }
