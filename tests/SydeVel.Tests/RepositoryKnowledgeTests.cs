@@ -163,6 +163,11 @@ namespace SydeVel.Tests
             Assert.Equal(new[] { "Stage 2,1", "Mart 3,2" }, lineage.GetLineages(feed.ID).Select(o => o.Name + " " + o.LineageUrl));
             lineage.LineageDirection = LineageEngine.LineageDirectionMode.Source;
             Assert.Equal(new[] { "Stage 2,1", "Feed 3,2" }, lineage.GetLineages(mart.ID).Select(o => o.Name + " " + o.LineageUrl));
+            // Both ways from the middle: Feed maps to it, it feeds Mart.
+            lineage.LineageDirection = LineageEngine.LineageDirectionMode.All;
+            System.Collections.Generic.List<string> both = lineage.GetLineages(stage.ID).Select(o => o.Name).ToList();
+            Assert.Contains("Feed", both);
+            Assert.Contains("Mart", both);
         }
 
         [Fact]

@@ -107,7 +107,7 @@ namespace SydeVel.API
                 if (_LineageDirection == LineageDirectionMode.All)
                 {
                     MappingList = GetSourceLineages(nodeKey);
-                    MappingList = GetTargetLineages(nodeKey);
+                    MappingList.AddRange(GetTargetLineages(nodeKey));
                 }
 
 
