@@ -783,6 +783,16 @@ namespace SydeVel.Tests
         }
 
         [Fact]
+        public void TheRuleSetPropertySetBackByTheGridStillNamesItsObjectType()
+        {
+            ObjectType type = repo.GetObjectType(3L);
+            // The property grid sets the value the rule set editor returns back on the object type.
+            System.ComponentModel.TypeDescriptor.GetProperties(type)["RuleSet"].SetValue(type, type.RuleSet);
+            // As RuleSetEditor reads the object type from slot 0.
+            Assert.Equal("3", System.Text.Encoding.ASCII.GetString(SydeVel.Security.Encryption.TripleDESDecrypt(SydeVel.Security.HexEncoding.GetBytes(type.RuleSet[0]))));
+        }
+
+        [Fact]
         public void TheIntegrationRulesPaneListsAndEditsEachTypesRules()
         {
             new RulesManager().SaveRules(null, DescribeEmpty("File", "Scanned file"), 3);

@@ -61,9 +61,9 @@ namespace SydeVel.MetaModel
 
 
         /// <summary>
-        /// The getter returns the live list. The setter does not replace it: any non-null value is
-        /// converted with ToString, encrypted and hex-encoded, and the result is written over slot
-        /// 0 only.
+        /// The getter returns the live list. The setter keeps the list it is given and writes over
+        /// its slot 0 the encrypted, hex-encoded ID, as the ID setter does, so the rule set editor
+        /// still finds the object type.
         /// </summary>
         [System.ComponentModel.DefaultValue(true)]
         [System.ComponentModel.Category("Integration Rules")]
@@ -75,7 +75,8 @@ namespace SydeVel.MetaModel
           set { 
                 if (value != null)
                 {
-                    byte[] hexv = Encryption.TripleDESEncrypt(value.ToString());
+                    _RuleSet = value;
+                    byte[] hexv = Encryption.TripleDESEncrypt(_ObjectTypeID.ToString());
                     // Index 0 exists only because both constructors add a placeholder entry.
                     // Without that entry, this write throws ArgumentOutOfRangeException.
                     _RuleSet[0] = HexEncoding.BytesToHexString(hexv);
