@@ -323,7 +323,7 @@ namespace FileAdapter
                     }
                     catch (Exception ex)
                     {
-                        results.Add(ex.Message);
+                        cRaiseErrorEvent(ex.Message, (int)SydeVel.Notifications.ErrorLevel.Warning, "File Adapter");
                     }
                 }
 

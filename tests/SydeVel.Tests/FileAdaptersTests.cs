@@ -155,6 +155,26 @@ namespace SydeVel.Tests
         }
 
         [Fact]
+        public void FileAdapterScansTheFoldersThatExistAndReportsAMissingOne()
+        {
+            string docs = Path.Combine(work, "docs");
+            string missing = Path.Combine(work, "missing");
+            Write("docs/a.txt", "alpha");
+            Catalog catalog = MakeCatalog("FileShare", "Docs");
+
+            using (ScanControl control = Scan(catalog, Register("File Adapter"), args =>
+            {
+                args.CustomProperties["Directories"] = missing + "," + docs;
+                args.CustomProperties["FileExtensions"] = "*.txt";
+            }))
+            {
+                Assert.Contains(errors, e => e.StartsWith("0:") && e.Contains(missing));
+            }
+
+            Assert.Equal(new[] { "a.txt" }, Objects("FileShare", "Docs", "File").Select(f => f.Name));
+        }
+
+        [Fact]
         public void FileAdapterRescanMarksAFileRemovedSinceAsDeleted()
         {
             string docs = Path.Combine(work, "docs");
