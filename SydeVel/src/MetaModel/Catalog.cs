@@ -87,8 +87,7 @@ namespace SydeVel.MetaModel
         // For new Catalogs that are created in the system, define defauts for evolution tracking.
         //
         string user = Utilities.Utility.GetUserName();
-        // This value is never stored, so GUID stays null until a caller sets it.
-        string guid = System.Guid.NewGuid().ToString();
+        _mGUID = System.Guid.NewGuid().ToString();
         // Held as text in the current culture's format, so parsing it back depends on the culture
         // it was written in.
         string time = DateTime.Now.ToString();
@@ -633,7 +632,7 @@ namespace SydeVel.MetaModel
         [ReadOnly(true)]
         public string GUID
         {
-            // Null until set; the GUID made in SetGlobalConstructorDefaults is not stored here.
+            // A new catalog gets the GUID made in SetGlobalConstructorDefaults.
             get { return _mGUID; }
             set { _mGUID = value; }
         }
