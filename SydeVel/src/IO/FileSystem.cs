@@ -92,10 +92,11 @@ namespace SydeVel.IO
                 System.IO.Directory.CreateDirectory(directory);
             }
 
-            // Create truncates any earlier content.
+            // Encoded first: data that is null (a failed serialization) throws before Create
+            // truncates the earlier content.
+            byte[] bytes = Encoding.UTF8.GetBytes(data);
             using (System.IO.FileStream stream = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite))
             {
-                byte[] bytes = Encoding.UTF8.GetBytes(data);
                 stream.Write(bytes, 0, bytes.Length);
             }
             // Marks the file System after each write, so the next WriteConfigFile clears this
