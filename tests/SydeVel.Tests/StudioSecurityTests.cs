@@ -240,6 +240,24 @@ namespace SydeVel.Tests
         }
 
         [Fact]
+        public void CatalogDenyAllRefusesAMatchingRightListedBeforeIt()
+        {
+            Repository repo = new Repository();
+            repo.UpdateDataSource(new MetadataSource { Name = "ERP" });
+            repo.UpdateCatalog(new Catalog { MetadataSourceName = "ERP", Name = "GL", Provider = "User Defined Catalog" });
+            long catalogId = repo.GetMetadataCatalog("ERP", "GL").ID;
+            dal.UpdateLogin(new Login("jdoe", "pw"), LoginType.SydeVel, SecurityTests.Checked(dal, RoleType.CatalogRole, "Catalog Contributor"), catalogId);
+            Login login = dal.GetLogin("jdoe");
+            Group contributor = dal.GetGroups(RoleType.CatalogRole).Cast<Group>().Single(g => g.GroupName == "Catalog Contributor");
+            dal.UpdateGroup(contributor, RoleType.CatalogRole, SecurityTests.CheckedRights(dal, RightType.CatalogRight, CatalogPermission.CatalogModifyAll), new Logins { login });
+            Assert.True(SecurityChecks.CheckCatalogPermissions(login, catalogId, FeatureRolesAndPermissions.ObjectModeler));
+
+            // Catalog Modify All is listed before Catalog Deny All; the deny-all still refuses.
+            dal.UpdateGroup(contributor, RoleType.CatalogRole, SecurityTests.CheckedRights(dal, RightType.CatalogRight, CatalogPermission.CatalogModifyAll, CatalogPermission.CatalogDenyAll), new Logins { login });
+            Assert.False(SecurityChecks.CheckCatalogPermissions(login, catalogId, FeatureRolesAndPermissions.ObjectModeler));
+        }
+
+        [Fact]
         public void TheStudioRegistersItsMachineWhoseFeatureRowSwitchesFeatures()
         {
             Assert.False(new DesktopApplicationRoles().AutoScanEnabled);

@@ -113,29 +113,30 @@ namespace SydeVel.Studio.Security
         }
 
         /// <summary>
-        /// Returns true only when a matching item-level right exists for this user and catalog.
+        /// Returns true only when a matching item-level right exists for this user and catalog
+        /// and no deny-all entry does.
         /// </summary>
         public static bool CheckCatalogPermissions(Login User, long CatalogId, List<string> SecurityRights)
         {
             Rights Rights = new SydeVel.Security.Dal().GetUserCatalogPermissions(User.LoginId, CatalogId);
+            bool granted = false;
             foreach (Right item in Rights)
             {
                 if (item.RightType == SydeVel.Security.RightType.CatalogRight)
                 {
-                    // A deny-all entry returns false at once, but only if it comes before a
-                    // matching right in the returned order. A match listed earlier still grants
-                    // access.
+                    // A deny-all entry returns false wherever it comes in the returned order; a
+                    // match listed before it only marks the right as found.
                     if (item.Name == CatalogPermission.CatalogDenyAll)
                     {
                         return false;
                     }
                     if (SecurityRights.Contains(item.Name, StringComparer.OrdinalIgnoreCase))
                     {
-                        return true;
+                        granted = true;
                     }
                 }
             }
-            return false;
+            return granted;
         }
 
         /// <summary>
