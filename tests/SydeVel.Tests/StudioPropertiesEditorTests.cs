@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -98,6 +99,21 @@ namespace SydeVel.Tests
 
             Select("Ledgers");
             Assert.Equal(new[] { "Keyword Comments=Kept by finance", "Keyword Description=Ledgers table" }, Rows(0));
+        }
+
+        [Fact]
+        public void TheWebPreviewListsOnlyTheCustomPropertiesAsCustom()
+        {
+            // The page the preview fills in, from the Studio's Include pages where it looks for it.
+            Directory.CreateDirectory(Configuration.IncludeFolder);
+            File.Copy(Path.Combine(Path.GetDirectoryName(GetType().Assembly.Location), "Include", "MetadataResultsHandler.html"), Configuration.IncludeFolder + "MetadataResultsHandler.html", true);
+            Select("Accounts");
+
+            string page = Field<SydeVel.HTMLEditor.Editor.HtmlEditorControl>(studio, "htmlEditorControl_HTMLPreview").RawText;
+            int custom = page.IndexOf("Object Custom Properties", StringComparison.Ordinal);
+            Assert.Contains("<TD>Rows</td><TD>120</td>", page.Substring(0, custom));
+            Assert.Contains("<TD>Owner</td><TD>Finance</td>", page.Substring(custom));
+            Assert.DoesNotContain("<TD>Rows</td>", page.Substring(custom));
         }
 
         [Fact]

@@ -511,7 +511,7 @@ namespace SydeVel.Studio.User_Controls.HTMLHelpers
 				if (oProperty.Deleted) continue;	// a removed property is not shown
 			
 				if (
-						(oProperty.PropertyType != PropertyTypes.KeywordDescription) 
+						(oProperty.PropertyType == PropertyTypes.UserDefined) 
 						&&
 						(oProperty.PropertyType != PropertyTypes.LinkedDocument) 
 						&&
