@@ -153,7 +153,7 @@ namespace SydeVel.Tests
         {
             repo.UpdateObjectType(new ObjectType { Name = name, MetadataDescription = "A " + name });
             ObjectType type = repo.GetObjectType(name);
-            repo.UpdateDomainMap(new ILDomainMap(category.ID, category.Name, type.ID, DomainMappingTypes.ObjectType, type.GUID));
+            repo.UpdateDomainMap(new ILDomainMap(category.ID, category.Name, type.ID, DomainMappingTypes.ObjectType, category.Guid));
             return type;
         }
 
@@ -303,7 +303,7 @@ namespace SydeVel.Tests
         [Fact]
         public void CategoryPopupFilesANewObjectTypeUnderTheCategory()
         {
-            ObjectTypeCategory("Finance");
+            Category category = ObjectTypeCategory("Finance");
 
             WithDesigner((form, designer, tree) =>
             {
@@ -313,6 +313,13 @@ namespace SydeVel.Tests
 
                 Assert.Equal(new[] { "Invoice" }, Texts(finance.Nodes));
                 Assert.Equal("Finance", repo.GetItemsCategories(DomainMappingTypes.ObjectType, repo.GetObjectType("Invoice").ID, new RepositoryQueryResultArgs(Mode.ExcludeDeleted)).Cast<Category>().Single().Name);
+                // The map row carries its category's GUID, as every other mapping does.
+                long invoice = repo.GetObjectType("Invoice").ID;
+                string guid = repo.GetCategory(category.ID).Guid;
+                repo.DbManager.CreateParameters(2);
+                repo.DbManager.AddParameters(0, "ItemId", invoice);
+                repo.DbManager.AddParameters(1, "ItemType", (int)DomainMappingTypes.ObjectType);
+                Assert.Equal(guid, repo.DbManager.ExecuteScalar(System.Data.CommandType.Text, "SELECT ParentGUID FROM DomainMap WHERE ItemId = ? AND ItemType = ?"));
             });
         }
 

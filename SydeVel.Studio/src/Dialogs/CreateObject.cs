@@ -271,9 +271,8 @@ namespace SydeVel.Studio.Dialogs
 							// Update map data
 							if (((ObjectType)ObjectToCreate).CurrentCategory.Name != null)
 							{
-								// Unlike the restore path, this map entry passes the new object
-								// type's GUID, not the category's.
-								Key = rep.UpdateDomainMap(new ILDomainMap(((ObjectType)ObjectToCreate).CurrentCategory.ID, ((ObjectType)ObjectToCreate).CurrentCategory.Name, ((ObjectType)ObjectToCreate).ID, DomainMappingTypes.ObjectType, ((ObjectType)ObjectToCreate).GUID));
+								// Like the restore path, this map entry passes the category's GUID.
+								Key = rep.UpdateDomainMap(new ILDomainMap(((ObjectType)ObjectToCreate).CurrentCategory.ID, ((ObjectType)ObjectToCreate).CurrentCategory.Name, ((ObjectType)ObjectToCreate).ID, DomainMappingTypes.ObjectType, ((ObjectType)ObjectToCreate).CurrentCategory.Guid));
 
 							}
 							this.Close();
