@@ -281,6 +281,24 @@ namespace SydeVel.Tests
         }
 
         [Fact]
+        public void CatalogSettingsOkWithoutChosenModesKeepsTheCatalogsModes()
+        {
+            Catalog catalog = MakeCatalog();
+            using (CatalogSettings settings = new CatalogSettings { Catalog = catalog })
+            using (Dialogs dialogs = new Dialogs())
+            {
+                settings.Show();
+                Application.DoEvents();
+                dialogs.Answer(DialogResult.OK);
+                Field<ButtonX>(settings, "buttonOK").PerformClick();
+
+                Assert.Equal(new[] { "Catalog Updated Successfully!" }, dialogs.Messages);
+                Catalog saved = repo.GetMetadataCatalog("FileShare", "Docs");
+                Assert.Equal(new[] { PublicationMode.Design, PublicationMode.Published }, new[] { saved.DefaultPublicationMode, saved.PublicationMode });
+            }
+        }
+
+        [Fact]
         public void ConfiguredAdapterScansWithTheSettingsJustEdited()
         {
             Catalog catalog = MakeCatalog();

@@ -254,9 +254,9 @@ namespace SydeVel.Studio.Dialogs
                  comboBoxEx_PublicationMode.ValueMember = "Value";
                  comboBoxEx_PublicationMode.DataSource = new BindingSource(itemSource, null);
 
-                 // Blanking the text means the combo boxes show no mode when the dialog opens.
-                 comboBoxEx_DefaultPublicationMode.Text = String.Empty;
-                 comboBoxEx_PublicationMode.Text = String.Empty;
+                 // The combo boxes open on the catalog's own modes, so OK without a choice keeps them.
+                 comboBoxEx_DefaultPublicationMode.SelectedValue = (int)Catalog.DefaultPublicationMode;
+                 comboBoxEx_PublicationMode.SelectedValue = (int)Catalog.PublicationMode;
 
 
                 //permissions
