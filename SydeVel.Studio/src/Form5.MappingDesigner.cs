@@ -190,7 +190,7 @@ namespace SydeVel.Studio
             if (row.Cells[1].Value != null)
                 mapping.Name = row.Cells[1].Value.ToString();
 
-            // The verb cell holds the verb's key once picked, its term when loaded.
+            // The verb cell holds the verb's term, picked or loaded.
             DataGridViewComboBoxCell verbCell = row.Cells[3] as DataGridViewComboBoxCell;
             DataTable verbs = verbCell == null ? null : verbCell.DataSource as DataTable;
             if (verbs == null || verbCell.Value == null)
@@ -218,7 +218,7 @@ namespace SydeVel.Studio
         }
 
         /// <summary>
-        /// The verb cells are given the verb's term while their list's values are the verbs' keys;
+        /// The verb cell of a mapping whose object is gone says so, which is no verb of its list;
         /// the grid keeps such values as they are instead of raising them.
         /// </summary>
         private void dataGridViewMappings_DataError(object sender, DataGridViewDataErrorEventArgs e)

@@ -98,7 +98,7 @@ namespace SydeVel.Studio
                 cc.DataSource = dSetVerbs.Tables[0];
                 // ValueMember and DisplayMember name columns of the verbs table. They must match
                 // the names the data layer returns.
-                cc.ValueMember = "Serogate";
+                cc.ValueMember = "VocabularyTerm";
                 cc.DisplayMember = "VocabularyTerm";
 
                 Entities.Vocabularies ovocabs = REPOS.GetVocabularies(DomainMappingTypes.LineageVerbs, OProps[i].ID);
@@ -174,7 +174,7 @@ namespace SydeVel.Studio
                 SetMappingCell(3, i + TGTCounter, cc);
                 dataGridViewMappings[3, i + TGTCounter].ReadOnly = false;
                 cc.DataSource = dSetVerbs.Tables[0];
-                cc.ValueMember = "Serogate";
+                cc.ValueMember = "VocabularyTerm";
                 cc.DisplayMember = "VocabularyTerm";
 
                 Entities.Vocabularies ovocabs = REPOS.GetVocabularies(DomainMappingTypes.LineageVerbs, OProps[i].ID);
@@ -500,7 +500,7 @@ namespace SydeVel.Studio
                     SetMappingCell(3, RowIndex, cc);
                     dataGridViewMappings[3, RowIndex].ReadOnly = false;
                     cc.DataSource = dSetVerbs.Tables[0];
-                    cc.ValueMember = "Serogate";
+                    cc.ValueMember = "VocabularyTerm";
                     cc.DisplayMember = "VocabularyTerm";
                     // The verb is looked up by its surrogate key in the fetched verb table. With
                     // no match, including the default verb 0, the term is empty and the ID is 0.
