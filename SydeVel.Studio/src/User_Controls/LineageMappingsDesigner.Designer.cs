@@ -134,7 +134,7 @@ namespace SydeVel.Studio.User_Controls
                 dataGridViewMappings[3, i].ReadOnly = false;
 
                 cell2.DataSource = ds.Tables[0];
-                cell2.ValueMember = "Serogate";
+                cell2.ValueMember = "VocabularyTerm";
                 cell2.DisplayMember = "VocabularyTerm";
 
                 Vocabularies vocabularies = Repository.GetVocabularies(DomainMappingTypes.LineageVerbs, (long)Mappings[i].ID);
@@ -220,7 +220,7 @@ namespace SydeVel.Studio.User_Controls
                 dataGridViewMappings[3, i + CellCount].ReadOnly = false;
 
                 cell2.DataSource = ds.Tables[0];
-                cell2.ValueMember = "Serogate";
+                cell2.ValueMember = "VocabularyTerm";
                 cell2.DisplayMember = "VocabularyTerm";
                 Vocabularies vocabularies = Repository.GetVocabularies(DomainMappingTypes.LineageVerbs, (long)Mappings[i].ID);
 
@@ -396,7 +396,7 @@ namespace SydeVel.Studio.User_Controls
                     dataGridViewMappings[3, RowNumber].ReadOnly = false;
 
                     cell2.DataSource = ds.Tables[0];
-                    cell2.ValueMember = "Serogate";
+                    cell2.ValueMember = "VocabularyTerm";
                     cell2.DisplayMember = "VocabularyTerm";
 
                     System.Data.DataRow[] Row = ds.Tables[0].Select("Serogate=" + MappingVerb.ToString());
@@ -517,7 +517,7 @@ namespace SydeVel.Studio.User_Controls
                     dataGridViewMappings[3, RowNumber].ReadOnly = false;
 
                     cell2.DataSource = ds.Tables[0];
-                    cell2.ValueMember = "Serogate";
+                    cell2.ValueMember = "VocabularyTerm";
                     cell2.DisplayMember = "VocabularyTerm";
 
                     string VocabularyTerm = "Catalog Mapping";
