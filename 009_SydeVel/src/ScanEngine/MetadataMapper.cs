@@ -270,8 +270,8 @@ namespace SydeVel.ScanEngine
         /// <summary>
         /// Stores the mapping as one property owned by one end. TargetToSource is owned by the
         /// target and holds the source ID; every other kind is owned by the source and holds the
-        /// target ID. BiDirectional leaves oProperty null, so the line after the switch throws
-        /// NullReferenceException.
+        /// target ID. BiDirectional also stores the reverse mapping, owned by the target and
+        /// holding the source ID, as SourceToTarget stores it.
         /// </summary>
         public long CreateMapping(  long sourceObjectId, long targetObjectId, MetadataMapper.MappingTypes mappingType, string mappingDescription)
         {
@@ -288,6 +288,8 @@ namespace SydeVel.ScanEngine
                     oProperty = new Property(mappingDescription, sourceObjectId.ToString(), targetObjectId, PropertyTypes.SourceMapping);
                     break;
                 case MappingTypes.BiDirectional:
+                    CreateMapping(targetObjectId, sourceObjectId, MappingTypes.SourceToTarget, mappingDescription);
+                    oProperty = new Property(mappingDescription, targetObjectId.ToString(), sourceObjectId, PropertyTypes.TargetMapping);
                     break;
                 case MappingTypes.Use:
                     oProperty = new Property(mappingDescription, targetObjectId.ToString(), sourceObjectId, PropertyTypes.TargetMapping);
@@ -320,6 +322,8 @@ namespace SydeVel.ScanEngine
                     oProperty = new Property(mappingDescription, sourceObjectId.ToString(), targetObjectId, PropertyTypes.SourceMapping, LineageCategoryId);
                     break;
                 case MappingTypes.BiDirectional:
+                    CreateMapping(targetObjectId, sourceObjectId, MappingTypes.SourceToTarget, mappingDescription, LineageCategoryId);
+                    oProperty = new Property(mappingDescription, targetObjectId.ToString(), sourceObjectId, PropertyTypes.TargetMapping, LineageCategoryId);
                     break;
                 case MappingTypes.Use:
                     oProperty = new Property(mappingDescription, targetObjectId.ToString(), sourceObjectId, PropertyTypes.TargetMapping, LineageCategoryId);
