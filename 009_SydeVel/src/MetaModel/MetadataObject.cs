@@ -118,6 +118,9 @@ namespace SydeVel.MetaModel
             m_szParentId = ParentId;
             _Checksum = Checksum;
             _SourceChecksum = SourceChecksum;
+            _properties = new Properties();
+            _CalalogMetadataObjects = new CatalogTypeObjects();
+            _ParentObjectType = new ObjectType();
         }
 
         public MetadataObject(long Key, string GUID, string Name, long ObjectTypeId)

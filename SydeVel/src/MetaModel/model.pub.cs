@@ -521,12 +521,6 @@ namespace SydeVel.MetaModel
 
         }
 
-        /// <summary>
-        /// This constructor creates no property collection, child collection or parent type.
-        /// PropertyCollection, ChildMetadataObjects and TaxonomyParentObjectType are null until
-        /// assigned, and RuleArtifact enumerates PropertyCollection, so assign it before building
-        /// one.
-        /// </summary>
         public MetadataObject(long key, string GUID, string ParentGUID, long ParentId, string ObjectName, long ObjectType, string Parent, string Checksum, string SourceChecksum)
         {
            
@@ -541,11 +535,12 @@ namespace SydeVel.MetaModel
             m_szParentId = ParentId;
             _Checksum = Checksum;
             _SourceChecksum = SourceChecksum;
+
+            _properties = new MetaModel.Properties();
+            _CalalogMetadataObjects = new MetaModel.CatalogTypeObjects();
+            _ParentObjectType = new ObjectType();
         }
 
-        /// <summary>
-        /// Unlike the nine-argument overload, this one creates all three containers.
-        /// </summary>
         public MetadataObject(long Key, string GUID, string Name, long ObjectType)
         {
 
