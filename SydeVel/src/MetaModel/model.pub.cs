@@ -77,8 +77,8 @@ namespace SydeVel.MetaModel
                 {
                     _RuleSet = value;
                     byte[] hexv = Encryption.TripleDESEncrypt(_ObjectTypeID.ToString());
-                    // Index 0 exists only because both constructors add a placeholder entry.
-                    // Without that entry, this write throws ArgumentOutOfRangeException.
+                    // The list given keeps slot 0 for the ID, as the lists the constructors and
+                    // the designers make do; an empty list throws ArgumentOutOfRangeException here.
                     _RuleSet[0] = HexEncoding.BytesToHexString(hexv);
                 }
           }
