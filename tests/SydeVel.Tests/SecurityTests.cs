@@ -34,6 +34,15 @@ namespace SydeVel.Tests
             return rights;
         }
 
+        // The user-defined catalog GL of the source ERP; returns its key.
+        internal static long ErpGlCatalog()
+        {
+            Repository repo = new Repository();
+            repo.UpdateDataSource(new MetadataSource { Name = "ERP" });
+            repo.UpdateCatalog(new Catalog { MetadataSourceName = "ERP", Name = "GL", Provider = "User Defined Catalog" });
+            return repo.GetMetadataCatalog("ERP", "GL").ID;
+        }
+
         Group GroupNamed(RoleType roleType, string name)
         {
             return dal.GetGroups(roleType).Cast<Group>().Single(g => g.GroupName == name);
@@ -109,10 +118,7 @@ namespace SydeVel.Tests
         [Fact]
         public void CatalogLoginHasTheCatalogRolesAndPermissionsTheStudioChecks()
         {
-            Repository repo = new Repository();
-            repo.UpdateDataSource(new MetadataSource { Name = "ERP" });
-            repo.UpdateCatalog(new Catalog { MetadataSourceName = "ERP", Name = "GL", Provider = "User Defined Catalog" });
-            long catalogId = repo.GetMetadataCatalog("ERP", "GL").ID;
+            long catalogId = ErpGlCatalog();
             Login login = NewLogin("jdoe", "pw", Checked(dal, RoleType.CatalogRole, CatalogRoles.CatalogWriter), catalogId);
             dal.UpdateGroup(GroupNamed(RoleType.CatalogRole, CatalogRoles.CatalogWriter), RoleType.CatalogRole,
                 CheckedRights(dal, RightType.CatalogRight, CatalogPermission.CatalogWriter), new Logins { login });

@@ -220,10 +220,7 @@ namespace SydeVel.Tests
                 // A right held through a group grants the feature; a catalog role grants only in its catalog.
                 Group dictionary = new Group { GroupName = "Dictionary Editors", DisplayName = "Dictionary Editors", RoleType = RoleType.ApplicationRole };
                 dal.UpdateGroup(dictionary, RoleType.ApplicationRole, SecurityTests.CheckedRights(dal, RightType.ApplicationRight, "Data Dictionary"), new Logins { dal.GetLogin("bob") });
-                Repository repo = new Repository();
-                repo.UpdateDataSource(new MetadataSource { Name = "ERP" });
-                repo.UpdateCatalog(new Catalog { MetadataSourceName = "ERP", Name = "GL", Provider = "User Defined Catalog" });
-                long catalogId = repo.GetMetadataCatalog("ERP", "GL").ID;
+                long catalogId = SecurityTests.ErpGlCatalog();
                 dal.UpdateLogin(dal.GetLogin("bob"), LoginType.SydeVel, SecurityTests.Checked(dal, RoleType.CatalogRole, "Catalog Steward"), catalogId);
             }
             using (Form5 studio = StartStudioAs("bob", "pw"))
@@ -242,10 +239,7 @@ namespace SydeVel.Tests
         [Fact]
         public void CatalogDenyAllRefusesAMatchingRightListedBeforeIt()
         {
-            Repository repo = new Repository();
-            repo.UpdateDataSource(new MetadataSource { Name = "ERP" });
-            repo.UpdateCatalog(new Catalog { MetadataSourceName = "ERP", Name = "GL", Provider = "User Defined Catalog" });
-            long catalogId = repo.GetMetadataCatalog("ERP", "GL").ID;
+            long catalogId = SecurityTests.ErpGlCatalog();
             dal.UpdateLogin(new Login("jdoe", "pw"), LoginType.SydeVel, SecurityTests.Checked(dal, RoleType.CatalogRole, "Catalog Contributor"), catalogId);
             Login login = dal.GetLogin("jdoe");
             Group contributor = dal.GetGroups(RoleType.CatalogRole).Cast<Group>().Single(g => g.GroupName == "Catalog Contributor");
