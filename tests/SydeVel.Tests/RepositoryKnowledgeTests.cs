@@ -161,6 +161,11 @@ namespace SydeVel.Tests
 
             lineage.LineageDirection = LineageEngine.LineageDirectionMode.Target;
             Assert.Equal(new[] { "Stage 2,1", "Mart 3,2" }, lineage.GetLineages(feed.ID).Select(o => o.Name + " " + o.LineageUrl));
+            // A second mapping of Feed, to Raw, which feeds Archive: Archive is one level below Raw.
+            MetadataObject raw = Artifact("Raw", table);
+            repos.UpdateMetadataProperty(new Property { Name = "Target Mapping", PropertyType = PropertyTypes.TargetMapping, ParentObject = feed.ID, ParentGUID = feed.GUID, Value = raw.ID.ToString() }, true, true);
+            repos.UpdateMetadataProperty(new Property { Name = "Target Mapping", PropertyType = PropertyTypes.TargetMapping, ParentObject = raw.ID, ParentGUID = raw.GUID, Value = Artifact("Archive", table).ID.ToString() }, true, true);
+            Assert.Equal(new[] { "Stage 2,1", "Mart 3,2", "Raw 3,1", "Archive 4,2" }, lineage.GetLineages(feed.ID).Select(o => o.Name + " " + o.LineageUrl));
             lineage.LineageDirection = LineageEngine.LineageDirectionMode.Source;
             Assert.Equal(new[] { "Stage 2,1", "Feed 3,2" }, lineage.GetLineages(mart.ID).Select(o => o.Name + " " + o.LineageUrl));
             // Both ways from the middle: Feed maps to it, it feeds Mart.

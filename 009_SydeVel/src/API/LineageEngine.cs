@@ -134,7 +134,7 @@ namespace SydeVel.API
                         PreviousFound = true;
                     }
                     count = count + 1;
-                    if (!Executed) GetLineageNextLevel(oobject.ID, count - 1, count);
+                    if (!Executed) GetLineageNextLevel(oobject.ID, level + 1, count);
                 }
             }
             return 1;

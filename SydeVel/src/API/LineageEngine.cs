@@ -141,9 +141,9 @@ namespace SydeVel.API
 
                     if (!ValueExists)
                     {
-                        // Recurses only into newly added items. The child's level is this item's
-                        // position and its starting count is the next position.
-                        GetLineageNextLevel(o.ID, count - 1, count);
+                        // Recurses only into newly added items. The child's level is one below
+                        // this item's and its starting count is the next position.
+                        GetLineageNextLevel(o.ID, level + 1, count);
                     }
                 }
             }
