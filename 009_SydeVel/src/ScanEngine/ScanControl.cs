@@ -363,10 +363,10 @@ namespace SydeVel.ScanEngine
         {
             Array pArray;
             pArray = ScanArgs.ToArrayArgs();
-            // The local ScanArgs array is passed to the scanner, not the caller's array; the
-            // caller's UserParams are then applied to the arguments.
+            // The current arguments go to the scanner as an array; the parameters it returns,
+            // already applied to the arguments, are handed back to the caller.
             GetUserParams(ref pArray);
-            InitializeScannerArguments(UserParams);
+            UserParams = (Object[])pArray;
             Catalog = repo.GetMetadataCatalog(ScanArgs.DataSource, ScanArgs.Catalog);
             return true;
         }
