@@ -95,6 +95,7 @@ namespace XmlParserLib
     #region Private Members
 
     int mMaxThreads;
+    SemaphoreSlim mReadSlots;
     bool mStop;
 
     /// <summary>
@@ -134,13 +135,9 @@ namespace XmlParserLib
 
       mKeysBag = new ConcurrentBag<long>();
 
-      int threadCount;
-      int completionPortCount;
-
-      ThreadPool.GetMaxThreads(out threadCount, out completionPortCount);
-      // This caps the whole process's thread pool, not just this reader, at one worker per
-      // processor; with 8 processors at most 8 files are read at once.
-      ThreadPool.SetMaxThreads(mMaxThreads, completionPortCount);
+      // At most one file per processor is read at once by this reader; the process's thread pool
+      // is left as it is.
+      mReadSlots = new SemaphoreSlim(mMaxThreads);
     }
 
     #endregion Constructors
@@ -150,6 +147,7 @@ namespace XmlParserLib
     public void ReadAsync(string filePath)
     {
       object state = filePath;
+      mReadSlots.Wait();
       ThreadPool.QueueUserWorkItem(WorkerThread, state);
     }
 
@@ -507,7 +505,14 @@ namespace XmlParserLib
     private void WorkerThread(object state)
     {
       string filePath = (string)state;
-      Read(filePath);
+      try
+      {
+        Read(filePath);
+      }
+      finally
+      {
+        mReadSlots.Release();
+      }
     }
 
     /// <summary>

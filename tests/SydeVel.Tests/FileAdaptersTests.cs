@@ -247,6 +247,10 @@ namespace SydeVel.Tests
                 Assert.True(errors.Count == 1 && errors[0].StartsWith("0:") && errors[0].Contains("readme.txt"), string.Join("\n", errors));
                 Assert.Equal(ScanControl.ScanJobCompletionStatus.Completion_Status_Warnings, finished);
             }
+            // The reader limits its own reads, not the whole process's thread pool.
+            int workers, ports;
+            System.Threading.ThreadPool.GetMaxThreads(out workers, out ports);
+            Assert.True(workers > Environment.ProcessorCount, workers.ToString());
 
             Assert.Equal(new[] { Path.Combine(feeds, "customers.xml"), Path.Combine(feeds, "orders.xml"), Path.Combine(feeds, "readme.txt") },
                 Objects("Feeds", "Orders", "XML Metadata File").Select(o => o.Name));
