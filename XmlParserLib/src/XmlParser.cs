@@ -319,8 +319,8 @@ namespace XmlParserLib
 
     /// <summary>
     /// Checks every 500 ms. Signals when more than the wanted number are buffered, or after about 5
-    /// s with no files left to read, in which case the wanted number is lowered to whatever is
-    /// there.
+    /// s once the walker is done and no files are left to read, in which case the wanted number is
+    /// lowered to whatever is there.
     /// </summary>
     private void GetElementsCountCheck()
     {
@@ -338,7 +338,7 @@ namespace XmlParserLib
           mElementsReadyEvent.Set();
           loop = false;
         }
-        else if (maxDelayCount < count && 0 == mNumFiles)
+        else if (maxDelayCount < count && 0 == mNumFiles && FileSystemWalkerState.Done == mFileSystemWalker.State)
         {
           mNumElementsWanted = mNumElementsAvailable;
           // Wake up the master thread to get the elements.
