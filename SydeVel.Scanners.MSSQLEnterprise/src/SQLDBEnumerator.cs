@@ -1112,16 +1112,14 @@ namespace SydeVel.Scanners.MSSQLEnterprise
 
 
                 // DiscoverDependencies is only reached here with whatever the filter kept; if
-                // every table is a system object the array is empty, and the do-while below reads
-                // FirstChild without a null check, so the exception drops to the outer catch and
-                // the view, procedure and function passes never run.
+                // every table is a system object the array is empty and the tree has no top-level
+                // node (its FirstChild would throw), so no first node is taken, the walk is
+                // skipped and the view pass still runs.
                 DependencyTree DependancyTree = sqlDependance.DiscoverDependencies(DependencUrns, DependencyType.Children);
 
-                // The do-while shape assumes at least one top-level node; FirstChild being null
-                // throws on the first Urn access and ends the whole method through the outer
-                // catch.
-                DependencyTreeNode Node = DependancyTree.FirstChild;
+                DependencyTreeNode Node = (DependencUrns.Length > 0) ? DependancyTree.FirstChild : null;
 
+                if (Node != null)
                 do
                 {
                     TargetUrn = Node.Urn.GetAttribute("Schema") + "." + Node.Urn.GetAttribute("Name");
@@ -1255,8 +1253,9 @@ namespace SydeVel.Scanners.MSSQLEnterprise
 
                 DependancyTree = sqlDependance.DiscoverDependencies(DependencUrns, DependencyType.Children);
 
-                Node = DependancyTree.FirstChild;
+                Node = (DependencUrns.Length > 0) ? DependancyTree.FirstChild : null;
 
+                if (Node != null)
                 do
                 {
                     TargetUrn = Node.Urn.GetAttribute("Schema") + "." + Node.Urn.GetAttribute("Name");
@@ -1372,8 +1371,8 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                 try
                 {
 
-                    // Only the procedure pass guards against an empty array, and it has its own
-                    // try so a failure here still lets the function pass run afterwards.
+                    // An empty array skips the walk, and this pass has its own try so a failure
+                    // here still lets the function pass run afterwards.
                     if (DependencUrns.Length > 0)
                     {
 
@@ -1500,13 +1499,13 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                 }
 
 
-                // Unlike the procedure pass, this call is not guarded for an empty array, so a
-                // database with no user functions ends in the outer catch after the other passes
-                // have already written their mappings.
+                // As in the table and view passes, a database with no user functions takes no
+                // first node and skips the walk.
                 DependancyTree = sqlDependance.DiscoverDependencies(DependencUrns, DependencyType.Children);
 
-                Node = DependancyTree.FirstChild;
+                Node = (DependencUrns.Length > 0) ? DependancyTree.FirstChild : null;
 
+                if (Node != null)
                 do
                 {
                     TargetUrn = Node.Urn.GetAttribute("Schema") + "." + Node.Urn.GetAttribute("Name");
