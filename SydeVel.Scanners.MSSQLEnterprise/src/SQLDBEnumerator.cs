@@ -1142,10 +1142,10 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                         {
                             DiscoveredUrn = DependancyNode.Urn.GetAttribute("Schema") + "." + DependancyNode.Urn.GetAttribute("Name");
 
-                            // ToObjectId is not reset per child, so a "Table" child or an
-                            // unresolved default case keeps the id from the previous child and
-                            // maps that object again; -1 from the XmlSchemaCollection case is the
-                            // only value that suppresses the mapping.
+                            // ToObjectId is reset per child, so only a child that a case resolves
+                            // is mapped; a "Table" child, an unresolved default case and the -1
+                            // of the XmlSchemaCollection case map nothing.
+                            ToObjectId = 0;
                             switch (DependancyNode.Urn.Type)
                             {
                                 case "View":
@@ -1274,9 +1274,9 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                         {
                             DiscoveredUrn = DependancyNode.Urn.GetAttribute("Schema") + "." + DependancyNode.Urn.GetAttribute("Name");
 
-                            // Same carry-over rule as the table pass: a child that resolves
-                            // nothing reuses the previous ToObjectId, and only the -1 cases skip
-                            // the mapping at the test below.
+                            // Reset per child as in the table pass: a child that resolves nothing
+                            // (0) and the -1 cases skip the mapping at the test below.
+                            ToObjectId = 0;
                             switch (DependancyNode.Urn.Type)
                             {
                                 case "Table":
@@ -1398,8 +1398,9 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                                 {
                                     DiscoveredUrn = DependancyNode.Urn.GetAttribute("Schema") + "." + DependancyNode.Urn.GetAttribute("Name");
 
-                                    // Same carry-over rule: ToObjectId keeps its value from the
-                                    // previous child unless a case assigns it.
+                                    // Reset per child as in the table pass: only a child that a
+                                    // case resolves is mapped.
+                                    ToObjectId = 0;
                                     switch (DependancyNode.Urn.Type)
                                     {
 
@@ -1524,8 +1525,9 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                         {
                             DiscoveredUrn = DependancyNode.Urn.GetAttribute("Schema") + "." + DependancyNode.Urn.GetAttribute("Name");
 
-                            // Same carry-over rule: ToObjectId keeps its value from the previous
-                            // child unless a case assigns it.
+                            // Reset per child as in the table pass: only a child that a case
+                            // resolves is mapped.
+                            ToObjectId = 0;
                             switch (DependancyNode.Urn.Type)
                             {
                                 case "Table":
