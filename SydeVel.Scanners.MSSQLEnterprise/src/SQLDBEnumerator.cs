@@ -1688,10 +1688,9 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                     foreach (System.Data.DataRow data_row in ResultsSet.Tables[0].Rows)
                     {
 
-                        // Replaced by the lookups below when xtype is P, V or TF; for any other
-                        // xtype this empty object stays non-null and reaches the mapping step with
-                        // no stored id.
-                        MetadataObject mObject = new MetadataObject();
+                        // Set by the lookups below when xtype is P, V or TF; for any other xtype
+                        // it stays null and the row is skipped at the null test.
+                        MetadataObject mObject = null;
 
                         String strObjectType = data_row["xtype"].ToString().Trim();
                         // Owner comes from sysusers via o.uid, giving the "owner.name" form that
