@@ -628,9 +628,16 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                             Mapper.MapBaseProperties(MappedTableObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
 
                             Mapper.MapBaseProperties(ReposSQLTypes.SQLServerTriggerTypeId.ToString(), MetadataMapper.BaseProperties.ObjectType);
-                            // Trigger bodies are stored without an encryption check, unlike
-                            // procedures and views.
-                            Mapper.MapBaseProperties(sqlTrigger.TextBody, MetadataMapper.BaseProperties.ObjectBody);
+                            // As for procedures and views, an encrypted body cannot be read, so
+                            // a fixed marker is stored as the comment instead.
+                            if (sqlTrigger.IsEncrypted)
+                            {
+                                Mapper.MapBaseProperties("THIS TRIGGER IS ENCRYPTED!", MetadataMapper.BaseProperties.ObjectComments);
+                            }
+                            else
+                            {
+                                Mapper.MapBaseProperties(sqlTrigger.TextBody, MetadataMapper.BaseProperties.ObjectBody);
+                            }
 
                             foreach (Property prop in sqlTrigger.Properties)
                             {
@@ -879,8 +886,16 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                         //Reset the Mapper to prepair for enumeration
                         Mapper.ResetWorkingObject(ScanArgs);
 
-                        // Function bodies are stored without an encryption check.
-                        Mapper.MapBaseProperties(udf.TextBody, MetadataMapper.BaseProperties.ObjectBody);
+                        // As for procedures and views, an encrypted body cannot be read, so a
+                        // fixed marker is stored as the comment instead.
+                        if (udf.IsEncrypted)
+                        {
+                            Mapper.MapBaseProperties("THIS FUNCTION IS ENCRYPTED!", MetadataMapper.BaseProperties.ObjectComments);
+                        }
+                        else
+                        {
+                            Mapper.MapBaseProperties(udf.TextBody, MetadataMapper.BaseProperties.ObjectBody);
+                        }
                         Mapper.MapBaseProperties(udf.Schema + "." + udf.Name, MetadataMapper.BaseProperties.ObjectName);
                         Mapper.MapBaseProperties(CurrentDatabase, MetadataMapper.BaseProperties.ObjectParent);
                         Mapper.MapBaseProperties(MappedDatabaseObjectID.ToString(), MetadataMapper.BaseProperties.ObjectParentID);
