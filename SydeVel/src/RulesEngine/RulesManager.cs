@@ -23,14 +23,16 @@ namespace SydeVel.RulesEngine
 
         public RulesManager()
         {
+            // The connection is opened by the first command and closed when each call is done.
             dbManager.ConnectionString = ConfigurationRunningValues.RepositoryConnectionString;
-            dbManager.Open();
             _Repos = new API.Repository();
         }
 
         public System.Data.DataSet GetTypeRules(long ObjectTypeId)
         {
-            return dbManager.ExecuteDataSet(System.Data.CommandType.Text, "select * from Rules Where ParentTypeId = " + ObjectTypeId);
+            System.Data.DataSet ds = dbManager.ExecuteDataSet(System.Data.CommandType.Text, "select * from Rules Where ParentTypeId = " + ObjectTypeId);
+            dbManager.Close();
+            return ds;
         }
 
         public Dictionary<long, System.Workflow.Activities.Rules.RuleSet> GetAllTypeRules()
@@ -38,6 +40,7 @@ namespace SydeVel.RulesEngine
             Dictionary<long, System.Workflow.Activities.Rules.RuleSet> cache = new Dictionary<long, System.Workflow.Activities.Rules.RuleSet>();
 
             System.Data.DataSet ds = dbManager.ExecuteDataSet(System.Data.CommandType.Text, "select * from Rules");
+            dbManager.Close();
             foreach (System.Data.DataRow row in ds.Tables[0].Rows)
             {
                 cache.Add(Convert.ToInt32(row[1]), DeserializeRule(DecodeTypeRulesXML(row[4].ToString())));
@@ -151,6 +154,10 @@ namespace SydeVel.RulesEngine
             {
                 CriticalErrorHandler(ex, "Repository.UpdateRuleSet");
                 return 0;
+            }
+            finally
+            {
+                dbManager.Close();
             }
         }
 
