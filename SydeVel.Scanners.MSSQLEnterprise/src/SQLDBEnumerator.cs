@@ -1126,13 +1126,12 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                 }
 
 
-                // DiscoverDependencies is only reached here with whatever the filter kept; if
-                // every table is a system object the array is empty and the tree has no top-level
-                // node (its FirstChild would throw), so no first node is taken, the walk is
-                // skipped and the view pass still runs.
-                DependencyTree DependancyTree = sqlDependance.DiscoverDependencies(DependencUrns, DependencyType.Children);
+                // Dependencies are discovered only for what the filter kept; if every table is a
+                // system object the array is empty, so, as in the procedure pass, nothing is
+                // discovered, the walk is skipped and the view pass still runs.
+                DependencyTree DependancyTree = (DependencUrns.Length > 0) ? sqlDependance.DiscoverDependencies(DependencUrns, DependencyType.Children) : null;
 
-                DependencyTreeNode Node = (DependencUrns.Length > 0) ? DependancyTree.FirstChild : null;
+                DependencyTreeNode Node = (DependancyTree != null) ? DependancyTree.FirstChild : null;
 
                 if (Node != null)
                 do
@@ -1266,9 +1265,9 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                 }
 
 
-                DependancyTree = sqlDependance.DiscoverDependencies(DependencUrns, DependencyType.Children);
+                DependancyTree = (DependencUrns.Length > 0) ? sqlDependance.DiscoverDependencies(DependencUrns, DependencyType.Children) : null;
 
-                Node = (DependencUrns.Length > 0) ? DependancyTree.FirstChild : null;
+                Node = (DependancyTree != null) ? DependancyTree.FirstChild : null;
 
                 if (Node != null)
                 do
@@ -1515,11 +1514,11 @@ namespace SydeVel.Scanners.MSSQLEnterprise
                 }
 
 
-                // As in the table and view passes, a database with no user functions takes no
-                // first node and skips the walk.
-                DependancyTree = sqlDependance.DiscoverDependencies(DependencUrns, DependencyType.Children);
+                // As in the other passes, a database with no user functions discovers nothing
+                // and skips the walk.
+                DependancyTree = (DependencUrns.Length > 0) ? sqlDependance.DiscoverDependencies(DependencUrns, DependencyType.Children) : null;
 
-                Node = (DependencUrns.Length > 0) ? DependancyTree.FirstChild : null;
+                Node = (DependancyTree != null) ? DependancyTree.FirstChild : null;
 
                 if (Node != null)
                 do
