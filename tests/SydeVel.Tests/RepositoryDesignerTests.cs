@@ -790,6 +790,17 @@ namespace SydeVel.Tests
         }
 
         [Fact]
+        public void TheRulesEditorShowsARuleThatFailsToRun()
+        {
+            using (ObjectTypeEditor editor = Editor(repo.GetObjectType(3L)))
+            using (Dialogs dialogs = new Dialogs().On<System.Workflow.Activities.Rules.Design.RuleSetDialog>(d => WriteRule(d, "this.Name > 5", "this.Description = \"Long name\"")).Answer(DialogResult.OK))
+            {
+                Field<ButtonItem>(editor, "buttonItem2").RaiseClick();
+                Assert.Equal("Cannot compare '' and '5'.", dialogs.Messages.Single());
+            }
+        }
+
+        [Fact]
         public void TheRuleSetPropertySetBackByTheGridStillNamesItsObjectType()
         {
             ObjectType type = repo.GetObjectType(3L);

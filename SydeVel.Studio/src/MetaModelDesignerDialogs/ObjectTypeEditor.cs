@@ -659,8 +659,7 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
 
         private void buttonItemProcessingRules_Click(object sender, EventArgs e)
         {
-            // Every exception from building, showing, saving or executing the rules is caught and
-            // dropped. A failure here ends the action without any message to the user.
+            // A failure to load, save or execute the rules ends the action with an error message.
             try
             {
                 RulesManager RMGR = new RulesManager();
@@ -689,12 +688,15 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
                     // The rule set is saved first, under the object type's name, and then executed
                     // once. That run uses an artifact whose metadata object carries only the
                     // ObjectTypeID.
-                    RMGR.SaveRules(objRuleArtifact, rSet, ObjectType.ID);
+                    // SaveRules logs its own failure and returns 0.
+                    if (RMGR.SaveRules(objRuleArtifact, rSet, ObjectType.ID) == 0)
+                        MessageBox.Show("There was an problem saving the Rules at this time! You may also check the logs for more information", Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     RMGR.ExecuteRules(rSet, ref objRuleArtifact);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Application.ProductName.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
