@@ -59,6 +59,31 @@ namespace SydeVel.Tests
     }
 
     /// <summary>
+    /// The XML adapter, whose settings dialog hands back the adapter's own arguments object, with
+    /// the user's part played as SettingsDialogUser plays it: the folder typed comes from the
+    /// environment.
+    /// </summary>
+    public class XmlSettingsDialogUser : XMLAdapter.XMLProcessor, IScannerBaseNet
+    {
+        public new bool SetUserParams(ref ScannerArguments userParams)
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.OfType<XMLAdapter.ScannerConn>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    Field<TextBox>(dialog, "tbFolders").Text = Environment.GetEnvironmentVariable(SettingsDialogUser.DirectoriesVariable);
+                    dialog.AcceptButton.PerformClick();
+                };
+                timer.Start();
+                return base.SetUserParams(ref userParams);
+            }
+        }
+    }
+
+    /// <summary>
     /// The Studio's adapters pane, catalog settings and scanning: adapters registered and
     /// unregistered from the main window, launched on the catalog selected in the navigator, the
     /// catalog's settings and configured adapters, the scan wizard, the progress dialog whose
@@ -323,6 +348,28 @@ namespace SydeVel.Tests
         }
 
         [Fact]
+        public void ConfiguredAdapterSavesTheSettingsJustEditedToTheServer()
+        {
+            Catalog catalog = MakeCatalog();
+            Scanner adapter = RegisterAdapter(typeof(XmlSettingsDialogUser));
+            Configure(catalog, adapter, Folder("docs", 1), "*.xml");
+            string reports = Folder("reports", 1);
+            UserTypes(reports, "*.xml");
+            using (CatalogSettings settings = new CatalogSettings { Catalog = catalog })
+            using (Dialogs dialogs = new Dialogs())
+            {
+                settings.Show();
+                Page(settings, "Configured Adapters");
+                dialogs.On<ScanActionPrompt>(prompt => Click(Field<ButtonX>(prompt, "buttonXSaveToServer"))).Answer(DialogResult.OK);
+                DoubleClick(Field<DataGridViewX>(settings, "dataGridViewScanners"), 0);
+                dialogs.Wait();
+
+                using (ScanControl control = new ScanControl(catalog, adapter))
+                    Assert.Equal(new[] { reports }, control.ScanArgs.PathArray);
+            }
+        }
+
+        [Fact]
         public void LaunchLastKnownConfiguredAdapterSavesTheEditedSettingsToTheServer()
         {
             Catalog catalog = MakeCatalog();
@@ -498,14 +545,16 @@ namespace SydeVel.Tests
             Environment.SetEnvironmentVariable(SettingsDialogUser.ExtensionsVariable, extensions);
         }
 
-        // The adapter registered as Register Custom Adapter registers it (a .Net code base).
-        static Scanner RegisterAdapter()
+        // The adapter (the File adapter unless another is named) registered as Register Custom
+        // Adapter registers it (a .Net code base).
+        static Scanner RegisterAdapter(Type user = null)
         {
+            user = user ?? typeof(SettingsDialogUser);
             Scanner adapter = new Scanner
             {
                 Name = "Driven File Adapter", ScannerType = "Driven File Adapter", Description = "Folders and files", Version = "1.0", Class = "CUSTOM",
                 CheckSum = Guid.NewGuid().ToString(), ProgId = "ILGenericNetAdapterProxy.ILScanner",
-                Assembly = typeof(SettingsDialogUser).FullName, AssemblyPath = typeof(SettingsDialogUser).Assembly.Location
+                Assembly = user.FullName, AssemblyPath = user.Assembly.Location
             };
             typeof(CustomAdapterRegistration).GetMethod("RegisterCustomAdapter", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { adapter });
             return new AdaptersScanningRepository().GetAdapters().Cast<Scanner>().Single();

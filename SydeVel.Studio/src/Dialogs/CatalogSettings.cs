@@ -741,6 +741,10 @@ namespace SydeVel.Studio.Dialogs
                         //if the user didn't hit cancel
                         if (result)
                         {
+                            // An adapter may hand back its own arguments object; the entries are
+                            // copied into the control's, which the save and the scan read.
+                            ScanningControl.InitializeScannerArguments(mScannerArguments);
+
                             ScanActionPrompt prompt = new ScanActionPrompt();
                             prompt.ScanControl = ScanningControl;
 
