@@ -575,16 +575,21 @@ namespace SydeVel.Tests
         [Fact]
         public void EditingAnArtifactsDescriptionAndCustomPropertySavesThem()
         {
+            // A custom property named like a field the pane always shows: each row keeps its own value.
+            repo.UpdateObjectTypeProperty(new CustomProperty { Name = "Comments", ParentObjectType = repo.GetObjectType("Table").ID, InputMask = "", ValidValues = new[] { "" }, CustomPropertyType = CustomPropertyTypes.TextProperty });
             Node accounts = Node(Accounts);
             long id = ((MetadataObject)Tag(accounts)).ID;
             Select(accounts);
 
             SetGridValue("Description", "Chart of accounts");
             SetGridValue("Owner", "Finance team");
+            SetGridValue("Comments", "Kept by finance");
+            SetGridValue("Comments  ", "Audited");
 
             MetadataObject saved = repo.GetMetadataObject(id);
-            Assert.Equal("Chart of accounts", saved.Description);
-            Assert.Equal("Finance team", repo.GetCustomProperties(id, saved.ObjectTypeID, Excluded).Cast<CustomProperty>().Single(p => p.Name == "Owner").property.Value);
+            Assert.Equal(new[] { "Chart of accounts", "Kept by finance" }, new[] { saved.Description, saved.Comments });
+            Assert.Equal("Finance team", CustomValue(id, "Owner"));
+            Assert.Equal("Audited", CustomValue(id, "Comments"));
         }
 
         [Fact]

@@ -144,7 +144,7 @@ namespace SydeVel.Studio.User_Controls
                     // disables custom properties as a whole.
                     if (cpc.Disabled || cpc.ReadOnly || SecurityDisable.HasFlag(SecurityDisableFlags.CustomProperties))
                     {
-                        var PropertySetting = new PropertySettings(cpc.Name);
+                        var PropertySetting = new PropertySettings(VirtualPropertiesObject.CustomPropertyKey(cpc.Name));
                         PropertySetting.ReadOnly = true;
                         // Any matching setting is removed before adding, so each property ends up
                         // with a single setting.
@@ -378,13 +378,13 @@ namespace SydeVel.Studio.User_Controls
                             mo.PropertyCollection.Clear(); // we don't want to add ALL properties vs the custom ones
                             foreach (CustomProperty cp in Cps)
                             {
-                                if (cp.Name == e.PropertyName)
+                                if (VirtualPropertiesObject.CustomPropertyKey(cp.Name) == e.PropertyName)
                                 {
                                     var p = new Property();
                                     p = cp.property;
                                     p.ParentObject = mo.ID;
                                     p.PropertyType = PropertyTypes.UserDefined;
-                                    p.Name = e.PropertyName.ToString();
+                                    p.Name = cp.Name;
                                     p.Value = e.NewValue.ToString();
                                     mo.PropertyCollection.Add(p);
                                     found = true;

@@ -23,6 +23,17 @@ namespace SydeVel.Studio.User_Controls
         private Dictionary<string, Object> _PropertyValues = new Dictionary<string, object>();
         private PropertyDescriptor[] _Properties;
 
+        static readonly string[] FixedFieldNames = { "Description", "Comments", "See Also Links", "Body", "Object Name", "ID", "GUID", "Object Type Name", "Object Type ID", "Metadata Source", "Metadata Catalog", "Last Updated", "Changed By", "Deleted", "Parent Object Name", "Parent Object Id", "Parent GUID", "Strong Taxonomy", "Change_Info" };
+
+        /// <summary>
+        /// The key and descriptor name of a custom property: its name, with two trailing spaces
+        /// when a fixed field has that name (a source value has one), so each keeps its own value.
+        /// </summary>
+        public static string CustomPropertyKey(string name)
+        {
+            return FixedFieldNames.Contains(name) ? name + "  " : name;
+        }
+
         /// <summary>
         /// Builds a value bag for one repository object in the ObjectProperties mode. Each entry is
         /// keyed by the exact name its descriptor uses. Two repository calls are made here, and
@@ -45,9 +56,8 @@ namespace SydeVel.Studio.User_Controls
 
             foreach (Property item in sp)
             {
-                // The exists check only filters repeats within the source list itself. Keys for
-                // custom properties and fixed fields are added later with Dictionary.Add, which
-                // throws ArgumentException if any key is already present.
+                // The exists check only filters repeats within the source list itself. Custom
+                // properties and fixed fields are added later under keys apart from these.
                 if (p.Exists(item.Name) == false)
                 {
                     // The trailing space keeps a source value's key apart from a custom property
@@ -71,6 +81,7 @@ namespace SydeVel.Studio.User_Controls
                     item.property.Value = item.DefaultValue;
                 }
                 p.Add(item.property);
+                item.Name = CustomPropertyKey(item.Name);
 
                 // The value's runtime type must match the Type given to the descriptor built for
                 // the same type: DateTime for Date, int for Numeric, bool for YesNo, and a
@@ -355,6 +366,7 @@ namespace SydeVel.Studio.User_Controls
                         // The sp collection only gathers the items. It is not read anywhere in
                         // this method.
                         sp.Add(item.property);
+                        item.Name = CustomPropertyKey(item.Name);
                         Type t = typeof(string);
                         switch (item.CustomPropertyType)
                         {

@@ -33,7 +33,7 @@ namespace SydeVel.Studio.User_Controls.UITypeEditors
                     {
                         // An artifact's category list property: its definition names the categories.
                         long objectTypeId = Convert.ToInt64(((VirtualPropertiesObject)context.Instance).GetPropertyValue("Object Type ID"));
-                        dlg.CategoryMappingType = new Repository().GetCustomProperty(context.PropertyDescriptor.Name, objectTypeId).DomainMappingType;
+                        dlg.CategoryMappingType = new Repository().GetCustomProperty(context.PropertyDescriptor.Name.TrimEnd(), objectTypeId).DomainMappingType;
                     }
                     else if (context != null && context.Instance != null)
                     {
