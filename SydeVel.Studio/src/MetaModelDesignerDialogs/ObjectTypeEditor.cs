@@ -346,13 +346,13 @@ namespace SydeVel.Studio.MetaModelDesignerDialogs
                 }
             }
             // A left press on a cell starts a move drag that carries the cell's value as a string.
-            // Nothing is started when that value is null.
+            // Nothing is started when that value is null or not text (the Required check box).
             if (e.Button == MouseButtons.Left)
             {
                 DataGridView.HitTestInfo hitTest = dataGridViewObjectTypeProperties.HitTest(e.X, e.Y);
                 if (hitTest.RowIndex >= 0 && hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0)
                 {
-                    string DragObject = (string)dataGridViewObjectTypeProperties.Rows[hitTest.RowIndex].Cells[hitTest.ColumnIndex].Value;
+                    string DragObject = dataGridViewObjectTypeProperties.Rows[hitTest.RowIndex].Cells[hitTest.ColumnIndex].Value as string;
                     if (DragObject != null)
                     {
                         if (!dataGridViewObjectTypeProperties.Rows[hitTest.RowIndex].Selected)
