@@ -40,21 +40,33 @@ namespace SydeVel.Tests
 
         public new bool SetUserParams(ref ScannerArguments userParams)
         {
-            using (Timer timer = new Timer { Interval = 100 })
+            using (AnswerWhenShown<FileAdapter.ScannerConn>(dialog =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    Form dialog = Application.OpenForms.OfType<FileAdapter.ScannerConn>().FirstOrDefault(f => f.Visible);
-                    if (dialog == null) return;
-                    timer.Stop();
-                    Field<TextBox>(dialog, "tbDirectories").Text = Environment.GetEnvironmentVariable(DirectoriesVariable);
-                    Field<TextBox>(dialog, "tbFileExtensions").Text = Environment.GetEnvironmentVariable(ExtensionsVariable);
-                    Field<CheckBox>(dialog, "cbRecursive").Checked = true;
-                    dialog.AcceptButton.PerformClick();
-                };
-                timer.Start();
+                Field<TextBox>(dialog, "tbDirectories").Text = Environment.GetEnvironmentVariable(DirectoriesVariable);
+                Field<TextBox>(dialog, "tbFileExtensions").Text = Environment.GetEnvironmentVariable(ExtensionsVariable);
+                Field<CheckBox>(dialog, "cbRecursive").Checked = true;
+            }))
+            {
                 return base.SetUserParams(ref userParams);
             }
+        }
+
+        /// <summary>
+        /// Watches for the adapter's settings dialog; once it shows, fills it in and accepts it.
+        /// </summary>
+        internal static Timer AnswerWhenShown<TDialog>(Action<Form> fill) where TDialog : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                fill(dialog);
+                dialog.AcceptButton.PerformClick();
+            };
+            timer.Start();
+            return timer;
         }
     }
 
@@ -67,17 +79,9 @@ namespace SydeVel.Tests
     {
         public new bool SetUserParams(ref ScannerArguments userParams)
         {
-            using (Timer timer = new Timer { Interval = 100 })
+            using (SettingsDialogUser.AnswerWhenShown<XMLAdapter.ScannerConn>(dialog =>
+                Field<TextBox>(dialog, "tbFolders").Text = Environment.GetEnvironmentVariable(SettingsDialogUser.DirectoriesVariable)))
             {
-                timer.Tick += (s, e) =>
-                {
-                    Form dialog = Application.OpenForms.OfType<XMLAdapter.ScannerConn>().FirstOrDefault(f => f.Visible);
-                    if (dialog == null) return;
-                    timer.Stop();
-                    Field<TextBox>(dialog, "tbFolders").Text = Environment.GetEnvironmentVariable(SettingsDialogUser.DirectoriesVariable);
-                    dialog.AcceptButton.PerformClick();
-                };
-                timer.Start();
                 return base.SetUserParams(ref userParams);
             }
         }
